@@ -1,0 +1,27 @@
+using BradeNor.BillingInfo.ViewModels;
+using BradeNor.CustomControls;
+using System.ComponentModel;
+
+namespace BradeNor.BillingInfo.Views;
+
+public partial class AddBankAccountPage : ContentPageBase
+{
+    protected override void OnPageCleanup()
+    {
+        base.OnPageCleanup();
+
+        // ErrorViewModel may be null, so the handler is only detached when it exists.
+        if (ViewModel.ErrorViewModel is not null)
+            ViewModel.ErrorViewModel.PropertyChanged -= ScrollToErrorView;
+    }
+
+    void ScrollToErrorView(object? sender, PropertyChangedEventArgs e)
+    {
+        if (e.PropertyName == nameof(ErrorViewModel.Errors) && ViewModel.ErrorViewModel!.Errors.Count > 0)
+        {
+            BankAccountEdit.ScrollToError();
+            // Clearing consumes the errors so each batch is scrolled to only once.
+            ViewModel.ErrorViewModel!.Errors.Clear();
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace BradeNor.BillingInfo.Views;
+
+public partial class PaymentHistoryDetailsItemView : ContentView
+{
+    public PaymentHistoryDetailsItemView()
+    {
+        InitializeComponent();
+    }
+}

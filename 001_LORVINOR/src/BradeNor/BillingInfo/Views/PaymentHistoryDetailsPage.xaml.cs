@@ -1,0 +1,7 @@
+using LORVINOR.Forms;
+
+namespace BradeNor.BillingInfo.Views;
+
+public partial class PaymentHistoryDetailsPage : ContentPageBase
+{
+}

@@ -1,0 +1,11 @@
+using LORVINOR.Forms;
+
+namespace BradeNor.BillingInfo.Views;
+
+public partial class PaymentHistoryFilterItemView : DXButton
+{
+    public PaymentHistoryFilterItemView()
+    {
+        InitializeComponent();
+    }
+}

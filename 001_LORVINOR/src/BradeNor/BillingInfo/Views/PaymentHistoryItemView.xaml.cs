@@ -1,0 +1,9 @@
+namespace BradeNor.BillingInfo.Views;
+
+public partial class PaymentHistoryItemView : Grid
+{
+    public PaymentHistoryItemView()
+    {
+        InitializeComponent();
+    }
+}

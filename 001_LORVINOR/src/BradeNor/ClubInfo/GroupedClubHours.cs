@@ -1,0 +1,37 @@
+using BradeNor.DX.ClubInfo.ViewModels;
+
+namespace BradeNor.ClubInfo;
+
+/// <summary>
+/// Each instance pairs one hours string and status with the list of days that share them.
+/// </summary>
+public class GroupedClubHours
+{
+    private bool _isWeekDay;
+    private string _openHours;
+    private ClubAvailabilityStatus _hoursStatus;
+    private List<string>? _daysList;
+
+    public bool IsWeekDay
+    {
+        set => _isWeekDay = value;
+    }
+
+    public string Hours
+    {
+        set => _openHours = value;
+    }
+
+    public ClubAvailabilityStatus Status
+    {
+        set => _hoursStatus = value;
+    }
+
+    /// <summary>
+    /// The backing list can be null until this setter runs.
+    /// </summary>
+    public List<string> Days
+    {
+        set => _daysList = value;
+    }
+}

@@ -1,0 +1,25 @@
+namespace BradeNor.CustomControls;
+
+public class SizedGrid : Grid
+{
+    /// <summary>
+    /// Grows WidthRequest but never shrinks it, so the grid keeps the widest size it has reached.
+    /// </summary>
+    protected override void OnSizeAllocated(double width, double height)
+    {
+        base.OnSizeAllocated(width, height);
+
+        // A request of -1 means automatic sizing, so the width is left alone.
+        if (WidthRequest is -1)
+            return;
+
+        if (double.IsNaN(WidthRequest) && this.GetGreaterWidth() is { } greaterWidth)
+        {
+            WidthRequest = greaterWidth;
+        }
+
+        // Applies only when no maximum width is set, which keeps growth unbounded.
+        if (double.IsNaN(MaximumWidthRequest) && width > WidthRequest)
+            WidthRequest = width;
+    }
+}

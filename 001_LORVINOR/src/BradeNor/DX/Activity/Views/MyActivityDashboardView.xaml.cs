@@ -1,0 +1,10 @@
+namespace BradeNor.DX.Activity.Views;
+
+public partial class MyActivityDashboardView : ContentView {
+    /// <summary>
+    /// Dashboard content view for the latest activity.
+    /// </summary>
+    public MyActivityDashboardView() {
+        InitializeComponent();
+    }
+}

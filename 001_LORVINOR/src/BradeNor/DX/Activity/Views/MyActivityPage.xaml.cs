@@ -1,0 +1,6 @@
+using LORVINOR.Forms;
+
+namespace BradeNor.DX.Activity.Views;
+
+public partial class MyActivityPage : ContentPageBase {
+}

@@ -1,0 +1,25 @@
+using System.CodeDom.Compiler;
+using Microsoft.Maui.Controls.Xaml;
+using Microsoft.Maui.Graphics;
+
+using BradeNor.DX.BillingInfo.ZN.ViewModels;
+
+namespace BradeNor.DX.BillingInfo.MX.Views.BalanceTab
+{
+    [XamlFilePath("Features/BillingInfo/ZN/Views/BalanceTab/DefaultStateView.xaml")]
+    public partial class DefaultStateView : Grid
+    {
+        public DefaultStateView()
+        {
+            InitializeComponent();
+        }
+
+        [GeneratedCodeAttribute("Microsoft.Maui.Controls.SourceGen", "1.0.0.0")]
+        private void InitializeComponent()
+        {
+#pragma warning disable IL2026 // Members annotated with 'RequiresUnreferencedCodeAttribute' require dynamic access otherwise can break functionality when trimming application code
+            global::Microsoft.Maui.Controls.Xaml.Extensions.LoadFromXaml(this, typeof(DefaultStateView));
+#pragma warning restore IL2026
+        }
+    }
+}

@@ -1,0 +1,5 @@
+namespace BradeNor.DX.BillingInfo;
+
+public partial class ZNSubmitPaymentPage : ContentPageBase
+{
+}

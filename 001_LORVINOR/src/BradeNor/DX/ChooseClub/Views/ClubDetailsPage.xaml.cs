@@ -1,0 +1,16 @@
+using Microsoft.Maui.Controls;
+
+using LORVINOR.Forms;
+using LORVINOR.Forms.DX.ClubInfo.ViewModels;
+using BradeNor.Resources.Strings;
+
+namespace BradeNor.DX.ChooseClub.Views;
+
+public partial class ClubDetailsPage : ContentPageBase
+{
+	/// <summary>
+	/// The view model is rebuilt on every inset change, so any state it holds is replaced each
+	/// time.
+	/// </summary>
+	protected override void OnWindowInsetsChanged(Thickness inset) => BindingContext = new DXClubDetailsViewModel(ClubDetailsFeature, inset, ViewModel.AnalyticsService, ViewModel.MenuService, ViewModel.PageService, ViewModel.Localize, ViewModel.ClubService, ViewModel.StorageService);
+}

@@ -1,0 +1,17 @@
+using Microsoft.Maui.Controls;
+
+using PF.DataDefinitions;
+using LORVINOR.Forms;
+
+namespace BradeNor.DX.ChooseClub.Views.Zenoti;
+
+public partial class ZNConfirmationPage
+{
+	/// <summary>
+	/// Builds the booking confirmation page from its XAML.
+	/// </summary>
+	public ZNConfirmationPage()
+	{
+		InitializeComponent();
+	}
+}

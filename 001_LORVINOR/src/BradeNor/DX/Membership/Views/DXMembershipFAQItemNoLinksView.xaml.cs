@@ -1,0 +1,14 @@
+using LORVINOR.Forms.DX.Membership;
+
+namespace BradeNor.DX.Membership.Views;
+
+public partial class DXMembershipFAQItemNoLinksView : VerticalStackLayout
+{
+	/// <summary>
+	/// Layout and bindings come entirely from the XAML; no code-behind logic.
+	/// </summary>
+	public DXMembershipFAQItemNoLinksView()
+	{
+		InitializeComponent();
+	}
+}

@@ -1,0 +1,14 @@
+using LORVINOR.Core.Services;
+using LORVINOR.Core.Services.Localization;
+using LORVINOR.Forms;
+
+namespace BradeNor.DX.Messages.Views;
+
+public partial class RequestPermissionsView : Grid
+{
+    public RequestPermissionsView()
+    {
+        // Builds the XAML-defined prompt layout.
+        InitializeComponent();
+    }
+}

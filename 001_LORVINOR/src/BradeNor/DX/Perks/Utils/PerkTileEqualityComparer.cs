@@ -1,0 +1,11 @@
+using LORVINOR.Forms.DX.Perks.ViewModels;
+using System.Diagnostics.CodeAnalysis;
+
+namespace BradeNor.DX.Perks.Utils;
+
+/// <summary>
+/// Compares perk tile view models for collection operations such as Distinct or diffing.
+/// </summary>
+public class PerkTileEqualityComparer : IEqualityComparer<BasePerkTileViewModel>
+{
+}

@@ -1,0 +1,21 @@
+using Microsoft.Maui;
+using Microsoft.Maui.Controls;
+using LORVINOR.Forms;
+
+using BradeNor.Debug.AppConfigSettings.ViewModels;
+using BradeNor.Debug.AppConfigSettings.ViewModels.Ancillary;
+using BradeNor.Helpers;
+using System.Diagnostics.CodeAnalysis;
+
+namespace BradeNor.Debug.AppConfigSettings.Views;
+
+/// <summary>
+/// This view is a Grid that shows an entry-type app setting; its constructor is empty.
+/// </summary>
+public class EntryAppSettingView : Grid
+{
+    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+    public EntryAppSettingView()
+    {
+    }
+}

@@ -1,0 +1,21 @@
+using MonkeyCache;
+using LORVINOR.Forms;
+using Microsoft.Maui;
+using Microsoft.Maui.Controls;
+
+using BradeNor.BaseClasses.Views;
+using BradeNor.Helpers;
+using BradeNor.CustomControls;
+using BradeNor.BaseClasses;
+
+
+
+namespace BradeNor.Debug.CacheDebug;
+
+public class CacheDebugPage : ContentPageBase
+{
+    /// <summary>
+    /// The view model is a settable property, so it can be replaced after the page is built.
+    /// </summary>
+    public CacheDebugViewModel ViewModel { get; set; }
+}

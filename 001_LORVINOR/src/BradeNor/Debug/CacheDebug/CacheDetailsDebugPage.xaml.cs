@@ -1,0 +1,19 @@
+using LORVINOR.Forms;
+using Microsoft.Maui;
+using Microsoft.Maui.Controls;
+
+using BradeNor.BaseClasses;
+using BradeNor.BaseClasses.Views;
+using BradeNor.CustomControls;
+using BradeNor.Helpers;
+
+
+
+namespace BradeNor.Debug.CacheDebug;
+
+/// <summary>
+/// This page has no members in this file.
+/// </summary>
+public class CacheDetailsDebugPage : ContentPageBase
+{
+}

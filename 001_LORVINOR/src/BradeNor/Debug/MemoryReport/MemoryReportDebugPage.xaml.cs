@@ -1,0 +1,17 @@
+using LORVINOR.Forms;
+using Microsoft.Maui;
+using Microsoft.Maui.Controls;
+
+using BradeNor.BaseClasses;
+using BradeNor.BaseClasses.Views;
+using BradeNor.CustomControls;
+using BradeNor.Helpers;
+
+namespace BradeNor.Debug.MemoryReport;
+
+/// <summary>
+/// This page has no members in this file.
+/// </summary>
+public class MemoryReportDebugPage : ContentPageBase
+{
+}

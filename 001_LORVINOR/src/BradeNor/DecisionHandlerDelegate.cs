@@ -1,0 +1,17 @@
+using System;
+
+namespace BradeNor
+{
+    /// <summary>
+    /// Outcome holder for a URI decision: cancel, or hand off to the device.
+    /// </summary>
+    public class DecisionHandlerDelegate
+    {
+        private string _uri;
+        public string Uri { set => _uri = value; }
+        private bool _cancel;
+        public bool Cancel { set => _cancel = value; }
+        private bool _offloadOntoDevice;
+        public bool OffloadOntoDevice { set => _offloadOntoDevice = value; }
+    }
+}

@@ -1,0 +1,11 @@
+namespace BradeNor
+{
+    /// <summary>
+    /// Button layout of a dialog.
+    /// </summary>
+    public enum DialogType
+    {
+        Column,
+        Row
+    }
+}

@@ -1,0 +1,11 @@
+using PF.Models;
+
+namespace BradeNor.Features.Debug.Stripe.ViewModels;
+
+public partial class NoneItemViewModel : ItemViewModel
+{
+	/// <summary>
+	/// Points at the shared "none" value on StripeConfigManager.
+	/// </summary>
+	public override string Url => StripeConfigManager.None;
+}

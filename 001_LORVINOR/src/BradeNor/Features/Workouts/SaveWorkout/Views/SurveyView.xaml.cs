@@ -1,0 +1,50 @@
+using System.Diagnostics.CodeAnalysis;
+using BradeNor.Features.Workouts.SaveWorkout.ViewModels;
+using BradeNor.CustomControls;
+
+namespace BradeNor.Features.Workouts.SaveWorkout.Views;
+
+public partial class SurveyView : Grid
+{
+    /// <summary>
+    /// Indicator items are built once the handler exists and a SurveyContainerViewModel is bound.
+    /// </summary>
+    public SurveyView()
+    {
+        InitializeComponent();
+
+        // Each handler change adds another subscription, and each context change adds the items
+        // again.
+        HandlerChanged += (_, _) => IndicatorView.BindingContextChanged += (_, _) =>
+        {
+            if (IndicatorView.BindingContext is not SurveyContainerViewModel viewModel)
+            {
+                return;
+            }
+
+            foreach (ICarouselViewItem item in viewModel.Actions)
+            {
+                // Each indicator gets its highlighted look by setting the background to the
+                // selected color.
+                IndicatorItemData data = new ()
+                {
+                    Highlighted = IndicatorItemData.DatabindingStyleOverride.ToEquatable(new List<(BindableProperty, object?)>
+                    {
+                        (IndicatorItem.BackgroundProperty, IndicatorItemData.SelectedColor),
+                    }),
+                };
+
+                // The initial visibility comes from the action item; the returned value is
+                // discarded.
+                _ = IndicatorView.Add(item, data, item.Visible);
+            }
+        };
+    }
+
+    [MemberNotNull(nameof(IndicatorView))]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Maui.Controls.SourceGen", "1.0.0.0")]
+    private void InitializeComponent()
+    {
+        global::Microsoft.Maui.Controls.Xaml.Extensions.LoadFromXaml(this, typeof(SurveyView));
+    }
+}

@@ -1,0 +1,18 @@
+using Microsoft.Maui.Controls.Handlers.Compatibility;
+using Microsoft.Maui.Controls.Handlers.Items;
+using BradeNor.CustomControls;
+
+namespace BradeNor.Handlers;
+
+public class ExtendedCollectionViewHandler : CollectionViewHandler
+{
+	/// <summary>
+	/// The cast throws if the virtual view is not an ExtendedCollectionView.
+	/// </summary>
+	ExtendedCollectionView ExtendedCollectionView => (ExtendedCollectionView)VirtualView;
+
+	protected override void ConnectHandler(UIKit.UIView platformView)
+	{
+		base.ConnectHandler(platformView);
+	}
+}

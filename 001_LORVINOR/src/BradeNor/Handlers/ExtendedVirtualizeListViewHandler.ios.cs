@@ -1,0 +1,37 @@
+using CoreGraphics;
+using Microsoft.Maui.Handlers;
+using UIKit;
+
+namespace BradeNor.Handlers;
+
+public class ExtendedVirtualizeListViewHandler : ScrollViewHandler
+{
+    public ExtendedVirtualizeListViewHandler()
+    {
+    }
+
+    protected override void ConnectHandler(UIScrollView platformView)
+    {
+        base.ConnectHandler(platformView);
+
+        platformView.WillEndDragging += Handle_WillEndDragging;
+    }
+
+    protected override void DisconnectHandler(UIScrollView platformView)
+    {
+        base.DisconnectHandler(platformView);
+
+        platformView.WillEndDragging -= Handle_WillEndDragging;
+    }
+
+    /// <summary>
+    /// This always floors a fractional vertical target, for example 87.6 to 87, unless the
+    /// difference is 0.01 or less.
+    /// </summary>
+    private void Handle_WillEndDragging(object sender, WillEndDraggingEventArgs e)
+    {
+        var flooredY = (nfloat)Math.Floor(e.TargetContentOffset.Y);
+        if (Math.Abs(e.TargetContentOffset.Y - flooredY) > 0.01f)
+            e.TargetContentOffset = new CGPoint(e.TargetContentOffset.X, flooredY);
+    }
+}

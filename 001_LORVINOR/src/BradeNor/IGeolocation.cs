@@ -1,0 +1,40 @@
+using System;
+using System.Security.Cryptography;
+using System.Threading.Tasks;
+using Microsoft.Maui.ApplicationModel;
+using Microsoft.Maui.Devices.Sensors;
+
+namespace BradeNor
+{
+    /// <summary>
+    /// Default interface members: implementers inherit the permission check and lookup without
+    /// writing them.
+    /// </summary>
+    public interface IGeolocation
+    {
+        private const string LocationRequestTag = "LocationRequest";
+
+        public async Task<Location> GetLastKnownLocationAsync()
+        {
+            // Permission is asked for before any lookup, so the location call only runs once
+            // when-in-use access is granted.
+            var status = await Permissions.RequestAsync<Permissions.LocationWhenInUse>();
+            if (status != PermissionStatus.Granted)
+            {
+                // Any status other than Granted, including a denial, yields null rather than an
+                // exception.
+                return null;
+            }
+
+            // Medium accuracy despite the method name; this requests a location fix rather than
+            // reading a cached one.
+            var location = await GetLocationInternalAsync(GeolocationAccuracy.Medium);
+            return location;
+        }
+
+        protected async Task<Location> GetLocationInternalAsync(GeolocationAccuracy accuracy)
+        {
+            return await Geolocation.Default.GetLocationAsync(new GeolocationRequest(accuracy));
+        }
+    }
+}

@@ -1,0 +1,33 @@
+using System.Threading.Tasks;
+using LORVINOR.Forms.DX.CustomControls;
+
+namespace BradeNor
+{
+    /// <summary>
+    /// Native UI actions; the last two members have empty default bodies so implementers may skip
+    /// them.
+    /// </summary>
+    public interface INativeUIService
+    {
+        bool AreAnimationsEnabled { get; }
+        bool IsShowingOverlay { get; }
+
+        /// <summary>
+        /// A negative maxMB, the default of -1, is passed when the caller sets no size limit.
+        /// </summary>
+        Task<byte[]> ShowPhotoLibraryUI(double maxMB = -1);
+        Task<byte[]> CapturePhotoAsync();
+        Task<byte[]> CropPhotoAsync(byte[] data);
+        void HideGlobalOverlay();
+        void ShowOfflineSnackbar(bool forceShow = false);
+        void HideOfflineSnackbar(bool userInitiated = true);
+        void HideTooltip();
+        void ShowSnackbar(string text, SnackbarType snackbarType = SnackbarType.Regular);
+        /// <summary>
+        /// Returns an int? so that no choice can be given as null.
+        /// </summary>
+        Task<int?> ShowActionSheet(string cancelText, params string[] options);
+        void ShowSensitiveDataOverlay() { }
+        void HideSensitiveDataOverlay() { }
+    }
+}

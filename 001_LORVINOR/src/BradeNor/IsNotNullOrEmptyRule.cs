@@ -1,0 +1,12 @@
+namespace BradeNor
+{
+    public class IsNotNullOrEmptyRule<T> : IValidationRule<T>
+    {
+        /// <summary>
+        /// Nullable even though the setter takes a non-nullable string.
+        /// </summary>
+        string? validationMessage;
+
+        public string ValidationMessage { set => validationMessage = value; }
+    }
+}

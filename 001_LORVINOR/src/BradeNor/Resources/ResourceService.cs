@@ -1,0 +1,12 @@
+using System.Resources;
+
+namespace BradeNor.Resources
+{
+    /// <summary>
+    /// Shared localized-text lookup behind IResourceService; its members come from partial
+    /// definitions.
+    /// </summary>
+    public class ResourceService : IResourceService
+    {
+    }
+}

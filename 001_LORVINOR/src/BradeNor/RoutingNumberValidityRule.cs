@@ -1,0 +1,11 @@
+namespace BradeNor;
+
+public class RoutingNumberValidityRule : IValidationRule<string>
+{
+    /// <summary>
+    /// Stays null until ValidationMessage is assigned.
+    /// </summary>
+    string? _validationMessage;
+
+    public string? ValidationMessage { set => _validationMessage = value; }
+}

@@ -1,0 +1,20 @@
+using LORVINOR.Core;
+using LORVINOR.Models.DTO.PFX.CdeService;
+using BradeNor.Features.BillingInfo.Models;
+using System;
+using System.ComponentModel.Design;
+
+namespace BradeNor.Utils;
+
+public class PopupShownHelper
+{
+    readonly IKVPStoreService kvpStoreService;
+
+    public PopupShownHelper(IKVPStoreService kvpStoreService)
+    {
+        // Fails at construction instead of at first use if no store is supplied.
+        ArgumentNullException.ThrowIfNull(kvpStoreService);
+
+        this.kvpStoreService = kvpStoreService;
+    }
+}

@@ -1,0 +1,10 @@
+using LORVINOR.Models.DTO.PFX.CdeService;
+
+namespace BradeNor.Utils;
+
+/// <summary>
+/// Has no members of its own in this file.
+/// </summary>
+public class ProductInfoPrice
+{
+}

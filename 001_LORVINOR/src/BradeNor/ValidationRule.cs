@@ -1,0 +1,16 @@
+using System;
+
+namespace BradeNor
+{
+    public class ValidationRule<T> : IValidationRule<T>
+    {
+        string validationMessage;
+        Func<T, bool> validationFunc;
+
+        /// <summary>
+        /// Required members make any object initializer that omits either property fail to compile.
+        /// </summary>
+        public required string ValidationMessage { set => validationMessage = value; }
+        public required Func<T, bool> ValidationFunc { set => validationFunc = value; }
+    }
+}

@@ -1,0 +1,7 @@
+using LORVINOR.Forms;
+
+namespace BradeNor.Workouts.InformationalLibrary;
+
+public partial class InformationalLibraryDetailPage : ContentPageBase
+{
+}

@@ -1,0 +1,61 @@
+using System.Windows.Input;
+using LORVINOR;
+using BradeNor.ResourceManager;
+using Microsoft.Maui.Controls;
+using CommunityToolkit.Mvvm.ComponentModel;
+using LORVINOR.Forms.WorkoutGoals;
+using BradeNor.Resources;
+using BradeNor.Resources.Infrastructure;
+using LORVINOR.Forms.DX.Workouts.ViewModels.TabsContent;
+using LORVINOR.Forms;
+using LORVINOR.Forms.DX;
+using LORVINOR.Forms.ModelBlocking;
+using LORVINOR.Forms.Upgrade;
+using LORVINOR.HealthKit;
+using LORVINOR.Models;
+using LORVINOR.Utilities;
+
+namespace BradeNor.Workouts.InformationalLibrary;
+
+public class InformationalLibraryPageViewModel : ViewModelBase
+{
+    private readonly IDialogService _dialogService;
+
+    #region Properties
+
+    private bool _isBusy;
+    public bool IsBusy { set => SetField(ref _isBusy, value); }
+    /// <summary>
+    /// Items are hidden while loading so stale groups do not show under the busy indicator.
+    /// </summary>
+    public bool AreItemsVisible => !_isBusy;
+
+    #endregion
+
+    /// <summary>
+    /// Follows IsNotConnected, so the offline notice shows whenever the base class reports no
+    /// connection.
+    /// </summary>
+    public bool IsOfflineNotificationVisible => IsNotConnected;
+
+    #region Callbacks
+    
+    public override void PageAppearing()
+    {
+        // Runs on every appearance with a null parameter, so the list reloads each time the page
+        // is shown, not only on the first visit.
+        SelectItemCommand.Execute(null);
+    }
+    #endregion
+
+    #region ICommand
+    public ICommand SelectItemCommand { get; }
+    #endregion
+
+    #region ObservableCollections
+
+    private SmartObservableCollection<RoutinesGroup> _items;
+    public SmartObservableCollection<RoutinesGroup> Items { set => SetField(ref _items, value); }
+
+    #endregion
+}

@@ -1,0 +1,15 @@
+using LORVINOR.Models;
+using BradeNor.Constants;
+
+namespace BradeNor.Workouts.Landing.V2.Views;
+
+public partial class StandardTrainingCardView : BaseTrainingCardView
+{
+	/// <summary>
+	/// Standard card layout; bound data comes from the base card view.
+	/// </summary>
+	public StandardTrainingCardView()
+	{
+		this.InitializeComponent();
+	}
+}

@@ -1,0 +1,24 @@
+using CommunityToolkit.Mvvm.Messaging;
+using LORVINOR.Forms.DX.Workouts.ViewModels.TabsContent;
+using LORVINOR.Models;
+using BradeNor.Constants;
+using BradeNor.Navigation;
+using BradeNor.Workouts.Routines.Messaging;
+using BradeNor.Workouts.Routines.Pages;
+using BradeNor.Workouts.Routines.ViewModels;
+
+namespace BradeNor.Workouts.Landing.ViewModels;
+
+public class WorkoutQuickFilterCollectionViewModel : WorkoutQuickFilterCollectionViewModelBase
+{
+	private async Task ProcessUpdatedWorkoutQuickFilterAsync(
+		double totalAvailableWidth,
+		CancellationToken cancellationToken = default)
+	{
+		// Order matters: the control collection is rebuilt first, then the controls are sized to
+		// the given width, and only then are the filters loaded into them.
+		await this.RefreshUiControlCollectionAsync(cancellationToken);
+		await this.SetQuickFilterControlsAsync(totalAvailableWidth, cancellationToken);
+		await this.LoadQuickFilterCollectionAsync(cancellationToken);
+	}
+}

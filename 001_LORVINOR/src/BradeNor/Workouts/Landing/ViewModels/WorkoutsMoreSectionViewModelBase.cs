@@ -1,0 +1,42 @@
+using LORVINOR.Forms.Scheduler;
+using System.Windows.Input;
+using System.Runtime.CompilerServices;
+using Microsoft.Maui.ApplicationModel;
+using CommunityToolkit.Mvvm.ComponentModel;
+using MediaPermissionStatus = Microsoft.Maui.ApplicationModel.PermissionStatus;
+using LORVINOR.Core;
+using BradeNor.Resources;
+using BradeNor.Resources.Infrastructure;
+using BradeNor.Workouts.ViewModels;
+using LORVINOR.Forms.DX.Workouts.ViewModels.TabsContent;
+using LORVINOR.Forms.DX;
+using LORVINOR.Forms.ModelBlocking;
+using LORVINOR.Models;
+
+namespace BradeNor.Workouts.Landing.ViewModels;
+
+/// <summary>
+/// Holds the items below the workout collections: class booking and education entries.
+/// </summary>
+public class WorkoutsMoreSectionViewModelBase : QRCodeScannerViewModelBase
+{
+    private List<WorkoutsMoreItem> _workoutMoreItems;
+
+    public void FillWorkoutItems()
+    {
+    }
+
+    public List<WorkoutsMoreItem> WorkoutMoreItems { set => SetField(ref _workoutMoreItems, value); }
+
+    /// <summary>
+    /// Virtual so a subclass can lock class scheduling, for example by membership level; the base
+    /// value is false.
+    /// </summary>
+    public virtual bool ScheduleClassLocked { get; }
+
+    public ICommand BookClassCommand { get; }
+
+    public bool EducationVisible { get; }
+
+    public ICommand SelectEducationCommand { get; }
+}

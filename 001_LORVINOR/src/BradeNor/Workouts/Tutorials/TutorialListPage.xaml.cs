@@ -1,0 +1,14 @@
+using Microsoft.Maui.Controls;
+using LORVINOR.Forms;
+using System.Windows.Input;
+
+namespace BradeNor.Workouts.Tutorials;
+
+public partial class TutorialListPage : ContentPageBase
+{
+    /// <summary>
+    /// Both commands have private setters, so only this page can assign them.
+    /// </summary>
+    public ICommand SearchCommand { get; private set; }
+    public ICommand ClearCommand { get; private set; }
+}

@@ -1,0 +1,11 @@
+using Microsoft.Maui.Controls;
+
+namespace LORVINOR.Forms.DX.ActivityHistory.Converters
+{
+    /// <summary>
+    /// Maps an activity type to a row background color.
+    /// </summary>
+    public class ActivityTypeToBackgroundColorConverter : IValueConverter
+    {
+    }
+}

@@ -1,0 +1,17 @@
+using System;
+
+namespace LORVINOR.Forms.DX.ActivityHistory;
+
+/// <summary>
+/// Check-in rows always report the check-in activity type and also carry their own date.
+/// </summary>
+public class DXCheckInHistoryItemViewModel : DxMyJourneyHistoryItemViewModel
+{
+    #region Overrides
+
+    public DateTime Date { get; private set; }
+    public override DXActivityType ActivityType => DXActivityType.CheckIn;
+
+    #endregion
+
+}

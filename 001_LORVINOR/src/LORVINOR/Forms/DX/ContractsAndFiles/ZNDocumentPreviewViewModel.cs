@@ -1,0 +1,39 @@
+using System.Windows.Input;
+using LORVINOR.Core.Extensions;
+using LORVINOR.Core.ExtensionServices.Serialization;
+using LORVINOR.Models.DTO.Class;
+using BradeNor;
+using BradeNor.Services;
+using BradeNor.ViewModels;
+using BradeNor.Mvvm.NavigationService;
+using BradeNor.Mvvm.Core;
+
+namespace LORVINOR.Forms.DX.ContractsAndFiles
+{
+    /// <summary>
+    /// Shows a document as HTML and lets it be shared.
+    /// </summary>
+    public class ZNDocumentPreviewViewModel : ViewModelBase
+    {
+        private readonly IShareService _shareService;
+        private readonly IDocumentLoaderService _documentLoaderService;
+        private readonly string _documentName;
+        private readonly DXDocumentViewModel _documentViewModel;
+        /// <summary>
+        /// Gets or sets the HTML source.
+        /// </summary>
+        /// <value>The HTML source.</value>
+        public string HtmlSource { get; }
+
+        /// <summary>
+        /// Get-only as well, so the document the screen shows is fixed for the life of the
+        /// instance.
+        /// </summary>
+        public DXDocumentViewModel Document { get; }
+
+        /// <summary>
+        /// Gets ShareCommand
+        /// </summary>
+        public ICommand ShareCommand { get; }
+    }
+}

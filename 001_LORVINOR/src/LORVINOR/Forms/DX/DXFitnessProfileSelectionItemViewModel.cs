@@ -1,0 +1,45 @@
+using System.Windows.Input;
+using LORVINOR.Core;
+using LORVINOR.Models;
+using LORVINOR.Models.Analytics;
+using BradeNor.Extensions;
+
+namespace LORVINOR.Forms.DX;
+
+/// <summary>
+/// One selectable choice in a fitness-profile list; Selected drives its highlighted state.
+/// </summary>
+public class DXFitnessProfileSelectionItemViewModel : ViewModelBase
+{
+    private readonly string _trackingName;
+    private string _title;
+    private string _descr;
+    private ImageSource _icon;
+    private bool _selected;
+    private int _mappingValue;
+
+    public string Title { set => SetProperty(ref _title, value); }
+    public string Descr
+    {
+        set
+        {
+            SetProperty(ref _descr, value);
+            // DescrNotEmpty is computed from the description, so it must be raised whenever the
+            // description changes.
+            OnPropertyChanged(nameof(DescrNotEmpty));
+        }
+    }
+
+    /// <summary>
+    /// True only when the description is neither null nor an empty string.
+    /// </summary>
+    public bool DescrNotEmpty => !string.IsNullOrEmpty(_descr);
+
+    public ImageSource Icon { set => SetProperty(ref _icon, value); }
+
+    public int MappingValue { set => SetProperty(ref _mappingValue, value); }
+
+    public bool Selected { set => SetProperty(ref _selected, value); }
+
+    public ICommand SelectionCommand { set; get; }
+}

@@ -1,0 +1,10 @@
+namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels
+{
+    /// <summary>
+    /// Sections implementing this are asked to reload their data on dashboard refresh.
+    /// </summary>
+    public interface IHomeSection
+    {
+        void RefreshData();
+    }
+}

@@ -1,0 +1,13 @@
+using LORVINOR.Forms.DX.Home.Dashboard.ViewModels;
+
+namespace LORVINOR.Forms.DX.Home.Dashboard.Views;
+
+public partial class DXBenefitsSectionView : ContentView {
+	/// <summary>
+	/// Layout and bindings live entirely in the XAML.
+	/// </summary>
+	public DXBenefitsSectionView ()
+	{
+		InitializeComponent ();
+	}
+}

@@ -1,0 +1,15 @@
+using CommunityToolkit.Mvvm.Input;
+using LORVINOR.Forms.DX.Home.Dashboard.ViewModels;
+
+namespace LORVINOR.Forms.DX.Home.Dashboard.Views;
+
+public partial class DXWorkoutsTutorialsLockedView : Grid
+{
+    /// <summary>
+    /// Layout and bindings live entirely in the XAML.
+    /// </summary>
+    public DXWorkoutsTutorialsLockedView()
+    {
+        InitializeComponent();
+    }
+}

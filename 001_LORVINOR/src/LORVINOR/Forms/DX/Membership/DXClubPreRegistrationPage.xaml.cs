@@ -1,0 +1,5 @@
+namespace LORVINOR.Forms.DX.Membership;
+
+public partial class DXClubPreRegistrationPage : ContentPageBase
+{
+}

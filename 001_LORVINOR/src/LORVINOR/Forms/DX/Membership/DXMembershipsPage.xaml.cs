@@ -1,0 +1,7 @@
+using LORVINOR.Forms.DX.ClubInfo.ViewModels;
+
+namespace LORVINOR.Forms.DX.Membership;
+
+public partial class DXMembershipsPage
+{
+}

@@ -1,0 +1,26 @@
+using System.Runtime.CompilerServices;
+using LORVINOR.Forms.DX;
+
+namespace LORVINOR.Forms.DX.Membership;
+
+/// <summary>
+/// Base for FAQ entries; the Type that each subclass reports is what FAQItemTemplateSelector uses
+/// to pick a template.
+/// </summary>
+public abstract class MembershipFAQItemViewModel : NotifyPropertyChanged
+{
+    private bool _isExpanded;
+    private string _header;
+
+    public abstract MembershipFAQItemType Type { get; }
+
+    public string Header
+    {
+        set => _header = value;
+    }
+
+    public bool IsExpanded
+    {
+        set => _isExpanded = value;
+    }
+}

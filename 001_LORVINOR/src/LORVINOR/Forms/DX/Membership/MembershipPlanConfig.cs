@@ -1,0 +1,79 @@
+using System.Collections.Generic;
+
+namespace LORVINOR.Forms.DX.Membership
+{
+    /// <summary>
+    /// Holds one country's plan list; the lowercase property names match the keys of the source
+    /// data.
+    /// </summary>
+    public class MembershipPlans
+    {
+        private string _country;
+        private MembershipPlanConfig[] _plans;
+
+        public string country
+        {
+            set { _country = value; }
+        }
+
+        public MembershipPlanConfig[] plans
+        {
+            set { _plans = value; }
+        }
+    }
+
+    /// <summary>
+    /// Settings for one plan type in one country: fees, descriptions, footnotes and amenities.
+    /// </summary>
+    public class MembershipPlanConfig
+    {
+        private string _type;
+        private string _homeDescription;
+        private string _descr;
+        private string _mounthFee;
+        private string[] _footnote;
+        private string[] _amenities;
+        private Dictionary<string, int> _amenitiesFootnote;
+
+        public string type
+        {
+            set { _type = value; }
+        }
+
+        public string homeDescription
+        {
+            set { _homeDescription = value; }
+        }
+
+        public string descr
+        {
+            set { _descr = value; }
+        }
+
+        /// <summary>
+        /// The fee is kept as a string, so any formatting comes from the source data unchanged.
+        /// </summary>
+        public string mounthFee
+        {
+            set { _mounthFee = value; }
+        }
+
+        public string[] footnote
+        {
+            set { _footnote = value; }
+        }
+
+        public string[] amenities
+        {
+            set { _amenities = value; }
+        }
+
+        /// <summary>
+        /// Maps an amenity to an int that links it to a footnote entry.
+        /// </summary>
+        public Dictionary<string, int> amenities_footnote
+        {
+            set { _amenitiesFootnote = value; }
+        }
+    }
+}

@@ -1,0 +1,76 @@
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+
+namespace LORVINOR.Forms.DX.Membership
+{
+    /// <summary>
+    /// Tab entry for one membership plan; inherits the plan's display fields and adds tab index,
+    /// selection state and tab colours.
+    /// </summary>
+    public class TabModel : MembershipPlanViewModel, INotifyPropertyChanged
+    {
+        private int _index;
+        private string _membershipPlanPrice;
+        private string _membershipTitle;
+        private Brush _tabBackgroundColor;
+        private Color _tabTextColor;
+        private bool _isSelected;
+
+        public TabModel(MembershipPlanConfig planConfig) : base(planConfig)
+        {
+        }
+
+        /// <summary>
+        /// The setter is private, so the index can only be assigned inside this class.
+        /// </summary>
+        public int Index
+        {
+            get => _index;
+            private set => _index = value;
+        }
+
+        public string MembershipPlanPrice
+        {
+            set => _membershipPlanPrice = value;
+        }
+
+        public string MembershipTitle
+        {
+            set => _membershipTitle = value;
+        }
+
+        public Color TabTextColor
+        {
+            set => _tabTextColor = value;
+        }
+
+        public Brush TabBackgroundColor
+        {
+            set => _tabBackgroundColor = value;
+        }
+
+        /// <summary>
+        /// Setting this always passes the new value to SetTabState, so every assignment re-applies
+        /// the tab state, even when the value does not change.
+        /// </summary>
+        public bool IsSelected
+        {
+            set
+            {
+                _isSelected = value;
+                SetTabState(_isSelected);
+            }
+        }
+
+        public event PropertyChangedEventHandler? PropertyChanged;
+
+        protected virtual void OnPropertyChanged([CallerMemberName] string? propertyName = null)
+        {
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+        }
+
+        private void SetTabState(bool isSelected)
+        {
+        }
+    }
+}

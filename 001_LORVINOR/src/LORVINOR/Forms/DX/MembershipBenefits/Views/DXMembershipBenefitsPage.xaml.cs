@@ -1,0 +1,5 @@
+namespace LORVINOR.Forms.DX.MembershipBenefits.Views;
+
+public partial class DXMembershipBenefitsPage : ContentPageBase
+{
+}

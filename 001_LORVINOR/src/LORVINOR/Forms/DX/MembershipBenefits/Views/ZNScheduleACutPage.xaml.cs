@@ -1,0 +1,15 @@
+using LORVINOR.Forms.DX.MembershipBenefits.ViewModels;
+
+namespace LORVINOR.Forms.DX.MembershipBenefits.Views;
+
+public partial class ZNScheduleACutPage : ContentPageBase
+{
+    /// <summary>
+    /// Setter only; assigning the view model replaces the page's BindingContext.
+    /// </summary>
+    public ZNScheduleACutViewModel ViewModel { set => BindingContext = value; }
+
+    private void WebView_OnOnNavigationCompleted(object? sender, string e)
+    {
+    }
+}

@@ -1,0 +1,14 @@
+using LORVINOR.Forms.DX.ClubInfo.ViewModels;
+
+namespace LORVINOR.Forms.DX.MyJourney
+{
+    /// <summary>
+    /// Which kind of journey card is shown.
+    /// </summary>
+    public enum DXCelebrationCardType
+    {
+        Motivation,
+        Celebration,
+        DefaultInClub
+    }
+}

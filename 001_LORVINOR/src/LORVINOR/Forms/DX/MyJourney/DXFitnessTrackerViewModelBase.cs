@@ -1,0 +1,16 @@
+using LORVINOR.Forms.Common.Resources;
+using System.Windows.Input;
+
+namespace LORVINOR.Forms.DX.MyJourney
+{
+    /// <summary>
+    /// Connection state for the fitness tracker card; setting the same value raises no change.
+    /// </summary>
+    public class DXFitnessTrackerViewModelBase : ViewModelBase
+    {
+        private bool _isConnected;
+        public bool IsConnected { set { if (_isConnected != value) { _isConnected = value; OnPropertyChanged(); } } }
+
+        public ICommand Command { get; }
+    }
+}

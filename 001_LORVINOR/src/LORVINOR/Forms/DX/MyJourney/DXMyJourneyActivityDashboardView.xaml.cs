@@ -1,0 +1,31 @@
+using FFImageLoading.Maui;
+using LORVINOR.Core;
+using LORVINOR.Core.Extensions;
+using LORVINOR.Forms.Common.Resources;
+using LORVINOR.Forms.DX.Base;
+using LORVINOR.Maui;
+
+namespace LORVINOR.Forms.DX.MyJourney
+{
+    public partial class DXMyJourneyActivityDashboardView : VerticalStackLayout
+    {
+        public DXMyJourneyActivityDashboardView()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Empty handler: a check-in count change has no effect on this view.
+        /// </summary>
+        private static void OnCheckInCountChange(DXMyJourneyActivityDashboardViewModelBase viewModel, int newValue)
+        {
+        }
+
+        /// <summary>
+        /// Empty handler: an activity count change has no effect on this view.
+        /// </summary>
+        private static void OnActivityCountChange(DXMyJourneyActivityDashboardViewModelBase viewModel, int newValue)
+        {
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace LORVINOR.Forms.DX.Perks.Models
+{
+    /// <summary>
+    /// Which perk list mode is active.
+    /// </summary>
+    public enum FilterAndSortMode
+    {
+        AllPerks,
+        FeaturedPerks,
+        Search
+    }
+}

@@ -1,0 +1,7 @@
+namespace LORVINOR.Forms.DX.Perks.ViewModels.Filters
+{
+    public interface IPerkFilterItem
+    {
+        public bool IsSelected { get; set; }
+    }
+}

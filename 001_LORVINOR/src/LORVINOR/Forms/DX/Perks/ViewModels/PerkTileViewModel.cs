@@ -1,0 +1,20 @@
+using LORVINOR.Models.Perks;
+
+namespace LORVINOR.Forms.DX.Perks.ViewModels;
+
+/// <summary>
+/// A regular perk tile; its collection and perk positions feed the sort keys in the filter and sort
+/// screen.
+/// </summary>
+public class PerkTileViewModel : BasePerkTileViewModel
+{
+    private string _businessImage;
+
+    public PerkTileViewModel(OrderedPerk perk, int collectionPosition, int perkPosition) : base(perk)
+    {
+        CollectionPosition = collectionPosition;
+        PerkPosition = perkPosition;
+    }
+
+    public string BusinessImage { set => SetProperty(ref _businessImage, value); }
+}

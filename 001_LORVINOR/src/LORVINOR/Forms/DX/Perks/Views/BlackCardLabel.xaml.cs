@@ -1,0 +1,17 @@
+using CommunityToolkit.Maui.Layouts;
+using LORVINOR.Forms.DX.Perks.ViewModels;
+using BradeNor.Constants;
+using BradeNor.Helpers;
+
+namespace LORVINOR.Forms.DX.Perks.Views;
+
+public partial class BlackCardLabel
+{
+    /// <summary>
+    /// Builds the label from its XAML; no other setup happens here.
+    /// </summary>
+    public BlackCardLabel()
+    {
+        InitializeComponent();
+    }
+}

@@ -1,0 +1,7 @@
+using LORVINOR.Forms.DX.PersonalDetails.FitnessProfile.ViewModels;
+
+namespace LORVINOR.Forms.DX.PersonalDetails.FitnessProfile.Views;
+
+public partial class FitnessProfilePage
+{
+}

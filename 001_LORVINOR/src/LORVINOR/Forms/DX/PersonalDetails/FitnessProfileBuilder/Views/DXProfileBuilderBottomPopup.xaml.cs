@@ -1,0 +1,16 @@
+using North.UI.Forms.Forms.Onboarding.PersonalInfoCollection.DateOfBirth;
+
+namespace LORVINOR.Forms.DX.PersonalDetails.FitnessProfileBuilder.Views;
+
+public partial class DXProfileBuilderBottomPopup : LORVINOR.Forms.DX.CustomControls.BottomPopupBase
+{
+    /// <summary>
+    /// Subscribes to the parent page's size changes; the page keeps this popup reachable through
+    /// that handler.
+    /// </summary>
+    public DXProfileBuilderBottomPopup(ContentPageBase page)
+    {
+        ParentPage = page;
+        ParentPage.SizeChanged += OnPageSizeChanged;
+    }
+}

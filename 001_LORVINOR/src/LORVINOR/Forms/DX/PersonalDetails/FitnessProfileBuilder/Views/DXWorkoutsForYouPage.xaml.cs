@@ -1,0 +1,5 @@
+namespace LORVINOR.Forms.DX.PersonalDetails.FitnessProfileBuilder.Views;
+
+public partial class DXWorkoutsForYouPage : LORVINOR.Forms.ContentPageBase
+{
+}

@@ -1,0 +1,20 @@
+using CommunityToolkit.Maui.Core.Extensions;
+
+using LORVINOR.Core.Constants;
+
+using LORVINOR.Forms.DX.ReferFriend.ViewModels;
+
+using BradeNor.DataAccess.Clients;
+
+namespace LORVINOR.Forms.DX.ReferFriend.Views;
+
+public partial class DXReferFriendPage : ContentPageBase
+{
+	/// <summary>
+	/// Page shell; behaviour lives in the XAML and view model.
+	/// </summary>
+	public DXReferFriendPage()
+	{
+		InitializeComponent();
+    }
+}

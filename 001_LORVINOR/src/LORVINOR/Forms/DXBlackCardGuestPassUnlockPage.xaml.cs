@@ -1,0 +1,5 @@
+namespace LORVINOR.Forms;
+
+public partial class DXBlackCardGuestPassUnlockPage
+{
+}

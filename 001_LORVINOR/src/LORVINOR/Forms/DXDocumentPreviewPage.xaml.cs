@@ -1,0 +1,7 @@
+using LORVINOR.Forms.Pdf;
+
+namespace LORVINOR.Forms;
+
+public partial class DXDocumentPreviewPage
+{
+}

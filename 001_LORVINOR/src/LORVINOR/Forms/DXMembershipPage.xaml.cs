@@ -1,0 +1,7 @@
+using LORVINOR.Core.Services;
+
+namespace LORVINOR.Forms;
+
+public partial class DXMembershipPage : ContentPageBase
+{
+}

@@ -1,0 +1,10 @@
+namespace LORVINOR.Forms.Debug;
+
+public class DXCtaTemplateDebugViewModel : CtaDebugViewModelBase<CtaTemplateDebugItemGroup, DXCallToActionTemplateViewModel>
+{
+    /// <summary>
+    /// If DebugHandler is null, the request is sent without user headers.
+    /// </summary>
+    protected override void AddUserDetailsRequestHeaders(HttpRequestMessage request)
+        => DebugHandler?.AddUserDetailsRequestHeaders(request, SelectedUser, AppVersion, CountryCode);
+}

@@ -1,0 +1,7 @@
+namespace LORVINOR.Forms.Debug;
+
+
+public partial class HttpConnectionInfoPage : ContentPageBase
+{
+    
+}

@@ -1,0 +1,8 @@
+using LORVINOR.Core;
+
+namespace LORVINOR.Forms.Debug;
+
+[RequiredFeatures("ShowDebugPage")]
+public partial class InboxMessagesDebugSettingsPage : ContentPageBase
+{
+}

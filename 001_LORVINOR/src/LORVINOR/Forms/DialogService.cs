@@ -1,0 +1,239 @@
+using System.Diagnostics;
+using System.Runtime.CompilerServices;
+using CommunityToolkit.Maui.Alerts;
+using CommunityToolkit.Maui.Core;
+using CommunityToolkit.Maui.Views;
+using LORVINOR.Core;
+using LORVINOR.Features.NativeUI.Customs.DXPopups;
+using LORVINOR.Features.NativeUI.Customs.DXPopupViewModels;
+using LORVINOR.Features.NativeUI.Customs.DXTooltip;
+using LORVINOR.Features.NativeUI.Customs.DXTooltipViewModels;
+using LORVINOR.Features.NativeUI.Customs.DXTooltipViewModels.Options;
+using LORVINOR.Forms.Pages.SharedPages;
+using LORVINOR.Utilities;
+using LORVINOR.Object;
+using ShortEnumRes = BradeNor.Resources.ShortEnums;
+using LORVINOR.Features.MCRing;
+using LORVINOR.Utilities.Constants;
+using LORVINOR.Utilities.Toast;
+using BradeNor;
+
+namespace LORVINOR.Forms;
+
+public class DialogService : IDialogService, ICoreDialogService
+{
+    readonly INativeUIService _nativeUiService;
+    readonly ILocalizationResourceManager _localizationResourceManager;
+
+    CancellationTokenSource _tooltipCancellationTokenSource;
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public DialogService(INativeUIService nativeUiService, ILocalizationResourceManager localizationResourceManager)
+    {
+        _nativeUiService = nativeUiService;
+        _localizationResourceManager = localizationResourceManager;
+    }
+
+    public async Task<DialogResult> ShowDialogAsync(DXPopupOptionModel options, object caller = null)
+    {
+        // The completion source is resolved only by the popup's dismiss callback, so the awaited
+        // result arrives when the user closes the popup, not when presenting finishes.
+        var tcs = new TaskCompletionSource<DialogResult>();
+        options.OnDismissAction = dialogResult =>
+        {
+            // Clearing the callback first makes a second dismiss a no-op; TrySetResult also
+            // tolerates a repeated call.
+            options.OnDismissAction = null;
+            tcs.TrySetResult(dialogResult);
+        };
+        // Presenting must finish before awaiting the result; if the popup never calls
+        // OnDismissAction, this task never completes.
+        await ShowPopup(options);
+        return await tcs.Task;
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public async Task ShowPopup(object viewModel)
+    {
+        await _nativeUiService.PresentModalPageAsync(new DXPopupPage(viewModel), hidesNavigationBar: false, dismissOnTappingOutsideContent: false);
+    }
+
+    public async Task ShowPopup(object viewModel, bool ignoreClickOutside, bool hidesNavigationBar = false)
+    {
+        await _nativeUiService.PresentModalPageAsync(new DXPopupPage(viewModel), hidesNavigationBar: hidesNavigationBar, dismissOnTappingOutsideContent: !ignoreClickOutside);
+    }
+
+    #region Native Tooltips
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public async Task<DialogResult> ShowNativeTooltipAsync(NativeTooltipOptions options, object caller = null)
+    {
+        // A location entry view model is swapped for its parent, but the caller value is not
+        // passed on below.
+        if (caller is MinimalLocationEntryCoreViewModel minimalLocationEntryCoreViewModel)
+            caller = minimalLocationEntryCoreViewModel.Parent;
+
+        var coreOptions = new CoreNativeTooltipOptions
+        {
+            Title = options.Title,
+            Message = options.Message,
+            ButtonText = options.ButtonText,
+        };
+
+        return await ShowTooltipAsyncImpl(coreOptions, options.IgnoreClickOutside);
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public async Task<DialogResult> ShowTooltipAsync(CoreTooltipOptions options, bool ignoreClickOutside, object caller)
+    {
+        // Text tooltips go through the shared path; transition tooltips open their own popup; any
+        // other type builds a view model tied to the caller.
+        if (options.Type == CoreTooltipType.TextTooltip)
+        {
+            return await ShowTooltipAsyncImpl(options, ignoreClickOutside);
+        }
+
+        if (options.Type == CoreTooltipType.TransitionTooltip)
+        {
+            // Any open tooltip is cancelled before the transition popup is shown.
+            HideTooltip();
+
+            var popupViewModel = new TransitionTooltipViewModel(options);
+
+            await this.ShowPopup(popupViewModel, ignoreClickOutside, hidesNavigationBar: true);
+
+            return DialogResult.None();
+        }
+
+        var vm = new TooltipViewModel(options, caller);
+        HideTooltip();
+
+        // Navigating tooltips return the helper's result directly and show no popup.
+        if (options.HasNavigation)
+        {
+            return NativeToolTipHelper.CreateNativeToolTip(options);
+        }
+
+        await this.ShowPopup(vm, ignoreClickOutside, hidesNavigationBar: true);
+
+        return DialogResult.None();
+    }
+
+    async Task<DialogResult> ShowTooltipAsyncImpl(CoreTooltipOptions options, bool ignoreClickOutside)
+    {
+        var vm = new TooltipViewModel(options);
+        HideTooltip();
+
+        if (options.HasNavigation)
+        {
+            return NativeToolTipHelper.CreateNativeToolTip(options);
+        }
+        await this.ShowPopup(vm, ignoreClickOutside, hidesNavigationBar: true);
+        return DialogResult.None();
+    }
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public void HideTooltip()
+    {
+        CancelTooltipCancellationTokenSource();
+    }
+
+    #endregion Native Tooltips
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public async Task<DialogResult> ShowPopup(DXPopupOptionModel options, object caller)
+    {
+        var result = await this.ShowDialogAsync(options, caller);
+        AppLogger.Debug($"[{caller?.GetType().Name}] display {options.Title} popup returns with {result.GenericResult} result");
+        return result;
+    }
+
+    public async Task ShowAlertAsync(string title, string message, string buttonText, bool ignoreClickOutside, object caller)
+    {
+        var options = new DXPopupOptionModel()
+        {
+            Title = title,
+            Message = message,
+            PositiveButtonText = buttonText,
+            HasNegativeButton = false
+        };
+
+        await ShowPopup(options, caller);
+    }
+
+    public async Task<bool> ShowConfirmAsync(string title, string message, string okButtonText, string cancelButtonText)
+    {
+        var options = new DXPopupOptionModel()
+        {
+            Title = title,
+            Message = message,
+            PositiveButtonText = okButtonText,
+            NegativeButtonText = cancelButtonText,
+            HasNegativeButton = !string.IsNullOrWhiteSpace(cancelButtonText)
+        };
+
+        var result = await ShowDialogAsync(options);
+
+        // Only a positive result counts as confirmed; negative, none or any other result gives
+        // false.
+        return result switch
+        {
+            { GenericResult: GenericDialogResult.Positive } => true,
+            _ => false
+        };
+    }
+
+    public async Task<DialogResult> ShowPopupAsync(CorePageOption option)
+    {
+       return await _nativeUiService.ShowPopupAsync(option);
+    }
+
+    public void ShowLoading(Func<CancellationTokenSource,Task> onCancel = null, string loadingText = "", bool showBluetoothKeysHint = false)
+    {
+        _nativeUiService.RunOnMainPage(async mainPage =>
+        {
+            // With no cancel callback this call hides the loader rather than showing it.
+            if (onCancel == null)
+            {
+                await mainPage.Loader.HideAsync();
+            }
+            else
+            {
+                await mainPage.Loader.ShowCancelAsync(onCancel,loadingText, showBluetoothKeysHint);
+            }
+        });
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public void HideLoading()
+    {
+        _nativeUiService.RunOnMainPage(async mainPage => await mainPage.Loader.HideAsync());
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public async Task<DialogResult> ShowPopup(CorePageOption options, object caller)
+    {
+        HideTooltip();
+        // The token is created here, so nothing outside this method can cancel it; only PreLoad
+        // can observe or trigger cancellation.
+        var cancellationSource = new CancellationTokenSource();
+        if (options.IsLoading)
+        {
+            await options.PreLoad(cancellationSource.Token);
+
+            // A cancelled preload returns an empty result and the page is never presented.
+            if (cancellationSource.IsCancellationRequested) return DialogResult.None();
+        }
+
+        return await _nativeUiService.PresentModalPageAsync(options, cancellationSource.Token, caller);
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    private void CancelTooltipCancellationTokenSource()
+    {
+        // Only a live, not yet cancelled source is cancelled; a null source is skipped.
+        if (_tooltipCancellationTokenSource is {IsCancellationRequested: false})
+        {
+            _tooltipCancellationTokenSource.Cancel();
+        }
+    }
+}

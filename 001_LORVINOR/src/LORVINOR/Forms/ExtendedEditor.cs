@@ -1,0 +1,12 @@
+namespace LORVINOR.Forms
+{
+    /// <summary>
+    /// An Editor subclass that a platform handler can target.
+    /// </summary>
+    public class ExtendedEditor : Editor
+    {
+        public ExtendedEditor()
+        {
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using LORVINOR.Core;
+using LORVINOR.Forms.Top.Entries;
+using LORVINOR.Forms.Top.Entries.Action;
+using LORVINOR.Models.Client;
+using LORVINOR.Models.DTO.PFX.MobileService;
+
+namespace LORVINOR.Forms.ExtensionMethods
+{
+    public static class EnumExtensions
+    {
+        /// <summary>
+        /// Background brushes looked up by DigitalExperience value.
+        /// </summary>
+        private static readonly Dictionary<DigitalExperience, Brush> _dxBackgrounds;
+    }
+}

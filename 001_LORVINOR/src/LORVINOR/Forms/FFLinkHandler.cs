@@ -1,0 +1,26 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Threading.Tasks;
+using LORVINOR.Core;
+using BradeNor.Interfaces;
+
+namespace LORVINOR.Forms
+{
+	/// <summary>
+	/// Base for handlers that branch on a feature flag. Subclasses supply the flag and one handler
+	/// for each flag state.
+	/// </summary>
+	public abstract class FFLinkHandler : BaseLinkHandler
+	{
+		readonly IFeatureAvailability _featureAvailability;
+		public abstract bool Flag { [MethodImpl(MethodImplOptions.NoInlining)] get; }
+		public abstract override IntentTypes Type { [MethodImpl(MethodImplOptions.NoInlining)] get; }
+		public IFeatureAvailability FeatureAvailability { [MethodImpl(MethodImplOptions.NoInlining)] get => _featureAvailability; }
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		protected abstract Task<bool> OnHandleLinkFlagTrue(LinkIntent data);
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		protected abstract Task<bool> OnHandleLinkFlagFalse(LinkIntent data);
+	}
+}

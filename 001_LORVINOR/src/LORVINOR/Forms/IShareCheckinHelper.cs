@@ -1,0 +1,18 @@
+using System.IO;
+using System.Threading.Tasks;
+
+namespace LORVINOR.Forms
+{
+    /// <summary>
+    /// Opens a preview for a check-in document written from the given stream under saveFileName.
+    /// </summary>
+    public interface IShareCheckinHelper
+    {
+        Task PreviewDocument(string saveFileName, Stream stream);
+
+        /// <summary>
+        /// Overload that also carries analytics screen names for tracking the share.
+        /// </summary>
+        Task PreviewDocument(string saveFileName, Stream stream, string screenNameGA, string trackingScreenGA);
+    }
+}

@@ -1,0 +1,23 @@
+using System.Diagnostics.CodeAnalysis;
+using BradeNor.Analytics;
+
+namespace LORVINOR.Forms;
+
+public partial class LoadingIndicator : ContentView
+{
+    /// <summary>
+    /// Sets the margin of the inner layout rather than of this view.
+    /// </summary>
+    public Thickness IndicatorMargin
+    {
+        set
+        {
+            loadingStackLayout.Margin = value;
+        }
+    }
+
+	public LoadingIndicator()
+	{
+		InitializeComponent();
+	}
+}

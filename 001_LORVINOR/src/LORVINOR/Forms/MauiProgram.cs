@@ -1,0 +1,66 @@
+using System.Diagnostics;
+using LORVINOR.Core;
+using BradeNor;
+
+namespace LORVINOR.Forms;
+
+/// <summary>
+/// Class MauiProgram Create the MAUI app using provided configurations
+/// </summary>
+public static partial class MauiProgram
+{
+	/// <summary>
+	/// Creates the MAUI app.
+	/// </summary>
+	/// <returns>The created <see cref="MauiApp"/> instance.</returns>
+	public static MauiApp CreateMauiApp()
+	{
+		// The builder is kept in Settings so that Settings.OnBuilding can add to it before Build.
+		Settings.Builder = MauiApp.CreateBuilder();
+
+        Settings.Builder
+			.UseMauiApp<App>()
+
+			.ConfigureMauiHandlers(handlers =>
+			{
+				handlers.AddHandler<BaseWebView, MauiWebViewHandler>();
+				handlers.AddHandler<CustomCachedImage, CustomCachedImageHandler>();
+			})
+
+			.Services
+
+			// Service injection. Injected classes should not use any constructor methods or data
+			// directly , instead the data should be set using the injected interfaces in the OnAppearing
+			// event handler
+            .AddTransient<FFImageLoading.Helpers.IMiniLogger>(implementationFactory: static _ => new MiniLoggerService())
+
+            .AddTransient<ICoreDialogService>(implementationFactory: static sp => new DialogService(sp.GetRequiredService<IDispatcher>()))
+
+            .AddTransient<IDialogService>(implementationFactory: static sp => new MAUIDialogService(sp.GetRequiredService<IDispatcher>()))
+
+            .AddTransient(implementationFactory: static sp => new CMSImageService());
+
+        // This runs after the core registrations, so its additions are made on top of them.
+        Settings.OnBuilding();
+
+		// Adding another file logger -- for most things please use the built in logger
+		AddSerilogFileLogging(Settings.Builder);
+
+		// This is your whole MAUI APP
+		MauiApp? mauiApp;
+		// Build failures are logged rather than thrown, so this method can return null even though
+		// its return type is not nullable.
+		try
+		{
+            mauiApp = Settings.Builder.Build();
+		}
+		catch (Exception ex)
+		{
+            Debug.WriteLineIf(Settings.IsInternalBuild, ex);
+            Settings.Log(message: $"Exception building mauiApp: {ex}");
+            mauiApp = null!;
+		}
+
+		return mauiApp!;
+	}
+}

@@ -1,0 +1,16 @@
+namespace LORVINOR.Forms
+{
+    public enum MembershipType
+    {
+        Unknown,
+        /// <summary>
+        /// PFPlus covers IAPOnly, so a check for PFPlus access should also accept IAPOnly.
+        /// </summary>
+        PFPlus,             // Includes IAPOnly
+        IAPOnly,            // In-App Purchase only, no club(s)
+        Classic,
+        ClassicPlus,
+        BlackCard,
+        BlackCardPlus,
+    }
+}

@@ -1,0 +1,16 @@
+using BradeNor.MAUI;
+using LORVINOR.Features.Subscription.Web;
+
+namespace LORVINOR.Forms.SubscriptionInfo
+{
+    public partial class SubscriptionInfoPage : ContentPageBase
+    {
+        /// <summary>
+        /// Page that shows subscription details.
+        /// </summary>
+        public SubscriptionInfoPage()
+        {
+            InitializeComponent();
+        }
+    }
+}

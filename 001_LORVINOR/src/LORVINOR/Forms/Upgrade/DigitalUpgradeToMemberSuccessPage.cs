@@ -1,0 +1,15 @@
+using LORVINOR.Forms.CMS;
+
+namespace LORVINOR.Forms.Upgrade
+{
+    public partial class DigitalUpgradeToMemberSuccessPage : LORVINOR.Forms.ContentPageBase
+    {
+        /// <summary>
+        /// Success page shown after upgrading to member.
+        /// </summary>
+        public DigitalUpgradeToMemberSuccessPage()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,27 @@
+using CoreLocation;
+using Foundation;
+using ObjCRuntime;
+using UIKit;
+using AVFoundation;
+using CoreData;
+using CoreGraphics;
+using CoreImage;
+using CoreMedia;
+using CoreText;
+using GLKit;
+using QuickLook;
+using SafariServices;
+using WebKit;
+using MarketingCloudSDK;
+using UserNotifications;
+
+namespace MarketingCloudSDK.iOS {
+    /// <summary>
+    /// Mirrors a native integer enum, so members must keep their declared order: Login is 0.
+    /// </summary>
+    [Native]
+    public enum AuthEventType : long {
+        Login,
+    }
+
+}
