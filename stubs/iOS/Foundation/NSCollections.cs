@@ -1,0 +1,52 @@
+// Stand-in for the iOS SDK's Foundation collections and data.
+namespace Foundation;
+
+public class NSArray : NSObject
+{
+    readonly List<NSObject> _items;
+    public NSArray(IEnumerable<NSObject> items) => _items = items.ToList();
+    public static NSArray FromStrings(params string[] items) => new(items.Select(s => (NSObject)new NSString(s)));
+    public nuint Count => (nuint)_items.Count;
+    public IReadOnlyList<NSObject> Items => _items;
+}
+
+public class NSDictionary : NSObject
+{
+    protected readonly Dictionary<NSObject, NSObject> Items = new();
+    public NSDictionary() { }
+    public NSObject this[NSObject key] => Items.TryGetValue(key, out var v) ? v : null;
+    public NSObject this[string key] => this[(NSObject)new NSString(key)];
+    public bool ContainsKey(NSObject key) => Items.ContainsKey(key);
+    public NSObject[] Keys => Items.Keys.ToArray();
+    public nuint Count => (nuint)Items.Count;
+}
+
+public class NSMutableDictionary : NSDictionary
+{
+    public new NSObject this[NSObject key] { get => base[key]; set => Items[key] = value; }
+}
+
+public class NSData : NSObject
+{
+    readonly byte[] _bytes;
+    public NSData(byte[] bytes) => _bytes = bytes ?? [];
+    public static NSData FromArray(byte[] bytes) => new(bytes);
+    public byte[] ToArray() => (byte[])_bytes.Clone();
+    public nuint Length => (nuint)_bytes.Length;
+}
+
+public class NSError : NSObject
+{
+    public NSError(string domain, nint code, string description = null) { Domain = domain; Code = code; LocalizedDescription = description ?? domain; }
+    public string Domain { get; }
+    public nint Code { get; }
+    public string LocalizedDescription { get; }
+    public override string ToString() => $"{Domain} ({Code}): {LocalizedDescription}";
+}
+
+public class NSUrl : NSObject
+{
+    public NSUrl(string url) => AbsoluteString = url;
+    public string AbsoluteString { get; }
+    public override string ToString() => AbsoluteString;
+}

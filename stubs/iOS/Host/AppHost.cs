@@ -1,0 +1,40 @@
+// Part of the iOS host stand-in: what iOS does for the app. It creates the application delegate,
+// runs its launch, opens and activates the app's window, then runs the text screen on standard
+// input and output until `quit` or the end of input.
+using Foundation;
+using Microsoft.Maui.Dispatching;
+using UIKit;
+
+namespace iOS.Host;
+
+public static class AppHost
+{
+    public static IWindow Window { get; internal set; }
+
+    public static MauiUIApplicationDelegate Delegate { get; private set; }
+
+    public static void Run(string[] args, Type delegateType)
+    {
+        var loop = new HostLoop();
+        SynchronizationContext.SetSynchronizationContext(loop);
+        var dispatcher = new HostDispatcher(loop);
+        DispatcherProvider.SetCurrent(dispatcher);
+        HostEssentials.Install(loop);
+
+        var app = UIApplication.SharedApplication;
+        loop.Run(() =>
+        {
+            Delegate = (MauiUIApplicationDelegate)Activator.CreateInstance(delegateType);
+            Delegate.FinishedLaunching(app, new NSDictionary());
+        });
+        loop.Run(() => Delegate.OnActivated(app));
+
+        new Screen(loop, Console.In, Console.Out).Run();
+
+        loop.Run(() => Delegate.WillTerminate(app));
+    }
+
+    /// <summary>The system opens the app with a link, as iOS does for a tapped universal or custom-scheme link.</summary>
+    internal static void OpenUrl(string url) =>
+        Delegate.OpenUrl(UIApplication.SharedApplication, new NSUrl(url), new NSDictionary());
+}

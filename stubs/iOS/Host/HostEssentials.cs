@@ -1,0 +1,122 @@
+// Part of the iOS host stand-in: MAUI Essentials' platform side. MAUI throws for these on plain
+// net10.0; Install hands the host's implementations to Essentials' own hooks, once, at launch.
+using System.Reflection;
+using Microsoft.Maui.ApplicationModel;
+using Microsoft.Maui.ApplicationModel.DataTransfer;
+using Microsoft.Maui.Devices;
+using Microsoft.Maui.Networking;
+using Microsoft.Maui.Storage;
+
+namespace iOS.Host;
+
+static class HostEssentials
+{
+    public static void Install(HostLoop loop)
+    {
+        Hook(typeof(Preferences), "SetDefault", new HostPreferences());
+        Hook(typeof(SecureStorage), "SetDefault", new HostSecureStorage());
+        Hook(typeof(FileSystem), "SetCurrent", new HostFileSystem());
+        Hook(typeof(AppInfo), "SetCurrent", new HostAppInfo());
+        Hook(typeof(Connectivity), "SetCurrent", new HostConnectivity());
+        Hook(typeof(Launcher), "SetDefault", new HostLauncher());
+        Hook(typeof(Browser), "SetDefault", new HostLauncher());
+        Hook(typeof(Share), "SetDefault", new HostShare());
+        Hook(typeof(Clipboard), "SetDefault", new HostClipboard());
+        Hook(typeof(DeviceInfo), "SetCurrent", new HostDeviceInfo());
+        Hook(typeof(DeviceDisplay), "SetCurrent", new HostDeviceDisplay());
+        typeof(MainThread).GetMethod("SetCustomImplementation", BindingFlags.Static | BindingFlags.NonPublic)!
+            .Invoke(null, [new Func<bool>(() => loop.IsMainThread), new Action<Action>(a => loop.Post(_ => a(), null))]);
+    }
+
+    static void Hook(Type type, string method, object implementation) =>
+        type.GetMethod(method, BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public)!.Invoke(null, [implementation]);
+
+    /// <summary>What the host's system did, in the order it happened: opened links, shares, alerts.</summary>
+    public static List<string> SystemLog { get; } = new();
+
+    public static void Record(string entry)
+    {
+        lock (SystemLog)
+            SystemLog.Add(entry);
+        Console.WriteLine($"(system) {entry}");
+    }
+}
+
+sealed class HostFileSystem : IFileSystem
+{
+    public string CacheDirectory { get; } = Directory.CreateDirectory(Path.Combine(HostStore.DataDirectory, "Library", "Caches")).FullName;
+
+    public string AppDataDirectory { get; } = Directory.CreateDirectory(Path.Combine(HostStore.DataDirectory, "Library")).FullName;
+
+    public Task<Stream> OpenAppPackageFileAsync(string filename) =>
+        Task.FromResult<Stream>(File.OpenRead(Path.Combine(AppContext.BaseDirectory, filename)));
+
+    public Task<bool> AppPackageFileExistsAsync(string filename) =>
+        Task.FromResult(File.Exists(Path.Combine(AppContext.BaseDirectory, filename)));
+}
+
+sealed class HostAppInfo : IAppInfo
+{
+    static readonly Assembly s_app = Assembly.GetEntryAssembly() ?? typeof(HostAppInfo).Assembly;
+
+    public string PackageName => s_app.GetName().Name;
+    public string Name => s_app.GetName().Name;
+    public string VersionString => Version.ToString(3);
+    public Version Version => s_app.GetName().Version ?? new Version(1, 0, 0);
+    public string BuildString => Version.Revision.ToString();
+    public void ShowSettingsUI() => HostEssentials.Record("settings opened");
+    public AppTheme RequestedTheme => AppTheme.Light;
+    public AppPackagingModel PackagingModel => AppPackagingModel.Packaged;
+    public LayoutDirection RequestedLayoutDirection => LayoutDirection.LeftToRight;
+}
+
+sealed class HostConnectivity : IConnectivity
+{
+    public IEnumerable<ConnectionProfile> ConnectionProfiles => [ConnectionProfile.WiFi];
+    public NetworkAccess NetworkAccess => NetworkAccess.Internet;
+    public event EventHandler<ConnectivityChangedEventArgs> ConnectivityChanged { add { } remove { } }
+}
+
+sealed class HostLauncher : ILauncher, IBrowser
+{
+    public Task<bool> CanOpenAsync(Uri uri) => Task.FromResult(true);
+    public Task<bool> OpenAsync(Uri uri) { HostEssentials.Record($"open {uri}"); return Task.FromResult(true); }
+    public Task<bool> OpenAsync(OpenFileRequest request) { HostEssentials.Record($"open file {request.File?.FullPath}"); return Task.FromResult(true); }
+    public Task<bool> TryOpenAsync(Uri uri) => OpenAsync(uri);
+    public Task<bool> OpenAsync(Uri uri, BrowserLaunchOptions options) => OpenAsync(uri);
+}
+
+sealed class HostShare : IShare
+{
+    public Task RequestAsync(ShareTextRequest request) { HostEssentials.Record($"share {request.Title} {request.Text} {request.Uri}".TrimEnd()); return Task.CompletedTask; }
+    public Task RequestAsync(ShareFileRequest request) { HostEssentials.Record($"share file {request.File?.FullPath}"); return Task.CompletedTask; }
+    public Task RequestAsync(ShareMultipleFilesRequest request) { HostEssentials.Record($"share {request.Files?.Count} files"); return Task.CompletedTask; }
+}
+
+sealed class HostClipboard : IClipboard
+{
+    string _text;
+    public bool HasText => !string.IsNullOrEmpty(_text);
+    public Task SetTextAsync(string text) { _text = text; ClipboardContentChanged?.Invoke(this, EventArgs.Empty); return Task.CompletedTask; }
+    public Task<string> GetTextAsync() => Task.FromResult(_text);
+    public event EventHandler<EventArgs> ClipboardContentChanged;
+}
+
+sealed class HostDeviceInfo : IDeviceInfo
+{
+    public string Model => "iPhone";
+    public string Manufacturer => "Apple";
+    public string Name => "iPhone";
+    public string VersionString => "18.0";
+    public Version Version => new(18, 0);
+    public DevicePlatform Platform => DevicePlatform.iOS;
+    public DeviceIdiom Idiom => DeviceIdiom.Phone;
+    public DeviceType DeviceType => DeviceType.Virtual;
+}
+
+sealed class HostDeviceDisplay : IDeviceDisplay
+{
+    public bool KeepScreenOn { get; set; }
+    public DisplayInfo MainDisplayInfo => new(1170, 2532, 3, DisplayOrientation.Portrait, DisplayRotation.Rotation0, 60);
+    public event EventHandler<DisplayInfoChangedEventArgs> MainDisplayInfoChanged { add { } remove { } }
+}

@@ -1,0 +1,43 @@
+// Stand-in for MAUI's iOS application delegate (iOS-only in MAUI): the launch builds the MauiApp,
+// creates the application's window and hands the lifecycle calls on to it.
+using Foundation;
+using iOS.Host;
+using UIKit;
+
+namespace Microsoft.Maui;
+
+public abstract class MauiUIApplicationDelegate : UIResponder, IPlatformApplication
+{
+    public static MauiUIApplicationDelegate Current { get; private set; }
+
+    public IServiceProvider Services { get; protected set; }
+
+    public IApplication Application { get; protected set; }
+
+    protected abstract MauiApp CreateMauiApp();
+
+    public virtual bool FinishedLaunching(UIApplication application, NSDictionary launchOptions)
+    {
+        Current = this;
+        IPlatformApplication.Current = this;
+        var mauiApp = CreateMauiApp();
+        Services = mauiApp.Services;
+        Application = Services.GetRequiredService<IApplication>();
+        var context = new MauiContext(Services);
+        AppHost.Window = Application.CreateWindow(new ActivationState(context));
+        AppHost.Window.Created();
+        return true;
+    }
+
+    public virtual void OnActivated(UIApplication application) => AppHost.Window?.Activated();
+
+    public virtual void OnResignActivation(UIApplication application) => AppHost.Window?.Deactivated();
+
+    public virtual void DidEnterBackground(UIApplication application) => AppHost.Window?.Stopped();
+
+    public virtual void WillEnterForeground(UIApplication application) => AppHost.Window?.Resumed();
+
+    public virtual void WillTerminate(UIApplication application) => AppHost.Window?.Destroying();
+
+    public virtual bool OpenUrl(UIApplication application, NSUrl url, NSDictionary options) => false;
+}
