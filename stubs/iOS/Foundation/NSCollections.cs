@@ -1,7 +1,7 @@
 // Stand-in for the iOS SDK's Foundation collections and data.
 namespace Foundation;
 
-public class NSArray : NSObject
+public partial class NSArray : NSObject
 {
     readonly List<NSObject> _items;
     public NSArray(IEnumerable<NSObject> items) => _items = items.ToList();
@@ -10,7 +10,7 @@ public class NSArray : NSObject
     public IReadOnlyList<NSObject> Items => _items;
 }
 
-public class NSDictionary : NSObject
+public partial class NSDictionary : NSObject
 {
     protected readonly Dictionary<NSObject, NSObject> Items = new();
     public NSDictionary() { }
@@ -21,12 +21,12 @@ public class NSDictionary : NSObject
     public nuint Count => (nuint)Items.Count;
 }
 
-public class NSMutableDictionary : NSDictionary
+public partial class NSMutableDictionary : NSDictionary
 {
     public new NSObject this[NSObject key] { get => base[key]; set => Items[key] = value; }
 }
 
-public class NSData : NSObject
+public partial class NSData : NSObject
 {
     readonly byte[] _bytes;
     public NSData(byte[] bytes) => _bytes = bytes ?? [];
@@ -35,7 +35,7 @@ public class NSData : NSObject
     public nuint Length => (nuint)_bytes.Length;
 }
 
-public class NSError : NSObject
+public partial class NSError : NSObject
 {
     public NSError(string domain, nint code, string description = null) { Domain = domain; Code = code; LocalizedDescription = description ?? domain; }
     public string Domain { get; }
@@ -44,7 +44,7 @@ public class NSError : NSObject
     public override string ToString() => $"{Domain} ({Code}): {LocalizedDescription}";
 }
 
-public class NSUrl : NSObject
+public partial class NSUrl : NSObject
 {
     public NSUrl(string url) => AbsoluteString = url;
     public string AbsoluteString { get; }

@@ -2,7 +2,7 @@
 namespace Foundation;
 
 [AttributeUsage(AttributeTargets.Class | AttributeTargets.Interface)]
-public sealed class RegisterAttribute : Attribute
+public sealed partial class RegisterAttribute : Attribute
 {
     public RegisterAttribute() { }
     public RegisterAttribute(string name) => Name = name;
@@ -12,14 +12,14 @@ public sealed class RegisterAttribute : Attribute
 }
 
 [AttributeUsage(AttributeTargets.Method | AttributeTargets.Property | AttributeTargets.Constructor | AttributeTargets.Interface)]
-public class ExportAttribute : Attribute
+public partial class ExportAttribute : Attribute
 {
     public ExportAttribute() { }
     public ExportAttribute(string selector) => Selector = selector;
     public string Selector { get; set; }
 }
 
-public class NSObject : IDisposable
+public partial class NSObject : IDisposable
 {
     readonly Dictionary<string, NSObject> _values = new();
 
@@ -37,7 +37,7 @@ public class NSObject : IDisposable
     protected virtual void Dispose(bool disposing) { }
 }
 
-public class NSString : NSObject
+public partial class NSString : NSObject
 {
     readonly string _value;
     public NSString(string value) => _value = value ?? string.Empty;

@@ -3,7 +3,7 @@ using iOS.Host;
 
 namespace Foundation;
 
-public class NSUserDefaults : NSObject
+public partial class NSUserDefaults : NSObject
 {
     public static NSUserDefaults StandardUserDefaults { get; } = new();
 
@@ -15,7 +15,7 @@ public class NSUserDefaults : NSObject
     public bool Synchronize() => true;
 }
 
-public class NSProcessInfo : NSObject
+public partial class NSProcessInfo : NSObject
 {
     public static NSProcessInfo ProcessInfo { get; } = new();
 

@@ -3,7 +3,7 @@ namespace ObjCRuntime;
 
 public enum MarshalManagedExceptionMode { Default, UnwindNativeCode, ThrowObjectiveCException, Abort, Disable }
 
-public class MarshalManagedExceptionEventArgs : EventArgs
+public partial class MarshalManagedExceptionEventArgs : EventArgs
 {
     public Exception Exception { get; set; }
     public MarshalManagedExceptionMode ExceptionMode { get; set; }
@@ -11,7 +11,7 @@ public class MarshalManagedExceptionEventArgs : EventArgs
 
 public delegate void MarshalManagedExceptionHandler(object sender, MarshalManagedExceptionEventArgs args);
 
-public static class Runtime
+public static partial class Runtime
 {
     public static event MarshalManagedExceptionHandler MarshalManagedException;
 

@@ -6,9 +6,9 @@ namespace UIKit;
 
 public enum UIBackgroundFetchResult : ulong { NewData, NoData, Failed }
 
-public class UIResponder : NSObject { }
+public partial class UIResponder : NSObject { }
 
-public class UIApplication : UIResponder
+public partial class UIApplication : UIResponder
 {
     public static UIApplication SharedApplication { get; } = new();
 
