@@ -1,4 +1,5 @@
 using System.Threading.Tasks;
+using LORVINOR.Core;
 using LORVINOR.Forms.DX.CustomControls;
 
 namespace BradeNor
@@ -29,5 +30,10 @@ namespace BradeNor
         Task<int?> ShowActionSheet(string cancelText, params string[] options);
         void ShowSensitiveDataOverlay() { }
         void HideSensitiveDataOverlay() { }
+        Task<FlowControllerDialogResult> OpenFlowControllerDialogAsync();
+        Task PresentModalPageAsync(Page page, bool hidesNavigationBar, bool dismissOnTappingOutsideContent);
+        Task<DialogResult> PresentModalPageAsync(CorePageOption option, CancellationToken cancellationToken, object caller);
+        Task<DialogResult> ShowPopupAsync(CorePageOption option);
+        void RunOnMainPage(Func<LORVINOR.Forms.PageContainer, Task> action);
     }
 }

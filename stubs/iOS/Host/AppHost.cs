@@ -25,7 +25,9 @@ public static class AppHost
         loop.Run(() =>
         {
             Delegate = (MauiUIApplicationDelegate)Activator.CreateInstance(delegateType);
-            Delegate.FinishedLaunching(app, new NSDictionary());
+            var options = new NSDictionary();
+            Delegate.WillFinishLaunching(app, options);
+            Delegate.FinishedLaunching(app, options);
         });
         loop.Run(() => Delegate.OnActivated(app));
 

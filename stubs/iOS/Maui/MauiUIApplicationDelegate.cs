@@ -1,5 +1,5 @@
-// Stand-in for MAUI's iOS application delegate (iOS-only in MAUI): the launch builds the MauiApp,
-// creates the application's window and hands the lifecycle calls on to it.
+// Stand-in for MAUI's iOS application delegate (iOS-only in MAUI): WillFinishLaunching builds the
+// MauiApp, FinishedLaunching creates the application's window; the lifecycle calls go on to it.
 using Foundation;
 using iOS.Host;
 using UIKit;
@@ -8,6 +8,8 @@ namespace Microsoft.Maui;
 
 public abstract class MauiUIApplicationDelegate : UIResponder, IPlatformApplication
 {
+    protected MauiUIApplicationDelegate() => Current = this;
+
     public static MauiUIApplicationDelegate Current { get; private set; }
 
     public IServiceProvider Services { get; protected set; }
@@ -16,15 +18,25 @@ public abstract class MauiUIApplicationDelegate : UIResponder, IPlatformApplicat
 
     protected abstract MauiApp CreateMauiApp();
 
-    public virtual bool FinishedLaunching(UIApplication application, NSDictionary launchOptions)
+    public virtual bool WillFinishLaunching(UIApplication application, NSDictionary launchOptions)
     {
-        Current = this;
         IPlatformApplication.Current = this;
         var mauiApp = CreateMauiApp();
         Services = mauiApp.Services;
+        return true;
+    }
+
+    public virtual bool FinishedLaunching(UIApplication application, NSDictionary launchOptions)
+    {
         Application = Services.GetRequiredService<IApplication>();
         var context = new MauiContext(Services);
+        var applicationHandler = new HostApplicationHandler();
+        applicationHandler.SetMauiContext(context);
+        applicationHandler.SetVirtualView(Application);
         AppHost.Window = Application.CreateWindow(new ActivationState(context));
+        var windowHandler = new HostWindowHandler();
+        windowHandler.SetMauiContext(context);
+        windowHandler.SetVirtualView(AppHost.Window);
         AppHost.Window.Created();
         return true;
     }

@@ -1,6 +1,9 @@
 using System.Diagnostics;
 using LORVINOR.Core;
 using BradeNor;
+using BradeNor.CustomControls;
+using BradeNor.Handlers;
+using LORVINOR.iOS;
 
 namespace LORVINOR.Forms;
 
@@ -23,7 +26,7 @@ public static partial class MauiProgram
 
 			.ConfigureMauiHandlers(handlers =>
 			{
-				handlers.AddHandler<BaseWebView, MauiWebViewHandler>();
+				handlers.AddHandler<FormsWebView, FormsWebViewHandler>();
 				handlers.AddHandler<CustomCachedImage, CustomCachedImageHandler>();
 			})
 
@@ -32,13 +35,13 @@ public static partial class MauiProgram
 			// Service injection. Injected classes should not use any constructor methods or data
 			// directly , instead the data should be set using the injected interfaces in the OnAppearing
 			// event handler
-            .AddTransient<FFImageLoading.Helpers.IMiniLogger>(implementationFactory: static _ => new MiniLoggerService())
+            .AddTransient<FFImageLoading.Helpers.IMiniLogger>(implementationFactory: static _ => new FFImageLogger())
 
-            .AddTransient<ICoreDialogService>(implementationFactory: static sp => new DialogService(sp.GetRequiredService<IDispatcher>()))
+            .AddTransient<ICoreDialogService>(implementationFactory: static sp => new DialogService(sp.GetRequiredService<INativeUIService>(), sp.GetRequiredService<ILocalizationResourceManager>()))
 
-            .AddTransient<IDialogService>(implementationFactory: static sp => new MAUIDialogService(sp.GetRequiredService<IDispatcher>()))
+            .AddTransient<IDialogService>(implementationFactory: static sp => new DialogService(sp.GetRequiredService<INativeUIService>(), sp.GetRequiredService<ILocalizationResourceManager>()))
 
-            .AddTransient(implementationFactory: static sp => new CMSImageService());
+            .AddTransient(implementationFactory: static sp => new CMSImageService(sp.GetRequiredService<IUserManager>(), DeviceDisplay.MainDisplayInfo));
 
         // This runs after the core registrations, so its additions are made on top of them.
         Settings.OnBuilding();

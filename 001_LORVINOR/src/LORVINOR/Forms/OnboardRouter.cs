@@ -1,10 +1,6 @@
-using CommunityToolkit.Maui.Core;
 using LORVINOR.Core;
-using LORVINOR.Core.Abstractions.Services;
 using LORVINOR.Core.Models;
-using LORVINOR.Core.Services.Logging;
 using BradeNor;
-using BradeNor.Abstractions.Service;
 
 namespace LORVINOR.Forms
 {

@@ -1,0 +1,76 @@
+using LORVINOR.Core;
+using LORVINOR.Core.Interfaces;
+using LORVINOR.Forms;
+using LORVINOR.Forms.DX.Login.Views;
+using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Maui.Networking;
+
+namespace BradeNor
+{
+    public partial class App
+    {
+        RootPages? _rootPage;
+
+        /// <summary>
+        /// The member's app preferences kept on the device.
+        /// </summary>
+        public AppUserDefaults UserDefaults { get; } = new();
+
+        /// <summary>
+        /// The colours of the theme the app shows.
+        /// </summary>
+        public AppColorTheme ActualTheme { get; } = new();
+
+        static IServiceProvider Services => IPlatformApplication.Current.Services;
+
+        /// <summary>
+        /// The app's window is a <see cref="PFWindow"/>; the app's handlers listen to it, to the network
+        /// and to the state machine from here on.
+        /// </summary>
+        protected override Window CreateWindow(IActivationState activationState)
+        {
+            var window = new PFWindow();
+            window.Activated += OnActivated;
+            window.Deactivated += OnDeactivated;
+            Connectivity.ConnectivityChanged += OnConnectivityChanged;
+            Services.GetRequiredService<IStateMachine>().StateEntered += HandleStateChange;
+            return window;
+        }
+
+        /// <summary>
+        /// Shows the root page that the app's state calls for; the window keeps its page while that stays the same.
+        /// </summary>
+        private Task MoveToRootPage()
+        {
+            var window = Windows.FirstOrDefault();
+            if (window is null)
+                return Task.CompletedTask;
+
+            var rootPage = GetRootPage();
+            if (rootPage == _rootPage && window.Page is not null)
+                return Task.CompletedTask;
+
+            _rootPage = rootPage;
+            window.Page = new PFShell(CreateRootPage(rootPage));
+            return Task.CompletedTask;
+        }
+
+        static RootPages GetRootPage() =>
+            Services.GetRequiredService<IAppAuthentication>().IsUserAuthenticated ? RootPages.Home : RootPages.Login;
+
+        static Page CreateRootPage(RootPages rootPage) => rootPage switch
+        {
+            _ => new DXAppWalkthroughPage()
+        };
+    }
+
+    public class AppUserDefaults
+    {
+        public bool BreadcrumbLoggingEnabled => Microsoft.Maui.Storage.Preferences.Get(nameof(BreadcrumbLoggingEnabled), true);
+    }
+
+    public class AppColorTheme
+    {
+        public Color NavigationBarColor { get; } = Colors.Black;
+    }
+}

@@ -1,0 +1,7 @@
+namespace LORVINOR.Core.AnalyticsService.Firebase
+{
+    public interface IFirebaseAnalyticsProvider
+    {
+        Task<string> GetFcmTokenAsync();
+    }
+}

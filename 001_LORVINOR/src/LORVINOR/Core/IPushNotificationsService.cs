@@ -1,0 +1,10 @@
+namespace LORVINOR.Core
+{
+    /// <summary>
+    /// Asks the member for, and registers, push notifications.
+    /// </summary>
+    public interface IPushNotificationsService
+    {
+        Task EnableNotifications();
+    }
+}

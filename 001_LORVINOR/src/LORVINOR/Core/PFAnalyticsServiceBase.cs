@@ -1,0 +1,18 @@
+using Serilog;
+
+namespace LORVINOR.Core
+{
+    /// <summary>
+    /// The app's analytics: the member's analytics id, user properties and events, handed to the analytics providers.
+    /// </summary>
+    public class PFAnalyticsServiceBase
+    {
+        public string AnalyticsUserId { get; private set; }
+
+        public void SetAnalyticsUserId(string userId)
+        {
+            AnalyticsUserId = userId;
+            Log.Information("Analytics user id set");
+        }
+    }
+}

@@ -1,0 +1,26 @@
+using Microsoft.Maui.Storage;
+
+namespace LORVINOR.Core
+{
+    /// <summary>
+    /// The app's own settings, kept in the device's preferences.
+    /// </summary>
+    public static class PFSettings
+    {
+        const string NotificationDialogRequiredKey = "pf_notification_dialog_required";
+        const string CountryCodeKey = "pf_country_code";
+
+        /// <summary>
+        /// Whether the notifications dialog is still to be shown after sign-in.
+        /// </summary>
+        public static bool IsNotificationDialogRequired
+        {
+            get => Preferences.Get(NotificationDialogRequiredKey, true);
+            set => Preferences.Set(NotificationDialogRequiredKey, value);
+        }
+
+        public static string CountryCode => Preferences.Get(CountryCodeKey, string.Empty);
+
+        public static void SetCountryCode(string countryCode) => Preferences.Set(CountryCodeKey, countryCode);
+    }
+}

@@ -1,0 +1,15 @@
+using LORVINOR.Core;
+using Serilog;
+
+namespace LORVINOR.Forms
+{
+    /// <summary>
+    /// The app's analytics entry point.
+    /// </summary>
+    public static class PFAnalytics
+    {
+        public static PFAnalyticsServiceBase Instance { get; } = new();
+
+        public static void UserData(string key, string value) => Log.Information("Analytics user data {Key}={Value}", key, value);
+    }
+}

@@ -1,0 +1,23 @@
+namespace LORVINOR.Forms
+{
+    /// <summary>
+    /// A page that names itself in breadcrumbs and logs.
+    /// </summary>
+    public class PFBasePage : ContentPage
+    {
+        public virtual string FormattedName => string.IsNullOrEmpty(Title) ? GetType().Name : $"{GetType().Name}({Title})";
+    }
+
+    /// <summary>
+    /// A page that sets how the window's status and navigation bars look while it shows.
+    /// </summary>
+    public interface ICustomizableWindowStyle
+    {
+        bool NavigationBarHidden { get; }
+    }
+
+    public static class ColorResources
+    {
+        public static readonly Color White_Plaid = Colors.White;
+    }
+}
