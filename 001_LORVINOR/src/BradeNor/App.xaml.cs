@@ -143,7 +143,7 @@ namespace BradeNor
                     }
 
                     var userData = loggedInState.User.UserData;
-                    ((PFAnalyticsServiceBase)PFAnalytics.PFAnalytics.SharedInstance())?.SetAnalyticsUserId(userData.AccountHolderKey);
+                    ((PFAnalyticsServiceBase)PFAnalytics.Instance)?.SetAnalyticsUserId(userData.AccountHolderKey);
                     // If EVar15 is null, the constant episode id is sent instead.
                     PFAnalytics.UserData("eid", userData.EVar15 ?? PFConstants.Strings.EpisodeId);
                     break;

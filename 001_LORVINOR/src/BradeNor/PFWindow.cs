@@ -21,7 +21,7 @@ namespace BradeNor
             base.OnActivated();
             Log(() =>
             {
-                if (Content is PageContainer container)
+                if (Page is PageContainer container)
                 {
                     // The light theme is forced on each activation, deactivation and resume.
                     container.MainLayout.UpdateTheme(AppTheme.Light);
@@ -46,7 +46,7 @@ namespace BradeNor
             base.OnDeactivated();
             Log(() =>
             {
-                if (Content is PageContainer container)
+                if (Page is PageContainer container)
                 {
                     container.MainLayout.UpdateTheme(AppTheme.Light);
                 }
@@ -58,7 +58,7 @@ namespace BradeNor
             base.OnResumed();
             Log(() =>
             {
-                if (Content is PageContainer container)
+                if (Page is PageContainer container)
                 {
                     container.MainLayout.UpdateTheme(AppTheme.Light);
                 }

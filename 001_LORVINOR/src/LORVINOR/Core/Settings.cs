@@ -32,7 +32,8 @@ namespace LORVINOR.Core
 
             Builder.Services
                 .AddSingleton<IStateMachine>(StateMachine.Instance)
-                .AddSingleton<IAppAuthentication, AppAuthentication>();
+                .AddSingleton<IAppAuthentication, AppAuthentication>()
+                .AddSingleton<IAppBadgeService, LORVINOR.iOS.Services.Notifications.AppBadgeService>();
         }
 
         public static void Log(string message) => Serilog.Log.Error(message);

@@ -7,6 +7,8 @@ using Microsoft.Extensions.Configuration;
 using LORVINOR.Core;
 using LORVINOR.Core.Constants;
 using LORVINOR.Core.Interfaces;
+using LORVINOR.Forms;
+using LORVINOR.Forms.Services;
 using LORVINOR.iOS.Services;
 using LORVINOR.iOS.Utils;
 using Serilog;
@@ -22,6 +24,20 @@ public partial class AppDelegate : MauiUIApplicationDelegate
     bool isLaunchedByPushNotifiaction = false;
     private InterfaceOrientationHelper _orientationHelper =>
         MauiUIApplicationDelegate.Current.Services.GetService<InterfaceOrientationHelper>();
+
+    protected override MauiApp CreateMauiApp() => MauiProgram.CreateMauiApp();
+
+    /// <summary>
+    /// The launch steps run once the app's services exist and before its window opens, so the first
+    /// page sees the keychain as it will stay.
+    /// </summary>
+    public override bool FinishedLaunching(UIApplication application, NSDictionary launchOptions)
+    {
+        ResetKeychainIfNeeded();
+        ResetBadgeIfNeeded();
+        EnableAnalyticsDebugViewIfNeeded();
+        return base.FinishedLaunching(application, launchOptions);
+    }
 
     void MarketingCloudInitializeComplete(bool result)
     {

@@ -10,6 +10,11 @@ namespace LORVINOR.Forms.Services
 {
 	public class KeyChain
 	{
+        /// <summary>
+        /// Removes the member's credentials, which the app keeps in its secure storage.
+        /// </summary>
+        public static void ClearCredentials() => Microsoft.Maui.Storage.SecureStorage.Default.RemoveAll();
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
         internal void SetValueForKey(string value, string key, string service)
         {

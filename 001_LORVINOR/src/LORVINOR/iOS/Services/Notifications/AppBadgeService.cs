@@ -28,5 +28,11 @@ namespace LORVINOR.iOS.Services.Notifications
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void Stop() { }
+
+		public Task ClearBadgeAsync()
+		{
+			UIApplication.SharedApplication.ApplicationIconBadgeNumber = 0;
+			return Task.CompletedTask;
+		}
     }
 }

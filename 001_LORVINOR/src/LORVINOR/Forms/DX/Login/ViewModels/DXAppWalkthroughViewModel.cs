@@ -7,6 +7,7 @@ using LORVINOR.Core.Constants;
 using LORVINOR.Forms.DX.Login.Models;
 using LORVINOR.Localization;
 using BradeNor;
+using BradeNor.Resources;
 using Microsoft.Maui.Controls;
 
 namespace LORVINOR.Forms.DX.Login.ViewModels;
@@ -33,6 +34,21 @@ public class DXAppWalkthroughViewModel : ViewModelBase
     public List<AppWalkthroughItem> Items { get; }
     
     public bool IsExploreClickHandling { get => _isExploreClickHandling; set => SetState(ref _isExploreClickHandling, value); }
+
+    public DXAppWalkthroughViewModel(IStateMachine stateMachine, IBlackCardGuestManager bcgManager, IOnboardRouter onboardRouter)
+    {
+        _stateMachine = stateMachine;
+        _bcgManager = bcgManager;
+        _onboardRouter = onboardRouter;
+        _walkthroughItems =
+        [
+            new AppWalkthroughItem { Title = Strings.AppWalkthroughCard1_Title, Description = Strings.AppWalkthroughCard1_Description },
+            new AppWalkthroughItem { Title = Strings.AppWalkthroughCard2_Title, Description = Strings.AppWalkthroughCard2_Description }
+        ];
+        Items = _walkthroughItems;
+        LoginCommand = new Command(OnLoginClicked);
+        ItemAppearedCommand = new Command<ItemAppearedEventArgs>(OnItemAppearedHandler);
+    }
 
     /// <summary>
     /// Only the latest appeared-item args are kept; the lock guards the swap if carousel events
