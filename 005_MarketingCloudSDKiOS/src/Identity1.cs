@@ -4,14 +4,8 @@ using Foundation;
 using ObjCRuntime;
 using UIKit;
 using AVFoundation;
-using CoreData;
 using CoreGraphics;
-using CoreImage;
 using CoreMedia;
-using CoreText;
-using GLKit;
-using QuickLook;
-using SafariServices;
 using WebKit;
 using MarketingCloudSDK;
 using UserNotifications;
@@ -142,6 +136,10 @@ namespace MarketingCloudSDK.iOS {
         Auto,
         Manual,
     }
+}
+
+// The generated binding names these enums in the binding's own namespace.
+namespace MarketingCloudSDK.Mellevex.iOS {
 
     /// <summary>
     /// Values run from 0 in declared order, so ScreenEntry is 3; any new member must go at the end

@@ -4,14 +4,8 @@ using Foundation;
 using ObjCRuntime;
 using UIKit;
 using AVFoundation;
-using CoreData;
 using CoreGraphics;
-using CoreImage;
 using CoreMedia;
-using CoreText;
-using GLKit;
-using QuickLook;
-using SafariServices;
 using WebKit;
 using MarketingCloudSDK;
 using UserNotifications;
@@ -37,7 +31,7 @@ namespace MarketingCloudSDK.iOS {
     /// </summary>
     [Category]
     [BaseType (typeof (MobilePushSDK))]
-    public interface MobilePushSDK_Events {
+    interface MobilePushSDK_Events {
 
         // -(void)setEventDelegate:(MarketingCloudSDKEventDelegate * _Nonnull)delegate;
         [Export ("sfmc_setEventDelegate:")]
@@ -135,7 +129,7 @@ namespace MarketingCloudSDK.iOS {
 
     [Category]
     [BaseType (typeof (MobilePushSDK))]
-    public interface MobilePushSDK_URLHandling {
+    interface MobilePushSDK_URLHandling {
 
         // -(void)setURLHandlingDelegate:(MarketingCloudSDKURLHandlingDelegate * _Nonnull)delegate;
         [Export ("sfmc_setURLHandlingDelegate:")]

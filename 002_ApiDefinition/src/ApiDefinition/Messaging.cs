@@ -3,7 +3,6 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using ObjCRuntime;
 using UIKit;
-using Photos;
 using CoreGraphics;
 using Foundation;
 using PlatformMessaging = global::ApiDefinition.Messaging;

@@ -4,7 +4,6 @@ using System.Runtime.CompilerServices;
 using ObjCRuntime;
 using Foundation;
 using Security;
-using CoreFoundation;
 using CoreGraphics;
 using UIKit;
 

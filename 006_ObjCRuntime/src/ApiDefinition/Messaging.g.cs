@@ -5,14 +5,9 @@ using System.Runtime.InteropServices;
 using System.Runtime.Versioning;
 
 using Foundation;
-using AuthenticationServices;
-using CloudKit;
 using CoreGraphics;
 using CoreLocation;
 using CoreMedia;
-using Metal;
-using MetricKit;
-using Network;
 using ObjCRuntime;
 using UIKit;
 using UniformTypeIdentifiers;

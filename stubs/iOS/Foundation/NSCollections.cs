@@ -31,6 +31,8 @@ public partial class NSData : NSObject
     readonly byte[] _bytes;
     public NSData(byte[] bytes) => _bytes = bytes ?? [];
     public static NSData FromArray(byte[] bytes) => new(bytes);
+    public static NSData FromString(string s, NSStringEncoding encoding) => new(NSString.GetEncoding(encoding).GetBytes(s));
+    public static NSData FromString(string s) => FromString(s, NSStringEncoding.UTF8);
     public byte[] ToArray() => (byte[])_bytes.Clone();
     public nuint Length => (nuint)_bytes.Length;
 }
@@ -49,4 +51,19 @@ public partial class NSUrl : NSObject
     public NSUrl(string url) => AbsoluteString = url;
     public string AbsoluteString { get; }
     public override string ToString() => AbsoluteString;
+}
+
+public partial class NSSet : NSObject
+{
+    readonly HashSet<NSObject> _items;
+    public NSSet(params NSObject[] items) => _items = new(items);
+    public static NSSet MakeNSObjectSet<T>(T[] items) where T : NSObject => new(items);
+    public nuint Count => (nuint)_items.Count;
+    public bool Contains(NSObject item) => _items.Contains(item);
+}
+
+public partial class NSUrlRequest : NSObject
+{
+    public NSUrlRequest(NSUrl url) => Url = url;
+    public NSUrl Url { get; }
 }

@@ -19,14 +19,15 @@ public partial class ExportAttribute : Attribute
     public string Selector { get; set; }
 }
 
-public partial class NSObject : IDisposable
+public partial class NSObject : ObjCRuntime.INativeObject, IDisposable
 {
     readonly Dictionary<string, NSObject> _values = new();
 
-    public NSObject() { }
-    public NSObject(IntPtr handle) => Handle = handle;
+    public NSObject() => Handle = ObjCRuntime.Runtime.Register(this);
+    protected NSObject(NSObjectFlag t) : this() { }
+    protected internal NSObject(ObjCRuntime.NativeHandle handle) => Handle = handle;
 
-    public IntPtr Handle { get; protected set; }
+    public ObjCRuntime.NativeHandle Handle { get; protected set; }
 
     /// <summary>Key-value coding: stores the value under the key.</summary>
     public virtual void SetValueForKey(NSObject value, NSString key) => _values[key.ToString()] = value;

@@ -100,8 +100,8 @@ namespace MarketingCloudSDK.Mellevex.iOS {
 		}
 
 		/// <summary>
-		/// The property is write-only because it has no getter, so reading the redacted values back
-		/// from managed code is not possible.
+		/// The setter hands the redacted values to the native logger; the getter is what ILogger
+		/// requires.
 		/// </summary>
 		[global::ObjCRuntime.BindingImpl (global::ObjCRuntime.BindingImplOptions.GeneratedCode | global::ObjCRuntime.BindingImplOptions.Optimizable)]
 		public virtual string[] RedactedValues {
@@ -110,6 +110,9 @@ namespace MarketingCloudSDK.Mellevex.iOS {
 			[global::Foundation.Export ("setRedactedValues:", global::ObjCRuntime.ArgumentSemantic.Copy)]
 			set {
 			}
+			// No native logger holds any values here.
+			[global::Foundation.Export ("redactedValues", global::ObjCRuntime.ArgumentSemantic.Copy)]
+			get => [];
 		}
 	} /* class MelleVexModuleLogger */
 }

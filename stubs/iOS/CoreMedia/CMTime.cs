@@ -1,0 +1,12 @@
+// Stand-in for CoreMedia's time values: a count of units on a time scale.
+namespace CoreMedia;
+
+public partial struct CMTime(long value, int timescale)
+{
+    public const int MaxTimeScale = 0x7fffffff;
+    public static readonly CMTime Zero = new(0, 1);
+    public long Value { get; } = value;
+    public int TimeScale { get; } = timescale;
+    public double Seconds => TimeScale == 0 ? double.NaN : (double)Value / TimeScale;
+    public static CMTime FromSeconds(double seconds, int preferredTimeScale) => new((long)Math.Round(seconds * preferredTimeScale), preferredTimeScale);
+}
