@@ -1,7 +1,7 @@
 // Stand-in for CommunityToolkit.Maui's LazyView: a view whose content is made only when LoadViewAsync runs.
 namespace CommunityToolkit.Maui.Views;
 
-public abstract class LazyView : ContentView
+public class LazyView : ContentView
 {
     public static readonly BindableProperty HasLazyViewLoadedProperty = BindableProperty.Create(nameof(HasLazyViewLoaded), typeof(bool), typeof(LazyView), false);
 
@@ -11,7 +11,12 @@ public abstract class LazyView : ContentView
         protected set => SetValue(HasLazyViewLoadedProperty, value);
     }
 
-    public abstract ValueTask LoadViewAsync(CancellationToken token = default);
+    /// <summary>Makes the content; a view that makes none is loaded as it is.</summary>
+    public virtual ValueTask LoadViewAsync(CancellationToken token = default)
+    {
+        HasLazyViewLoaded = true;
+        return ValueTask.CompletedTask;
+    }
 }
 
 public class LazyView<TView> : LazyView where TView : View, new()
@@ -19,7 +24,6 @@ public class LazyView<TView> : LazyView where TView : View, new()
     public override ValueTask LoadViewAsync(CancellationToken token = default)
     {
         Content = new TView { BindingContext = BindingContext };
-        HasLazyViewLoaded = true;
-        return ValueTask.CompletedTask;
+        return base.LoadViewAsync(token);
     }
 }
