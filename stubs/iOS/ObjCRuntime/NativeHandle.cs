@@ -95,3 +95,5 @@ public struct BlockLiteral
         target = IntPtr.Zero;
     }
 }
+
+public enum MarshalObjectiveCExceptionMode { Default, UnwindManagedCode, ThrowManagedException, Abort, Disable }
