@@ -1,5 +1,5 @@
 // Stand-in for Foundation's bundle, numbers, values, exceptions, file manager, run loop, attributed
-// strings, item providers and user activities: values are stored and handed back; the app's bundle is
+// strings and item providers: values are stored and handed back; the app's bundle is
 // the folder the app runs from.
 using CoreGraphics;
 
@@ -83,13 +83,6 @@ public partial class NSAttributedString : NSObject
 {
     public NSAttributedString(string str) => Value = str;
     public string Value { get; }
-}
-
-public partial class NSUserActivity : NSObject
-{
-    public NSUserActivity(string activityType) => ActivityType = activityType;
-    public string ActivityType { get; }
-    public NSUrl WebPageUrl { get; set; }
 }
 
 public partial class NSItemProvider : NSObject
