@@ -1,14 +1,13 @@
 using LORVINOR.Core;
 using LORVINOR.Core.Interfaces;
 using LORVINOR.Forms;
-using LORVINOR.Forms.BillingInfo;
 
 namespace BradeNor.Services;
 
 /// <summary>
-/// Declares no members of its own here.
+/// The services every view model gets.
 /// </summary>
 public class CommonServices : ICommonServices
 {
-
+    public ICoreServices Core { get; } = new DeviceCoreServices();
 }

@@ -63,8 +63,8 @@ public partial class ContentPageBase : ContentPage, ICleanupable, IFlowControlle
 
 
     #region Status Bar
-    public Microsoft.Maui.Graphics.Color StatusBarColor { set => On<iOS>().SetStatusBarColor(value); }
-    public bool IsStatusBarLight { set=>On<iOS>().SetStatusBarStyle(value ? UIStatusBarStyle.LightContent : UIStatusBarStyle.Default); }
+    public Microsoft.Maui.Graphics.Color StatusBarColor { set => On<Microsoft.Maui.Controls.PlatformConfiguration.iOS>().SetStatusBarColor(value); }
+    public bool IsStatusBarLight { set=>On<Microsoft.Maui.Controls.PlatformConfiguration.iOS>().SetStatusBarStyle(value ? UIStatusBarStyle.LightContent : UIStatusBarStyle.Default); }
 
     #endregion
     
@@ -249,7 +249,7 @@ public partial class ContentPageBase : ContentPage, ICleanupable, IFlowControlle
 
     public void RequestOrientation(OrientationRequestArgs orientation)
     {
-        Debugger.WriteLine("RequestOrientation => " + orientation.Orientation);
+        Debugger.WriteLine("RequestOrientation => " + orientation.RequestedOrientation);
     }
 
     

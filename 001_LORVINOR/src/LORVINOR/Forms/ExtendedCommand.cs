@@ -202,13 +202,13 @@ namespace LORVINOR.Forms
                     return;
                 }
 
+                await ExecuteWithParameterAsync(parameter);
                 return;
             }
 
-            // Checked before the busy lock, because awaiting inside a lock is not allowed; a
-            // second tap can pass this check while the first is still running, and the lock below
-            // catches it.
-            var isCurrentlyBlocked = await executionDelegate.IsCurrentlyBlocked(this);
+            // Checked before the busy lock; a second tap can pass this check while the first is
+            // still running, and the lock below catches it.
+            var isCurrentlyBlocked = executionDelegate.IsBlocked();
             if (isCurrentlyBlocked)
             {
                 return;
@@ -246,6 +246,8 @@ namespace LORVINOR.Forms
                     actionToExecuteSync();
                     return;
                 }
+
+                await ExecuteWithParameterAsync(parameter);
             }
             catch (Exception ex)
             {
@@ -284,7 +286,7 @@ namespace LORVINOR.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private async Task<bool> IsExecutionAllowedAsync()
         {
-            var isCurrentlyBlocked = await executionDelegate.IsCurrentlyBlocked(this);
+            var isCurrentlyBlocked = executionDelegate.IsBlocked();
             if (isCurrentlyBlocked)
             {
                 return false;

@@ -8,5 +8,7 @@ namespace LORVINOR.Forms
         OfflineView,
         Snackbar,
         None,
+        OverLeyPage,
+        OverLeyPopupPage,
     }
 }

@@ -4,9 +4,6 @@ namespace LORVINOR.Forms
     {
         Orientation _orientation;
 
-        /// <summary>
-        /// Write-only; the stored value is never read in the code shown here.
-        /// </summary>
-        public Orientation RequestedOrientation { set => _orientation = value; }
+        public Orientation RequestedOrientation { get => _orientation; set => _orientation = value; }
     }
 }

@@ -2,10 +2,7 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Windows.Input;
 using LORVINOR.Core;
-using LORVINOR.Core.Services.NPT;
-using LORVINOR.Core.Services.User;
 using BradeNor;
-using BradeNor.Resources.Strings;
 using Serilog;
 using Timer = System.Timers.Timer;
 
@@ -27,7 +24,7 @@ namespace LORVINOR.Forms
 
         Dictionary<string, ICommand> commands = new();
 
-        ContentViewState _pageState = ContentViewState.Normal;
+        ContentViewState _pageState = ContentViewState.Default;
 
         /// <summary>
         /// Defaults to twice the performance timer interval; the setter below requires it to exceed
@@ -59,6 +56,7 @@ namespace LORVINOR.Forms
 
         public string Title
         {
+            get => title;
             set { title = value;
                 OnPropertyChanged("Title");
             }
@@ -84,6 +82,7 @@ namespace LORVINOR.Forms
 
         public virtual ContentViewState PageState
         {
+            get => _pageState;
             set
             {
                 _pageState = value;

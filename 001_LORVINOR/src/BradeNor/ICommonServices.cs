@@ -1,0 +1,11 @@
+using LORVINOR.Core;
+
+namespace BradeNor;
+
+/// <summary>
+/// The services every view model gets.
+/// </summary>
+public interface ICommonServices
+{
+    ICoreServices Core { get; }
+}

@@ -1,0 +1,96 @@
+using System.Runtime.CompilerServices;
+using LORVINOR.Core;
+using BradeNor;
+using Serilog;
+
+namespace LORVINOR.Forms
+{
+    public abstract partial class ViewModelBase
+    {
+        bool _isBusy;
+        DateTime _lastAllowedExecution;
+
+        /// <summary>
+        /// For view models the app creates itself: the common services come from the app's services.
+        /// </summary>
+        protected ViewModelBase() : this(null, MauiProgram.Services.GetRequiredService<BradeNor.ICommonServices>())
+        {
+        }
+
+        public bool IsBusy
+        {
+            get => _isBusy;
+            set => SetProperty(ref _isBusy, value);
+        }
+
+        /// <summary>
+        /// Runs once, the first time the page appears.
+        /// </summary>
+        protected virtual Task Initialize() => Task.CompletedTask;
+
+        /// <summary>
+        /// Runs on the first cleanup only: stops the view model's pending work and its messages.
+        /// </summary>
+        protected virtual void OnPageCleanupOneTime()
+        {
+            _cancellationTokenSource.Cancel();
+            MessagingCenter.Unsubscribe<TiendasEventManager>(this, TiendasEventManager.CleanupPage);
+        }
+
+        void MessagingCenterSubscribe() =>
+            MessagingCenter.Subscribe<TiendasEventManager>(this, TiendasEventManager.CleanupPage, _ => OnPageCleanup());
+
+        /// <summary>
+        /// Sets the field and raises PropertyChanged when the value changes; returns whether it changed.
+        /// </summary>
+        protected bool SetProperty<T>(ref T backingStore, T value, [CallerMemberName] string propertyName = "")
+        {
+            if (EqualityComparer<T>.Default.Equals(backingStore, value))
+                return false;
+
+            backingStore = value;
+            OnPropertyChanged(propertyName);
+            return true;
+        }
+
+        protected bool SetField<T>(ref T field, T value, [CallerMemberName] string propertyName = "") =>
+            SetProperty(ref field, value, propertyName);
+
+        protected bool SetState<T>(ref T field, T value, [CallerMemberName] string propertyName = "") =>
+            SetProperty(ref field, value, propertyName);
+
+        /// <summary>
+        /// Runs the task; an exception is logged and goes no further.
+        /// </summary>
+        protected async Task RunSafeAsyncTask(Func<Task> task)
+        {
+            try
+            {
+                await task();
+            }
+            catch (Exception ex)
+            {
+                Log.Error(ex, "{ViewModel} task failed", GetType().Name);
+            }
+        }
+
+        /// <summary>
+        /// Blocked while operations are suspended or a tracked blocking task runs; with a gap, also
+        /// until that many milliseconds have passed since the last execution allowed.
+        /// </summary>
+        public bool IsBlocked(int? minimumMillisecondsBetweenExecutions = null)
+        {
+            if (suspendOperations || currentBlockingTask is { IsCompleted: false })
+                return true;
+
+            var now = DateTime.UtcNow;
+            if (minimumMillisecondsBetweenExecutions is int gap && (now - _lastAllowedExecution).TotalMilliseconds < gap)
+                return true;
+
+            _lastAllowedExecution = now;
+            return false;
+        }
+
+        public virtual AnalyticsProperties GetAnalyticsPropertiesForCommand(ExtendedCommand command) => new();
+    }
+}
