@@ -12,6 +12,10 @@ namespace LORVINOR.Core
 
         public static string LoadAppCountryCode() => SecureStorage.GetAsync(AppCountryCodeKey).GetAwaiter().GetResult();
 
+        public static void SaveAppCountryCode(string countryCode) => SecureStorage.SetAsync(AppCountryCodeKey, countryCode).GetAwaiter().GetResult();
+
         public static string LoadAccessToken() => SecureStorage.GetAsync(AccessTokenKey).GetAwaiter().GetResult();
+
+        public static void SaveAccessToken(string accessToken) => SecureStorage.SetAsync(AccessTokenKey, accessToken).GetAwaiter().GetResult();
     }
 }

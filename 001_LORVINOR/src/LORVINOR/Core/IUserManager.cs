@@ -5,6 +5,42 @@ namespace LORVINOR.Core
     /// </summary>
     public interface IUserManager
     {
+        /// <summary>
+        /// The signed-in member's data; null while nobody is signed in.
+        /// </summary>
+        UserData CurrentUserDetails { get; }
+
+        /// <summary>
+        /// Signs the member in with their email and password, and keeps their credentials.
+        /// </summary>
+        Task<PFXResponse<UserData>> LogIn(string email, string password);
+
+        /// <summary>
+        /// Signs the member out here and at the backend, and forgets their credentials.
+        /// </summary>
+        Task LogOut();
+
+        /// <summary>
+        /// Creates an app account; the backend then sends the member a link that verifies the email.
+        /// </summary>
+        Task<PFXResponse<UserData>> CreateAccount(string email, string password, string firstName, string lastName, string country);
+
+        /// <summary>
+        /// Whether the email belongs to an app account, and whether that account's email is verified.
+        /// </summary>
+        Task<PFXResponse<EmailStatus>> GetEmailStatus(string email);
+
+        Task<PFXResponse<object>> ResendVerificationEmail(string email);
+
+        Task RefreshUserDetailsFromServer();
+
         Task RefreshUserSettingDetails();
+    }
+
+    public class EmailStatus
+    {
+        public bool Registered { get; set; }
+
+        public bool Verified { get; set; }
     }
 }

@@ -1,5 +1,6 @@
 using System.Reflection;
 using LORVINOR.Core.Interfaces;
+using LORVINOR.Forms;
 using Microsoft.Extensions.Configuration;
 using Serilog;
 
@@ -33,7 +34,11 @@ namespace LORVINOR.Core
             Builder.Services
                 .AddSingleton<IStateMachine>(StateMachine.Instance)
                 .AddSingleton<IAppAuthentication, AppAuthentication>()
-                .AddSingleton<IAppBadgeService, LORVINOR.iOS.Services.Notifications.AppBadgeService>();
+                .AddSingleton<IAppBadgeService, LORVINOR.iOS.Services.Notifications.AppBadgeService>()
+                .AddSingleton<ApiClient>()
+                .AddSingleton<ISecureStore, XESecureStore>()
+                .AddSingleton<IUserManager, UserManager>()
+                .AddSingleton<IPFX, PFX>();
         }
 
         public static void Log(string message) => Serilog.Log.Error(message);

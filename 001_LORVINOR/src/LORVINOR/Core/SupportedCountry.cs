@@ -1,3 +1,5 @@
+using Newtonsoft.Json;
+
 namespace LORVINOR.Core
 {
     /// <summary>
@@ -5,5 +7,15 @@ namespace LORVINOR.Core
     /// </summary>
     public readonly struct SupportedCountry
     {
+        [JsonConstructor]
+        public SupportedCountry(string countryCode, string name)
+        {
+            CountryCode = countryCode;
+            Name = name;
+        }
+
+        public string CountryCode { get; }
+
+        public string Name { get; }
     }
 }

@@ -1,3 +1,5 @@
+using Newtonsoft.Json;
+
 namespace LORVINOR.Core
 {
     /// <summary>
@@ -13,8 +15,31 @@ namespace LORVINOR.Core
     /// </summary>
     public class UserData
     {
+        [JsonProperty("id")]
         public string AccountHolderKey { get; set; }
 
         public string EVar15 { get; set; }
+
+        public string Email { get; set; }
+
+        public string FirstName { get; set; }
+
+        public string LastName { get; set; }
+
+        public string Country { get; set; }
+
+        public List<UserMembership> Memberships { get; set; } = new();
+    }
+
+    /// <summary>
+    /// A gym membership linked to the member's app account.
+    /// </summary>
+    public class UserMembership
+    {
+        public string Barcode { get; set; }
+
+        public string Plan { get; set; }
+
+        public string HomeClub { get; set; }
     }
 }

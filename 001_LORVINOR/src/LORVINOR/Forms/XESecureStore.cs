@@ -14,7 +14,7 @@ namespace LORVINOR.Forms
     {
         public void RemoveAll()
         {
-
+            SecureStorage.Default.RemoveAll();
         }
     }
 }

@@ -1,0 +1,68 @@
+using Serilog;
+
+namespace LORVINOR.Core
+{
+    /// <summary>
+    /// The member's account at the backend: signing in and out, creating an account, and the member's data.
+    /// </summary>
+    public class UserManager : IUserManager
+    {
+        readonly ApiClient _api;
+        readonly ISecureStore _secureStore;
+
+        public UserManager(ApiClient api, ISecureStore secureStore)
+        {
+            _api = api;
+            _secureStore = secureStore;
+        }
+
+        public UserData CurrentUserDetails { get; private set; }
+
+        public async Task<PFXResponse<UserData>> LogIn(string email, string password)
+        {
+            var response = await _api.PostAsync<LoginResponse>("auth/login", new { email = email?.Trim(), password });
+            if (!response.HasValue)
+                return new PFXResponse<UserData>(response.ResponseCode, null, response.ExtendedData);
+
+            CredsManager.SaveAccessToken(response.Response.AccessToken);
+            CurrentUserDetails = response.Response.Member;
+            Log.Information("Member {Member} signed in", CurrentUserDetails.AccountHolderKey);
+            return new PFXResponse<UserData>(PFXResponseCodes.Success, CurrentUserDetails);
+        }
+
+        /// <summary>
+        /// The credentials go even when the backend can't be reached.
+        /// </summary>
+        public async Task LogOut()
+        {
+            await _api.PostAsync<object>("auth/logout", null);
+            _secureStore.RemoveAll();
+            CurrentUserDetails = null;
+        }
+
+        public Task<PFXResponse<UserData>> CreateAccount(string email, string password, string firstName, string lastName, string country) =>
+            _api.PostAsync<UserData>("auth/signup", new { email, password, firstName, lastName, country });
+
+        public Task<PFXResponse<EmailStatus>> GetEmailStatus(string email) =>
+            _api.GetAsync<EmailStatus>($"auth/email?email={Uri.EscapeDataString(email ?? string.Empty)}");
+
+        public Task<PFXResponse<object>> ResendVerificationEmail(string email) =>
+            _api.PostAsync<object>("auth/resend-verification", new { email });
+
+        public async Task RefreshUserDetailsFromServer()
+        {
+            var response = await _api.GetAsync<UserData>("auth/me");
+            if (response.HasValue)
+                CurrentUserDetails = response.Response;
+        }
+
+        public Task RefreshUserSettingDetails() => RefreshUserDetailsFromServer();
+
+        class LoginResponse
+        {
+            public string AccessToken { get; set; }
+
+            public UserData Member { get; set; }
+        }
+    }
+}
