@@ -10,7 +10,6 @@ using CoreLocation;
 using CoreMedia;
 using ObjCRuntime;
 using UIKit;
-using UniformTypeIdentifiers;
 using UserNotifications;
 using NativeHandle = ObjCRuntime.NativeHandle;
 

@@ -22,3 +22,5 @@ public partial struct CGRect
 {
     public bool Contains(CGPoint point) => point.X >= X && point.X < X + Width && point.Y >= Y && point.Y < Y + Height;
 }
+
+public partial class CGImage : Foundation.NSObject { }

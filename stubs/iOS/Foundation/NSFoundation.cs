@@ -45,6 +45,7 @@ public partial class NSNumber : NSObject
     public NSNumber(int value) => _value = value;
     public NSNumber(double value) => _value = value;
     public NSNumber(bool value) => _value = value ? 1 : 0;
+    public static NSNumber FromBoolean(bool value) => new(value);
     public int Int32Value => (int)_value;
     public double DoubleValue => _value;
     public bool BoolValue => _value != 0;

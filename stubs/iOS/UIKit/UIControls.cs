@@ -193,6 +193,9 @@ public partial class UIViewController
     public static void AttemptRotationToDeviceOrientation() { }
     public virtual void ViewSafeAreaInsetsDidChange() { }
 
+    public void PresentModalViewController(UIViewController modalViewController, bool animated) =>
+        PresentViewController(modalViewController, animated, null);
+
     public Task PresentViewControllerAsync(UIViewController viewControllerToPresent, bool animated)
     {
         PresentViewController(viewControllerToPresent, animated, null);

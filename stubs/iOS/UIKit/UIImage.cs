@@ -9,6 +9,7 @@ public partial class UIImage : NSObject
     public UIImage() { }
     public UIImage(NSData data) => Data = data;
     public NSData Data { get; }
+    public static UIImage FromImage(CGImage image) => new();
     public string AccessibilityIdentifier { get; set; }
     public NSData AsPNG() => Data;
     public NSData AsJPEG(nfloat compressionQuality) => Data;

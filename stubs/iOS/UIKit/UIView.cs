@@ -38,7 +38,6 @@ public partial class UIView
     public nfloat Alpha { get; set; } = 1;
     public bool UserInteractionEnabled { get; set; } = true;
     public string AccessibilityIdentifier { get; set; }
-    public string AccessibilityLabel { get; set; }
     public UIEdgeInsets SafeAreaInsets { get; set; }
     public CoreAnimation.CALayer Layer { get; } = new();
     public UIGestureRecognizer[] GestureRecognizers => _gestureRecognizers.ToArray();

@@ -1,0 +1,12 @@
+// Stand-in for AVKit's player view controller: it holds the player and whether controls show.
+using AVFoundation;
+using UIKit;
+
+namespace AVKit;
+
+public partial class AVPlayerViewController : UIViewController
+{
+    public AVPlayer Player { get; set; }
+    public bool ShowsPlaybackControls { get; set; } = true;
+    public bool AllowsPictureInPicturePlayback { get; set; }
+}
