@@ -15,7 +15,7 @@ namespace BradeNor
         /// <summary>
         /// caller identifies the origin of the popup, for example to scope or dismiss it.
         /// </summary>
-        Task<DialogResult> ShowConfirmationPopup(
+        Task<DialogResult> ShowPopup(
             DXPopupOptionModel options,
             object caller = null);
     }

@@ -22,6 +22,7 @@ namespace BradeNor
         void HideGlobalOverlay();
         void ShowOfflineSnackbar(bool forceShow = false);
         void HideOfflineSnackbar(bool userInitiated = true);
+        void ShowTooltip(DXTooltip virtualTooltip);
         void HideTooltip();
         void ShowSnackbar(string text, SnackbarType snackbarType = SnackbarType.Regular);
         /// <summary>

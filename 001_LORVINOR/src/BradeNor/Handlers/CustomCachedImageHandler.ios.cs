@@ -4,7 +4,7 @@ using Microsoft.Maui.Platform;
 using UIKit;
 using Foundation;
 using LORVINOR.Forms;
-using LORVINOR.Forms.Helpers;
+using BradeNor.CustomControls;
 using MonkeyCache.RealmDB;
 using Microsoft.Maui.Controls;
 
@@ -98,7 +98,7 @@ public class CustomCachedImageHandler : ImageHandler
         if (VirtualView is not CustomCachedImage { ErrorPlaceholder: not null } image)
             return;
 
-        PlatformView.Image = result?.Value;
+        ((UIImageView)PlatformView).Image = result?.Value;
         
         if (image.Parent is Microsoft.Maui.Controls.Image parentImage)
             parentImage.IsAnimationPlaying = false;

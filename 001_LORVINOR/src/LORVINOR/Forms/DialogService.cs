@@ -1,22 +1,12 @@
-using System.Diagnostics;
 using System.Runtime.CompilerServices;
-using CommunityToolkit.Maui.Alerts;
-using CommunityToolkit.Maui.Core;
-using CommunityToolkit.Maui.Views;
 using LORVINOR.Core;
 using LORVINOR.Features.NativeUI.Customs.DXPopups;
 using LORVINOR.Features.NativeUI.Customs.DXPopupViewModels;
 using LORVINOR.Features.NativeUI.Customs.DXTooltip;
 using LORVINOR.Features.NativeUI.Customs.DXTooltipViewModels;
 using LORVINOR.Features.NativeUI.Customs.DXTooltipViewModels.Options;
-using LORVINOR.Forms.Pages.SharedPages;
-using LORVINOR.Utilities;
-using LORVINOR.Object;
-using ShortEnumRes = BradeNor.Resources.ShortEnums;
-using LORVINOR.Features.MCRing;
-using LORVINOR.Utilities.Constants;
-using LORVINOR.Utilities.Toast;
 using BradeNor;
+using LORVINOR.Forms.DX.CustomControls;
 
 namespace LORVINOR.Forms;
 
@@ -131,6 +121,18 @@ public class DialogService : IDialogService, ICoreDialogService
         await this.ShowPopup(vm, ignoreClickOutside, hidesNavigationBar: true);
         return DialogResult.None();
     }
+    /// <summary>
+    /// Shows the tooltip over the screen until HideTooltip or the next tooltip.
+    /// </summary>
+    public Task<bool> ShowTooltip(DXTooltipOptionModel options)
+    {
+        HideTooltip();
+        _tooltipCancellationTokenSource = new CancellationTokenSource();
+        _tooltipCancellationTokenSource.Token.Register(_nativeUiService.HideTooltip);
+        _nativeUiService.ShowTooltip(new DXTooltip(options));
+        return Task.FromResult(true);
+    }
+
     [MethodImpl(MethodImplOptions.NoInlining)]
     public void HideTooltip()
     {
@@ -153,7 +155,7 @@ public class DialogService : IDialogService, ICoreDialogService
         {
             Title = title,
             Message = message,
-            PositiveButtonText = buttonText,
+            PrimaryButtonText = buttonText,
             HasNegativeButton = false
         };
 
@@ -166,8 +168,8 @@ public class DialogService : IDialogService, ICoreDialogService
         {
             Title = title,
             Message = message,
-            PositiveButtonText = okButtonText,
-            NegativeButtonText = cancelButtonText,
+            PrimaryButtonText = okButtonText,
+            SecondButtonText = cancelButtonText,
             HasNegativeButton = !string.IsNullOrWhiteSpace(cancelButtonText)
         };
 

@@ -1,4 +1,3 @@
-using LORVINOR.Utils.Device;
 using BradeNor;
 
 namespace LORVINOR.Forms.DX.CustomControls;
@@ -13,7 +12,7 @@ public partial class DXTooltip : ContentView
 
         System.Diagnostics.Debug.WriteLine($"DEV: Options: {options.Description}");
 
-        Header.Text = options.Header;
+        Header.Text = options.Title;
         Description.Text = options.Description;
         MainContent.Content = options.Content;
 
@@ -24,7 +23,7 @@ public partial class DXTooltip : ContentView
         TooltipBorder.SizeChanged += OnTooltipSizeChanged;
     }
 
-    public View ClickView
+    public Microsoft.Maui.Controls.View ClickView
     {
         // Each assignment adds another tap recognizer to that view; none are removed.
         set => value.GestureRecognizers.Add(new TapGestureRecognizer { Command = new Command(ShowTooltip) });
