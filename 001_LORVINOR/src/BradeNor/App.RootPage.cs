@@ -60,6 +60,7 @@ namespace BradeNor
 
         static Page CreateRootPage(RootPages rootPage) => rootPage switch
         {
+            RootPages.Home => new SignedInPage(),
             _ => new DXAppWalkthroughPage()
         };
     }

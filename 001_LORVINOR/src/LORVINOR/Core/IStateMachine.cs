@@ -10,5 +10,15 @@ namespace LORVINOR.Core
         AppState AppState { get; }
 
         Task<AppState> GetAppState();
+
+        /// <summary>
+        /// Enters the state and tells the listeners.
+        /// </summary>
+        void MoveToState(object state);
+
+        /// <summary>
+        /// Opens the sign-in page, where the member signs in with their email.
+        /// </summary>
+        Task NavigateToEmailAsync(bool animated);
     }
 }

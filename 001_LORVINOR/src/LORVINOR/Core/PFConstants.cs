@@ -2,6 +2,11 @@ namespace LORVINOR.Core
 {
     public static class PFConstants
     {
+        /// <summary>
+        /// The state the app lands in when nobody is signed in.
+        /// </summary>
+        public const AppState LandingState = AppState.None;
+
         public static class Strings
         {
             public const string YesButton = "Yes";

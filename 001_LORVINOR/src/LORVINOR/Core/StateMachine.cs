@@ -1,4 +1,5 @@
 using LORVINOR.Core.Interfaces;
+using LORVINOR.Forms.View;
 
 namespace LORVINOR.Core
 {
@@ -28,5 +29,7 @@ namespace LORVINOR.Core
                 AppState = appState;
             StateEntered?.Invoke(this, new EventArg<StateChangeEventArgument>(new StateChangeEventArgument(oldState, state)));
         }
+
+        public Task NavigateToEmailAsync(bool animated) => Shell.Current.Navigation.PushAsync(new FormsLogin(), animated);
     }
 }

@@ -31,13 +31,15 @@ namespace LORVINOR.Core
         }
 
         /// <summary>
-        /// The credentials go even when the backend can't be reached.
+        /// The call to the backend takes the access token with it before the credentials go, so they are
+        /// gone as soon as this returns, whether or not the caller awaits it or the backend answers.
         /// </summary>
         public async Task LogOut()
         {
-            await _api.PostAsync<object>("auth/logout", null);
+            var signOut = _api.PostAsync<object>("auth/logout", null);
             _secureStore.RemoveAll();
             CurrentUserDetails = null;
+            await signOut;
         }
 
         public Task<PFXResponse<UserData>> CreateAccount(string email, string password, string firstName, string lastName, string country) =>

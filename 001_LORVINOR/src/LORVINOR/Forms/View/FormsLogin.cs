@@ -1,9 +1,16 @@
+using Microsoft.Extensions.DependencyInjection;
+
 namespace LORVINOR.Forms.View
 {
     /// <summary>
-    /// The sign-in page.
+    /// The sign-in page: the member's email and password.
     /// </summary>
     public partial class FormsLogin : ContentPage
     {
+        public FormsLogin()
+        {
+            InitializeComponent();
+            BindingContext = ActivatorUtilities.CreateInstance<FormsLoginViewModel>(MauiProgram.Services);
+        }
     }
 }

@@ -1,0 +1,38 @@
+using CommunityToolkit.Mvvm.Input;
+using LORVINOR.Core;
+using BradeNor.Resources;
+
+namespace BradeNor
+{
+    /// <summary>
+    /// The member's home root until the home dashboard is in the build: who is signed in, and signing out.
+    /// </summary>
+    public class SignedInPage : ContentPage
+    {
+        readonly Label _member = new();
+
+        public SignedInPage()
+        {
+            Content = new VerticalStackLayout
+            {
+                Children = { _member, new Button { Text = Strings.LogOut, Command = new AsyncRelayCommand(LogOutAsync) } }
+            };
+        }
+
+        static IUserManager UserManager => DependencyContainer.Resolve<IUserManager>();
+
+        protected override async void OnAppearing()
+        {
+            base.OnAppearing();
+            if (UserManager.CurrentUserDetails is null)
+                await UserManager.RefreshUserDetailsFromServer();
+            _member.Text = $"Signed in as {UserManager.CurrentUserDetails?.Email}";
+        }
+
+        static async Task LogOutAsync()
+        {
+            await UserManager.LogOut();
+            DependencyContainer.Resolve<IStateMachine>().MoveToState(PFConstants.LandingState);
+        }
+    }
+}
