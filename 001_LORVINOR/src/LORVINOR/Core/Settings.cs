@@ -38,7 +38,8 @@ namespace LORVINOR.Core
                 .AddSingleton<ApiClient>()
                 .AddSingleton<ISecureStore, XESecureStore>()
                 .AddSingleton<IUserManager, UserManager>()
-                .AddSingleton<IPFX, PFX>();
+                .AddSingleton<IPFX, PFX>()
+                .AddSingleton<BradeNor.ICommonServices, BradeNor.Services.CommonServices>();
         }
 
         public static void Log(string message) => Serilog.Log.Error(message);
