@@ -28,6 +28,25 @@ namespace BradeNor
         /// </summary>
         public IEnumerable<IValidationRule<T>> ValidationRules { set => _rules = value; }
 
-        public string ValidationMessage { set => _validationMessage = value; }
+        string _failedValidationMessages;
+
+        /// <summary>
+        /// After a failed check with ShouldCombineValidationMessages, the messages of the failed rules
+        /// joined by Separator.
+        /// </summary>
+        public string ValidationMessage { get => _failedValidationMessages ?? _validationMessage; set => _validationMessage = value; }
+
+        /// <summary>
+        /// Passes when at least MinimumValidRules rules pass; with none set, all must pass.
+        /// </summary>
+        public bool Check(T value)
+        {
+            var failed = _rules.Where(rule => !rule.Check(value)).ToList();
+            var isValid = _rules.Count() - failed.Count >= (_minimumValidRules ?? _rules.Count());
+            _failedValidationMessages = !isValid && _shouldCombineValidationMessages
+                ? string.Join(_validationMessagePrefix, failed.Select(rule => rule.ValidationMessage))
+                : null;
+            return isValid;
+        }
     }
 }

@@ -6,6 +6,8 @@ namespace BradeNor
     public class ContainsCapitalLetterRule<T> : IValidationRule<T>
     {
         private string _validationMessage;
-        public string ValidationMessage { set => _validationMessage = value; }
+        public string ValidationMessage { get => _validationMessage; set => _validationMessage = value; }
+
+        public bool Check(T value) => value?.ToString()?.Any(char.IsUpper) == true;
     }
 }

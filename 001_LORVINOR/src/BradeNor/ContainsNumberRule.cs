@@ -9,10 +9,13 @@ namespace BradeNor
 
         public string ValidationMessage
         {
+            get => _validationMessage;
             set
             {
                 _validationMessage = value;
             }
         }
+
+        public bool Check(T value) => value?.ToString()?.Any(char.IsDigit) == true;
     }
 }

@@ -8,11 +8,12 @@ public class ContainsRegexRule<T> : IValidationRule<T>
     string? validationMessage;
     bool allowNull;
 
-    /// <summary>
-    /// Every setting here is write-only, so a value can be assigned but never read back through the
-    /// property.
-    /// </summary>
     public Regex? RegularExpressionEvaluator { set => regularExpressionEvaluator = value; }
-    public string? ValidationMessage { set => validationMessage = value; }
+    public string? ValidationMessage { get => validationMessage; set => validationMessage = value; }
     public bool AllowNull { set => allowNull = value; }
+
+    /// <summary>
+    /// A null value passes only when AllowNull is set; any other value must match the expression.
+    /// </summary>
+    public bool Check(T value) => value is null ? allowNull : regularExpressionEvaluator.IsMatch(value.ToString());
 }

@@ -14,8 +14,13 @@ namespace BradeNor
         /// </summary>
         Func<T, T, bool> comparisonFunc;
 
-        public string ValidationMessage { set => validationMessage = value; }
+        public string ValidationMessage { get => validationMessage; set => validationMessage = value; }
         public T EqualTo { set => equalTo = value; }
         public Func<T, T, bool> ComparisonFunc { set => comparisonFunc = value; }
+
+        /// <summary>
+        /// Compares with ComparisonFunc when one is given, else by equality.
+        /// </summary>
+        public bool Check(T value) => comparisonFunc?.Invoke(value, equalTo) ?? EqualityComparer<T>.Default.Equals(value, equalTo);
     }
 }

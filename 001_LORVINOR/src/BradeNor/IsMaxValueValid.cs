@@ -14,9 +14,18 @@ namespace BradeNor
         bool isEmptyAllowed;
         bool ignoreParseIssue;
 
-        public string ValidationMessage { set => validationMessage = value; }
+        public string ValidationMessage { get => validationMessage; set => validationMessage = value; }
         public double MaxValue { set => maxValue = value; }
         public bool IsEmptyAllowed { set => isEmptyAllowed = value; }
         public bool ShouldIgnoreParseIssue { set => ignoreParseIssue = value; }
+
+        public bool Check(string value)
+        {
+            if (string.IsNullOrWhiteSpace(value))
+                return isEmptyAllowed;
+            if (!double.TryParse(value, out var number))
+                return ignoreParseIssue;
+            return number <= maxValue;
+        }
     }
 }

@@ -12,8 +12,19 @@ namespace BradeNor
         /// </summary>
         bool isEmptyAllowed;
 
-        public string ValidationMessage { set => validationMessage = value; }
+        public string ValidationMessage { get => validationMessage; set => validationMessage = value; }
         public double MinValue { set => minValue = value; }
         public bool IsEmptyAllowed { set => isEmptyAllowed = value; }
+
+        /// <summary>
+        /// A value that is not a number fails.
+        /// </summary>
+        public bool Check(T value)
+        {
+            var text = value?.ToString();
+            if (string.IsNullOrWhiteSpace(text))
+                return isEmptyAllowed;
+            return double.TryParse(text, out var number) && number >= minValue;
+        }
     }
 }

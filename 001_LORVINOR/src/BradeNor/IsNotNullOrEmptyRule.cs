@@ -7,6 +7,8 @@ namespace BradeNor
         /// </summary>
         string? validationMessage;
 
-        public string ValidationMessage { set => validationMessage = value; }
+        public string ValidationMessage { get => validationMessage; set => validationMessage = value; }
+
+        public bool Check(T value) => !string.IsNullOrWhiteSpace(value?.ToString());
     }
 }

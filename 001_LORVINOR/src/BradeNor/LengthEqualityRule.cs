@@ -17,6 +17,8 @@ namespace BradeNor
         /// <summary>
         /// Can replace the message passed to the constructor, while length stays fixed.
         /// </summary>
-        public string ValidationMessage { set => validationMessage = value; }
+        public string ValidationMessage { get => validationMessage; set => validationMessage = value; }
+
+        public bool Check(string value) => (value?.Length ?? 0) == length;
     }
 }

@@ -19,8 +19,43 @@ public class ValidatableObject<T> : ExtendedBindableObject
         base.OnPropertyChanged(propertyName);
     }
 
-    public T Value {set; private get;}
+    public ValidatableObject(T value) : this()
+    {
+        Value = value;
+    }
+
+    T value;
+
+    /// <summary>
+    /// A new value is announced and handed to ActionOnValueChange; it is checked on Validate.
+    /// </summary>
+    public T Value
+    {
+        get => value;
+        set
+        {
+            this.value = value;
+            OnPropertyChanged();
+            ActionOnValueChange?.Invoke(value);
+        }
+    }
+
     public Action<T> ActionOnValueChange {set; private get;}
+
+    public List<IValidationRule<T>> Validations { get; set; } = new();
+
+    public void AddRule(IValidationRule<T> rule) => Validations.Add(rule);
+
+    /// <summary>
+    /// Checks the value against every rule: ValidationErrors gets the messages of those that fail.
+    /// </summary>
+    public bool Validate()
+    {
+        ValidationErrors = Validations.Where(rule => !rule.Check(Value)).Select(rule => rule.ValidationMessage).ToList();
+        IsValid = ValidationErrors.Count == 0;
+        OnPropertyChanged(nameof(ValidationErrors));
+        return IsValid;
+    }
     public List<string> ValidationErrors { set; get; }
 
     /// <summary>
