@@ -3,7 +3,7 @@ using Serilog;
 namespace BradeNor;
 
 /// <summary>
-/// The app's error tracking for pages and links: each event goes to the app's log.
+/// The app's tracking of events and of errors on pages and links: each goes to the app's log.
 /// </summary>
 public static class Analytics
 {
@@ -14,4 +14,12 @@ public static class Analytics
 
     public static void TrackPageError(Exception exception, string pageName, string commandName) =>
         Log.Error(exception, "Error on {Page} running {Command}", pageName, commandName);
+
+    public static void TrackEvent(string eventName, Dictionary<string, object> properties = null) =>
+        Log.Information("Analytics event {Event} {@Properties}", eventName, properties);
+
+    /// <summary>
+    /// The name under which a tracking parameter of the given kind is sent.
+    /// </summary>
+    public static string CreateTrackingEventParameter(string name, string type) => $"{type}:{name}";
 }

@@ -39,7 +39,9 @@ namespace LORVINOR.Core
                 .AddSingleton<ISecureStore, XESecureStore>()
                 .AddSingleton<IUserManager, UserManager>()
                 .AddSingleton<IPFX, PFX>()
-                .AddSingleton<BradeNor.ICommonServices, BradeNor.Services.CommonServices>();
+                .AddSingleton<BradeNor.ICommonServices, BradeNor.Services.CommonServices>()
+                .AddSingleton<LORVINOR.iOS.Services.BranchIOService>()
+                .AddSingleton(LORVINOR.iOS.Utils.InterfaceOrientationHelper.Instance);
         }
 
         public static void Log(string message) => Serilog.Log.Error(message);

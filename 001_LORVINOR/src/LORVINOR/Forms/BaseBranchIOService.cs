@@ -1,7 +1,7 @@
 using BranchSDK;
 using LORVINOR.Core;
 using LORVINOR.Utilities;
-using LORVINOR.Utilities.Logging;
+using BradeNor;
 
 namespace LORVINOR.Forms;
 

@@ -1,7 +1,5 @@
 using System.Diagnostics;
-using Branch.Maui;
 using Foundation;
-using MapboxMaui;
 using Firebase.CloudMessaging;
 using Microsoft.Extensions.Configuration;
 using LORVINOR.Core;

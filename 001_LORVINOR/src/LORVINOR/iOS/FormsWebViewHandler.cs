@@ -261,7 +261,7 @@ public partial class FormsWebViewHandler : ViewHandler<FormsWebView, WKWebView>
 
 	private void LoadInternetContent()
 	{
-		Uri url = ((UrlWebViewSource)base.VirtualView.Source).Url;
+		Uri url = ((UrlWebViewSource)base.VirtualView.Source).Url is { } address ? new Uri(address) : null;
 		// A null URL leaves whatever page is loaded in place.
 		if (url != null)
 		{

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using LORVINOR.Core;
 using LORVINOR.Core.Extensions;
-using LORVINOR.Core.Services;
 using LORVINOR.Forms;
 using UIKit;
 
@@ -20,6 +19,11 @@ namespace LORVINOR.iOS.Utils
         /// </summary>
         public UIInterfaceOrientationMask OrientationMask = UIInterfaceOrientationMask.Portrait;
 
+        /// <summary>
+        /// Set when the app is about to terminate.
+        /// </summary>
+        public static bool AppWillTerminate { get; set; }
+
         public static InterfaceOrientationHelper Instance
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -34,7 +38,7 @@ namespace LORVINOR.iOS.Utils
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void OrientationChangeRequestHandler(object sender, EventArg<OrientationRequestArgs> e)
         {
-            _handleOrientationChangeRequest(e.Value.RequestedInterfaceOrientation.ToUIInterfaceOrientationMask());
+            _handleOrientationChangeRequest(e.Arg.RequestedOrientation.ToUIInterfaceOrientationMask());
         }
 
         /// <summary>
@@ -49,7 +53,7 @@ namespace LORVINOR.iOS.Utils
 
             // The private orientation key gets the current display orientation, so UIKit sees a
             // device orientation change.
-            UIDevice.CurrentDevice.SetValueForKey(new Foundation.NSNumber((int)Microsoft.Maui.ApplicationModel.DeviceDisplay.MainDisplayInfo.Orientation), new Foundation.NSString("orientation"));
+            UIDevice.CurrentDevice.SetValueForKey(new Foundation.NSNumber((int)Microsoft.Maui.Devices.DeviceDisplay.MainDisplayInfo.Orientation), new Foundation.NSString("orientation"));
 
             var windows = UIApplication.SharedApplication.ConnectedScenes.OfType<UIWindowScene>().SelectMany(s => s.Windows).ToList();
             foreach (var window in windows)

@@ -5,7 +5,6 @@ using PanCardView.EventArgs;
 using LORVINOR.Core;
 using LORVINOR.Core.Constants;
 using LORVINOR.Forms.DX.Login.Models;
-using LORVINOR.Localization;
 using BradeNor;
 using BradeNor.Resources;
 using Microsoft.Maui.Controls;
@@ -35,10 +34,9 @@ public class DXAppWalkthroughViewModel : ViewModelBase
     
     public bool IsExploreClickHandling { get => _isExploreClickHandling; set => SetState(ref _isExploreClickHandling, value); }
 
-    public DXAppWalkthroughViewModel(IStateMachine stateMachine, IBlackCardGuestManager bcgManager, IOnboardRouter onboardRouter)
+    public DXAppWalkthroughViewModel(IStateMachine stateMachine, IOnboardRouter onboardRouter)
     {
         _stateMachine = stateMachine;
-        _bcgManager = bcgManager;
         _onboardRouter = onboardRouter;
         _walkthroughItems =
         [

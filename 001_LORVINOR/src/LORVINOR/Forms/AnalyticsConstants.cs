@@ -1,0 +1,18 @@
+namespace LORVINOR.Forms
+{
+    public static class AnalyticsConstants
+    {
+        public const string BRANCH_IO_PATH_PROP = "branch_io_path";
+        public const string BRANCHIO_ERROR_CODE = "branch_io_error_code";
+        public const string USER_CAMPAIGN_PROP = "user_campaign";
+        public const string ANALYTICS_4_INSTANCE_ID = "ga4_instance_id";
+        public const string ANALYTICS_4_USER_ID = "ga4_user_id";
+        public const string TYPE_USER_PROPERTY = "user_property";
+    }
+
+    public static class AnalyticsDesignators
+    {
+        public const string BRANCHIO_PING_EVENT = "branch_io_ping";
+        public const string BRANCHIO_ERROR_EVENT = "branch_io_error";
+    }
+}
