@@ -3,20 +3,9 @@ using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Controls.Xaml;
 using Microsoft.Maui.Networking;
-using LORVINOR.BranchIOServices;
 using LORVINOR.Core;
 using LORVINOR.Core.AnalyticsService.Firebase;
 using LORVINOR.Forms;
-using LORVINOR.Forms.Converters;
-using LORVINOR.Maui.Services;
-using BradeNor.Factories;
-using BradeNor.Views;
-using BradeNor.Views.Auth;
-using BradeNor.Views.Behaviors;
-using BradeNor.Views.Deprecated;
-using BradeNor.Views.Digital.ListenAndEarn;
-using BradeNor.Views.DX.Unauth;
-using BradeNor.Views.Unauth;
 
 namespace BradeNor
 {

@@ -31,17 +31,52 @@ namespace LORVINOR.Core
             Builder.Configuration.AddEnvironmentVariables("LORVINOR_");
             IsInternalBuild = Builder.Configuration.GetValue<bool>(nameof(IsInternalBuild));
 
-            Builder.Services
-                .AddSingleton<IStateMachine>(StateMachine.Instance)
-                .AddSingleton<IAppAuthentication, AppAuthentication>()
-                .AddSingleton<IAppBadgeService, LORVINOR.iOS.Services.Notifications.AppBadgeService>()
-                .AddSingleton<ApiClient>()
-                .AddSingleton<ISecureStore, XESecureStore>()
-                .AddSingleton<IUserManager, UserManager>()
-                .AddSingleton<IPFX, PFX>()
-                .AddSingleton<BradeNor.ICommonServices, BradeNor.Services.CommonServices>()
-                .AddSingleton<LORVINOR.iOS.Services.BranchIOService>()
-                .AddSingleton(LORVINOR.iOS.Utils.InterfaceOrientationHelper.Instance);
+            var services = Builder.Services;
+
+            // start
+            services.AddSingleton<IStateMachine>(StateMachine.Instance);
+            services.AddSingleton<IOnboardRouter, OnboardRouter>();
+            services.AddSingleton<IAppBadgeService, LORVINOR.iOS.Services.Notifications.AppBadgeService>();
+            services.AddSingleton<LORVINOR.iOS.Services.BranchIOService>();
+            services.AddSingleton(LORVINOR.iOS.Utils.InterfaceOrientationHelper.Instance);
+
+            // auth
+            services.AddSingleton<IAppAuthentication, AppAuthentication>();
+            services.AddSingleton<ApiClient>();
+            services.AddSingleton<ISecureStore, XESecureStore>();
+            services.AddSingleton<IUserManager, UserManager>();
+            services.AddSingleton<IPFX, PFX>();
+
+            // shared
+            services.AddSingleton<BradeNor.ICommonServices, BradeNor.Services.CommonServices>();
+
+            // ios
+
+            // home and menus
+
+            // keytag
+
+            // clubs
+
+            // membership and documents
+
+            // billing and payments
+
+            // journey
+
+            // workouts
+
+            // sessions
+
+            // perks
+
+            // profile
+
+            // more
+
+            // deep links
+
+            // debug
         }
 
         public static void Log(string message) => Serilog.Log.Error(message);

@@ -19,6 +19,8 @@ public class TransparentNavigationPage : NavigationPage, ICleanupable, IFlowCont
         }
     }
 
+    private void SetBackgroundColor(Color color) => BackgroundColor = color;
+
     private void Initialize(Color initialBackgroundColor)
     {
         SetBackgroundColor(initialBackgroundColor);
