@@ -40,7 +40,7 @@ namespace BradeNor
         /// <summary>
         /// Shows the root page that the app's state calls for; the window keeps its page while that stays the same.
         /// </summary>
-        private Task MoveToRootPage()
+        internal Task MoveToRootPage()
         {
             var window = Windows.FirstOrDefault();
             if (window is null)

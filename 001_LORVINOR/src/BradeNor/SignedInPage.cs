@@ -15,7 +15,11 @@ namespace BradeNor
         {
             Content = new VerticalStackLayout
             {
-                Children = { _member, new Button { Text = Strings.LogOut, Command = new AsyncRelayCommand(LogOutAsync) } }
+                Children =
+                {
+                    _member,
+                    new Button { Text = Strings.LogOut, Command = new AsyncRelayCommand(LogOutAsync) }
+                }
             };
         }
 

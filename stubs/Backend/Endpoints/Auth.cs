@@ -185,6 +185,7 @@ public class Auth : IEndpoints
             {
                 store.Get<Member>("members").Remove(m);
                 store.Get<Membership>("memberships").Where(s => s.MemberId == m.Id).ToList().ForEach(s => s.MemberId = null);
+                store.Get<Mail>("outbox").Add(new Mail(m.Email, "Your app account is deleted", null));
             }
             foreach (var token in Tokens.Where(t => t.Value == m.Id).Select(t => t.Key).ToList())
                 Tokens.TryRemove(token, out _);

@@ -2,18 +2,22 @@ using CommunityToolkit.Maui.Views;
 
 using LORVINOR.Core;
 using LORVINOR.Forms.DX.CustomControls;
-using LORVINOR.Forms.DX.Cards.ViewModels;
 
 namespace LORVINOR.Forms.DX.RegionDetection;
 
 public partial class DXRegionDetectionBottomPopup : BottomPopupBase
 {
 	/// <summary>
-	/// The callback is accepted but not stored or used here.
+	/// The callback gets the country the member saved; the popup closes after it.
 	/// </summary>
 	public DXRegionDetectionBottomPopup(Action<SupportedCountry> closeCallback)
     {
         InitializeComponent();
+        BindingContext = new DXRegionDetectionBottomPopupViewModel(country =>
+        {
+            closeCallback?.Invoke(country);
+            Close();
+        }, () => Close());
     }
 
     private void RegionStackLayoutOnSizeChanged(object sender, EventArgs e)

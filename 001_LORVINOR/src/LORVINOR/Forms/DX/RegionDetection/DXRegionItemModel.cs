@@ -15,10 +15,12 @@ public class DXRegionItemModel : NotifyPropertyChanged
     public string Name { get => _region.Name; }
     public SupportedCountry Region
     {
+        get => _region;
         set => _region = value;
     }
     public bool Selected
     {
+        get => _selected;
         set
         {
             // The change event is only raised on a real change, so setting the same value again

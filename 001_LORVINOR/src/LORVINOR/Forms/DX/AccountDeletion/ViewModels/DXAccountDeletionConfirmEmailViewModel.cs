@@ -1,14 +1,9 @@
 using System;
 using System.Windows.Input;
+using CommunityToolkit.Mvvm.Input;
 using CommunityToolkit.Mvvm.Messaging;
 using LORVINOR.Core;
-using LORVINOR.Models.Analytics;
-using LORVINOR.Models.DTO.PFX.MobileService.Analytics.Request;
-using LORVINOR.Models.DTO.PFX.MobileService.Analytics.Response;
-using LORVINOR.Models.Report;
-using LORVINOR.Models.UIs.Memberships;
 using CommunityToolkit.Maui.Core;
-using LORVINOR.Forms.i18n;
 using BradeNor;
 
 namespace LORVINOR.Forms.DX.AccountDeletion.ViewModels
@@ -19,19 +14,49 @@ namespace LORVINOR.Forms.DX.AccountDeletion.ViewModels
         private readonly IPFX _pfxService;
         private readonly INativeUIService _nativeUiService;
         private readonly IDialogService _dialogService;
+        private string _email;
+        private string _emailErrorMessage;
+
+        public DXAccountDeletionConfirmEmailViewModel(IUserManager userManager, IPFX pfxService, INativeUIService nativeUiService, IDialogService dialogService)
+        {
+            _userManager = userManager;
+            _pfxService = pfxService;
+            _nativeUiService = nativeUiService;
+            _dialogService = dialogService;
+            SendRequestCommand = new RelayCommand(DeleteAccount);
+            CancelCommand = new AsyncRelayCommand(() => Application.Current.MainPage.Navigation.PopModalAsync());
+        }
         
         #region Public Properties
         public ICommand SendRequestCommand { get; }
 
         public ICommand CancelCommand { get; }
 
-        public string EmailErrorMessage { get; }
+        /// <summary>
+        /// The member types their account's email to confirm which account goes.
+        /// </summary>
+        public string Email { get => _email; set => SetProperty(ref _email, value); }
+
+        public string EmailErrorMessage { get => _emailErrorMessage; private set => SetProperty(ref _emailErrorMessage, value); }
 
         #endregion
         
         public override void PageAppearing()
         {
             ResetPageState();
+        }
+
+        private void ResetPageState()
+        {
+            Email = null;
+            EmailErrorMessage = null;
+        }
+
+        private bool ValidateFields()
+        {
+            var isValid = string.Equals(Email?.Trim(), _userManager.CurrentUserDetails?.Email, StringComparison.OrdinalIgnoreCase);
+            EmailErrorMessage = isValid ? null : BradeNor.Resources.Strings.DXAccountDeletion_ConfirmEmail_Error;
+            return isValid;
         }
 
         /// <summary>
@@ -46,7 +71,7 @@ namespace LORVINOR.Forms.DX.AccountDeletion.ViewModels
             var confirmDeletionAlertTitle = LocalizationService.DXLocalizationService.GetLocalizedString(LocalizationID.DX_AccountDeletion_Modal_RedHighlightDecision);
             var yesDeletion = LocalizationService.DXLocalizationService.GetLocalizedString(LocalizationID.DX_AccountDeletion_BottomActionBar_ButtonLeftText_Delete);
             var no = LocalizationService.DXLocalizationService.GetLocalizedString(LocalizationID.DX_AccountDeletion_BottomActionBar_ButtonRightText_Cancel);
-            var alertResponse = await _dialogService.DisplayAlertAsync(
+            var alertResponse = await _dialogService.ShowConfirmAsync(
                 confirmDeletionAlertTitle, 
                 confirmDeletionQuestion, 
                 yesDeletion, 
@@ -62,7 +87,7 @@ namespace LORVINOR.Forms.DX.AccountDeletion.ViewModels
             if (pfxResponse.ResponseCode != LORVINOR.Core.PFXResponseCodes.Success)
             {
                 var failedToDeleteAccountTitle = LocalizationService.DXLocalizationService.GetLocalizedString(LocalizationID.DX_AccountDeletion_Modal_HeaderFailedToDeleteAccount);
-                await _dialogService.DisplayAlertAsync(failedToDeleteAccountTitle, pfxResponse.ExtendedData);
+                await _dialogService.ShowAlertAsync(failedToDeleteAccountTitle, pfxResponse.ExtendedData, LocalizationService.DXLocalizationService.GetLocalizedString(LocalizationID.OK), false, this);
                 return;
             }
             var successDeletedAccountTitle = LocalizationService.DXLocalizationService.GetLocalizedString(LocalizationID.DX_AccountDeletion_Modal_HeaderSuccessful);
@@ -71,7 +96,7 @@ namespace LORVINOR.Forms.DX.AccountDeletion.ViewModels
             var checkEmailToConfirmMessage = LocalizationService.DXLocalizationService.GetLocalizedString(LocalizationID.DX_AccountDeletion_Modal_Message_CheckEmailToConfirm_Remainder) + $" {_userManager.CurrentUserDetails.Email}";
             var buttonOk = LocalizationService.DXLocalizationService.GetLocalizedString(LocalizationID.OK);
             var tryAgain = LocalizationService.DXLocalizationService.GetLocalizedString(LocalizationID.DX_AccountDeletion_Modal_ButtonLeftText_TryAgain);
-            var result = await _dialogService.DisplayAlertAsync(successDeletedAccountTitle, checkEmailToConfirmMessage, buttonOk, tryAgain);
+            var result = await _dialogService.ShowConfirmAsync(successDeletedAccountTitle, checkEmailToConfirmMessage, buttonOk, tryAgain);
             // True means OK was tapped. The member is logged out and returned to the start screen.
             if (result)
             {

@@ -1,0 +1,33 @@
+using BradeNor.Resources;
+
+namespace LORVINOR.Forms
+{
+    /// <summary>
+    /// The app's localized texts.
+    /// </summary>
+    public static partial class LocalizationService
+    {
+        public static DXLocalizationService DXLocalizationService { get; } = new();
+    }
+
+    /// <summary>
+    /// The texts of the DX screens, by their localization id, from the app's string resources.
+    /// </summary>
+    public class DXLocalizationService
+    {
+        public string GetLocalizedString(LocalizationID id) => Strings.ResourceManager.GetString(id.ToString());
+    }
+
+    public enum LocalizationID
+    {
+        OK,
+        DX_AccountDeletion_Modal_AreYouSureYouWantToDeleteAccount,
+        DX_AccountDeletion_Modal_RedHighlightDecision,
+        DX_AccountDeletion_BottomActionBar_ButtonLeftText_Delete,
+        DX_AccountDeletion_BottomActionBar_ButtonRightText_Cancel,
+        DX_AccountDeletion_Modal_HeaderFailedToDeleteAccount,
+        DX_AccountDeletion_Modal_HeaderSuccessful,
+        DX_AccountDeletion_Modal_Message_CheckEmailToConfirm_Remainder,
+        DX_AccountDeletion_Modal_ButtonLeftText_TryAgain
+    }
+}
