@@ -1,6 +1,6 @@
 namespace BradeNor;
 
-public static class ContentPageExtensions
+public static partial class ContentPageExtensions
 {
     /// <summary>
     /// Shows an action sheet with no buttons but cancel, so the message appears as the sheet title

@@ -2,7 +2,7 @@ using LORVINOR.Forms;
 
 namespace BradeNor;
 
-public static class ContentPageExtensions
+public static partial class ContentPageExtensions
 {
     /// <summary>
     /// Removes page from the navigation stack of contentPageBase, not from the stack of page
