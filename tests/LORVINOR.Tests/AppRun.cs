@@ -13,7 +13,7 @@ public sealed class AppRun : IDisposable
 {
     static readonly DirectoryInfo Output = new(AppContext.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar));
     static readonly string Root = Output.Parent!.Parent!.Parent!.Parent!.Parent!.FullName;
-    static readonly string Configuration = Output.Parent!.Parent!.Name;
+    static readonly string Configuration = Output.Parent!.Name;
     readonly Process _backend;
 
     public AppRun()
@@ -48,6 +48,9 @@ public sealed class AppRun : IDisposable
 
     public string DataFolder { get; } = Directory.CreateTempSubdirectory("lorvinor-app-").FullName;
 
+    /// <summary>The exit code of the last run.</summary>
+    public int ExitCode { get; private set; }
+
     /// <summary>Starts the app, feeds it the commands, and answers everything it printed once it quit.</summary>
     public string Run(params string[] commands)
     {
@@ -66,6 +69,7 @@ public sealed class AppRun : IDisposable
             app.Kill(entireProcessTree: true);
             throw new TimeoutException($"The app did not quit:\n{output.Result}\n{errors.Result}");
         }
+        ExitCode = app.ExitCode;
         return output.Result + errors.Result;
     }
 
