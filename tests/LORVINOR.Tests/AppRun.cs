@@ -73,6 +73,9 @@ public sealed class AppRun : IDisposable
         return output.Result + errors.Result;
     }
 
+    /// <summary>The last page the screen printed: its "== Type: Title" line and what it showed.</summary>
+    public static string LastPage(string output) => output[output.LastIndexOf("\n== ", StringComparison.Ordinal)..];
+
     static Process Start(string projectFolder, string dll, string arguments, Dictionary<string, string> environment)
     {
         var folder = Path.Combine(projectFolder, "bin", Configuration, "net10.0");

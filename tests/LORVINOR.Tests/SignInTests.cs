@@ -1,0 +1,45 @@
+namespace LORVINOR.Tests;
+
+/// <summary>
+/// Signing in and out from the program's start, against the backend stand-in's seeded members.
+/// </summary>
+public class SignInTests
+{
+    static readonly string[] SignIn = ["tap Log in", "type Email alex.morgan@example.com", "type Password Summer2024", "tap Log in"];
+
+    [Fact]
+    public void A_seeded_member_signs_in_to_their_home()
+    {
+        using var run = new AppRun();
+
+        var page = AppRun.LastPage(run.Run(SignIn));
+
+        Assert.Contains("== SignedInPage", page);
+        Assert.Contains("Signed in as alex.morgan@example.com", page);
+    }
+
+    [Fact]
+    public void A_wrong_password_shows_the_error_and_stays_on_sign_in()
+    {
+        using var run = new AppRun();
+
+        var page = AppRun.LastPage(run.Run("tap Log in", "type Email alex.morgan@example.com", "type Password Winter2024", "tap Log in", "show"));
+
+        Assert.Contains("== FormsLogin", page);
+        Assert.Contains("The email or password is incorrect.", page);
+    }
+
+    [Fact]
+    public void Signing_out_shows_the_first_page_and_the_next_start_is_signed_out()
+    {
+        using var run = new AppRun();
+        run.Run(SignIn);
+
+        var signedOut = AppRun.LastPage(run.Run("tap Log out"));
+        var nextStart = run.Run();
+
+        Assert.Contains("== DXAppWalkthroughPage", signedOut);
+        Assert.StartsWith("== DXAppWalkthroughPage", nextStart.TrimStart());
+        Assert.DoesNotContain("SignedInPage", nextStart);
+    }
+}
