@@ -36,5 +36,10 @@ namespace BradeNor
         Task<DialogResult> PresentModalPageAsync(CorePageOption option, CancellationToken cancellationToken, object caller);
         Task<DialogResult> ShowPopupAsync(CorePageOption option);
         void RunOnMainPage(Func<LORVINOR.Forms.PageContainer, Task> action);
+
+        /// <summary>
+        /// Shows the app's first page again, the one its state calls for.
+        /// </summary>
+        Task PresentInitialViewControllerAsync() => App.Current.MoveToRootPage();
     }
 }

@@ -1,5 +1,6 @@
 using CommunityToolkit.Mvvm.Input;
 using LORVINOR.Core;
+using LORVINOR.Forms.DX.AccountDeletion.Views;
 using BradeNor.Resources;
 
 namespace BradeNor
@@ -18,7 +19,8 @@ namespace BradeNor
                 Children =
                 {
                     _member,
-                    new Button { Text = Strings.LogOut, Command = new AsyncRelayCommand(LogOutAsync) }
+                    new Button { Text = Strings.LogOut, Command = new AsyncRelayCommand(LogOutAsync) },
+                    new Button { Text = Strings.DeleteAppAccount, Command = new AsyncRelayCommand(() => Navigation.PushModalAsync(new DXYourAppAccountPage())) }
                 }
             };
         }

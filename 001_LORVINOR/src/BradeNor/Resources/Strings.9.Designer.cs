@@ -325,5 +325,15 @@ namespace BradeNor.Resources {
                 return ResourceManager.GetString("BSSMakeAPaymentSpinnerMessage", resourceCulture);
             }
         }
+        internal static string DX_AccountDeletion_BottomActionBar_ButtonLeftText_Delete {
+            get {
+                return ResourceManager.GetString("DX_AccountDeletion_BottomActionBar_ButtonLeftText_Delete", resourceCulture);
+            }
+        }
+        internal static string DX_AccountDeletion_BottomActionBar_ButtonRightText_Cancel {
+            get {
+                return ResourceManager.GetString("DX_AccountDeletion_BottomActionBar_ButtonRightText_Cancel", resourceCulture);
+            }
+        }
     }
 }
