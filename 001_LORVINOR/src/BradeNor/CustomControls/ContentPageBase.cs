@@ -1,8 +1,5 @@
 using Microsoft.Maui.Controls;
 using LORVINOR.Core.Interfaces;
-using LORVINOR.Core.ServiceProviders;
-using BradeNor.Common.Interfaces;
-using BradeNor.Extensions;
 
 namespace BradeNor.CustomControls;
 
@@ -15,4 +12,11 @@ public abstract class ContentPageBase<TParameter, TResult> : ContentPageBase<TRe
     protected ContentPageBase(TParameter parameter)
     {
     }
+}
+
+/// <summary>
+/// A page that ends with a result of type TResult.
+/// </summary>
+public abstract class ContentPageBase<TResult> : LORVINOR.Forms.ContentPageBase
+{
 }

@@ -1,6 +1,3 @@
-using LORVINOR.Features.LocationTracking;
-using LORVINOR.Services.SystemServices;
-using BradeNor.ServicesLayer;
 using Plugin.Maui.Apptentive;
 using UIKit;
 

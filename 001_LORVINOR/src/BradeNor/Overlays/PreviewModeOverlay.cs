@@ -1,9 +1,4 @@
-using CommunityToolkit.Maui.Markup;
 using Microsoft.Maui.Graphics;
-using LORVINOR.Core.Enums;
-using BradeNor.Resources.Strings;
-using BradeNor.Views;
-
 namespace BradeNor.Overlays;
 
 /// <summary>

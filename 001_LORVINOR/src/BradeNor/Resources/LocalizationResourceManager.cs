@@ -93,5 +93,17 @@ namespace BradeNor.Resources
 		public void SetCurrentLocaleTest(SupportedLocale? supportedLocale)
 		{
 		}
+
+		/// <summary>
+		/// A text of the member's region comes first, then the app's own in the current language.
+		/// </summary>
+		public string GetString(string key)
+		{
+			if (_localizedKeys != null && _localizedKeys.TryGetValue(key, out var localized))
+				return localized;
+
+			var resources = _currentLocale == SupportedLocale.es ? Strings_es.ResourceManager : Strings.ResourceManager;
+			return resources.GetString(key, CurrentCultureInfo) ?? key;
+		}
 	}
 }

@@ -1,6 +1,4 @@
 using LORVINOR.Core;
-using LORVINOR.Models.DTO.PFX.CdeService;
-using BradeNor.Features.BillingInfo.Models;
 using System;
 using System.ComponentModel.Design;
 

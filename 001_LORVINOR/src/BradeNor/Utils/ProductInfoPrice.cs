@@ -1,5 +1,3 @@
-using LORVINOR.Models.DTO.PFX.CdeService;
-
 namespace BradeNor.Utils;
 
 /// <summary>

@@ -5,5 +5,9 @@ namespace LORVINOR.Core
     /// </summary>
     public interface ILocalizationResourceManager
     {
+        /// <summary>
+        /// The text of the key in the member's language; the key itself when there is none.
+        /// </summary>
+        string GetString(string key);
     }
 }

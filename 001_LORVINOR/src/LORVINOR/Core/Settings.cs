@@ -49,6 +49,8 @@ namespace LORVINOR.Core
 
             // shared
             services.AddSingleton<BradeNor.ICommonServices, BradeNor.Services.CommonServices>();
+            services.AddSingleton<ILocalizationResourceManager>(BradeNor.Resources.LocalizationResourceManager.Instance);
+            services.AddSingleton<IKVPStoreService, LORVINOR.Forms.KVPStoreService>();
 
             // ios
 

@@ -1,5 +1,3 @@
-using BradeNor.Interfaces;
-
 namespace LORVINOR.Forms;
 
 public class ExtendedScrollView : ScrollView

@@ -1,4 +1,5 @@
 using System.Runtime.CompilerServices;
+using LORVINOR.Core;
 using LORVINOR.Utilities.Helpers;
 
 namespace LORVINOR.Forms;

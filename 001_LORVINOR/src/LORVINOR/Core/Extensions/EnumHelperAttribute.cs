@@ -1,0 +1,16 @@
+namespace LORVINOR.Core.Extensions
+{
+    /// <summary>
+    /// What an enum member stands for outside the code: the value sent or stored, the name shown, and
+    /// the id of its text in the string resources.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Field)]
+    public class EnumHelperAttribute : Attribute
+    {
+        public string Value { get; set; }
+
+        public string DisplayName { get; set; }
+
+        public string StringResourceId { get; set; }
+    }
+}

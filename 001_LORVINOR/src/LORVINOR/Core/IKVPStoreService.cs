@@ -1,0 +1,15 @@
+namespace LORVINOR.Core
+{
+    /// <summary>
+    /// The app's small stored values (flags, timestamps, dismissed popups), kept on the device until
+    /// the member logs out.
+    /// </summary>
+    public interface IKVPStoreService
+    {
+        void SetValue(string key, object value);
+
+        void RemoveValue(string key);
+
+        void ClearOnLogout();
+    }
+}
