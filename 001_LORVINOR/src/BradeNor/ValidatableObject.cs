@@ -42,6 +42,19 @@ public class ValidatableObject<T> : ExtendedBindableObject
 
     public Action<T> ActionOnValueChange {set; private get;}
 
+    string error;
+    string warning;
+    bool isEnabled = true;
+
+    /// <summary>
+    /// The message shown with the value; a view model sets it from the failed rules or the backend.
+    /// </summary>
+    public string Error { get => error; set { error = value; OnPropertyChanged(); } }
+
+    public string Warning { get => warning; set { warning = value; OnPropertyChanged(); } }
+
+    public bool IsEnabled { get => isEnabled; set { isEnabled = value; OnPropertyChanged(); } }
+
     public List<IValidationRule<T>> Validations { get; set; } = new();
 
     public void AddRule(IValidationRule<T> rule) => Validations.Add(rule);

@@ -335,5 +335,20 @@ namespace BradeNor.Resources {
                 return ResourceManager.GetString("DX_AccountDeletion_BottomActionBar_ButtonRightText_Cancel", resourceCulture);
             }
         }
+        internal static string VerifyEmail_IVerified {
+            get {
+                return ResourceManager.GetString("VerifyEmail_IVerified", resourceCulture);
+            }
+        }
+        internal static string VerifyEmail_Resend {
+            get {
+                return ResourceManager.GetString("VerifyEmail_Resend", resourceCulture);
+            }
+        }
+        internal static string VerifyEmail_NotVerifiedYet {
+            get {
+                return ResourceManager.GetString("VerifyEmail_NotVerifiedYet", resourceCulture);
+            }
+        }
     }
 }

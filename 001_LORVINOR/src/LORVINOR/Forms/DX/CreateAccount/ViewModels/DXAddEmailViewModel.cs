@@ -1,6 +1,5 @@
 using LORVINOR.Core;
-using LORVINOR.Forms.Requests;
-using LORVINOR.Tools;
+using LORVINOR.Forms.DX.CreateAccount.Models;
 
 namespace LORVINOR.Forms.DX.CreateAccount.ViewModels
 {
@@ -9,5 +8,8 @@ namespace LORVINOR.Forms.DX.CreateAccount.ViewModels
     /// </summary>
     public class DXAddEmailViewModel : DXBaseEmailViewModel
     {
+        public DXAddEmailViewModel(IUserManager userManager, TempAccountInfo accountInfo) : base(userManager, accountInfo)
+        {
+        }
     }
 }

@@ -1,5 +1,10 @@
 using LORVINOR.Core;
 using System.Windows.Input;
+using CommunityToolkit.Mvvm.Input;
+using LORVINOR.Forms.DX.CreateAccount.Models;
+using LORVINOR.Forms.DX.CreateAccount.Views;
+using BradeNor;
+using BradeNor.Resources;
 
 namespace LORVINOR.Forms.DX.CreateAccount.ViewModels;
 
@@ -17,6 +22,27 @@ public abstract class DXBaseEmailViewModel : ViewModelBase
 	private string _emailErrorMessage;
 
 	private readonly IUserManager _userManager;
+	private readonly TempAccountInfo _accountInfo;
+	private string _emailSubmitError;
+
+	/// <summary>
+	/// The email of the account being created: it must look like an address and be free at the backend.
+	/// </summary>
+	protected DXBaseEmailViewModel(IUserManager userManager, TempAccountInfo accountInfo)
+	{
+		_userManager = userManager;
+		_accountInfo = accountInfo;
+		Email = new ValidatableObject<string>();
+		Email.AddRule(new EmailRule<string> { NullOrEmptyValidationMessage = Strings.RequiredField_Email, ValidationMessage = Strings.EnterValidEmail });
+		EmailChangedCommand = new RelayCommand(EmailChangedHandler);
+		ContinueCommand = new RelayCommand(() => HandleEmail(Email.Value));
+	}
+
+	public ValidatableObject<string> Email { get; }
+
+	public IRelayCommand ContinueCommand { get; }
+
+	public string EmailSubmitError { get => _emailSubmitError; set => SetProperty(ref _emailSubmitError, value); }
 
 	public ICommand EmailChangedCommand { get; }
 
@@ -29,21 +55,25 @@ public abstract class DXBaseEmailViewModel : ViewModelBase
 	/// </summary>
 	public void ClearEmail()
 	{
+		Email.Value = null;
 	}
 
-	public bool IsBusy
+	public new bool IsBusy
 	{
-		set { }
+		get => _isBusy;
+		set => SetProperty(ref _isBusy, value);
 	}
 
 	public bool IsNavigating
 	{
-		set { }
+		get => _isNavigating;
+		set => SetProperty(ref _isNavigating, value);
 	}
 
 	public string EmailErrorMessage
 	{
-		set { }
+		get => _emailErrorMessage;
+		set => Email.Error = _emailErrorMessage = value;
 	}
 
 	private void PrepopulateEmail()
@@ -56,9 +86,37 @@ public abstract class DXBaseEmailViewModel : ViewModelBase
 
 	private void EmailChangedHandler()
 	{
+		EmailErrorMessage = null;
+		EmailSubmitError = null;
 	}
 
-	private void HandleEmail(string email)
+	/// <summary>
+	/// A free, well-formed email moves on to the password; otherwise the page says why not.
+	/// </summary>
+	private async void HandleEmail(string email)
 	{
+		if (!Email.Validate())
+		{
+			EmailErrorMessage = Email.ValidationErrors.First();
+			return;
+		}
+
+		IsBusy = true;
+		var status = await _userManager.GetEmailStatus(email.Trim());
+		IsBusy = false;
+		if (!status.HasValue)
+		{
+			EmailSubmitError = status.ExtendedData;
+			return;
+		}
+		if (status.Response.Registered)
+		{
+			EmailErrorMessage = Strings.ThisEmailAlreadyAssociated;
+			return;
+		}
+
+		IsNavigating = true;
+		await Shell.Current.Navigation.PushAsync(new DXAddPasswordPage(AddPasswordMode.NewAccount, email.Trim(), _accountInfo));
+		IsNavigating = false;
 	}
 }

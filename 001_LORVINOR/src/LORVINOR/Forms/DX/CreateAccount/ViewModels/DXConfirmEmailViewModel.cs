@@ -1,8 +1,7 @@
-using BradeNor.Mvvm.Core;
-using LORVINOR.Core.Constants.Settings;
-using BradeNor.Services.LoginService;
-using BradeNor.Views;
 using System.Windows.Input;
+using CommunityToolkit.Mvvm.Input;
+using LORVINOR.Core;
+using BradeNor;
 
 namespace LORVINOR.Forms.DX.CreateAccount.ViewModels
 {
@@ -20,5 +19,22 @@ namespace LORVINOR.Forms.DX.CreateAccount.ViewModels
         /// Gets OpenLoginCommand
         /// </summary>
         public ICommand OpenLoginCommand { get; }
+
+        public DXConfirmEmailViewModel(string email)
+        {
+            _email = email;
+            OpenLoginCommand = new AsyncRelayCommand(OpenLoginAsync);
+        }
+
+        public string Email => _email;
+
+        /// <summary>
+        /// Back to the first page, then the sign-in page over it.
+        /// </summary>
+        private async Task OpenLoginAsync()
+        {
+            await Shell.Current.Navigation.PopToRootAsync(false);
+            await DependencyContainer.Resolve<IStateMachine>().NavigateToEmailAsync(true);
+        }
     }
 }

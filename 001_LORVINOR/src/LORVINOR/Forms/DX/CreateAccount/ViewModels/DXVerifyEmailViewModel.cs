@@ -1,14 +1,11 @@
-using BradeNor.Mvvm.Core;
-using LORVINOR.Core.Constants.Settings;
-using LORVINOR.Models.DTO.Auth;
-using BradeNor.Mvvm.NavigationService;
 using System.Windows.Input;
-using BradeNor.Services.LoginService;
-using BradeNor.Views;
 using Microsoft.Maui.Controls;
 using BradeNor.Utils;
-using LORVINOR.Services;
-using LORVINOR.Models.DTO.Identity;
+using CommunityToolkit.Mvvm.Input;
+using LORVINOR.Core;
+using LORVINOR.Forms.DX.CreateAccount.Views;
+using BradeNor;
+using BradeNor.Resources;
 
 namespace LORVINOR.Forms.DX.CreateAccount.ViewModels
 {
@@ -36,6 +33,39 @@ namespace LORVINOR.Forms.DX.CreateAccount.ViewModels
         private readonly string _email;
         private readonly bool _isPartialWinbackUser;
         private readonly string _deepLinkContext;
+
+        /// <summary>
+        /// The member verifies the email with the link the backend sent; the page then checks it.
+        /// </summary>
+        public DXVerifyEmailViewModel(string email, string pfxUserId)
+        {
+            _email = email;
+            UserEmail = email;
+            PfxUserId = pfxUserId;
+            PrimaryButtonCommand = new AsyncRelayCommand(CheckEmailVerifiedAsync);
+            SecondaryButtonCommand = new AsyncRelayCommand(() => UserManager.ResendVerificationEmail(_email));
+            ApplyState(VerifyEmailState.Initial);
+        }
+
+        static IUserManager UserManager => DependencyContainer.Resolve<IUserManager>();
+
+        private void ApplyState(VerifyEmailState state)
+        {
+            _state = state;
+            StateTitle = state == VerifyEmailState.Initial ? Strings.CheckYourInbox : Strings.VerifyEmail_NotVerifiedYet;
+            StateDescription = string.Format(Strings.LinkHasBeenSent_StringFormat, _email);
+            PrimaryButtonTitle = Strings.VerifyEmail_IVerified;
+            SecondaryButtonTitle = Strings.VerifyEmail_Resend;
+        }
+
+        private async Task CheckEmailVerifiedAsync()
+        {
+            var status = await UserManager.GetEmailStatus(_email);
+            if (status.Response?.Verified == true)
+                await Shell.Current.Navigation.PushAsync(new DXConfirmEmailPage { BindingContext = new DXConfirmEmailViewModel(_email) });
+            else
+                ApplyState(VerifyEmailState.CheckInboxAgain);
+        }
 
         /// <summary>
         /// Gets StateIcon

@@ -1,10 +1,28 @@
 using Microsoft.Maui.Controls.Xaml;
+using LORVINOR.Forms.DX.CreateAccount.Models;
 using LORVINOR.Forms.DX.CreateAccount.ViewModels;
 
 namespace LORVINOR.Forms.DX.CreateAccount.Views;
 
 public partial class DXAddEmailPage : ContentPageBase
 {
+    public DXAddEmailPage(TempAccountInfo accountInfo)
+    {
+        InitializeComponent();
+        var vm = ActivatorUtilities.CreateInstance<DXAddEmailViewModel>(MauiProgram.Services, accountInfo);
+        vm.Email.PropertyChanged += (_, e) =>
+        {
+            if (e.PropertyName == nameof(vm.Email.Value))
+                OnEmailChanged(vm, vm.Email.Value);
+        };
+        vm.PropertyChanged += (_, e) =>
+        {
+            if (e.PropertyName == nameof(vm.IsBusy))
+                OnIsBusyChanged(vm, vm.IsBusy);
+        };
+        BindingContext = vm;
+    }
+
     /// <summary>
     /// Continue can run only for the current email, so it is checked again on each change.
     /// </summary>

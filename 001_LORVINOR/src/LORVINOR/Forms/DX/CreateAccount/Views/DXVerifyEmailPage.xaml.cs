@@ -1,6 +1,5 @@
 using Microsoft.Maui.Controls;
 using LORVINOR.Forms.DX.CreateAccount.ViewModels;
-using LORVINOR.Tools;
 
 namespace LORVINOR.Forms.DX.CreateAccount.Views
 {
