@@ -2,8 +2,6 @@ using System;
 using Microsoft.Maui;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Graphics;
-using BradeNor.Common;
-using BradeNor.Extensions;
 
 namespace BradeNor.CustomControls;
 
@@ -23,9 +21,9 @@ public partial class BadgeView : Border
     public static readonly BindableProperty FontFamilyProperty = BindableProperty.Create(nameof(FontFamily), typeof(string), typeof(BadgeView), default(string));
 
     public string Text { get => (string)GetValue(TextProperty); set => SetValue(TextProperty, value); }
-    public Color TextColor { set => SetValue(TextColorProperty, value); }
-    public double FontSize { set => SetValue(FontSizeProperty, value); }
-    public string FontFamily { set => SetValue(FontFamilyProperty, value); }
+    public Color TextColor { get => (Color)GetValue(TextColorProperty); set => SetValue(TextColorProperty, value); }
+    public double FontSize { get => (double)GetValue(FontSizeProperty); set => SetValue(FontSizeProperty, value); }
+    public string FontFamily { get => (string)GetValue(FontFamilyProperty); set => SetValue(FontFamilyProperty, value); }
 
     /// <summary>
     /// The badge is hidden for null, blank or exactly "0" text, so a zero count shows nothing while

@@ -6,7 +6,7 @@ public partial class NoResultsView :
     VerticalStackLayout
 {
     /// <summary>
-    /// Both default to null and are setter-only, so readers go through GetValue or bindings.
+    /// Both default to null.
     /// </summary>
     public static readonly BindableProperty TitleProperty = BindableProperty.Create(nameof(Title), typeof(string), typeof(NoResultsView));
     public static readonly BindableProperty DescriptionProperty = BindableProperty.Create(nameof(Description), typeof(string), typeof(NoResultsView));
@@ -16,11 +16,13 @@ public partial class NoResultsView :
 
     public string Title
     {
+        get => (string)GetValue(TitleProperty);
         set => SetValue(TitleProperty, value);
     }
 
     public string Description
     {
+        get => (string)GetValue(DescriptionProperty);
         set => SetValue(DescriptionProperty, value);
     }
 }

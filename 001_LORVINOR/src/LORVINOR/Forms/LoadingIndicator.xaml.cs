@@ -1,5 +1,4 @@
 using System.Diagnostics.CodeAnalysis;
-using BradeNor.Analytics;
 
 namespace LORVINOR.Forms;
 

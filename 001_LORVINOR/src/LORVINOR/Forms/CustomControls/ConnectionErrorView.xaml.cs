@@ -4,9 +4,6 @@ namespace LORVINOR.Forms.CustomControls;
 
 public partial class ConnectionErrorView : VerticalStackLayout
 {
-    /// <summary>
-    /// The properties below are set-only; the XAML reads them through the bindable properties.
-    /// </summary>
     public static readonly BindableProperty TitleProperty = BindableProperty.Create(nameof(Title), typeof(string), typeof(ConnectionErrorView));
     public static readonly BindableProperty TextProperty = BindableProperty.Create(nameof(Text), typeof(string), typeof(ConnectionErrorView));
     public static readonly BindableProperty IconSourceProperty = BindableProperty.Create(nameof(IconSource), typeof(string), typeof(ConnectionErrorView));
@@ -21,21 +18,25 @@ public partial class ConnectionErrorView : VerticalStackLayout
 
     public string Title
     {
+        get => (string)GetValue(TitleProperty);
         set => SetValue(TitleProperty, value);
     }
 
     public string Text
     {
+        get => (string)GetValue(TextProperty);
         set => SetValue(TextProperty, value);
     }
 
     public string IconSource
     {
+        get => (string)GetValue(IconSourceProperty);
         set => SetValue(IconSourceProperty, value);
     }
 
     public bool IsVisibleIcon
     {
+        get => (bool)GetValue(IsVisibleIconProperty);
         set => SetValue(IsVisibleIconProperty, value);
     }
 }
