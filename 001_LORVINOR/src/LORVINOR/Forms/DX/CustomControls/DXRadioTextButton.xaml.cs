@@ -33,11 +33,13 @@ public partial class DXRadioTextButton : Border
 
     public ICommand Command
     {
+        get => (ICommand)GetValue(CommandProperty);
         set => SetValue(CommandProperty, value);
     }
 
     public object CommandParameter
     {
+        get => (object)GetValue(CommandParameterProperty);
         set => SetValue(CommandParameterProperty, value);
     }
 

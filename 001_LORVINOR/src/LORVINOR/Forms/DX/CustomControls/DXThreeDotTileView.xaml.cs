@@ -27,26 +27,31 @@ public partial class DXThreeDotTileView : Grid
 
     public string Title
     {
+        get => (string)GetValue(TitleProperty);
         set => SetValue(TitleProperty, value);
     }
 
     public string Description
     {
+        get => (string)GetValue(DescriptionProperty);
         set => SetValue(DescriptionProperty, value);
     }
 
     public string Source
     {
+        get => (string)GetValue(SourceProperty);
         set => SetValue(SourceProperty, value);
     }
 
     public ICommand Command
     {
+        get => (ICommand)GetValue(CommandProperty);
         set => SetValue(CommandProperty, value);
     }
 
     public object CommandParameter
     {
+        get => (object)GetValue(CommandParameterProperty);
         set => SetValue(CommandParameterProperty, value);
     }
 

@@ -43,11 +43,13 @@ public partial class DXTouchableView : ContentView
 
     public ICommand Command
     {
+        get => (ICommand)GetValue(CommandProperty);
         set => SetValue(CommandProperty, value);
     }
 
     public object CommandParameter
     {
+        get => (object)GetValue(CommandParameterProperty);
         set => SetValue(CommandParameterProperty, value);
     }
 }
