@@ -11,4 +11,16 @@ public class NotifyPropertyChanged : INotifyPropertyChanged
     /// arguments.
     /// </summary>
     protected virtual void OnPropertyChanged([CallerMemberName] string propertyName = null) => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+
+    /// <summary>
+    /// Sets the field and raises PropertyChanged when the value changes; returns whether it changed.
+    /// </summary>
+    protected bool SetProperty<T>(ref T field, T value, [CallerMemberName] string propertyName = null)
+    {
+        if (EqualityComparer<T>.Default.Equals(field, value))
+            return false;
+        field = value;
+        OnPropertyChanged(propertyName);
+        return true;
+    }
 }

@@ -1,14 +1,10 @@
 using System.Windows.Input;
 using CommunityToolkit.Mvvm.Input;
 using LORVINOR.Core;
-using LORVINOR.Core.IoC;
-using LORVINOR.Localization;
 using Microsoft.Maui.Controls;
 using LORVINOR.Core.Constants;
 using LORVINOR.Forms.DX.LinkMembership.ViewModels;
-using LORVINOR.Forms.DX.SecurityCheck.ViewModels;
 using LORVINOR.Models.DTO.PFX.MobileService;
-using LORVINOR.Models.LoggerEvents;
 
 namespace LORVINOR.Forms.DX.Login;
 

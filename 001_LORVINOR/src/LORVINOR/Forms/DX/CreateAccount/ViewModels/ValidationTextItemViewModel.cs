@@ -1,4 +1,3 @@
-using BradeNor.Mvvm.Core;
 
 namespace LORVINOR.Forms.DX.CreateAccount.ViewModels
 {

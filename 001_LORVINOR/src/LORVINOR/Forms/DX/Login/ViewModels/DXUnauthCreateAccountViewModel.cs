@@ -2,7 +2,6 @@ using LORVINOR.Core;
 using LORVINOR.Core.Constants;
 using BradeNor;
 using LORVINOR.Forms.DX.LinkMembership.ViewModels;
-using LORVINOR.Localization;
 using System.Windows.Input;
 using Microsoft.Maui.Controls;
 
