@@ -6,7 +6,7 @@ namespace LORVINOR.Forms
     /// Abstract base for the entry controls. It derives from Grid, so each subclass lays out its
     /// own children.
     /// </summary>
-    public abstract class DXBaseEntryControl : Grid
+    public abstract partial class DXBaseEntryControl : Grid
     {
         #region Events
 
@@ -59,7 +59,8 @@ namespace LORVINOR.Forms
 
         public string TitleText
         {
-            set { }
+            get => (string)GetValue(TitleTextProperty);
+            set => SetValue(TitleTextProperty, value);
         }
 
         public double FontSize
@@ -74,17 +75,20 @@ namespace LORVINOR.Forms
 
         public Color TextColor
         {
-            set { }
+            get => (Color)GetValue(TextColorProperty);
+            set => SetValue(TextColorProperty, value);
         }
 
         public string RightText
         {
-            set { }
+            get => (string)GetValue(RightTextProperty);
+            set => SetValue(RightTextProperty, value);
         }
 
         public string ErrorText
         {
-            set { }
+            get => (string)GetValue(ErrorTextProperty);
+            set => SetValue(ErrorTextProperty, value);
         }
 
         public string SuccessText
@@ -94,7 +98,8 @@ namespace LORVINOR.Forms
 
         public string HintText
         {
-            set { }
+            get => (string)GetValue(HintTextProperty);
+            set => SetValue(HintTextProperty, value);
         }
 
         public ImageSource RightIconSource
@@ -124,7 +129,8 @@ namespace LORVINOR.Forms
 
         public bool IsReadOnly
         {
-            set { }
+            get => (bool)GetValue(IsReadOnlyProperty);
+            set => SetValue(IsReadOnlyProperty, value);
         }
 
         public Color EmptyBorderColor
@@ -152,6 +158,7 @@ namespace LORVINOR.Forms
         /// </summary>
         protected static void ValueChangedHandler(BindableObject bindable, object oldvalue, object newvalue)
         {
+            ((DXBaseEntryControl)bindable).ValueChanged(oldvalue, newvalue);
         }
 
         /// <summary>
@@ -176,6 +183,7 @@ namespace LORVINOR.Forms
 
         public void Focus()
         {
+            SetFocus();
         }
 
         #endregion

@@ -170,7 +170,7 @@ public partial class DXEntry : DXBaseEntryControl
 
     public ReturnType ReturnType
     {
-        set => _returnType = value;
+        set => TextField.ReturnType = _returnType = value;
     }
 
     public bool DoneButtonEnabled
@@ -180,7 +180,7 @@ public partial class DXEntry : DXBaseEntryControl
 
     public Keyboard Keyboard
     {
-        set => _keyboard = value;
+        set => TextField.Keyboard = _keyboard = value;
     }
 
     public ICommand? TextChangedCommand
@@ -190,7 +190,7 @@ public partial class DXEntry : DXBaseEntryControl
 
     public bool IsPassword
     {
-        set => _isPassword = value;
+        set => TextField.IsPassword = _isPassword = value;
     }
 
     /// <summary>
@@ -237,7 +237,7 @@ public partial class DXEntry : DXBaseEntryControl
 
     public string? PlaceholderText
     {
-        set => _placeholderText = value;
+        set => TextField.Placeholder = _placeholderText = value;
     }
 
     public bool IgnoreWhiteSpaces
@@ -436,6 +436,15 @@ public partial class DXEntry : DXBaseEntryControl
 
 public partial class DXEntry
 {
+    /// <summary>
+    /// Trims the text when white space is to be ignored.
+    /// </summary>
+    void RemoveWhiteSpaces(bool ignoreWhiteSpaces)
+    {
+        if (ignoreWhiteSpaces)
+            Text = Text?.Trim();
+    }
+
     /// <summary>
     /// Hides the keyboard.
     /// </summary>

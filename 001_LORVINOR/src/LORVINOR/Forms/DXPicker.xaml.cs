@@ -84,7 +84,7 @@ public partial class DXPicker : DXBaseEntryControl
 
     public System.Collections.IEnumerable? ItemsSource
     {
-        set => Picker.ItemsSource = value;
+        set => Picker.ItemsSource = value as System.Collections.IList ?? value?.Cast<object>().ToList();
     }
 
     public ICommand? ReturnCommand
