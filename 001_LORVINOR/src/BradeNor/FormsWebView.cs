@@ -10,6 +10,16 @@ namespace BradeNor
 
         public event EventHandler<string> CallbackAdded;
 
+        /// <summary>
+        /// Raised with the address of each page the web view finished loading.
+        /// </summary>
+        public event EventHandler<string> OnNavigationCompleted;
+
+        public FormsWebView()
+        {
+            Navigated += (_, e) => OnNavigationCompleted?.Invoke(this, e.Url);
+        }
+
         public IReadOnlyList<string> Callbacks => _callbacks;
 
         public void AddCallback(string name)

@@ -8,4 +8,9 @@ namespace BradeNor;
 public interface ICommonServices
 {
     ICoreServices Core { get; }
+
+    /// <summary>
+    /// The member backend's services.
+    /// </summary>
+    PFServices PF { get; }
 }

@@ -20,7 +20,8 @@ namespace BradeNor
                 {
                     _member,
                     new Button { Text = Strings.LogOut, Command = new AsyncRelayCommand(LogOutAsync) },
-                    new Button { Text = Strings.DeleteAppAccount, Command = new AsyncRelayCommand(() => Navigation.PushModalAsync(new DXYourAppAccountPage())) }
+                    new Button { Text = Strings.DeleteAppAccount, Command = new AsyncRelayCommand(() => Navigation.PushModalAsync(new DXYourAppAccountPage())) },
+                    new Button { Text = Strings.MyMembershipText, Command = new AsyncRelayCommand(() => Navigation.PushAsync(new LORVINOR.Forms.DXMembershipPage())) }
                 }
             };
         }

@@ -350,5 +350,25 @@ namespace BradeNor.Resources {
                 return ResourceManager.GetString("VerifyEmail_NotVerifiedYet", resourceCulture);
             }
         }
+        internal static string OK {
+            get {
+                return ResourceManager.GetString("OK", resourceCulture);
+            }
+        }
+        internal static string ButtonDownload {
+            get {
+                return ResourceManager.GetString("ButtonDownload", resourceCulture);
+            }
+        }
+        internal static string PdfReportDownloadButton {
+            get {
+                return ResourceManager.GetString("PdfReportDownloadButton", resourceCulture);
+            }
+        }
+        internal static string Cancel {
+            get {
+                return ResourceManager.GetString("Cancel", resourceCulture);
+            }
+        }
     }
 }

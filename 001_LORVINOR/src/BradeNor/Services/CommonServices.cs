@@ -10,4 +10,6 @@ namespace BradeNor.Services;
 public class CommonServices : ICommonServices
 {
     public ICoreServices Core { get; } = new DeviceCoreServices();
+
+    public PFServices PF { get; } = new();
 }

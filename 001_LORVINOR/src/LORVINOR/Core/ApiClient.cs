@@ -27,6 +27,30 @@ namespace LORVINOR.Core
         public Task<PFXResponse<T>> DeleteAsync<T>(string path) => SendAsync<T>(HttpMethod.Delete, path, null);
 
         /// <summary>
+        /// A file the backend answers, such as a PDF; a failed call answers as SendAsync's does.
+        /// </summary>
+        public async Task<PFXResponse<Stream>> GetStreamAsync(string path)
+        {
+            var request = new HttpRequestMessage(HttpMethod.Get, path);
+            var token = CredsManager.LoadAccessToken();
+            if (!string.IsNullOrEmpty(token))
+                request.Headers.Authorization = new AuthenticationHeaderValue("Bearer", token);
+            try
+            {
+                var response = await _http.SendAsync(request);
+                if (response.IsSuccessStatusCode)
+                    return new PFXResponse<Stream>(PFXResponseCodes.Success, await response.Content.ReadAsStreamAsync());
+                Log.Warning("GET {Path} answered {Status}", path, (int)response.StatusCode);
+                return new PFXResponse<Stream>(PFXResponseCodes.Failure, null, response.ReasonPhrase);
+            }
+            catch (Exception ex) when (ex is HttpRequestException or TaskCanceledException)
+            {
+                Log.Error(ex, "GET {Path} failed", path);
+                return new PFXResponse<Stream>(PFXResponseCodes.NetworkError, null, ex.Message);
+            }
+        }
+
+        /// <summary>
         /// A failed call answers the backend's message (or the network's) rather than throwing.
         /// </summary>
         public async Task<PFXResponse<T>> SendAsync<T>(HttpMethod method, string path, object body)

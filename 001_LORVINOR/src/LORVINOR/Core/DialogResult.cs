@@ -13,6 +13,18 @@ namespace LORVINOR.Core
         public GenericDialogResult GenericResult { get; }
 
         public static DialogResult None() => new(GenericDialogResult.None);
+
+        public static DialogResult Affirmative { get; } = new(GenericDialogResult.Positive);
+
+        public static DialogResult Negative { get; } = new(GenericDialogResult.Negative);
+
+        public static bool operator ==(DialogResult left, DialogResult right) => left?.GenericResult == right?.GenericResult;
+
+        public static bool operator !=(DialogResult left, DialogResult right) => !(left == right);
+
+        public override bool Equals(object obj) => obj is DialogResult other && other.GenericResult == GenericResult;
+
+        public override int GetHashCode() => GenericResult.GetHashCode();
     }
 
     public enum GenericDialogResult

@@ -35,6 +35,16 @@ namespace LORVINOR.Core
         Task RefreshUserDetailsFromServer();
 
         Task RefreshUserSettingDetails();
+
+        /// <summary>
+        /// Raised when the member's details, their membership with them, were downloaded anew.
+        /// </summary>
+        event EventHandler<UserManager.UserDetailsChangedEventArgs> UserDetailsChanged;
+
+        /// <summary>
+        /// Downloads the member's details and membership, keeps them on the device and tells the listeners.
+        /// </summary>
+        Task DownloadUserDetails();
     }
 
     public class EmailStatus

@@ -14,5 +14,11 @@ namespace LORVINOR.Core
             AnalyticsUserId = userId;
             Log.Information("Analytics user id set");
         }
+
+        public Task TrackEventAsync(string eventName, Dictionary<string, string> properties)
+        {
+            Log.Information("Analytics event {Event} {@Properties}", eventName, properties);
+            return Task.CompletedTask;
+        }
     }
 }

@@ -61,6 +61,12 @@ namespace LORVINOR.Core
             // clubs
 
             // membership and documents
+            services.AddSingleton<IMobileService, MobileService>();
+            services.AddSingleton<LORVINOR.Forms.Upgrade.IMembershipUpgradeHandler, LORVINOR.Forms.Upgrade.MembershipUpgradeHandler>();
+            services.AddSingleton<BradeNor.IOverdueBalanceManager, BradeNor.Services.OverdueBalanceManager>();
+            services.AddSingleton<BradeNor.Services.IDocumentLoaderService, BradeNor.Services.DocumentLoaderService>();
+            services.AddSingleton<LORVINOR.Core.Services.Upgrade.IUpgradeService, LORVINOR.Core.Services.Upgrade.UpgradeService>();
+            DependencyService.Register<IInAppBrowserService, InAppBrowserService>();
 
             // billing and payments
 

@@ -1,4 +1,5 @@
 using Newtonsoft.Json;
+using PF.Models.DTO.PFX.MobileService;
 
 namespace LORVINOR.Core
 {
@@ -29,6 +30,11 @@ namespace LORVINOR.Core
         public string Country { get; set; }
 
         public List<UserMembership> Memberships { get; set; } = new();
+
+        /// <summary>
+        /// The member's gym membership in full, once downloaded; null for a member without one.
+        /// </summary>
+        public MembershipInformation MembershipInformation { get; set; }
     }
 
     /// <summary>

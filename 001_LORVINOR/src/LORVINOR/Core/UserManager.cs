@@ -1,3 +1,5 @@
+using LORVINOR.Core.Services.Core.PF;
+using PF.Models.DTO.PFX.MobileService;
 using Serilog;
 
 namespace LORVINOR.Core
@@ -59,6 +61,25 @@ namespace LORVINOR.Core
         }
 
         public Task RefreshUserSettingDetails() => RefreshUserDetailsFromServer();
+
+        public event EventHandler<UserDetailsChangedEventArgs> UserDetailsChanged;
+
+        public async Task DownloadUserDetails()
+        {
+            var details = await _api.GetAsync<UserData>("auth/me");
+            if (!details.HasValue)
+                return;
+            var membership = await _api.GetAsync<MembershipInformation>("membership");
+            details.Response.MembershipInformation = membership.Response;
+            CurrentUserDetails = details.Response;
+            LocalStorage.Shared.CacheUserDetails(CurrentUserDetails);
+            UserDetailsChanged?.Invoke(this, new UserDetailsChangedEventArgs(CurrentUserDetails));
+        }
+
+        public class UserDetailsChangedEventArgs(UserData userDetails) : EventArgs
+        {
+            public UserData UserDetails { get; } = userDetails;
+        }
 
         class LoginResponse
         {

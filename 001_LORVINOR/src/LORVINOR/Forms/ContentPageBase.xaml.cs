@@ -122,6 +122,7 @@ public partial class ContentPageBase : ContentPage, ICleanupable, IFlowControlle
         base.OnAppearing();
         // A message box that is still open is dismissed every time the page appears again.
         messageBox?.Dismiss(true);
+        (BindingContext as ViewModelBase)?.PageAppearing();
     }
 
     protected virtual void TrackScreenIfNeeded()
@@ -133,6 +134,7 @@ public partial class ContentPageBase : ContentPage, ICleanupable, IFlowControlle
         base.OnDisappearing();
         // If this method is executed, that already means the page is not visible to the user anymore.
         IsVisibleOnScreen = false;
+        (BindingContext as ViewModelBase)?.PageDisappearing();
     }
 
     protected override void OnSizeAllocated(double width, double height)

@@ -9,7 +9,7 @@ namespace LORVINOR.Forms
         {
             InitializeComponent();
 
-            AgreementInfoViewModel.Action = Action;
+            DXAgreementInfoViewModel.Action = Action;
             static async void Action(Action _) => await DependencyService.Get<IInAppBrowserService>().OpenUrlInApp(ServerURLS.MembershipTermsAndConditionsUrl);
         }
         private static void OnIsPastOrFutureEmployee(DXAgreementInfoViewModel vm, bool value)

@@ -1,7 +1,10 @@
+using System.Globalization;
 using System.Runtime.CompilerServices;
+using System.Windows.Input;
 using LORVINOR.Core;
 using LORVINOR.Core.Services.QRCode;
 using PF.Models.DTO.PFX.MobileService;
+using LORVINOR.Utilities;
 
 namespace LORVINOR.Forms;
 
@@ -14,6 +17,9 @@ public class DXAgreementInfoViewModel : DX.NotifyPropertyChanged
     private string _homeClub;
     private string _agreementNumber;
     private bool _isVisibleAgreementNumber;
+    private bool _isPastOrFutureEmployeeIsVisible;
+    private string _wasOrFutureEmployeeText;
+    private string _existingMemberText;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public DXAgreementInfoViewModel(IUserManager userManager, AgreementInformation agreementInfo)
@@ -35,22 +41,38 @@ public class DXAgreementInfoViewModel : DX.NotifyPropertyChanged
             string data = DXAgreementQRGenerator.GenerateAgreementKey(_agreementNumber);
             AgreementQRCodeService.CacheDxKey(data);
         }
+        if (agreementInfo is not null)
+        {
+            MonthlyFeeText = agreementInfo.MonthlyFee.ToString("C", CultureInfo.GetCultureInfo("en-US"));
+            AnnualFeeText = agreementInfo.AnnualFee.ToString("C", CultureInfo.GetCultureInfo("en-US"));
+        }
+        TermsCommand = new Command(() => Action?.Invoke(null));
     }
+
+    /// <summary>
+    /// Opens the membership terms; the view that shows the agreement sets how.
+    /// </summary>
+    public static Action<Action> Action { get; set; }
+
+    public ICommand TermsCommand { get; }
 
     public string HomeClub
     {
+        get => _homeClub;
         [MethodImpl(MethodImplOptions.NoInlining)]
         set => SetProperty(ref _homeClub, value);
     }
 
     public string AgreementNumber
     {
+        get => _agreementNumber;
         [MethodImpl(MethodImplOptions.NoInlining)]
         set => SetProperty(ref _agreementNumber, value);
     }
 
     public bool IsVisibleAgreementNumber
     {
+        get => _isVisibleAgreementNumber;
         [MethodImpl(MethodImplOptions.NoInlining)]
         set => SetProperty(ref _isVisibleAgreementNumber, value);
     }
@@ -58,4 +80,22 @@ public class DXAgreementInfoViewModel : DX.NotifyPropertyChanged
     public string MonthlyFeeText { [MethodImpl(MethodImplOptions.NoInlining)] get; }
 
     public string AnnualFeeText { [MethodImpl(MethodImplOptions.NoInlining)] get; }
+
+    public bool IsPastOrFutureEmployeeIsVisible
+    {
+        get => _isPastOrFutureEmployeeIsVisible;
+        set => SetProperty(ref _isPastOrFutureEmployeeIsVisible, value);
+    }
+
+    public string WasOrFutureEmployeeText
+    {
+        get => _wasOrFutureEmployeeText;
+        set => SetProperty(ref _wasOrFutureEmployeeText, value);
+    }
+
+    public string ExistingMemberText
+    {
+        get => _existingMemberText;
+        set => SetProperty(ref _existingMemberText, value);
+    }
 }

@@ -3,8 +3,7 @@ using LORVINOR.Models.DTO.PFX.MobileService;
 namespace LORVINOR.Forms;
 
 /// <summary>
-/// Wraps a Document for display; only DocumentLocation and DocumentType can be read back, the other
-/// values are stored but have no getter.
+/// Wraps a Document for display.
 /// </summary>
 public class DXDocumentViewModel
 {
@@ -14,6 +13,7 @@ public class DXDocumentViewModel
 
     public bool IsDocumentLoading
     {
+        get => isDocumentLoading;
         set => isDocumentLoading = value;
     }
     
@@ -21,6 +21,7 @@ public class DXDocumentViewModel
 
     public string Id
     {
+        get => id;
         set => id = value;
     }
 
@@ -28,6 +29,7 @@ public class DXDocumentViewModel
 
     public string Name
     {
+        get => name;
         set => name = value;
     }
     
@@ -35,6 +37,7 @@ public class DXDocumentViewModel
 
     public string Location
     {
+        get => location;
         set => location = value;
     }
 
@@ -42,6 +45,7 @@ public class DXDocumentViewModel
 
     public string DocumentUrl
     {
+        get => documentUrl;
         set => documentUrl = value;
     }
 
@@ -62,7 +66,7 @@ public class DXDocumentViewModel
     /// <summary>
     /// False when DocumentType is null, because a null nullable enum never equals Contract.
     /// </summary>
-    public bool IsContract => DocumentType == LORVINOR.Models.DTO.PFX.MobileService.DocumentType.Contract;
+    public bool IsContract => DocumentType == LORVINOR.Forms.DocumentType.CONTRACT;
 
     #endregion
 

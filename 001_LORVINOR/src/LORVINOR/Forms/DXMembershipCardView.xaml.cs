@@ -2,6 +2,9 @@ namespace LORVINOR.Forms;
 
 public partial class DXMembershipCardView : Grid
 {
+    public static readonly BindableProperty MembershipProperty =
+        BindableProperty.Create(nameof(Membership), typeof(MembershipType?), typeof(DXMembershipCardView), null, propertyChanged: MembershipChangedHandler);
+
     public MembershipType? Membership
     {
         set

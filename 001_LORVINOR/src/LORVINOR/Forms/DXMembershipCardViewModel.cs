@@ -1,5 +1,6 @@
 using System.Runtime.CompilerServices;
 using System.Windows.Input;
+using CommunityToolkit.Mvvm.Input;
 using Microsoft.Maui.Controls;
 using LORVINOR.Core;
 using LORVINOR.Core.Services;
@@ -7,6 +8,8 @@ using LORVINOR.Core.Services.Core.Portal;
 using LORVINOR.Forms.Upgrade;
 using PF.Models.DTO.PFX.MobileService;
 using Serilog;
+using BradeNor;
+using BradeNor.Resources;
 
 namespace LORVINOR.Forms;
 
@@ -31,33 +34,79 @@ public class DXMembershipCardViewModel : ViewModelBase
     /// </summary>
     private bool _isLoading;
 
+    /// <summary>
+    /// A club member can upgrade their plan, a member without a club can join one, and a Black Card
+    /// member has nothing more to do here.
+    /// </summary>
+    public DXMembershipCardViewModel(MembershipInformation membershipInformation)
+    {
+        _membershipUpgradeHandler = DependencyContainer.Resolve<IMembershipUpgradeHandler>();
+        Name = membershipInformation.MemberName;
+        MembershipType = membershipInformation.MembershipType;
+        HasPFPlus = membershipInformation.MembershipType is MembershipType.PFPlus or MembershipType.IAPOnly
+            or MembershipType.ClassicPlus or MembershipType.BlackCardPlus;
+        UpgradeCommand = new AsyncRelayCommand(UpgradeAsync);
+        switch (membershipInformation.MembershipType)
+        {
+            case MembershipType.Classic:
+            case MembershipType.ClassicPlus:
+                CommandText = Strings.UpgradeText;
+                Command = UpgradeCommand;
+                break;
+            case MembershipType.PFPlus:
+            case MembershipType.IAPOnly:
+                CommandText = Strings.JoinAClub;
+                Command = JoinClubCommand;
+                break;
+        }
+    }
+
+    private async Task UpgradeAsync()
+    {
+        IsLoading = true;
+        try
+        {
+            await _membershipUpgradeHandler.TryToUpgradeAsync("membership_card");
+        }
+        finally
+        {
+            IsLoading = false;
+        }
+    }
+
     public string Name
     {
+        get => _name;
         set => SetProperty(ref _name, value);
     }
 
     public MembershipType MembershipType
     {
+        get => _membershipType;
         set => SetProperty(ref _membershipType, value);
     }
 
     public bool HasPFPlus
     {
+        get => _hasPFPlus;
         set => SetProperty(ref _hasPFPlus, value);
     }
 
     public string CommandText
     {
+        get => _commandText;
         set => SetProperty(ref _commandText, value);
     }
 
     public ICommand Command
     {
+        get => _command;
         set => SetProperty(ref _command, value);
     }
 
     public bool IsLoading
     {
+        get => _isLoading;
         set => SetProperty(ref _isLoading, value);
     }
 

@@ -3,6 +3,7 @@ using Microsoft.Maui.Graphics;
 using LORVINOR.Core;
 using LORVINOR.Core.Extensions;
 using PF.Models;
+using BradeNor.Resources;
 using PF.Models.DTO.PFX.MobileService;
 
 namespace LORVINOR.Forms;
@@ -15,9 +16,23 @@ public partial class DXMembershipInfoViewModel : ViewModelBase
     private string _memberStatus;
     private string _membershipText;
     private string _membershipSinceDate;
+    private Color _statusColor;
+
+    /// <summary>
+    /// An active membership shows its status in green, any other in red.
+    /// </summary>
+    public DXMembershipInfoViewModel(MembershipInformation membershipInformation)
+    {
+        var isActive = string.Equals(membershipInformation.Status, "Active", StringComparison.OrdinalIgnoreCase);
+        MemberStatus = isActive ? Strings.MembershipStatusActive : membershipInformation.Status;
+        StatusColor = isActive ? Colors.Green : Colors.Red;
+        MembershipText = membershipInformation.PlanName;
+        MembershipSinceDate = membershipInformation.MemberSince is { } since ? $"{Strings.MemberSince} {since:MMMM yyyy}" : null;
+    }
 
     public string MemberStatus
     {
+        get => _memberStatus;
         set => SetProperty(ref _memberStatus, value);
     }
 
@@ -26,16 +41,19 @@ public partial class DXMembershipInfoViewModel : ViewModelBase
     /// </summary>
     public Color StatusColor
     {
+        get => _statusColor;
         set => SetProperty(ref _statusColor, value);
     }
 
     public string MembershipText
     {
+        get => _membershipText;
         set => SetProperty(ref _membershipText, value);
     }
 
     public string MembershipSinceDate
     {
+        get => _membershipSinceDate;
         set => SetProperty(ref _membershipSinceDate, value);
     }
 }

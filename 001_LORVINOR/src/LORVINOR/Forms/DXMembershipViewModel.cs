@@ -1,14 +1,14 @@
 using System.Threading.Tasks;
 using System.Windows.Input;
+using CommunityToolkit.Mvvm.Input;
+using BradeNor.Resources;
 using Microsoft.Maui.Controls;
 using LORVINOR.Core;
 using LORVINOR.Core.Extensions;
-using LORVINOR.Core.Purchase;
 using LORVINOR.Core.Services;
 using LORVINOR.Core.Services.Core.PF;
 using LORVINOR.Core.Services.Core.Portal;
 using LORVINOR.Forms.Upgrade;
-using PF.Services;
 using Serilog;
 
 namespace LORVINOR.Forms;
@@ -24,8 +24,26 @@ public partial class DXMembershipViewModel : ViewModelBase
     private DXMembershipInfoViewModel _membershipInfo;
     private DXAgreementInfoViewModel _agreementInfo;
 
+    public DXMembershipViewModel(IUserManager userManager, IMembershipUpgradeHandler membershipUpgradeHandler)
+    {
+        _userManager = userManager;
+        _membershipUpgradeHandler = membershipUpgradeHandler;
+        Title = Strings.MyMembershipText;
+        ContractsAndFilesCommand = new AsyncRelayCommand(() => Shell.Current.Navigation.PushAsync(new DXContractsAndFilesPage()));
+    }
+
+    /// <summary>
+    /// The member's subscription is the monthly fee of their agreement; without one it is not shown.
+    /// </summary>
+    private void CalculatePriceOnMainThread()
+    {
+        Price = _agreementInfo?.MonthlyFeeText;
+        SubscriptionInfoIsVisible = !string.IsNullOrEmpty(Price);
+    }
+
     public string Price
     {
+        get => _price;
         set => SetProperty(ref _price, value);
     }
 
@@ -37,26 +55,31 @@ public partial class DXMembershipViewModel : ViewModelBase
 
     public bool MyMembershipIsVisible
     {
+        get => _myMembershipIsVisible;
         set => SetProperty(ref _myMembershipIsVisible, value);
     }
 
     public bool SubscriptionInfoIsVisible
     {
+        get => _subscriptionInfoIsVisible;
         set => SetProperty(ref _subscriptionInfoIsVisible, value);
     }
 
     public DXMembershipCardViewModel MembershipCard
     {
+        get => _membershipCard;
         set => SetProperty(ref _membershipCard, value);
     }
 
     public DXMembershipInfoViewModel MembershipInfo
     {
+        get => _membershipInfo;
         set => SetProperty(ref _membershipInfo, value);
     }
 
     public DXAgreementInfoViewModel AgreementInfo
     {
+        get => _agreementInfo;
         set => SetProperty(ref _agreementInfo, value);
     }
 

@@ -16,6 +16,7 @@ public class DialogService : IDialogService, ICoreDialogService
     readonly ILocalizationResourceManager _localizationResourceManager;
 
     CancellationTokenSource _tooltipCancellationTokenSource;
+    static Page s_activeDialog;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public DialogService(INativeUIService nativeUiService, ILocalizationResourceManager localizationResourceManager)
@@ -238,4 +239,46 @@ public class DialogService : IDialogService, ICoreDialogService
             _tooltipCancellationTokenSource.Cancel();
         }
     }
+
+    #region Dialog pages
+
+    public T OpenDialog<T>() where T : class
+    {
+        var viewModel = GetViewModel<T>();
+        MainThread.BeginInvokeOnMainThread(async () => await PresentDialogAsync(viewModel));
+        return viewModel;
+    }
+
+    public Task OpenDialogAsync<T>(object parameter) where T : class =>
+        MainThread.InvokeOnMainThreadAsync(() => PresentDialogAsync(ActivatorUtilities.CreateInstance<T>(MauiProgram.Services, parameter)));
+
+    public T GetViewModel<T>() where T : class => ActivatorUtilities.CreateInstance<T>(MauiProgram.Services);
+
+    public Task CloseActiveDialogAsync() => MainThread.InvokeOnMainThreadAsync(async () =>
+    {
+        var dialog = s_activeDialog;
+        s_activeDialog = null;
+        if (dialog?.Navigation.ModalStack.LastOrDefault() == dialog)
+            await dialog.Navigation.PopModalAsync();
+    });
+
+    public async Task<DialogResult> ShowDialogAsync(string image, string title, string message, string okText, string cancelText, bool isDestructive) =>
+        await ShowConfirmAsync(title, message, okText, cancelText) ? DialogResult.Affirmative : DialogResult.Negative;
+
+    /// <summary>
+    /// A view model's page is the type of the same namespace named after it: SubscriptionInfoViewModel shows
+    /// SubscriptionInfoPage, WebPageViewModel shows WebPage.
+    /// </summary>
+    static async Task PresentDialogAsync(object viewModel)
+    {
+        var type = viewModel.GetType();
+        var name = $"{type.Namespace}.{type.Name[..^"ViewModel".Length]}";
+        var pageType = type.Assembly.GetType(name + "Page") ?? type.Assembly.GetType(name);
+        var page = (Page)Activator.CreateInstance(pageType!);
+        page.BindingContext = viewModel;
+        s_activeDialog = page;
+        await Application.Current!.Windows[0].Page!.Navigation.PushModalAsync(page);
+    }
+
+    #endregion
 }

@@ -12,5 +12,9 @@ namespace LORVINOR.Forms
         ClassicPlus,
         BlackCard,
         BlackCardPlus,
+        ClubMember,
+        ClubSpotMember,
+        RetailedMemberGold,
+        RetailedMemberSilver,
     }
 }

@@ -1,8 +1,9 @@
 using System.Runtime.CompilerServices;
 using System.Windows.Input;
+using CommunityToolkit.Mvvm.Input;
+using LORVINOR.Models.DTO.PFX.MobileService;
 using LORVINOR.Core.Services.Upgrade;
 using BradeNor;
-using BradeNor.Services.Analytics;
 
 namespace LORVINOR.Forms
 {
@@ -12,8 +13,19 @@ namespace LORVINOR.Forms
         string body;
         string redirectURL;
 
+        /// <summary>
+        /// The member reviews the agreement of the plan they upgrade to.
+        /// </summary>
+        public UpgradeViewModel(BffAgreement agreement)
+        {
+            Header = agreement.Title;
+            Body = agreement.Text;
+            UpgradeCommand = new AsyncRelayCommand(UpgradeAsync);
+        }
+
         public string Header
         {
+            get => header;
             set
             {
                 header = value;
@@ -23,6 +35,7 @@ namespace LORVINOR.Forms
 
         public string Body
         {
+            get => body;
             set
             {
                 body = value;

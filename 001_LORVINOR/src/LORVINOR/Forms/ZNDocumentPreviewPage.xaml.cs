@@ -2,6 +2,11 @@ namespace LORVINOR.Forms;
 
 public partial class ZNDocumentPreviewPage
 {
+    public ZNDocumentPreviewPage()
+    {
+        InitializeComponent();
+    }
+
     /// <summary>
     /// async void because this is an event handler. The indicator fades out over 500 ms before
     /// being hidden, so it no longer shows over the content.

@@ -18,5 +18,13 @@ namespace LORVINOR.Utilities
         {
             public const string BRANCH_IO_KEY = "BranchIOKey";
         }
+
+        public static class Universe
+        {
+            /// <summary>
+            /// The club of members who joined in the app.
+            /// </summary>
+            public const string SandwichAppClub = "App";
+        }
     }
 }

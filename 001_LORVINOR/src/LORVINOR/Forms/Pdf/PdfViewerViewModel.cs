@@ -1,20 +1,14 @@
 using LORVINOR.Core.Constants;
 using LORVINOR.Core.Interfaces;
-using LORVINOR.Core.Services.Local;
 using Microsoft.Extensions.DependencyInjection;
-using LORVINOR.Forms.Services.Local;
 using System;
 using System.IO;
 using LORVINOR.Utilities;
 using System.Windows.Input;
-using LORVINOR.Core.Interfaces.Services;
-using LORVINOR.Core.Utilities;
-using LORVINOR.Forms.Utilities;
 using Microsoft.Maui.ApplicationModel.DataTransfer;
 using Microsoft.Maui.Controls;
-using LORVINOR.Core.Managers.Navigation;
-using LORVINOR.Core.Managers;
 using BradeNor;
+using BradeNor.Resources;
 
 namespace LORVINOR.Forms.Pdf;
 
@@ -23,7 +17,7 @@ namespace LORVINOR.Forms.Pdf;
 /// </summary>
 public class PdfViewerViewModel : ViewModelBase
 {
-    private readonly IShareService _shareService = Resolver.ServiceProvider.GetService<IShareService>();
+    private readonly IShare _shareService = Share.Default;
     private string _tempFilePath;
     private bool _isReportSharing;
 
@@ -31,6 +25,7 @@ public class PdfViewerViewModel : ViewModelBase
 
     public string TempFilePath
     {
+        get => _tempFilePath;
         set
         {
             _tempFilePath = value;
@@ -40,11 +35,25 @@ public class PdfViewerViewModel : ViewModelBase
 
     public bool IsReportSharing
     {
+        get => _isReportSharing;
         set
         {
             _isReportSharing = value;
             OnPropertyChanged(nameof(IsReportSharing));
         }
+    }
+
+    /// <summary>
+    /// Writes the PDF to a file of the app's cache that the viewer shows and the member can share.
+    /// </summary>
+    public async Task SaveTempFileAsync(Stream pdf, string fileName)
+    {
+        var folder = Path.Combine(FileSystem.CacheDirectory, TempPdfStorageFolder);
+        Directory.CreateDirectory(folder);
+        var path = Path.Combine(folder, fileName);
+        await using (var file = File.Create(path))
+            await pdf.CopyToAsync(file);
+        TempFilePath = path;
     }
 
     /// <summary>
@@ -59,7 +68,7 @@ public class PdfViewerViewModel : ViewModelBase
                 await _shareService.RequestAsync(new ShareFileRequest
                 {
                     File = new ShareFile(_tempFilePath),
-                    Title = _isReportSharing ? PFResources.PdfReportDownloadButton : PFResources.ButtonDownload
+                    Title = _isReportSharing ? Strings.PdfReportDownloadButton : Strings.ButtonDownload
                 });
             });
         }

@@ -1,5 +1,3 @@
-using BradeNor.MAUI;
-using LORVINOR.Features.Subscription.Web;
 
 namespace LORVINOR.Forms.SubscriptionInfo
 {

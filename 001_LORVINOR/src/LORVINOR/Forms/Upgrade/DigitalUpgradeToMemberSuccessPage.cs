@@ -1,4 +1,3 @@
-using LORVINOR.Forms.CMS;
 
 namespace LORVINOR.Forms.Upgrade
 {
@@ -10,6 +9,7 @@ namespace LORVINOR.Forms.Upgrade
         public DigitalUpgradeToMemberSuccessPage()
         {
             InitializeComponent();
+            BindingContext = new DigitalUpgradeToMemberSuccessViewModel();
         }
     }
 }

@@ -1,11 +1,9 @@
 using LORVINOR.Core;
-using LORVINOR.Forms.Purchase;
 using LORVINOR.Forms.SubscriptionInfo;
 using LORVINOR.Models;
 using LORVINOR.Models.DTO.PFX.MobileService;
 using LORVINOR.Utilities;
 using BradeNor;
-using LORVINOR.Utilities.Extensions;
 
 namespace LORVINOR.Forms.Upgrade
 {
@@ -40,6 +38,13 @@ namespace LORVINOR.Forms.Upgrade
         {
             var response = await _pfx.MobileService.GetUpgradeEligibilityAsync().ConfigureAwait(false);
             return response?.Response ?? new UpgradeEligibilityResponseModel();
+        }
+
+        /// <summary>
+        /// The handler keeps no listeners between upgrades, so there is nothing to remove.
+        /// </summary>
+        public void RemoveEventListeners()
+        {
         }
 
         /// <summary>

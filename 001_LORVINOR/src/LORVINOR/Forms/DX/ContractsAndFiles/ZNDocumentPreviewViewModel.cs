@@ -1,12 +1,8 @@
 using System.Windows.Input;
+using CommunityToolkit.Mvvm.Input;
 using LORVINOR.Core.Extensions;
-using LORVINOR.Core.ExtensionServices.Serialization;
-using LORVINOR.Models.DTO.Class;
 using BradeNor;
 using BradeNor.Services;
-using BradeNor.ViewModels;
-using BradeNor.Mvvm.NavigationService;
-using BradeNor.Mvvm.Core;
 
 namespace LORVINOR.Forms.DX.ContractsAndFiles
 {
@@ -19,6 +15,15 @@ namespace LORVINOR.Forms.DX.ContractsAndFiles
         private readonly IDocumentLoaderService _documentLoaderService;
         private readonly string _documentName;
         private readonly DXDocumentViewModel _documentViewModel;
+
+        public ZNDocumentPreviewViewModel(DXDocumentViewModel document)
+        {
+            _documentViewModel = document;
+            _documentName = document.Name;
+            Document = document;
+            HtmlSource = document.DocumentUrl;
+            ShareCommand = new AsyncRelayCommand(() => Share.Default.RequestAsync(new ShareTextRequest { Uri = HtmlSource, Title = _documentName }));
+        }
         /// <summary>
         /// Gets or sets the HTML source.
         /// </summary>
