@@ -1,5 +1,6 @@
 using CommunityToolkit.Mvvm.Input;
 using LORVINOR.Core;
+using LORVINOR.Forms;
 using LORVINOR.Forms.DX.AccountDeletion.Views;
 using BradeNor.Resources;
 
@@ -20,6 +21,7 @@ namespace BradeNor
                 {
                     _member,
                     new Button { Text = Strings.LogOut, Command = new AsyncRelayCommand(LogOutAsync) },
+                    new Button { Text = Strings.ViewMyKeytag, Command = new AsyncRelayCommand(() => Navigation.PushAsync(new DXKeytagPage())) },
                     new Button { Text = Strings.DeleteAppAccount, Command = new AsyncRelayCommand(() => Navigation.PushModalAsync(new DXYourAppAccountPage())) },
                     new Button { Text = Strings.MyMembershipText, Command = new AsyncRelayCommand(() => Navigation.PushAsync(new LORVINOR.Forms.DXMembershipPage())) }
                 }

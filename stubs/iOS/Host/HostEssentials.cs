@@ -24,6 +24,7 @@ static class HostEssentials
         Hook(typeof(Clipboard), "SetDefault", new HostClipboard());
         Hook(typeof(DeviceInfo), "SetCurrent", new HostDeviceInfo());
         Hook(typeof(DeviceDisplay), "SetCurrent", new HostDeviceDisplay());
+        Hook(typeof(Battery), "SetDefault", new HostBattery());
         typeof(MainThread).GetMethod("SetCustomImplementation", BindingFlags.Static | BindingFlags.NonPublic)!
             .Invoke(null, [new Func<bool>(() => loop.IsMainThread), new Action<Action>(a => loop.Post(_ => a(), null))]);
     }
@@ -119,4 +120,14 @@ sealed class HostDeviceDisplay : IDeviceDisplay
     public bool KeepScreenOn { get; set; }
     public DisplayInfo MainDisplayInfo => new(1170, 2532, 3, DisplayOrientation.Portrait, DisplayRotation.Rotation0, 60);
     public event EventHandler<DisplayInfoChangedEventArgs> MainDisplayInfoChanged { add { } remove { } }
+}
+
+sealed class HostBattery : IBattery
+{
+    public double ChargeLevel => 1;
+    public BatteryState State => BatteryState.Full;
+    public BatteryPowerSource PowerSource => BatteryPowerSource.AC;
+    public EnergySaverStatus EnergySaverStatus => EnergySaverStatus.Off;
+    public event EventHandler<BatteryInfoChangedEventArgs> BatteryInfoChanged { add { } remove { } }
+    public event EventHandler<EnergySaverStatusChangedEventArgs> EnergySaverStatusChanged { add { } remove { } }
 }

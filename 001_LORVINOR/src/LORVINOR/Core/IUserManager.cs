@@ -3,7 +3,7 @@ namespace LORVINOR.Core
     /// <summary>
     /// The signed-in member's account, profile and settings, kept in step with the backend.
     /// </summary>
-    public interface IUserManager
+    public partial interface IUserManager
     {
         /// <summary>
         /// The signed-in member's data; null while nobody is signed in.

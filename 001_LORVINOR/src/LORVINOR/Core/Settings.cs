@@ -57,6 +57,15 @@ namespace LORVINOR.Core
             // home and menus
 
             // keytag
+            services.AddSingleton<IKeytagScreenExpirationService, KeytagScreenExpirationService>();
+            services.AddSingleton<IPlatformSpecificService, PlatformSpecificService>();
+            services.AddSingleton<LORVINOR.Forms.Services.IKeytagService, LORVINOR.Forms.Services.KeytagService>();
+            services.AddSingleton<Interfaces.IDayPassCheckerService, LORVINOR.Forms.Services.DayPassCheckerService>();
+            services.AddSingleton<IFeatureAvailability, FeatureAvailability>();
+            services.AddSingleton<IBatteryService, BatteryService>();
+            services.AddSingleton<LORVINOR.Utilities.IBrightnessService, LORVINOR.iOS.Services.BrightnessService>();
+            services.AddSingleton<IRealmService, RealmService>();
+            DependencyService.Register<LORVINOR.Utilities.IQrCodeGenerator, LORVINOR.Utilities.QrCodeGenerator>();
 
             // clubs
 

@@ -1,5 +1,6 @@
 using LORVINOR.Core.Services.Core.PF;
 using PF.Models.DTO.PFX.MobileService;
+using BradeNor;
 using Serilog;
 
 namespace LORVINOR.Core
@@ -7,7 +8,7 @@ namespace LORVINOR.Core
     /// <summary>
     /// The member's account at the backend: signing in and out, creating an account, and the member's data.
     /// </summary>
-    public class UserManager : IUserManager
+    public partial class UserManager : IUserManager
     {
         readonly ApiClient _api;
         readonly ISecureStore _secureStore;
@@ -41,6 +42,7 @@ namespace LORVINOR.Core
             var signOut = _api.PostAsync<object>("auth/logout", null);
             _secureStore.RemoveAll();
             CurrentUserDetails = null;
+            User = null;
             await signOut;
         }
 
@@ -56,8 +58,10 @@ namespace LORVINOR.Core
         public async Task RefreshUserDetailsFromServer()
         {
             var response = await _api.GetAsync<UserData>("auth/me");
-            if (response.HasValue)
-                CurrentUserDetails = response.Response;
+            if (!response.HasValue)
+                return;
+            CurrentUserDetails = response.Response;
+            await RefreshKeytagUserAsync();
         }
 
         public Task RefreshUserSettingDetails() => RefreshUserDetailsFromServer();

@@ -12,13 +12,13 @@ namespace LORVINOR.Forms
 	public partial class DXKeytagActionsView : VerticalStackLayout
 	{
 		/// <summary>
-		/// Declared as nullable KeytagMembershipType but defaults to NoMembership, so an unset view
-		/// reports NoMembership while a binding may still push null.
+		/// Declared as nullable KeytagMembershipType but defaults to NonMember, so an unset view
+		/// reports NonMember while a binding may still push null.
 		/// </summary>
 		public static readonly BindableProperty MembershipTypeProperty = BindableProperty.Create(propertyName: "MembershipType",
 			returnType: typeof(KeytagMembershipType?),
 			declaringType: typeof(DXKeytagActionsView),
-			defaultValue: KeytagMembershipType.NoMembership);
+			defaultValue: KeytagMembershipType.NonMember);
 		/// <summary>
 		/// Each command defaults to null; bindings in XAML that read it must tolerate a missing
 		/// command rather than assume one is always supplied.

@@ -2,4 +2,9 @@ namespace LORVINOR.Forms;
 
 public partial class DXKeytagPage
 {
+    public DXKeytagPage()
+    {
+        InitializeComponent();
+        BindingContext = new DXKeytagViewModel();
+    }
 }

@@ -126,6 +126,7 @@ public partial class DXKeytagViewModel : ViewModelBase
     /// </summary>
     public string Keytag
     {
+        get => _keytag;
         set
         {
             Trace.Debug("keytagvalue set");
@@ -148,11 +149,13 @@ public partial class DXKeytagViewModel : ViewModelBase
 
     public string Name
     {
+        get => _name;
         set => _name = value;
     }
 
     public bool IsAnimated
     {
+        get => _isAnimated;
         set => _isAnimated = value;
     }
 
@@ -167,16 +170,19 @@ public partial class DXKeytagViewModel : ViewModelBase
 
     public bool IsKeytagVisible
     {
+        get => _isKeytagVisible;
         set => _isKeytagVisible = value;
     }
 
     public string FullName
     {
+        get => _fullName;
         set => _fullName = value;
     }
 
     public string ClubName
     {
+        get => _clubName;
         set => _clubName = value;
     }
 
@@ -228,7 +234,7 @@ public partial class DXKeytagViewModel : ViewModelBase
     public override void OnPageCleanup()
     {
         _screenshotService.Stop();
-        _screenshotService.ScreenShotTaken -= OnScreenshotTaken;
+        _screenshotService.ScreenshotTaken -= OnScreenshotTaken;
         _userManager.UserDetailsChanged -= UserDetailsChangedHandler;
         PFLocalReminderManagerFactory
             .Resolve().AppActivated -= OnAppActivated;
@@ -406,6 +412,8 @@ public partial class DXKeytagViewModel : ViewModelBase
                     MembershipClubId:_userManager.User.MembershipClubId.ToString()
                 );
         }
+
+        OnPropertyChanged(string.Empty);
     }
 
     /// <summary>
@@ -418,7 +426,7 @@ public partial class DXKeytagViewModel : ViewModelBase
             || _guestKeytagFirst
             || _dayPassFirst
             || _bcgKeytagFirst
-            || _keytagScreenExpirationService.IsKeytagPageExpired
+            || _keytagScreenExpirationService.IsExpired
             || _userManager.IsKeytagDisplayingDefaultClub)
         {
             _isAnimated = false;
@@ -439,7 +447,7 @@ public partial class DXKeytagViewModel : ViewModelBase
             BrightnessAnimationName,
             (llValue) =>
             {
-                _brightnessService.SetBrightness(llValue);
+                _brightnessService.SetBrightness((float)llValue);
             },
             start: fromValue,
             end: toValue,
@@ -536,7 +544,7 @@ public partial class DXKeytagViewModel : ViewModelBase
 
                 try
                 {
-                    SetBrightnessAnimated(_brightnessService.GetCurrentBrightness(), 1f);
+                    SetBrightnessAnimated(_brightnessService.CurrentBrightness, 1f);
                     // Marked visible right after the animation starts, which makes a second
                     // activation return early.
                     _isKeytagVisible = true;

@@ -69,10 +69,10 @@ namespace LORVINOR.Forms
 
             var text = keytag.WelcomeText.Spans.First().Text = keytag.MembershipType switch
             {
-                KeytagMembershipType.GUEST => Texts.DXKeytag_Guest_textGreeting,
-                KeytagMembershipType.USER => Texts.DXKeytag_User_textGreeting,
-                KeytagMembershipType.OAGE => Texts.DXKeytag_User_textGreeting,
-                KeytagMembershipType.DayPass => Texts.DXKeytag_User_textGreeting,
+                KeytagMembershipType.BlackCardGuest or KeytagMembershipType.ViewBlackCardGuest or KeytagMembershipType.BlackCardGuestWithDayPass => Texts.DXKeytag_Guest_textGreeting,
+                KeytagMembershipType.Classic or KeytagMembershipType.ClassicPlus or KeytagMembershipType.BlackCard or KeytagMembershipType.BlackCardPlus or KeytagMembershipType.ClassicWithBlackCardGuest => Texts.DXKeytag_User_textGreeting,
+                KeytagMembershipType.HSSP2024 or KeytagMembershipType.BlackCardGuestWithHssp2024 => Texts.DXKeytag_User_textGreeting,
+                KeytagMembershipType.FreeDayPass => Texts.DXKeytag_User_textGreeting,
                 _ => null
             };
         }
@@ -99,7 +99,7 @@ namespace LORVINOR.Forms
         /// </summary>
         private void SetDayPassWelcomeText()
         {
-            if (MembershipType == KeytagMembershipType.DayPass)
+            if (MembershipType == KeytagMembershipType.FreeDayPass)
             {
                 // Rebuilt on every call, so a club name change produces a different string and
                 // forces a new span.
@@ -125,9 +125,9 @@ namespace LORVINOR.Forms
                 // Unmatched types set the span text to null.
                 var text = span.Text = MembershipType switch
                 {
-                    KeytagMembershipType.GUEST => Texts.DXKeytag_Guest_textGreeting,
-                    KeytagMembershipType.USER => Texts.DXKeytag_User_textGreeting,
-                    KeytagMembershipType.OAGE => Texts.DXKeytag_User_textGreeting,
+                    KeytagMembershipType.BlackCardGuest or KeytagMembershipType.ViewBlackCardGuest or KeytagMembershipType.BlackCardGuestWithDayPass => Texts.DXKeytag_Guest_textGreeting,
+                    KeytagMembershipType.Classic or KeytagMembershipType.ClassicPlus or KeytagMembershipType.BlackCard or KeytagMembershipType.BlackCardPlus or KeytagMembershipType.ClassicWithBlackCardGuest => Texts.DXKeytag_User_textGreeting,
+                    KeytagMembershipType.HSSP2024 or KeytagMembershipType.BlackCardGuestWithHssp2024 => Texts.DXKeytag_User_textGreeting,
                     _ => null
                 };
             }

@@ -17,8 +17,8 @@ public partial class KeytagScreenExpirationService : IKeytagScreenExpirationServ
     [MethodImpl(MethodImplOptions.NoInlining)]
     public KeytagScreenExpirationService()
     {
-        ServiceContainer.Resolve<IPlatformSpecificService>().RegisterOnApplicationActivatedAction(AppActivated);
-        ServiceContainer.Resolve<IPlatformSpecificService>().RegisterOnApplicationDeactivatedAction(AppDeactivated);
+        DependencyContainer.Resolve<IPlatformSpecificService>().RegisterOnApplicationActivatedAction(AppActivated);
+        DependencyContainer.Resolve<IPlatformSpecificService>().RegisterOnApplicationDeactivatedAction(AppDeactivated);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]

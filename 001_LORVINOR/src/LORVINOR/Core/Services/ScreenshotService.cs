@@ -18,6 +18,12 @@ public abstract class ScreenshotService : IScreenshotService
 
     protected abstract void Unsubscribe();
 
+    public CancellationTokenSource ScreenShotCts { get; set; }
+
+    public void Start() => Subscribe();
+
+    public void Stop() => Unsubscribe();
+
     public event EventHandler ScreenshotTaken
     {
         add => _weakEventManager.AddEventHandler(value);

@@ -117,13 +117,13 @@ namespace LORVINOR.Forms.Services
         public string BarCode
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => _userManager.CurrentUser.BarCode;
+            get => _userManager.User.Keytag;
         }
 
         public string PfxClubId
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => _userManager.CurrentUser.PFXClubID;
+            get => _userManager.User.PrimaryClubId;
         }
     }
 }

@@ -5,7 +5,7 @@ using LORVINOR.Models.DTO.PFX.MobileService;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using System;
-using static LORVINOR.Core.Constants;
+using BradeNor;
 using LORVINOR.Forms.Services;
 
 namespace LORVINOR.Forms.Services
@@ -18,9 +18,9 @@ namespace LORVINOR.Forms.Services
 
 		public KeytagService()
 		{
-            _userManager = ServiceLocator.Resolve<IUserManager>();
-            _pfxService = ServiceLocator.Resolve<IPFX>();
-            _dayPassCheckerService = ServiceLocator.Resolve<IDayPassCheckerService>();
+            _userManager = DependencyContainer.Resolve<IUserManager>();
+            _pfxService = DependencyContainer.Resolve<IPFX>();
+            _dayPassCheckerService = DependencyContainer.Resolve<IDayPassCheckerService>();
 		}
 
         #region Legacy iOS Keytag Methods

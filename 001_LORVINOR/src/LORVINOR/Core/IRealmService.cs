@@ -1,0 +1,32 @@
+using Realms;
+
+namespace LORVINOR.Core
+{
+    /// <summary>
+    /// The app's local database.
+    /// </summary>
+    public interface IRealmService
+    {
+        Realm Realm { get; }
+
+        /// <summary>
+        /// Runs the changes in one write of the database.
+        /// </summary>
+        void Write(Action<Realm> write);
+    }
+
+    public class RealmService : IRealmService
+    {
+        public Realm Realm { get; } = Realm.GetInstance();
+
+        public void Write(Action<Realm> write) => Realm.Write(() => write(Realm));
+    }
+
+    /// <summary>
+    /// The member has seen the keytag's brightness flash; it shows once per name.
+    /// </summary>
+    public class BrightnessFlashDisabledData : RealmObject
+    {
+        public string UserFullName { get; set; }
+    }
+}

@@ -1,0 +1,30 @@
+using BradeNor;
+using LORVINOR.Models.DTO.PFX.MobileService;
+
+namespace LORVINOR.Core
+{
+    public partial class PFX
+    {
+        const string AdvertisingPopupSettingsKey = "pf_advertising_popups_seen";
+        readonly Dictionary<string, ClubMarketingDetails> _clubMarketingDetails = new();
+
+        public async Task<ClubMarketingDetails> GetClubMarketingDetailsForUser(string clubId, bool reload)
+        {
+            if (!reload && _clubMarketingDetails.TryGetValue(clubId ?? string.Empty, out var details))
+                return details;
+            var response = await _api.GetAsync<List<MarketingProgramSettingObject>>($"keytag/clubs/{Uri.EscapeDataString(clubId ?? string.Empty)}/marketing");
+            details = new ClubMarketingDetails { Programs = response.Response ?? new() };
+            if (response.HasValue)
+                _clubMarketingDetails[clubId ?? string.Empty] = details;
+            return details;
+        }
+
+        public void ClearAdvertisingPopupSettings() => Preferences.Remove(AdvertisingPopupSettingsKey);
+
+        public string PFXCurrentClubID => DependencyContainer.Resolve<IUserManager>().User?.PrimaryClubId;
+
+        public async Task<PFXResponse> RecordKeytagScreenshot(string keytag) => await _api.PostAsync<object>("keytag/screenshots", new { keytag });
+
+        public async Task<BffExtendedClub> GetClubById(int clubId) => (await _api.GetAsync<BffExtendedClub>($"clubs/{clubId}")).Response;
+    }
+}

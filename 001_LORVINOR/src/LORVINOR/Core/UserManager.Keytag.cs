@@ -1,0 +1,104 @@
+using BradeNor;
+using LORVINOR.Forms;
+using LORVINOR.Models.DTO.PFX.MobileService;
+using Newtonsoft.Json.Linq;
+
+namespace LORVINOR.Core
+{
+    public partial class UserManager
+    {
+        /// <summary>
+        /// The build number of the app, as the app's info gives it.
+        /// </summary>
+        public static int APP_BUILD => int.TryParse(AppInfo.BuildString, out var build) ? build : 0;
+
+        public User User { get; private set; }
+
+        public IGuestUser GuestUser => User as IGuestUser;
+
+        public IRecoveryUser RecoveryUser => User as IRecoveryUser;
+
+        public string HsspKeytag => RecoveryUser?.HsspKeytag;
+
+        public List<MarketingProgramSettingObject> MarketingProgramSettingObjects => ProjectFusionSettings.Setting.BffClub.ClubAttributes.MarketingSettings.ProgramSettings;
+
+        public ProjectFusionSettings ProjectFusionSettings { get; private set; } = new();
+
+        public bool IsKeytagDisplayingDefaultClub => User is not null && string.IsNullOrEmpty(User.PrimaryClubId);
+
+        public bool EnableScreenshotReport { get; set; }
+
+        public event EventHandler<UserDetailsChangedEventArgs> UserDetailsChanged;
+
+        /// <summary>
+        /// An account on the easy-off plan is cancelling its membership; its keytag shows no club messages.
+        /// </summary>
+        public static bool IsUserEasyOff() =>
+            DependencyContainer.Resolve<IUserManager>().User?.MembershipTypeList.Contains("EasyOff") == true;
+
+        public bool HasUser<T>() => User is T;
+
+        public bool TryGetCompetitorMemberUser(out User member)
+        {
+            member = User is not null and not IGuestUser and not IRecoveryUser && !string.IsNullOrEmpty(User.Keytag) ? User : null;
+            return member is not null;
+        }
+
+        public bool TryGetGenericUser(out GenericUser user)
+        {
+            user = User is null ? null : new GenericUser(User);
+            return user is not null;
+        }
+
+        public string GetHsspUserOageKeytag() => RecoveryUser?.Keytag;
+
+        public Task BeginProspectOnboarding() => Browser.Default.OpenAsync(ServerURLS.JoinUrl);
+
+        public Task BeginActiveYMPOnboarding() => Browser.Default.OpenAsync($"{ServerURLS.JoinUrl}?keytag={Uri.EscapeDataString(User?.GuestKeytag ?? string.Empty)}");
+
+        public Task BeginGuestToCompetitorMemberOnboarding() => Browser.Default.OpenAsync(ServerURLS.LinkMembershipUrl);
+
+        public Task BeginYMPGuestOnboarding() => BeginProspectOnboarding();
+
+        public async Task ShowPfxAlertWebViewPageWhenUserIsValid(string url)
+        {
+            if (User is null)
+                await RefreshUserDetailsFromServer();
+            if (User is not null)
+                await Browser.Default.OpenAsync(url);
+        }
+
+        /// <summary>
+        /// Reads the account's keytag, membership and club from the backend, then tells the listeners.
+        /// </summary>
+        async Task RefreshKeytagUserAsync()
+        {
+            var response = await _api.GetAsync<JObject>("keytag");
+            if (!response.HasValue)
+                return;
+            var json = response.Response;
+            User = (string)json["kind"] switch
+            {
+                "Guest" => json.ToObject<PFGuestUser>(),
+                "GuestOnly" => json.ToObject<PFGuestOnlyUser>(),
+                "DayPassGuest" => json.ToObject<PFDayPassGuestUser>(),
+                _ => json.ToObject<User>()
+            };
+            User.UserData = CurrentUserDetails;
+            ProjectFusionSettings = new ProjectFusionSettings();
+            ProjectFusionSettings.Setting.BffClub.ClubAttributes.MarketingSettings.ProgramSettings =
+                json["marketingPrograms"]?.ToObject<List<MarketingProgramSettingObject>>() ?? new();
+            UserDetailsChanged?.Invoke(this, new UserDetailsChangedEventArgs(User));
+        }
+
+        public class UserDetailsChangedEventArgs : EventArgs
+        {
+            public UserDetailsChangedEventArgs(User user)
+            {
+                User = user;
+            }
+
+            public User User { get; }
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace LORVINOR.Forms
+{
+    /// <summary>
+    /// The app's button.
+    /// </summary>
+    public class PFButton : Button
+    {
+    }
+}

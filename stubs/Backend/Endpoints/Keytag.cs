@@ -1,0 +1,110 @@
+// Part of the backend stand-in: the keytag. What the signed-in account shows at a club's front desk
+// (its keytag, kind of membership and club, or the guest pass a member gave it), the clubs' marketing
+// programmes and messages for it, and the screenshots of keytags the app reports.
+namespace Backend.Endpoints;
+
+public partial class Member
+{
+    public string BirthDate { get; set; }
+}
+
+public class GuestPass
+{
+    public string Id { get; set; }
+    public string MemberId { get; set; }
+    public string GuestMemberId { get; set; }
+    public bool Locked { get; set; }
+}
+
+public class MarketingProgram
+{
+    public string Id { get; set; }
+    public string PfxClubId { get; set; }
+    public string MarketingProgramName { get; set; }
+    public string ProspectType { get; set; }
+    public int OnboardingProgramId { get; set; }
+    public string BackgroundImage { get; set; }
+    public string ClubValueLogoMaskModePath { get; set; }
+}
+
+public record ClubMessage(string Id, string Message);
+
+public record ActiveMessageRequest(string ClubId, string ProfileId);
+
+public record KeytagScreenshot(string MemberId, string Keytag, DateTime TakenAt);
+
+public class Keytag : IEndpoints
+{
+    static readonly Dictionary<string, string> MembershipTypes = new()
+    {
+        ["Classic"] = "Classic", ["Classic Plus"] = "ClassicPlus", ["Black Card"] = "BlackCard", ["Black Card Plus"] = "BlackCardPlus"
+    };
+
+    /// <summary>
+    /// The account as its keytag shows it: a member by their membership, a guest by the guest pass a
+    /// member gave them (locked until that member unlocks it), anyone else as a non-member.
+    /// </summary>
+    static object View(Store store, Member m)
+    {
+        var membership = store.Get<Membership>("memberships").FirstOrDefault(s => s.MemberId == m.Id);
+        var guestPass = membership is null ? store.Get<GuestPass>("guestPasses").FirstOrDefault(p => p.GuestMemberId == m.Id) : null;
+        var host = guestPass is null ? null : store.Get<Membership>("memberships").FirstOrDefault(s => s.MemberId == guestPass.MemberId);
+        var clubId = membership?.HomeClubId ?? host?.HomeClubId ?? string.Empty;
+        var club = store.Get<Club>("clubs").FirstOrDefault(c => c.Id == clubId);
+        return new
+        {
+            Kind = membership is not null ? "Member" : guestPass is null ? "NonMember" : guestPass.Locked ? "Guest" : "GuestOnly",
+            m.Id, m.FirstName, m.LastName, m.Email, m.BirthDate,
+            Keytag = membership?.Id ?? string.Empty,
+            GuestKeytag = guestPass?.Id,
+            MembershipType = membership is not null ? MembershipTypes.GetValueOrDefault(membership.Plan, "Classic")
+                : guestPass is null ? "NonMember" : guestPass.Locked ? "LockedGuest" : "BlackCardGuest",
+            MembershipTypeList = membership is null ? new List<string>() : new List<string> { membership.Plan },
+            PrimaryClubId = clubId,
+            PrimaryClub = new { Id = clubId, club?.Name },
+            MembershipClubId = membership?.HomeClubId ?? string.Empty,
+            ClubRegion = m.Country,
+            ProspectType = membership is null ? "Prospect" : "Member",
+            MarketingPrograms = Programs(store, clubId)
+        };
+    }
+
+    static List<MarketingProgram> Programs(Store store, string clubId) =>
+        store.Get<MarketingProgram>("marketingPrograms").Where(p => p.PfxClubId == clubId).ToList();
+
+    public void Map(WebApplication app)
+    {
+        app.MapGet("/keytag", (HttpContext context, Store store) =>
+        {
+            if (Auth.Member(context) is not { } m)
+                return Results.Unauthorized();
+            lock (store)
+                return Results.Ok(View(store, m));
+        });
+
+        app.MapGet("/keytag/clubs/{clubId}/marketing", (string clubId, HttpContext context, Store store) =>
+        {
+            if (Auth.Member(context) is null)
+                return Results.Unauthorized();
+            lock (store)
+                return Results.Ok(Programs(store, clubId));
+        });
+
+        app.MapPost("/keytag/active-message", (ActiveMessageRequest r, HttpContext context, Store store) =>
+        {
+            if (Auth.Member(context) is null)
+                return Results.Unauthorized();
+            lock (store)
+                return Results.Ok(new { store.Get<ClubMessage>("clubMessages").FirstOrDefault(c => c.Id == r.ClubId)?.Message });
+        });
+
+        app.MapPost("/keytag/screenshots", (KeytagScreenshot r, HttpContext context, Store store) =>
+        {
+            if (Auth.Member(context) is not { } m)
+                return Results.Unauthorized();
+            lock (store)
+                store.Get<KeytagScreenshot>("keytagScreenshots").Add(r with { MemberId = m.Id, TakenAt = DateTime.UtcNow });
+            return Results.NoContent();
+        });
+    }
+}
