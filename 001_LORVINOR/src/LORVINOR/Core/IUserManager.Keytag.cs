@@ -37,11 +37,6 @@ namespace LORVINOR.Core
         bool EnableScreenshotReport { get; set; }
 
         /// <summary>
-        /// Raised when the member's details have been read again from the backend.
-        /// </summary>
-        event EventHandler<UserManager.UserDetailsChangedEventArgs> UserDetailsChanged;
-
-        /// <summary>
         /// Whether the signed-in account is of that kind (<see cref="IPFGuestUser"/>, <see cref="IRecoveryUser"/>, …).
         /// </summary>
         bool HasUser<T>();

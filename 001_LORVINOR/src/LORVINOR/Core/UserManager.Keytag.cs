@@ -28,8 +28,6 @@ namespace LORVINOR.Core
 
         public bool EnableScreenshotReport { get; set; }
 
-        public event EventHandler<UserDetailsChangedEventArgs> UserDetailsChanged;
-
         /// <summary>
         /// An account on the easy-off plan is cancelling its membership; its keytag shows no club messages.
         /// </summary>
@@ -88,17 +86,7 @@ namespace LORVINOR.Core
             ProjectFusionSettings = new ProjectFusionSettings();
             ProjectFusionSettings.Setting.BffClub.ClubAttributes.MarketingSettings.ProgramSettings =
                 json["marketingPrograms"]?.ToObject<List<MarketingProgramSettingObject>>() ?? new();
-            UserDetailsChanged?.Invoke(this, new UserDetailsChangedEventArgs(User));
-        }
-
-        public class UserDetailsChangedEventArgs : EventArgs
-        {
-            public UserDetailsChangedEventArgs(User user)
-            {
-                User = user;
-            }
-
-            public User User { get; }
+            UserDetailsChanged?.Invoke(this, new UserDetailsChangedEventArgs(CurrentUserDetails));
         }
     }
 }

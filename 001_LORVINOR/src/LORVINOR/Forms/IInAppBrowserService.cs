@@ -16,7 +16,7 @@ namespace LORVINOR.Forms
     /// <summary>
     /// The addresses of the backend's web pages, under the ApiServerBaseUri setting.
     /// </summary>
-    public static class ServerURLS
+    public static partial class ServerURLS
     {
         public static string MembershipTermsAndConditionsUrl => $"{LORVINOR.Utilities.PFConfigurationManager.GetAppSetting("ApiServerBaseUri")}membership/terms";
     }

@@ -5,7 +5,7 @@ namespace LORVINOR.Forms
     /// <summary>
     /// The addresses of the member backend's web pages and files, under its ApiServerBaseUri setting.
     /// </summary>
-    public static class ServerURLS
+    public static partial class ServerURLS
     {
         static string Base => PFConfigurationManager.GetAppSetting("ApiServerBaseUri");
 
