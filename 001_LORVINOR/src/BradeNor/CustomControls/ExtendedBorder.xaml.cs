@@ -25,13 +25,18 @@ public partial class ExtendedBorder : Border
     public static readonly BindableProperty ShadowOffsetProperty = BindableProperty.Create(nameof(ShadowOffset), typeof(Point), typeof(ExtendedBorder), default(Point));
 
     public bool HasShadow { set => SetValue(HasShadowProperty, value); }
-    public System.Windows.Input.ICommand Command { set => SetValue(CommandProperty, value); }
-    public object CommandParameter { set => SetValue(CommandParameterProperty, value); }
+    public System.Windows.Input.ICommand Command { get => (System.Windows.Input.ICommand)GetValue(CommandProperty); set => SetValue(CommandProperty, value); }
+    public object CommandParameter { get => GetValue(CommandParameterProperty); set => SetValue(CommandParameterProperty, value); }
     public double CornerRadius { set => SetValue(CornerRadiusProperty, value); }
     public float ShadowRadius { set => SetValue(ShadowRadiusProperty, value); }
     public float ShadowOpacity { set => SetValue(ShadowOpacityProperty, value); }
     public Brush ShadowBrush { set => SetValue(ShadowBrushProperty, value); }
     public Point ShadowOffset { set => SetValue(ShadowOffsetProperty, value); }
+
+    /// <summary>
+    /// This border, for bindings and for reading the base's values.
+    /// </summary>
+    public ExtendedBorder Self => this;
 
     /// <summary>
     /// This does nothing when no Shadow object is set yet, so setting HasShadow before Shadow

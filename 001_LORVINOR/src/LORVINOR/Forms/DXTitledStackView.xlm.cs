@@ -7,7 +7,7 @@ namespace LORVINOR.Forms;
 public partial class DXTitledStackView : VerticalStackLayout
 {
     public static readonly BindableProperty TitleProperty = BindableProperty.Create(nameof(Title), typeof(string), typeof(DXTitledStackView));
-    public string Title { set => SetValue(TitleProperty, string.IsNullOrEmpty(value) ? "" : value); }
+    public string Title { get => (string)GetValue(TitleProperty); set => SetValue(TitleProperty, string.IsNullOrEmpty(value) ? "" : value); }
 
     public static readonly BindableProperty ItemsProperty = BindableProperty.Create(nameof(Items), typeof(ObservableCollection<Microsoft.Maui.Controls.View>), typeof(DXTitledStackView));
     public ObservableCollection<Microsoft.Maui.Controls.View> Items { get; private set; }

@@ -9,7 +9,7 @@ namespace LORVINOR.Forms.CustomControls;
 /// </summary>
 public class TabControlItem
 {
-    public View CustomContent { get; set; }
+    public Microsoft.Maui.Controls.View CustomContent { get; set; }
     public string Title { set; private get; }
     public string AutomationId { set; private get; }
     public Thickness Padding { set; private get; }
