@@ -15,8 +15,8 @@ public partial class ButtonPill : LORVINOR.Forms.ExtendedLabel
     public static readonly BindableProperty CommandParameterProperty = BindableProperty.Create(nameof(CommandParameter), typeof(object), typeof(ButtonPill), default(object));
     public static readonly BindableProperty CornerRadiusProperty = BindableProperty.Create(nameof(CornerRadius), typeof(double), typeof(ButtonPill), default(double));
 
-    public ICommand Command { set => SetValue(CommandProperty, value); }
-    public object CommandParameter { set => SetValue(CommandParameterProperty, value); }
+    public ICommand Command { get => (ICommand)GetValue(CommandProperty); set => SetValue(CommandProperty, value); }
+    public object CommandParameter { get => GetValue(CommandParameterProperty); set => SetValue(CommandParameterProperty, value); }
     public double CornerRadius { set => SetValue(CornerRadiusProperty, value); }
 
     protected override void OnSizeAllocated(double width, double height)

@@ -6,7 +6,7 @@ namespace LORVINOR.Forms;
 public partial class DXTitledListView : VerticalStackLayout
 {
     public static readonly BindableProperty TitleProperty = BindableProperty.Create(nameof(Title), typeof(string), typeof(DXTitledListView));
-    public string Title { set => SetValue(TitleProperty, string.IsNullOrEmpty(value) ? "" : value); }
+    public string Title { get => (string)GetValue(TitleProperty); set => SetValue(TitleProperty, string.IsNullOrEmpty(value) ? "" : value); }
 
 
     /// <summary>
