@@ -370,5 +370,10 @@ namespace BradeNor.Resources {
                 return ResourceManager.GetString("Cancel", resourceCulture);
             }
         }
+        internal static string ErrorMatchPassword {
+            get {
+                return ResourceManager.GetString("ErrorMatchPassword", resourceCulture);
+            }
+        }
     }
 }

@@ -1,6 +1,6 @@
 using System.Windows.Input;
 using BradeNor;
-using BradeNor.Mvvm.Core;
+using CommunityToolkit.Mvvm.Input;
 
 namespace LORVINOR.Forms.DX.CreateAccount.ViewModels
 {
@@ -16,6 +16,13 @@ namespace LORVINOR.Forms.DX.CreateAccount.ViewModels
         private string _iconSource;
 
         private readonly IKeyboardHelperService _keyboardHelperService;
+
+        protected DXBasePasswordViewModel()
+        {
+            Password = new ValidatableObject<string>();
+            IsPasswordConcealed = true;
+            IconClickCommand = new RelayCommand(IconClickHandler);
+        }
 
         /// <summary>
         /// Gets or sets the password.

@@ -1,4 +1,6 @@
 
+using BradeNor;
+
 namespace LORVINOR.Forms.DX.CreateAccount.ViewModels
 {
     /// <summary>
@@ -8,6 +10,8 @@ namespace LORVINOR.Forms.DX.CreateAccount.ViewModels
     {
         private bool _isValid;
         private string _validationRuleText;
+        private bool _isVisible = true;
+        private Color _color;
 
         public bool IsValid
         {
@@ -26,5 +30,20 @@ namespace LORVINOR.Forms.DX.CreateAccount.ViewModels
             get { return _validationRuleText; }
             set => SetProperty(ref _validationRuleText, value);
         }
+
+        public bool IsVisible { get => _isVisible; set => SetProperty(ref _isVisible, value); }
+
+        public Color Color { get => _color; set => SetProperty(ref _color, value); }
+
+        public Color IconColor { get; set; }
+
+        public FontAttributes FontAttributes { get; set; }
+
+        public bool IsVisibltyIcon { get; set; }
+
+        /// <summary>
+        /// The check the rule line stands for.
+        /// </summary>
+        public IValidationRule<string> Rule { get; set; }
     }
 }

@@ -1,4 +1,5 @@
 using Microsoft.Maui.Controls;
+using LORVINOR.Forms.DX.CreateAccount.ViewModels;
 
 namespace LORVINOR.Forms.DX.CreateAccount.Views;
 
@@ -12,6 +13,11 @@ public abstract class BasePasswordPage : ContentPageBase
         entry.ShowPasswordButtonClicked = RaiseShowPasswordButtonClicked;
         entry.SetFocusAtEnd += OnEntryFocused;
     }
+
+    /// <summary>
+    /// Shows or hides the password on the page's view model.
+    /// </summary>
+    protected void RaiseShowPasswordButtonClicked() => (BindingContext as DXBasePasswordViewModel)?.IconClickCommand.Execute(null);
 
     private void OnEntryFocused(object sender, FocusEventArgs e)
     {

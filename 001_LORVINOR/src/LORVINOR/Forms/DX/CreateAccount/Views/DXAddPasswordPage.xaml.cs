@@ -15,7 +15,28 @@ public partial class DXAddPasswordPage : BasePasswordPage
         // Runs before the view model is set, so the handlers are in place before bindings apply.
         SetPasswordEntry(PasswordEntry);
         
-        BindingContext = new DXAddPasswordViewModel(mode, email, accountInfo);
+        var vm = new DXAddPasswordViewModel(mode, email, accountInfo);
+        vm.Password.PropertyChanged += (_, e) =>
+        {
+            if (e.PropertyName == nameof(vm.Password.Value))
+                OnPasswordChanged(vm, vm.Password.Value);
+        };
+        vm.ConfirmPassword.PropertyChanged += (_, e) =>
+        {
+            if (e.PropertyName == nameof(vm.ConfirmPassword.Value))
+                OnConfirmPasswordChanged(vm, vm.ConfirmPassword.Value);
+        };
+        vm.ValidationTextItems.ForEach(item => item.PropertyChanged += (_, e) =>
+        {
+            if (e.PropertyName == nameof(item.IsValid))
+                OnValidationTextItemIsValidChanged(item, item.IsValid);
+        });
+        vm.PropertyChanged += (_, e) =>
+        {
+            if (e.PropertyName == nameof(vm.IsBusy))
+                OnIsBusyChanged(vm, vm.IsBusy);
+        };
+        BindingContext = vm;
     }
 
     private static void OnCanContinueChanged(DXAddPasswordViewModel vm, bool value)

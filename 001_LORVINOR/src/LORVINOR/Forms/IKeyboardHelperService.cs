@@ -1,0 +1,10 @@
+namespace LORVINOR.Forms
+{
+    /// <summary>
+    /// Hides the keyboard of the page on screen.
+    /// </summary>
+    public interface IKeyboardHelperService
+    {
+        Task HideKeyboardAsync();
+    }
+}
