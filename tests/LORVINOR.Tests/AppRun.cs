@@ -48,13 +48,19 @@ public sealed class AppRun : IDisposable
 
     public string DataFolder { get; } = Directory.CreateTempSubdirectory("lorvinor-app-").FullName;
 
+    /// <summary>Settings of the host stand-in for the next runs (such as IOS_HOST_LOCATION_AUTH).</summary>
+    public Dictionary<string, string> Environment { get; } = new();
+
+    /// <summary>What the app logged so far, in its data folder.</summary>
+    public string Log => string.Concat(Directory.EnumerateFiles(Path.Combine(DataFolder, "Library", "logs")).Order().Select(File.ReadAllText));
+
     /// <summary>The exit code of the last run.</summary>
     public int ExitCode { get; private set; }
 
     /// <summary>Starts the app, feeds it the commands, and answers everything it printed once it quit.</summary>
     public string Run(params string[] commands)
     {
-        using var app = Start(Path.Combine(Root, "001_LORVINOR"), "LORVINOR.dll", string.Empty, new()
+        using var app = Start(Path.Combine(Root, "001_LORVINOR"), "LORVINOR.dll", string.Empty, new(Environment)
         {
             ["LORVINOR_ApiServerBaseUri"] = BackendUri.ToString(),
             ["IOS_HOST_DATA"] = DataFolder,

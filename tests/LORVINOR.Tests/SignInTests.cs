@@ -5,14 +5,14 @@ namespace LORVINOR.Tests;
 /// </summary>
 public class SignInTests
 {
-    static readonly string[] SignIn = ["tap Log in", "type Email alex.morgan@example.com", "type Password Summer2024", "tap Log in"];
+    internal static readonly string[] SignIn = ["tap Log in", "type Email alex.morgan@example.com", "type Password Summer2024", "tap Log in"];
 
     [Fact]
     public void A_seeded_member_signs_in_to_their_home()
     {
         using var run = new AppRun();
 
-        var page = AppRun.LastPage(run.Run(SignIn));
+        var page = AppRun.LastPage(run.Run([.. SignIn, "tap No thanks"]));
 
         Assert.Contains("== SignedInPage", page);
         Assert.Contains("Signed in as alex.morgan@example.com", page);

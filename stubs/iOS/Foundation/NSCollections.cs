@@ -16,6 +16,7 @@ public partial class NSDictionary : NSObject
     public NSDictionary() { }
     public NSObject this[NSObject key] => Items.TryGetValue(key, out var v) ? v : null;
     public NSObject this[string key] => this[(NSObject)new NSString(key)];
+    public NSObject this[NSString key] => this[(NSObject)key];
     public bool ContainsKey(NSObject key) => Items.ContainsKey(key);
     public NSObject[] Keys => Items.Keys.ToArray();
     public nuint Count => (nuint)Items.Count;

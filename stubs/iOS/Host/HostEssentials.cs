@@ -1,9 +1,11 @@
 // Part of the iOS host stand-in: MAUI Essentials' platform side. MAUI throws for these on plain
 // net10.0; Install hands the host's implementations to Essentials' own hooks, once, at launch.
+// Geolocation answers from CoreLocation's stand-in.
 using System.Reflection;
 using Microsoft.Maui.ApplicationModel;
 using Microsoft.Maui.ApplicationModel.DataTransfer;
 using Microsoft.Maui.Devices;
+using Microsoft.Maui.Devices.Sensors;
 using Microsoft.Maui.Networking;
 using Microsoft.Maui.Storage;
 
@@ -25,6 +27,7 @@ static class HostEssentials
         Hook(typeof(DeviceInfo), "SetCurrent", new HostDeviceInfo());
         Hook(typeof(DeviceDisplay), "SetCurrent", new HostDeviceDisplay());
         Hook(typeof(Battery), "SetDefault", new HostBattery());
+        Hook(typeof(Geolocation), "SetDefault", new HostGeolocation());
         typeof(MainThread).GetMethod("SetCustomImplementation", BindingFlags.Static | BindingFlags.NonPublic)!
             .Invoke(null, [new Func<bool>(() => loop.IsMainThread), new Action<Action>(a => loop.Post(_ => a(), null))]);
     }
@@ -130,4 +133,28 @@ sealed class HostBattery : IBattery
     public EnergySaverStatus EnergySaverStatus => EnergySaverStatus.Off;
     public event EventHandler<BatteryInfoChangedEventArgs> BatteryInfoChanged { add { } remove { } }
     public event EventHandler<EnergySaverStatusChangedEventArgs> EnergySaverStatusChanged { add { } remove { } }
+}
+
+/// <summary>The device's position from the location manager (CoreLocation's stand-in), as MAUI's iOS geolocation answers it.</summary>
+sealed class HostGeolocation : IGeolocation
+{
+    public bool IsEnabled => CoreLocation.CLLocationManager.LocationServicesEnabled;
+    public bool IsListeningForeground => false;
+
+    public Task<Location> GetLastKnownLocationAsync() => GetLocationAsync(new GeolocationRequest(), CancellationToken.None);
+
+    /// <summary>Without the member's permission MAUI throws, as here.</summary>
+    public Task<Location> GetLocationAsync(GeolocationRequest request, CancellationToken cancelToken)
+    {
+        var status = CoreLocation.CLLocationManager.Status;
+        if (status is not (CoreLocation.CLAuthorizationStatus.AuthorizedWhenInUse or CoreLocation.CLAuthorizationStatus.AuthorizedAlways))
+            throw new PermissionException($"LocationWhenInUse permission was not granted: {status}");
+        var location = new CoreLocation.CLLocationManager().Location;
+        return Task.FromResult(location is null ? null : new Location(location.Coordinate.Latitude, location.Coordinate.Longitude, (DateTime)location.Timestamp));
+    }
+
+    public Task<bool> StartListeningForegroundAsync(GeolocationListeningRequest request) => Task.FromResult(false);
+    public void StopListeningForeground() { }
+    public event EventHandler<GeolocationLocationChangedEventArgs> LocationChanged { add { } remove { } }
+    public event EventHandler<GeolocationListeningFailedEventArgs> ListeningFailed { add { } remove { } }
 }

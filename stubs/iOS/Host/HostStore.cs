@@ -30,6 +30,9 @@ public sealed class HostStore
 
     public static HostStore Keychain { get; } = new("Keychain.json");
 
+    /// <summary>The user's answers to the system's permission prompts, which last as on a device.</summary>
+    public static HostStore Permissions { get; } = new("Permissions.json");
+
     public string Get(string key)
     {
         lock (_lock)

@@ -53,6 +53,19 @@ namespace LORVINOR.Core
             services.AddSingleton<IKVPStoreService, LORVINOR.Forms.KVPStoreService>();
 
             // ios
+            services.AddSingleton<BradeNor.INativeUIService, LORVINOR.iOS.Services.NativeUIServiceiOS>();
+            services.AddSingleton<BradeNor.IShareService, LORVINOR.iOS.Services.ShareService>();
+            services.AddSingleton<IScreenshotService, LORVINOR.iOS.Services.ScreenshotServiceiOS>();
+            services.AddSingleton<LORVINOR.iOS.Services.Notifications.NotificationServiceiOS>();
+            services.AddSingleton<IPushNotification>(sp => sp.GetRequiredService<LORVINOR.iOS.Services.Notifications.NotificationServiceiOS>());
+            services.AddSingleton<IPushNotificationsService>(sp => sp.GetRequiredService<LORVINOR.iOS.Services.Notifications.NotificationServiceiOS>());
+            services.AddSingleton<IPushNotificationService>(sp => sp.GetRequiredService<LORVINOR.iOS.Services.Notifications.NotificationServiceiOS>());
+            services.AddSingleton<IPushNotificationHandler, BradeNor.Platforms.iOS.Services.PushNotificationHandler>();
+            services.AddSingleton<IPushNotificationListener, LORVINOR.iOS.Services.Notifications.PushNotificationListener>();
+            services.AddSingleton<BradeNor.IGeolocation, LORVINOR.iOS.Services.Geolocation>();
+            services.AddSingleton<BradeNor.ICoarseLocationPermission, LORVINOR.iOS.Services.CoarseLocationPermission>();
+            services.AddSingleton<IDeviceGeolocationAvailability, LORVINOR.iOS.Services.DeviceGeolocationAvailabilityiOS>();
+            services.AddSingleton<BradeNor.ICameraAvailability, LORVINOR.iOS.Utils.CameraAvailability>();
 
             // home and menus
 

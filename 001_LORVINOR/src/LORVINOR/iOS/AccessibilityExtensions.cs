@@ -1,4 +1,6 @@
 using System.Runtime.InteropServices;
+using Foundation;
+using UIKit;
 
 namespace LORVINOR.iOS;
 

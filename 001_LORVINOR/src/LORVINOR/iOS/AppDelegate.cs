@@ -8,6 +8,7 @@ using LORVINOR.Core.Interfaces;
 using LORVINOR.Forms;
 using LORVINOR.Forms.Services;
 using LORVINOR.iOS.Services;
+using LORVINOR.iOS.Services.Salesforce;
 using LORVINOR.iOS.Utils;
 using Serilog;
 using UIKit;
@@ -27,13 +28,17 @@ public partial class AppDelegate : MauiUIApplicationDelegate
 
     /// <summary>
     /// The launch steps run once the app's services exist and before its window opens, so the first
-    /// page sees the keychain as it will stay.
+    /// page sees the keychain as it will stay; the marketing SDK's start tells the push listener that
+    /// the app is ready.
     /// </summary>
     public override bool FinishedLaunching(UIApplication application, NSDictionary launchOptions)
     {
         ResetKeychainIfNeeded();
         ResetBadgeIfNeeded();
         EnableAnalyticsDebugViewIfNeeded();
+        isLaunchedByPushNotifiaction = launchOptions?.ContainsKey(UIApplication.LaunchOptionsRemoteNotificationKey) == true;
+        UNUserNotificationCenter.Current.Delegate = MauiUIApplicationDelegate.Current.Services.GetService<IPushNotificationListener>() as UNUserNotificationCenterDelegate;
+        MarketingCloudSdkInitializer.Initialize(MarketingCloudInitializeComplete);
         return base.FinishedLaunching(application, launchOptions);
     }
 

@@ -1,5 +1,6 @@
 using CoreGraphics;
 using FFImageLoading;
+using Foundation;
 using Microsoft.Maui.Platform;
 using UIKit;
 using WebKit;

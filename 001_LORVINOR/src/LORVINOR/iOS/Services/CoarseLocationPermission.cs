@@ -1,3 +1,4 @@
+using CoreLocation;
 using Microsoft.Maui.ApplicationModel;
 using BradeNor;
 using System.Runtime.CompilerServices;
@@ -6,7 +7,7 @@ namespace LORVINOR.iOS.Services
 {
 	/// <summary>
 	/// Coarse location maps to when-in-use location access, because iOS has no separate coarse
-	/// permission.
+	/// permission; its status is the location manager's authorization.
 	/// </summary>
 	public class CoarseLocationPermission : Permissions.LocationWhenInUse, ICoarseLocationPermission
 	{
@@ -15,5 +16,28 @@ namespace LORVINOR.iOS.Services
 		{
 			 
 		}
+
+		public override Task<PermissionStatus> CheckStatusAsync() => Task.FromResult(CLLocationManager.Status switch
+		{
+			CLAuthorizationStatus.AuthorizedWhenInUse or CLAuthorizationStatus.AuthorizedAlways => PermissionStatus.Granted,
+			CLAuthorizationStatus.Denied => PermissionStatus.Denied,
+			CLAuthorizationStatus.Restricted => PermissionStatus.Restricted,
+			_ => PermissionStatus.Unknown
+		});
+
+		/// <summary>
+		/// The member is asked once; afterwards their answer stands.
+		/// </summary>
+		public override Task<PermissionStatus> RequestAsync()
+		{
+			if (CLLocationManager.Status == CLAuthorizationStatus.NotDetermined)
+				new CLLocationManager().RequestWhenInUseAuthorization();
+			return CheckStatusAsync();
+		}
+
+		/// <summary>
+		/// iOS shows no rationale before asking.
+		/// </summary>
+		public override bool ShouldShowRationale() => false;
 	}
 }

@@ -1,10 +1,11 @@
+using CoreLocation;
 using LORVINOR.Core.Interfaces;
 using System.Runtime.CompilerServices;
 
 namespace LORVINOR.iOS.Services
 {
     /// <summary>
-    /// Geolocation availability service with no members of its own.
+    /// Geolocation availability from the location manager: services on, and not denied or restricted.
     /// </summary>
     public class DeviceGeolocationAvailabilityiOS : IDeviceGeolocationAvailability
     {
@@ -13,5 +14,10 @@ namespace LORVINOR.iOS.Services
         {
 
         }
+
+        public bool GeolocationAvailable => CLLocationManager.LocationServicesEnabled;
+
+        public bool CanAutoDetectCurrentLocation =>
+            CLLocationManager.Status is not (CLAuthorizationStatus.Denied or CLAuthorizationStatus.Restricted);
     }
 }

@@ -17,6 +17,19 @@ namespace LORVINOR.iOS.Services
 		}
 
 		/// <summary>
+		/// Whole seconds since the device started: now less the kernel's boot time (a timeval whose
+		/// first field holds the seconds); 0 when the kernel does not answer.
+		/// </summary>
+		public long GetSystemUptimeSeconds()
+		{
+			var output = new byte[Marshal.SizeOf<TimeVal>()];
+			long length = output.Length;
+			if (sysctlbyname(BootTimePropertyName, output, ref length, 0, 0) != 0)
+				return 0;
+			return DateTimeOffset.UtcNow.ToUnixTimeSeconds() - BitConverter.ToInt64(output, 0);
+		}
+
+		/// <summary>
 		/// Native sysctlbyname call; oldLen is the buffer size on input and the written length on
 		/// output.
 		/// </summary>

@@ -3,7 +3,6 @@ using Foundation;
 using LORVINOR.Core;
 using LORVINOR.Core.Extensions;
 using LORVINOR.Core.Services;
-using LORVINOR.Localization;
 using BradeNor;
 
 namespace LORVINOR.iOS.Services
@@ -11,7 +10,7 @@ namespace LORVINOR.iOS.Services
 	/// <summary>
 	/// Geolocation service with no members of its own.
 	/// </summary>
-	public class Geolocation : IGeolocation
+	public class Geolocation : BradeNor.IGeolocation
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public Geolocation()

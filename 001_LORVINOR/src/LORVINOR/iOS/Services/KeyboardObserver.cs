@@ -1,5 +1,4 @@
 using CoreGraphics;
-using LORVINOR.iOS.Helpers;
 using Foundation;
 using System;
 using System.Runtime.CompilerServices;

@@ -18,7 +18,6 @@ using BradeNor;
 using PhotosUI;
 
 using UIKit;
-using UniformTypeIdentifiers;
 
 using RectangleF = CoreGraphics.CGRect;
 using SizeF = CoreGraphics.CGSize;
@@ -186,6 +185,17 @@ namespace LORVINOR.iOS.Services
 			_mb = mb;
 		}
 
+		/// <summary>
+		/// Shows the photo library over the window's root controller; the task ends with the picked
+		/// photo's bytes, or is cancelled.
+		/// </summary>
+		public Task<byte[]> PickPhotoAsync()
+		{
+			var picker = new PHPickerViewController { Delegate = new CustomPickerViewControllerDelegate { CompletedHandler = PickerResultsToMediaFile } };
+			UIApplication.SharedApplication.KeyWindow.RootViewController.PresentViewController(picker, true, null);
+			return _taskCompletionSource.Task;
+		}
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void PickerResultsToMediaFile(PHPickerResult[] res)
 		{
@@ -261,7 +271,7 @@ namespace LORVINOR.iOS.Services
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void UserDidTakeScreenshot(NSNotification notification) =>
-			OnScreenshotTaken();
+			RaiseScreenshotTakenEvent();
 	}
 
 	public class ShareService : IShareService
@@ -272,7 +282,7 @@ namespace LORVINOR.iOS.Services
 		public ShareService() { }
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public async Task ShareFile(string name, ShareFileType fileType, Stream content)
+		public async Task Share(Stream content, string name, ShareFileType fileType)
 		{
 			var webview = UIApplication.SharedApplication.KeyWindow.RootViewController;
 

@@ -1,7 +1,6 @@
 using System.Runtime.CompilerServices;
 using Foundation;
 using LORVINOR.Core.Extensions;
-using LORVINOR.Localization;
 using UIKit;
 
 namespace LORVINOR.iOS.Utils

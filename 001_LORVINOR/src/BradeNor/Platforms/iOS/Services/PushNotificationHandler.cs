@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Foundation;
 using LORVINOR.Core;
-using BradeNor.Constants;
 using UIKit;
 
 namespace BradeNor.Platforms.iOS.Services
@@ -34,7 +33,7 @@ namespace BradeNor.Platforms.iOS.Services
             switch (response.Action?.Identifier)
             {
                 case PushNotificationAction.MessageActionId:
-                    ApplicationService.GetService<IPushNotificationService>().ProcessPushResponse(response);
+                    DependencyContainer.Resolve<IPushNotificationService>().ProcessPushResponse(response);
                     break;
             }
         }

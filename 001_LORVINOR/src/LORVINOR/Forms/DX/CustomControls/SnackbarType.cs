@@ -7,6 +7,7 @@ namespace LORVINOR.Forms.DX.CustomControls
     {
         Regular = 0,
         Success,
-        Error
+        Error,
+        WithUndoButton
     }
 }

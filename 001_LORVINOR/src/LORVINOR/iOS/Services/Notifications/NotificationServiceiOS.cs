@@ -8,7 +8,6 @@ using MarketingCloudSDK.Mellevex.iOS;
 
 using LORVINOR.Core;
 using LORVINOR.Core.Interfaces;
-using LORVINOR.Core.Services.Users;
 using LORVINOR.iOS.Services.Salesforce;
 
 using UIKit;
@@ -16,10 +15,11 @@ using UIKit;
 using UserNotifications;
 
 using LORVINOR.Core.Salesforce;
+using BradeNor;
 
 namespace LORVINOR.iOS.Services.Notifications
 {
-    public class NotificationServiceiOS : BaseNotificationService
+    public class NotificationServiceiOS : BaseNotificationService, IPushNotificationService
     {
         /// <summary>
         /// No value is ever assigned, so it stays null.
@@ -87,5 +87,30 @@ namespace LORVINOR.iOS.Services.Notifications
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public NotificationServiceiOS() : base() { }
+
+		/// <summary>
+		/// Once the member allows notifications, the device registers for remote notifications and
+		/// the app's delegate gets its token.
+		/// </summary>
+		protected override async Task<bool> RequestAuthorization()
+		{
+			var (granted, _) = await UNUserNotificationCenter.Current.RequestAuthorizationAsync(UNAuthorizationOptions.Alert | UNAuthorizationOptions.Badge | UNAuthorizationOptions.Sound);
+			if (granted)
+				UIApplication.SharedApplication.RegisterForRemoteNotifications();
+			return granted;
+		}
+
+		public override async Task<bool> IsAuthorized() =>
+			(await UNUserNotificationCenter.Current.GetNotificationSettingsAsync()).AuthorizationStatus == UNAuthorizationStatus.Authorized;
+
+		/// <summary>
+		/// An opened notification's data goes to the link SDK, which opens the link it carries.
+		/// </summary>
+		public void ProcessPushResponse(NotificationResponse response)
+		{
+			var data = response.Notification?.Data ?? new Dictionary<string, object>();
+			var userInfo = NSDictionary.FromObjectsAndKeys(data.Values.ToArray(), data.Keys.ToArray());
+			DependencyContainer.Resolve<BranchIOService>().ReceivedRemoteNotification(userInfo);
+		}
     }
 }

@@ -1,0 +1,49 @@
+using Foundation;
+using LORVINOR.Core;
+using LORVINOR.Core.Interfaces;
+using LORVINOR.iOS.Services.Salesforce;
+using UserNotifications;
+
+namespace LORVINOR.iOS.Services.Notifications
+{
+    /// <summary>
+    /// Hears of the notifications the member taps. The marketing SDK sees each one at once; the app's
+    /// handler gets them once the app is ready, those tapped before then in the order they came.
+    /// </summary>
+    public class PushNotificationListener(IPushNotificationHandler handler) : UNUserNotificationCenterDelegate, IPushNotificationListener
+    {
+        readonly Queue<UNNotificationResponse> _waiting = new();
+        bool _isReady;
+
+        /// <summary>
+        /// Whether the app was opened by a tapped notification.
+        /// </summary>
+        public bool IsFromPushNotification { get; set; }
+
+        public void OnApplicationReady()
+        {
+            _isReady = true;
+            while (_waiting.TryDequeue(out var response))
+                Open(response);
+        }
+
+        public override void DidReceiveNotificationResponse(UNUserNotificationCenter center, UNNotificationResponse response, Action completionHandler)
+        {
+            MarketingCloudSdkInitializer.DidReceiveNotificationResponse(response);
+            if (_isReady)
+                Open(response);
+            else
+                _waiting.Enqueue(response);
+            completionHandler();
+        }
+
+        void Open(UNNotificationResponse response)
+        {
+            var content = response.Notification.Request.Content;
+            var data = content.UserInfo.Keys.ToDictionary(key => key.ToString(), key => (object)content.UserInfo[key]?.ToString());
+            handler.OnOpened(new NotificationResponse(
+                new PushNotificationContent(content.Title, content.Body, null, data),
+                new NotificationAction(response.ActionIdentifier)));
+        }
+    }
+}

@@ -1,0 +1,54 @@
+using Foundation;
+using LORVINOR.Core;
+using LORVINOR.iOS.Services.Notifications;
+using MarketingCloudSDK.Mellevex.iOS;
+using UserNotifications;
+
+namespace LORVINOR.Tests;
+
+/// <summary>
+/// Push notifications: the member allows them after signing in, and the notifications they tap reach the app.
+/// </summary>
+public class PushNotificationTests
+{
+    [Fact]
+    public void Allowing_notifications_after_sign_in_hands_the_device_token_to_messaging_and_is_not_asked_again()
+    {
+        using var run = new AppRun();
+
+        var first = run.Run([.. SignInTests.SignIn, "tap Yes"]);
+        var again = run.Run(["tap Log out", .. SignInTests.SignIn]);
+
+        Assert.Contains("== DXPopupPage: Allow notifications header", first);
+        Assert.Contains("== SignedInPage", AppRun.LastPage(first));
+        Assert.Contains("Firebase Messaging: APNs token set", run.Log);
+        Assert.DoesNotContain("DXPopupPage", again);
+    }
+
+    class OpenedNotifications : IPushNotificationHandler
+    {
+        public List<NotificationResponse> Opened { get; } = new();
+
+        public void OnOpened(NotificationResponse response) => Opened.Add(response);
+    }
+
+    [Fact]
+    public void A_notification_tapped_before_the_app_is_ready_reaches_the_handler_once_it_is()
+    {
+        var handler = new OpenedNotifications();
+        var listener = new PushNotificationListener(handler);
+        UNUserNotificationCenter.Current.Delegate = listener;
+        var content = new UNNotificationContent { Title = "Your class starts soon", UserInfo = NSDictionary.FromObjectAndKey(new NSString("lorvinor://classes"), new NSString("branch")) };
+
+        UNUserNotificationCenter.Current.Tap(content);
+        var beforeReady = handler.Opened.Count;
+        listener.OnApplicationReady();
+
+        Assert.Equal(0, beforeReady);
+        var opened = Assert.Single(handler.Opened);
+        Assert.Equal("Your class starts soon", opened.Notification.Title);
+        Assert.Equal(PushNotificationAction.MessageActionId, opened.Action.Identifier);
+        Assert.Equal("lorvinor://classes", opened.Notification.Data["branch"]);
+        Assert.Contains(MelleVex.Shared.Mp.NotificationResponses, r => r.Notification.Request.Content == content);
+    }
+}
