@@ -48,8 +48,11 @@ public sealed class AppRun : IDisposable
 
     public string DataFolder { get; } = Directory.CreateTempSubdirectory("lorvinor-app-").FullName;
 
-    /// <summary>Settings of the host stand-in for the next runs (such as IOS_HOST_LOCATION_AUTH).</summary>
-    public Dictionary<string, string> Environment { get; } = new();
+    /// <summary>
+    /// Settings of the host stand-in for the next runs (such as IOS_HOST_LOCATION_AUTH). The device has
+    /// notifications allowed, so the app does not offer them after sign-in.
+    /// </summary>
+    public Dictionary<string, string> Environment { get; } = new() { ["IOS_HOST_NOTIFICATIONS"] = "authorized" };
 
     /// <summary>What the app logged so far, in its data folder.</summary>
     public string Log => string.Concat(Directory.EnumerateFiles(Path.Combine(DataFolder, "Library", "logs")).Order().Select(File.ReadAllText));

@@ -15,6 +15,7 @@ public class PushNotificationTests
     public void Allowing_notifications_after_sign_in_hands_the_device_token_to_messaging_and_is_not_asked_again()
     {
         using var run = new AppRun();
+        run.Environment.Remove("IOS_HOST_NOTIFICATIONS");
 
         var first = run.Run([.. SignInTests.SignIn, "tap Yes"]);
         var again = run.Run(["tap Log out", .. SignInTests.SignIn]);

@@ -12,7 +12,7 @@ public class SignInTests
     {
         using var run = new AppRun();
 
-        var page = AppRun.LastPage(run.Run([.. SignIn, "tap No thanks"]));
+        var page = AppRun.LastPage(run.Run(SignIn));
 
         Assert.Contains("== SignedInPage", page);
         Assert.Contains("Signed in as alex.morgan@example.com", page);
