@@ -1,7 +1,7 @@
 namespace LORVINOR.Forms;
 
 /// <summary>
-/// Date-picker field that stores the chosen date as text in SelectedItem.
+/// Date-picker field that stores the chosen date as text in Value.
 /// </summary>
 public class DXDatePickerEntryWithErrorViewModel : DXEntryWithErrorViewModel<string>
 {
@@ -22,7 +22,7 @@ public class DXDatePickerEntryWithErrorViewModel : DXEntryWithErrorViewModel<str
     {
         // Text is built with the format current at the time of the set, so set DateFormat before
         // Date. Null clears the selection.
-        set => SelectedItem = value?.ToString(dateFormat);
+        set => Value = value?.ToString(dateFormat);
     }
 
     public string DateFormat { set => dateFormat = value; }

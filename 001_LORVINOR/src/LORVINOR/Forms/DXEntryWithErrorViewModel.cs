@@ -17,13 +17,13 @@ public abstract class DXEntryWithErrorViewModel : NotifyPropertyChanged
 
     public abstract ICommand ValidationCommand { get; }
 
-    public string Error { set => _error = value; }
+    public string Error { get => _error; set => SetProperty(ref _error, value); }
     public Action<string> ErrorChanged { set => _errorChanged = value; }
-    public bool IsEnable { set => _isEnable = value; }
-    public string Placeholder { set => _placeholder = value; }
-    public Microsoft.Maui.Graphics.Color TextColor { set; private get; }
-    public double Opacity { set => _opacity = value; }
-    public int? MaxLength { set => _maxLength = value; }
+    public bool IsEnable { get => _isEnable; set => SetProperty(ref _isEnable, value); }
+    public string Placeholder { get => _placeholder; set => SetProperty(ref _placeholder, value); }
+    public Microsoft.Maui.Graphics.Color TextColor { set; get; }
+    public double Opacity { get => _opacity; set => SetProperty(ref _opacity, value); }
+    public int? MaxLength { get => _maxLength; set => SetProperty(ref _maxLength, value); }
 
     public bool IsModalValid { get; protected set; }
 }
@@ -31,6 +31,8 @@ public abstract class DXEntryWithErrorViewModel : NotifyPropertyChanged
 public partial class DXEntryWithErrorViewModel<T> : DXEntryWithErrorViewModel
 {
     Action<T> _valueChanged;
+    readonly ValidatableObject<T> _validatableObject;
+    T _value;
 
     public override ICommand ValidationCommand
     {
@@ -41,14 +43,14 @@ public partial class DXEntryWithErrorViewModel<T> : DXEntryWithErrorViewModel
             {
                 if (_validatableObject is null) return;
 
-                await _validatableObject.ValidateRulesOnLostFocusAsync();
+                _validatableObject.Validate();
 
                 // The first failing rule reports its message and ends the command, so later errors
                 // are not shown.
-                foreach (var rule in _validatableObject.ValidationRulesAsync.Where(i => !i.IsValid))
+                foreach (var error in _validatableObject.ValidationErrors)
                 {
                     IsModalValid = false;
-                    _errorChanged?.Invoke(rule.ErrorMessage);
+                    _errorChanged?.Invoke(error);
                     return;
                 }
 

@@ -21,7 +21,7 @@ public class DXPickerEntryWithErrorViewModel<T> : DXEntryWithErrorViewModel<T>
     {
         set
         {
-            Entry = value;
+            Value = value;
         }
     }
     /// <summary>
@@ -34,7 +34,7 @@ public class DXPickerEntryWithErrorViewModel<T> : DXEntryWithErrorViewModel<T>
             // A null source, or an index outside it such as -1, gives default(T) and clears the
             // entry.
             var item = source is null ? default! : source.ElementAtOrDefault(value);
-            Entry = item;
+            Value = item;
         }
     }
 }
