@@ -16,12 +16,14 @@ public partial class DXSubscriptionInfoView
 
     public string Title
     {
+        get => (string)GetValue(TitleProperty);
         [MethodImpl(MethodImplOptions.NoInlining)]
         set => SetValue(TitleProperty, value);
     }
 
     public string Price
     {
+        get => (string)GetValue(PriceProperty);
         [MethodImpl(MethodImplOptions.NoInlining)]
         set => SetValue(PriceProperty, value);
     }

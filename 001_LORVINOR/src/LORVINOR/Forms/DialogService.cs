@@ -258,7 +258,7 @@ public class DialogService : IDialogService, ICoreDialogService
     {
         var dialog = s_activeDialog;
         s_activeDialog = null;
-        if (dialog?.Navigation.ModalStack.LastOrDefault() == dialog)
+        if (dialog is not null && dialog.Navigation.ModalStack.LastOrDefault() == dialog)
             await dialog.Navigation.PopModalAsync();
     });
 

@@ -1,10 +1,8 @@
 using System.CodeDom.Compiler;
 using Microsoft.Maui.Controls.Xaml;
-using LORVINOR.Forms.DX.ClubInfo;
 
 namespace LORVINOR.Forms.DX.Membership;
 
-[XamlFilePath("Features/Membership/Views/DXFAQSection.xaml")]
 public partial class DXFAQSection : Grid
 {
     /// <summary>

@@ -20,8 +20,7 @@ public class FAQItemTemplateSelector : DataTemplateSelector
             return NoLinkTemplate;
         }
 
-        // Only the WithoutLinks type maps to NoLinkTemplate; every other type value gets
-        // LinkTemplate.
-        return faqItem.Type == MembershipFAQItemType.WithoutLinks ? NoLinkTemplate : LinkTemplate;
+        // Only the NoLink type maps to NoLinkTemplate; every other type value gets LinkTemplate.
+        return faqItem.Type == MembershipFAQItemType.NoLink ? NoLinkTemplate : LinkTemplate;
     }
 }

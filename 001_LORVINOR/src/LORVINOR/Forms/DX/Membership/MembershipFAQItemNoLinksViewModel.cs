@@ -8,11 +8,9 @@ public class MembershipFAQItemNoLinksViewModel : MembershipFAQItemViewModel
 
     public string Description
     {
-        set => _description = value;
+        get => _description;
+        set => SetProperty(ref _description, value);
     }
 
-    /// <summary>
-    /// This getter-only auto-property is never assigned here, so it keeps the enum's default value.
-    /// </summary>
-    public override MembershipFAQItemType Type { get; }
+    public override MembershipFAQItemType Type => MembershipFAQItemType.NoLink;
 }

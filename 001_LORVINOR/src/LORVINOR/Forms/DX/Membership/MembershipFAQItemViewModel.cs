@@ -16,11 +16,13 @@ public abstract class MembershipFAQItemViewModel : NotifyPropertyChanged
 
     public string Header
     {
-        set => _header = value;
+        get => _header;
+        set => SetProperty(ref _header, value);
     }
 
     public bool IsExpanded
     {
-        set => _isExpanded = value;
+        get => _isExpanded;
+        set => SetProperty(ref _isExpanded, value);
     }
 }

@@ -16,36 +16,43 @@ public class MembershipFAQItemWithLinksViewModel : MembershipFAQItemViewModel
     private string _descriptionRightText;
     private ICommand _clickCommand;
 
+    public MembershipFAQItemWithLinksViewModel()
+    {
+        OpenLinkCommand = new Command(OnOpenLink);
+    }
+
     public string Link
     {
-        set => _link = value;
+        get => _link;
+        set => SetProperty(ref _link, value);
     }
 
     public string LinkText
     {
-        set => _linkText = value;
+        get => _linkText;
+        set => SetProperty(ref _linkText, value);
     }
 
     public string DescriptionLeftText
     {
-        set => _descriptionLeftText = value;
+        get => _descriptionLeftText;
+        set => SetProperty(ref _descriptionLeftText, value);
     }
 
     public string DescriptionRightText
     {
-        set => _descriptionRightText = value;
+        get => _descriptionRightText;
+        set => SetProperty(ref _descriptionRightText, value);
     }
 
     public ICommand OpenLinkCommand { get; }
 
-    /// <summary>
-    /// This getter-only auto-property is never assigned here, so it keeps the enum's default value.
-    /// </summary>
-    public override MembershipFAQItemType Type { get; }
+    public override MembershipFAQItemType Type => MembershipFAQItemType.WithLink;
 
     public ICommand ClickCommand
     {
-        set => _clickCommand = value;
+        get => _clickCommand;
+        set => SetProperty(ref _clickCommand, value);
     }
 
     /// <summary>
