@@ -66,6 +66,7 @@ namespace LORVINOR.Core
             services.AddSingleton<BradeNor.ICoarseLocationPermission, LORVINOR.iOS.Services.CoarseLocationPermission>();
             services.AddSingleton<IDeviceGeolocationAvailability, LORVINOR.iOS.Services.DeviceGeolocationAvailabilityiOS>();
             services.AddSingleton<BradeNor.ICameraAvailability, LORVINOR.iOS.Utils.CameraAvailability>();
+            services.AddSingleton<LORVINOR.Core.Purchase.IInAppPurchaseService, LORVINOR.iOS.Services.IAP.InAppPurchaseService>();
 
             // home and menus
 

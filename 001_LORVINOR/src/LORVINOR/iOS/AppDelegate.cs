@@ -29,7 +29,7 @@ public partial class AppDelegate : MauiUIApplicationDelegate
     /// <summary>
     /// The launch steps run once the app's services exist and before its window opens, so the first
     /// page sees the keychain as it will stay; the marketing SDK's start tells the push listener that
-    /// the app is ready.
+    /// the app is ready, and the store's purchases reach the app from launch on.
     /// </summary>
     public override bool FinishedLaunching(UIApplication application, NSDictionary launchOptions)
     {
@@ -39,6 +39,7 @@ public partial class AppDelegate : MauiUIApplicationDelegate
         isLaunchedByPushNotifiaction = launchOptions?.ContainsKey(UIApplication.LaunchOptionsRemoteNotificationKey) == true;
         UNUserNotificationCenter.Current.Delegate = MauiUIApplicationDelegate.Current.Services.GetService<IPushNotificationListener>() as UNUserNotificationCenterDelegate;
         MarketingCloudSdkInitializer.Initialize(MarketingCloudInitializeComplete);
+        MauiUIApplicationDelegate.Current.Services.GetService<LORVINOR.Core.Purchase.IInAppPurchaseService>().Initialize();
         return base.FinishedLaunching(application, launchOptions);
     }
 

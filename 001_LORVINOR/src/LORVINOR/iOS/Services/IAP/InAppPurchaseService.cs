@@ -1,14 +1,9 @@
 using Foundation;
 using StoreKit;
 using Newtonsoft.Json;
-using LORVINOR.Core.Cmds;
 using LORVINOR.Core.Purchase;
-using LORVINOR.iOS.Managers;
 using LORVINOR.Models.DTO.PFX.MobileService;
-using LORVINOR.Core.Errors;
-using LORVINOR.Core.Shared.Clients;
 using LORVINOR.Core.Interfaces;
-using LORVINOR.iOS.Services.Logging;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -19,7 +14,7 @@ namespace LORVINOR.iOS.Services.IAP
     /// Observes the default StoreKit payment queue and turns each finished transaction into a
     /// PurchaseState for the shared purchase flow.
     /// </summary>
-    public class InAppPurchaseService : SKPaymentTransactionObserver, IInAppPurchaseService
+    public partial class InAppPurchaseService : SKPaymentTransactionObserver, IInAppPurchaseService
     {
         /// <summary>
         /// Lazy so the list is only created the first time a pending transaction state is needed.
@@ -31,10 +26,12 @@ namespace LORVINOR.iOS.Services.IAP
 
         public override void RestoreCompletedTransactionsFinished(SKPaymentQueue queue)
         {
+            _restoring?.TrySetResult(_restoredAny);
         }
 
         public override void RestoreCompletedTransactionsFailedWithError(SKPaymentQueue queue, NSError error)
         {
+            _restoring?.TrySetResult(false);
         }
 
         /// <summary>
@@ -92,6 +89,7 @@ namespace LORVINOR.iOS.Services.IAP
         private void Complete(SKPaymentTransaction transaction)
         {
             AwsEvents.InAppPurchaseCompleted(PlatformStatics.CurrentPlan?.displayName, transaction.TransactionIdentifier);
+            _lastTransactionIdentifier = transaction.TransactionIdentifier;
             TransactionFinished(transaction, PurchaseState.Purchased);
         }
 
