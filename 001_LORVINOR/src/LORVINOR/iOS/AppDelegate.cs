@@ -40,6 +40,7 @@ public partial class AppDelegate : MauiUIApplicationDelegate
         UNUserNotificationCenter.Current.Delegate = MauiUIApplicationDelegate.Current.Services.GetService<IPushNotificationListener>() as UNUserNotificationCenterDelegate;
         MarketingCloudSdkInitializer.Initialize(MarketingCloudInitializeComplete);
         MauiUIApplicationDelegate.Current.Services.GetService<LORVINOR.Core.Purchase.IInAppPurchaseService>().Initialize();
+        KeyboardObserver.Init();
         return base.FinishedLaunching(application, launchOptions);
     }
 
@@ -193,6 +194,8 @@ public partial class AppDelegate : MauiUIApplicationDelegate
         base.OnActivated(application);
 
         BranchService.OpenAppWindows();
+
+        ATTService.RequestTracking();
         
         InitDefaultNavBarTitle();
         

@@ -167,6 +167,7 @@ public partial class FormsWebViewHandler : ViewHandler<FormsWebView, WKWebView>
 	protected override async void ConnectHandler(WKWebView platformView)
 	{
 		base.ConnectHandler(platformView);
+		platformView.NavigationDelegate = new FormsNavigationDelegate(this);
 		CustomWKWebView customWebView = (CustomWKWebView)platformView;
 		WKUserContentController controller = customWebView.Configuration.UserContentController;
 		// Every registered callback posts through this one "invokeAction" channel as "name:data",
