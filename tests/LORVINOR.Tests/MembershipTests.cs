@@ -1,0 +1,70 @@
+namespace LORVINOR.Tests;
+
+/// <summary>
+/// The member's membership, its upgrade and their documents, from the program's start against the
+/// backend stand-in's seeded members.
+/// </summary>
+public class MembershipTests
+{
+    static string[] SignIn(string email, string password) => ["tap Log in", $"type Email {email}", $"type Password {password}", "tap Log in"];
+
+    static readonly string[] Alex = SignIn("alex.morgan@example.com", "Summer2024");
+
+    [Fact]
+    public void The_membership_page_shows_the_members_card_plan_agreement_and_monthly_fee()
+    {
+        using var run = new AppRun();
+
+        var page = AppRun.LastPage(run.Run([.. Alex, "tap My membership"]));
+
+        Assert.Contains("== DXMembershipPage", page);
+        Assert.Contains("Alex Morgan", page);
+        Assert.Contains("[Upgrade]", page);
+        Assert.Contains("Classic", page);
+        Assert.Contains("Agreement number: 4410027-01", page);
+        Assert.Contains("$15.00", page);
+    }
+
+    [Fact]
+    public void A_classic_member_upgrades_to_black_card_and_the_backend_changes_their_plan()
+    {
+        using var run = new AppRun();
+
+        var output = run.Run([.. Alex, "tap My membership", "tap Upgrade", "tap Continue", "tap Upgrade now", "tap My membership"]);
+
+        Assert.Contains("== SubscriptionInfoPage", output);
+        Assert.Contains("$24.99 / month", output);
+        Assert.Contains("== DigitalUpgradeToMemberSuccessPage", output);
+        var membership = AppRun.LastPage(output);
+        Assert.Contains("Black Card", membership);
+        Assert.Contains("Agreement number: 4410027-02", membership);
+        Assert.DoesNotContain("[Upgrade]", membership);
+    }
+
+    [Fact]
+    public void A_member_with_a_past_due_balance_is_told_of_it_instead_of_an_offer()
+    {
+        using var run = new AppRun();
+
+        var output = run.Run([.. SignIn("taylor.reed@example.com", "Rowing2025"), "tap My membership", "tap Upgrade", "show"]);
+
+        Assert.Contains("Fee $35.00", AppRun.LastPage(output));
+        Assert.DoesNotContain("== SubscriptionInfoPage", output);
+    }
+
+    [Fact]
+    public void Contracts_and_other_files_are_listed_apart_and_a_contract_opens_as_a_pdf()
+    {
+        using var run = new AppRun();
+
+        var output = run.Run([.. Alex, "tap My membership", "tap Contracts and files", "tap Membership agreement - Classic"]);
+
+        var files = output[output.LastIndexOf("== DXContractsAndFilesPage", StringComparison.Ordinal)..];
+        var contracts = files[..files.IndexOf("Other files", StringComparison.Ordinal)];
+        Assert.Contains("Membership agreement - Classic", contracts);
+        Assert.DoesNotContain("Club rules", contracts);
+        Assert.Contains("Club rules", files[files.IndexOf("Other files", StringComparison.Ordinal)..]);
+        Assert.StartsWith("\n== DXDocumentPreviewPage: Membership agreement - Classic", AppRun.LastPage(output));
+        Assert.Contains("%PDF", File.ReadAllText(Directory.GetFiles(run.DataFolder, "d1.pdf", SearchOption.AllDirectories).Single()));
+    }
+}
