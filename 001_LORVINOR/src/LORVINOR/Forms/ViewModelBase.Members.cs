@@ -24,6 +24,11 @@ namespace LORVINOR.Forms
         }
 
         /// <summary>
+        /// The navigation of the page the window shows: pages the view model opens go over it.
+        /// </summary>
+        protected INavigation Navigation => Application.Current?.Windows.FirstOrDefault()?.Page?.Navigation;
+
+        /// <summary>
         /// Runs once, the first time the page appears.
         /// </summary>
         protected virtual Task Initialize() => Task.CompletedTask;
