@@ -1,5 +1,6 @@
 using CommunityToolkit.Mvvm.Input;
 using LORVINOR.Core;
+using LORVINOR.Forms.DX.CreateAccount.Views;
 using BradeNor.Resources;
 
 namespace LORVINOR.Forms
@@ -20,6 +21,7 @@ namespace LORVINOR.Forms
             _userManager = userManager;
             _stateMachine = stateMachine;
             LoginCommand = new AsyncRelayCommand(LoginAsync);
+            CreateAccountCommand = new AsyncRelayCommand(() => Shell.Current.Navigation.PushAsync(new DXAddPersonalDetailsPage()));
         }
 
         public string Email { get => _email; set => SetProperty(ref _email, value); }
@@ -29,6 +31,8 @@ namespace LORVINOR.Forms
         public string ErrorMessage { get => _errorMessage; set => SetProperty(ref _errorMessage, value); }
 
         public IAsyncRelayCommand LoginCommand { get; }
+
+        public IAsyncRelayCommand CreateAccountCommand { get; }
 
         /// <summary>
         /// After a good sign-in the app is told first, so it shows the member's home before the

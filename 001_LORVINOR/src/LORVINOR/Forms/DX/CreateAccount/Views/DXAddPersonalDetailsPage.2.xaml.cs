@@ -3,7 +3,6 @@ using Microsoft.Extensions.Logging;
 using Microsoft.Maui.Controls;
 using LORVINOR.Core;
 using LORVINOR.Forms.DX.CreateAccount.ViewModels;
-using BradeNor.Loggers;
 using Task = System.Threading.Tasks.Task;
 
 namespace LORVINOR.Forms.DX.CreateAccount.Views
@@ -27,6 +26,15 @@ namespace LORVINOR.Forms.DX.CreateAccount.Views
         public DXAddPersonalDetailsPage()
         {
             InitializeComponent();
+        }
+
+        /// <summary>
+        /// Runs the action on the page's view model, which the page's XAML creates.
+        /// </summary>
+        private void InitViewModel(Action<DXAddPersonalDetailsViewModel> init)
+        {
+            if (BindingContext is DXAddPersonalDetailsViewModel vm)
+                init(vm);
         }
     }
 }
