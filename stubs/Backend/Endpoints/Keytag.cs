@@ -1,6 +1,7 @@
 // Part of the backend stand-in: the keytag. What the signed-in account shows at a club's front desk
 // (its keytag, kind of membership and club, or the guest pass a member gave it), the clubs' marketing
-// programmes and messages for it, and the screenshots of keytags the app reports.
+// programmes and messages for it, the screenshots of keytags the app reports, and check-ins: a front
+// desk scans a keytag, and the member reads their check-ins month by month.
 namespace Backend.Endpoints;
 
 public partial class Member
@@ -28,6 +29,21 @@ public class MarketingProgram
 }
 
 public record ClubMessage(string Id, string Message);
+
+/// <summary>
+/// A check-in; a seeded one is a number of days ago (at 6 pm), one the front desk records is now.
+/// </summary>
+public class CheckIn
+{
+    public string Id { get; set; }
+    public string MemberId { get; set; }
+    public string ClubId { get; set; }
+    public int? DaysAgo { get; set; }
+    public DateTime? Date { get; set; }
+    public DateTime At => Date ?? DateTime.Today.AddDays(-(DaysAgo ?? 0)).AddHours(18);
+}
+
+public record Scan(string Keytag, string ClubId);
 
 public record ActiveMessageRequest(string ClubId, string ProfileId);
 
@@ -72,8 +88,43 @@ public class Keytag : IEndpoints
     static List<MarketingProgram> Programs(Store store, string clubId) =>
         store.Get<MarketingProgram>("marketingPrograms").Where(p => p.PfxClubId == clubId).ToList();
 
+    /// <summary>
+    /// The account whose keytag this is: a membership's barcode or an unlocked guest pass.
+    /// </summary>
+    static string KeytagOwner(Store store, string keytag) =>
+        store.Get<Membership>("memberships").FirstOrDefault(s => s.Id == keytag && s.MemberId is not null)?.MemberId
+        ?? store.Get<GuestPass>("guestPasses").FirstOrDefault(p => p.Id == keytag && !p.Locked)?.GuestMemberId;
+
     public void Map(WebApplication app)
     {
+        app.MapPost("/checkins", (Scan scan, Store store) =>
+        {
+            lock (store)
+            {
+                if (KeytagOwner(store, scan.Keytag?.Replace(" ", string.Empty)) is not { } memberId)
+                    return Results.Json(new { message = "This keytag checks no one in." }, statusCode: 404);
+                var checkIn = new CheckIn { Id = Guid.NewGuid().ToString("N"), MemberId = memberId, ClubId = scan.ClubId, Date = DateTime.Now };
+                store.Get<CheckIn>("checkIns").Add(checkIn);
+                return Results.Created($"/checkins/{checkIn.Id}", new { checkIn.Id, Date = checkIn.At });
+            }
+        });
+
+        app.MapGet("/checkins", (int year, int month, HttpContext context, Store store) =>
+        {
+            if (Auth.Member(context) is not { } m)
+                return Results.Unauthorized();
+            lock (store)
+            {
+                var clubs = store.Get<Club>("clubs");
+                var checkIns = store.Get<CheckIn>("checkIns")
+                    .Where(c => c.MemberId == m.Id && c.At.Year == year && c.At.Month == month)
+                    .OrderByDescending(c => c.At)
+                    .Select(c => new { Date = c.At, ClubName = clubs.FirstOrDefault(k => k.Id == c.ClubId)?.Name, LogEvent = "Check-in" })
+                    .ToList();
+                return Results.Ok(new { Year = year, Month = month, IsMonthDiverse = false, MonthBonus = 0, CheckIns = checkIns });
+            }
+        });
+
         app.MapGet("/keytag", (HttpContext context, Store store) =>
         {
             if (Auth.Member(context) is not { } m)

@@ -1,5 +1,5 @@
 namespace BradeNor.Resources {
-    // The keytag's strings, over Strings.resx.
+    // The keytag's and check-in history's strings, over Strings.resx.
     internal partial class Strings {
 
         internal static string DXKeytag_Guest_textGreeting => ResourceManager.GetString("DXKeytag_Guest_textGreeting", resourceCulture);
@@ -17,6 +17,10 @@ namespace BradeNor.Resources {
         internal static string JoinNow => ResourceManager.GetString("JoinNow", resourceCulture);
 
         internal static string JoinAClubToday => ResourceManager.GetString("JoinAClubToday", resourceCulture);
+
+        internal static string NoCheckInsThisMonth => ResourceManager.GetString("NoCheckInsThisMonth", resourceCulture);
+
+        internal static string CheckInHistoryLoadError => ResourceManager.GetString("CheckInHistoryLoadError", resourceCulture);
 
         internal static string NoKeytagYet => ResourceManager.GetString("NoKeytagYet", resourceCulture);
     }

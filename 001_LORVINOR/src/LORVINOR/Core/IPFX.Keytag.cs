@@ -28,5 +28,10 @@ namespace LORVINOR.Core
         /// Tells the backend that the member took a screenshot of their keytag.
         /// </summary>
         Task<PFXResponse> RecordKeytagScreenshot(string keytag);
+
+        /// <summary>
+        /// The member's check-ins in that month.
+        /// </summary>
+        Task<PFXServicesResponse<LORVINOR.Models.CheckInsHistory>> GetCheckInsHistory(int year, int month);
     }
 }

@@ -25,6 +25,9 @@ namespace LORVINOR.Core
 
         public async Task<PFXResponse> RecordKeytagScreenshot(string keytag) => await _api.PostAsync<object>("keytag/screenshots", new { keytag });
 
+        public async Task<PFXServicesResponse<LORVINOR.Models.CheckInsHistory>> GetCheckInsHistory(int year, int month) =>
+            new(await _api.GetAsync<LORVINOR.Models.CheckInsHistory>($"checkins?year={year}&month={month}"));
+
         public async Task<BffExtendedClub> GetClubById(int clubId) => (await _api.GetAsync<BffExtendedClub>($"clubs/{clubId}")).Response;
     }
 }

@@ -71,6 +71,7 @@ namespace LORVINOR.Core
             // home and menus
 
             // keytag
+            services.AddSingleton<IShareCheckinHelper, ShareCheckinHelper>();
             services.AddSingleton<IKeytagScreenExpirationService, KeytagScreenExpirationService>();
             services.AddSingleton<IPlatformSpecificService, PlatformSpecificService>();
             services.AddSingleton<LORVINOR.Forms.Services.IKeytagService, LORVINOR.Forms.Services.KeytagService>();

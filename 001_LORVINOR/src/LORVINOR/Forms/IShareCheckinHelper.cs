@@ -14,5 +14,10 @@ namespace LORVINOR.Forms
         /// Overload that also carries analytics screen names for tracking the share.
         /// </summary>
         Task PreviewDocument(string saveFileName, Stream stream, string screenNameGA, string trackingScreenGA);
+
+        /// <summary>
+        /// Shares the member's check-ins.
+        /// </summary>
+        Task ShareAsync(IEnumerable<BradeNor.CheckInModel> checkIns);
     }
 }

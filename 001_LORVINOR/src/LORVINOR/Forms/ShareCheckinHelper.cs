@@ -3,17 +3,12 @@ using System.Net.Sockets;
 using System.Web;
 using Microsoft.Maui.Controls;
 using LORVINOR.Core;
-using LORVINOR.Core.Services.Logging;
-using LORVINOR.Forms.Helpers;
-using LORVINOR.Forms.Managers;
-using LORVINOR.Forms.Resources;
-using LORVINOR.Forms.Resources.ConstantsAndModels;
 using LORVINOR.Models;
-using LORVINOR.Models.Checkin;
 using LORVINOR.Models.DTO.PFX.MobileService;
-using LORVINOR.Models.DTO.Store;
 using BradeNor;
+using BradeNor.Resources;
 using Newtonsoft.Json;
+using Serilog;
 
 namespace LORVINOR.Forms
 {
@@ -41,6 +36,25 @@ namespace LORVINOR.Forms
             _shareService = shareService;
             _essentialsService = essentialsService;
             _navigationService = navigationService;
+        }
+
+        /// <summary>
+        /// Shares the check-ins as a list of days and clubs, one check-in a line.
+        /// </summary>
+        public Task ShareAsync(IEnumerable<CheckInModel> checkIns) =>
+            Share.Default.RequestAsync(new ShareTextRequest
+            {
+                Title = Strings.CheckIns,
+                Text = string.Join(Environment.NewLine, checkIns.Where(c => !c.IsSalaryChange).Select(c => c.Text))
+            });
+
+        public Task PreviewDocument(string saveFileName, Stream stream) =>
+            _shareService.Share(stream, saveFileName, ShareFileType.PDF);
+
+        public Task PreviewDocument(string saveFileName, Stream stream, string screenNameGA, string trackingScreenGA)
+        {
+            Log.Information("Document {Name} previewed from {Screen} ({Tracking})", saveFileName, screenNameGA, trackingScreenGA);
+            return PreviewDocument(saveFileName, stream);
         }
     }
 }

@@ -1,12 +1,9 @@
 using CommunityToolkit.Mvvm.ComponentModel;
 using FFImageLoading.Helpers;
-using Plugin.Maui.Apptentive.Extensions;
 using LORVINOR.Core;
 using LORVINOR.Core.Interfaces;
-using LORVINOR.Forms.DXPrompt;
 using LORVINOR.Models;
 using LORVINOR.Utilities;
-using LORVINOR.Utilities.Extensions;
 using BradeNor;
 using System.Threading;
 using System.Windows.Input;
@@ -25,6 +22,7 @@ namespace LORVINOR.Forms.CheckInHistory
 
         public DateTime CurrentMonth
         {
+            get => currentMonth;
             set
             {
                 if (currentMonth != value)
@@ -36,6 +34,7 @@ namespace LORVINOR.Forms.CheckInHistory
 
         public ListViewState ListState
         {
+            get => _listState;
             set
             {
                 if (_listState != value)
@@ -163,6 +162,7 @@ namespace LORVINOR.Forms.CheckInHistory
         {
             IsReportSharing = true;
 
+            _shareCheckinHelper ??= DependencyContainer.Resolve<IShareCheckinHelper>();
             await _shareCheckinHelper.ShareAsync(CheckInsHistory);
 
             IsReportSharing = false;

@@ -10,6 +10,18 @@ public partial class MonthSelector : Grid
         InitializeComponent();
     }
 
+    /// <summary>
+    /// The first day of the earliest month the selector goes back to.
+    /// </summary>
+    public DateTime StartDateMin
+    {
+        set
+        {
+            if (BindingContext is MonthSelectorViewModel vm)
+                vm.StartDateMin = value;
+        }
+    }
+
     public DateTime Current
     {
         set

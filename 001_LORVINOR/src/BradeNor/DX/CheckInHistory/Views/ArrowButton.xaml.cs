@@ -1,3 +1,5 @@
+using System.Windows.Input;
+
 namespace BradeNor.DX.CheckInHistory.Views;
 
 public partial class ArrowButton : ContentView

@@ -1,3 +1,5 @@
+using BradeNor.CustomControls;
+
 namespace BradeNor.DX.CheckInHistory.Views;
 
 public partial class DXCheckInCollectionView : ExtendedCollectionView

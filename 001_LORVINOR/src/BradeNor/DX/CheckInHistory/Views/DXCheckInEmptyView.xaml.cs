@@ -1,5 +1,4 @@
 using System.Runtime.CompilerServices;
-using BradeNor.Resources.Localization;
 
 namespace BradeNor.DX.CheckInHistory.Views;
 

@@ -1,6 +1,5 @@
 using System.Runtime.CompilerServices;
 using LORVINOR.Forms.CustomControls;
-using BradeNor.Resources.Localization;
 
 namespace BradeNor.DX.CheckInHistory.Views;
 

@@ -11,6 +11,14 @@ namespace LORVINOR.Forms.DX.CheckInHistory.Views
 {
     public partial class DXCheckInHistoryPage
     {
+        public DXCheckInHistoryPage()
+        {
+            InitializeComponent();
+            BindingContext = ActivatorUtilities.CreateInstance<DXCheckInHistoryViewModel>(MauiProgram.Services);
+        }
+
+        DXCheckInHistoryViewModel viewModel => BindingContext as DXCheckInHistoryViewModel;
+
         protected override async void OnWindowInsetsChanged(Thickness inset)
         {
             // Insets can arrive before the page has content. Nothing can take the margin then, so
@@ -59,15 +67,15 @@ namespace LORVINOR.Forms.DX.CheckInHistory.Views
                         MonthSelector.StartDateMin = viewModel.StartDateMin;
                     }
 
-                    if (x.PropertyName == nameof(DXCheckInHistoryViewModel.SelectedDate))
+                    if (x.PropertyName == nameof(DXCheckInHistoryViewModel.CurrentMonth))
                     {
-                        MonthSelector.SelectedDate = viewModel.SelectedDate;
+                        MonthSelector.Current = viewModel.CurrentMonth;
                     }
 
-                    if (x.PropertyName == nameof(DXCheckInHistoryViewModel.State))
+                    if (x.PropertyName == nameof(DXCheckInHistoryViewModel.ListState))
                     {
-                        // Month selection is allowed only while the list is in the Loaded state.
-                        MonthSelector.IsEnabled = viewModel.State == ListViewState.Loaded;
+                        // Month selection is allowed only while the list shows, not after an error.
+                        MonthSelector.IsEnabled = viewModel.ListState != ListViewState.ErrorView;
                     }
                 };
             }

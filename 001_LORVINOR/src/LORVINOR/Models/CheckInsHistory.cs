@@ -1,0 +1,50 @@
+using BradeNor;
+
+namespace LORVINOR.Models
+{
+    /// <summary>
+    /// One month of the member's check-ins, as the backend answers it.
+    /// </summary>
+    public class CheckInsHistory
+    {
+        public int Year { get; set; }
+
+        public int Month { get; set; }
+
+        /// <summary>
+        /// Whether the month also carries a salary change: its base salary and bonus rows.
+        /// </summary>
+        public bool IsMonthDiverse { get; set; }
+
+        /// <summary>
+        /// The month's bonus, in tenths.
+        /// </summary>
+        public int MonthBonus { get; set; }
+
+        public List<CheckInModel> CheckIns { get; set; } = new();
+    }
+}
+
+namespace BradeNor
+{
+    /// <summary>
+    /// A check-in at a club, or a salary row of the month.
+    /// </summary>
+    public class CheckInModel
+    {
+        public DateTime? Date { get; set; }
+
+        public string ClubName { get; set; }
+
+        public string LogEvent { get; set; }
+
+        public string Amount { get; set; }
+
+        public bool IsSalaryChange { get; set; }
+
+        /// <summary>
+        /// What the history shows of it: the day and time with the club, or the salary row.
+        /// </summary>
+        public string Text => ClubName is null ? $"{LogEvent} {Amount}".Trim() : $"{Date:ddd d MMM, HH:mm} {ClubName}";
+    }
+}
