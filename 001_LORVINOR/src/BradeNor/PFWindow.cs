@@ -5,7 +5,6 @@ using LORVINOR.Core;
 using LORVINOR.Forms.DX;
 using LORVINOR.Forms;
 using Microsoft.Maui.Controls.PlatformConfiguration;
-using LORVINOR.Forms.View;
 
 namespace BradeNor
 {

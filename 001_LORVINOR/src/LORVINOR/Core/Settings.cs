@@ -49,6 +49,7 @@ namespace LORVINOR.Core
 
             // shared
             services.AddSingleton<BradeNor.ICommonServices, BradeNor.Services.CommonServices>();
+            services.AddTransient<BradeNor.ICMSImageService>(sp => sp.GetRequiredService<LORVINOR.Forms.CMSImageService>());
             services.AddSingleton<ILocalizationResourceManager>(BradeNor.Resources.LocalizationResourceManager.Instance);
             services.AddSingleton<IKVPStoreService, LORVINOR.Forms.KVPStoreService>();
 

@@ -1,5 +1,5 @@
 using LORVINOR.Core.Interfaces;
-using LORVINOR.Forms.View;
+using LORVINOR.Forms.DX;
 
 namespace LORVINOR.Core
 {

@@ -1,6 +1,6 @@
 using Microsoft.Extensions.DependencyInjection;
 
-namespace LORVINOR.Forms.View
+namespace LORVINOR.Forms.DX
 {
     /// <summary>
     /// The sign-in page: the member's email and password.
