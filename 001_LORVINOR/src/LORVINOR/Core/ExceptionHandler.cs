@@ -18,5 +18,14 @@ namespace LORVINOR.Core
                 Log.Error(ex, "Handled exception");
             }
         }
+
+        /// <summary>
+        /// Logs an error nothing else handled, and tells the member something went wrong.
+        /// </summary>
+        public static void ShowUnexpectedAndLog(Exception ex)
+        {
+            Log.Error(ex, "Unexpected exception");
+            _ = BradeNor.DependencyContainer.Resolve<BradeNor.IDialogService>().ShowDialogAsync(null, BradeNor.Resources.Strings.OopsSomethingWentWrong, BradeNor.Resources.Strings.UnexpectedErrorMessageText, BradeNor.Resources.Strings.OK, null, false);
+        }
     }
 }

@@ -10,6 +10,11 @@ namespace LORVINOR.Core
 
         void RemoveValue(string key);
 
+        /// <summary>
+        /// The value kept under the key; the type's default when there is none.
+        /// </summary>
+        T GetValue<T>(string key);
+
         void ClearOnLogout();
     }
 }

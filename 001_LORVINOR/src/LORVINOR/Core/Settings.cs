@@ -68,6 +68,9 @@ namespace LORVINOR.Core
             services.AddSingleton<IDeviceGeolocationAvailability, LORVINOR.iOS.Services.DeviceGeolocationAvailabilityiOS>();
             services.AddSingleton<BradeNor.ICameraAvailability, LORVINOR.iOS.Utils.CameraAvailability>();
             services.AddSingleton<LORVINOR.Core.Purchase.IInAppPurchaseService, LORVINOR.iOS.Services.IAP.InAppPurchaseService>();
+            services.AddSingleton<IWearableSource, LORVINOR.iOS.Wearables.HealthKit.HealthKitSource>();
+            services.AddSingleton<IWearablesService, WearablesService>();
+            services.AddSingleton<IWearableInitializer, LORVINOR.iOS.Wearables.WearableInitializer>();
 
             // home and menus
 

@@ -12,6 +12,8 @@ public class KVPStoreService : IKVPStoreService
         PreferenceHelper.SetPreferenceValue(key, value);
     }
 
+    public T GetValue<T>(string key) => PreferenceHelper.GetPreferenceValue<T>(key);
+
     [MethodImpl(MethodImplOptions.NoInlining)]
     public void RemoveValue(string key)
     {

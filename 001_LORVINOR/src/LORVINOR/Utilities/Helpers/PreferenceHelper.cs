@@ -13,6 +13,9 @@ namespace LORVINOR.Utilities.Helpers
         public static void SetPreferenceValue(string key, object value) =>
             Preferences.Set(key, JsonConvert.SerializeObject(value), MemberValues);
 
+        public static T GetPreferenceValue<T>(string key) =>
+            Preferences.Get(key, null, MemberValues) is { } json ? JsonConvert.DeserializeObject<T>(json) : default;
+
         public static void RemovePreference(string key) => Preferences.Remove(key, MemberValues);
 
         public static void ClearOnLogout() => Preferences.Clear(MemberValues);

@@ -3,12 +3,8 @@ using System.Runtime.CompilerServices;
 using Foundation;
 using HealthKit;
 using LORVINOR.Core;
-using LORVINOR.Core.Entities.StateData;
 using LORVINOR.Core.Extensions;
-using LORVINOR.Core.Serialization.Extensions;
 using LORVINOR.Core.Services;
-using LORVINOR.Core.Utils;
-using LORVINOR.Forms.HealthKitExtensions;
 using LORVINOR.Models;
 using ObjCNameValuePair = Foundation.NSMutableDictionary<Foundation.NSString, Foundation.NSObject>;
 
@@ -18,7 +14,7 @@ namespace LORVINOR.iOS.Wearables.HealthKit
 	/// HealthKit-backed wearable source covering workouts, body mass, height and active energy
 	/// burned.
 	/// </summary>
-	public class HealthKitSource : BaseSource, IWearableSource
+	public partial class HealthKitSource : BaseSource, IWearableSource
 	{
 		readonly HKQuantityType weightType;
 		readonly HKQuantityType heightType;

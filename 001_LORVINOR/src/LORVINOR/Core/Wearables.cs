@@ -1,0 +1,145 @@
+using Serilog;
+
+namespace LORVINOR.Core
+{
+    public enum WearableKey
+    {
+        HealthKit
+    }
+
+    public enum WearableSourceState
+    {
+        Ok,
+        Disabled,
+        NotAvailable
+    }
+
+    /// <summary>
+    /// A source of the member's activity: a health store or a wearable.
+    /// </summary>
+    public interface IWearableSource
+    {
+        WearableKey NameKey { get; }
+
+        event EventHandler<WearableSourceState> OnStateChanged;
+
+        void AdjustState(WearableSourceState state);
+
+        /// <summary>
+        /// Whether the member lets the app read the source.
+        /// </summary>
+        Task<WearableSourceState> GetSourceState();
+
+        /// <summary>
+        /// Reads what the source recorded since it was last read.
+        /// </summary>
+        Task<WearableActivity> Sync();
+    }
+
+    /// <summary>
+    /// What a source recorded between two reads: its workouts and the active energy burned.
+    /// </summary>
+    public record WearableActivity(IReadOnlyList<WearableWorkout> Workouts, double ActiveEnergyBurned, DateTime Until);
+
+    public record WearableWorkout(string ActivityType, DateTime Start, DateTime End, double EnergyBurned);
+
+    /// <summary>
+    /// A source's own keys for its saved state and the date it was last read.
+    /// </summary>
+    public abstract class BaseSource
+    {
+        public abstract WearableKey NameKey { get; }
+
+        protected abstract string SourceStateKey { get; }
+
+        protected abstract string SourceSyncDateKey { get; }
+
+        /// <summary>
+        /// The keys the source's saved state is kept under.
+        /// </summary>
+        internal IEnumerable<string> StateKeys => [SourceStateKey, SourceSyncDateKey];
+    }
+
+    public static class TrackApplication
+    {
+        public static WearablesHelperService WearablesHelperService { get; } = new();
+    }
+
+    /// <summary>
+    /// The sources' saved state in the app's store.
+    /// </summary>
+    public class WearablesHelperService
+    {
+        static IKVPStoreService Store => BradeNor.DependencyContainer.Resolve<IKVPStoreService>();
+
+        public void GetState(BaseSource source, Action<object> onState) =>
+            onState(source.StateKeys.ToDictionary(key => key, key => Store.GetValue<object>(key)));
+
+        public void ClearSourceState(BaseSource source)
+        {
+            foreach (var key in source.StateKeys)
+                Store.RemoveValue(key);
+        }
+    }
+
+    /// <summary>
+    /// Turns the platform's wearable parts on.
+    /// </summary>
+    public interface IWearableInitializer
+    {
+        bool IsInited { set; }
+    }
+
+    public interface IWearablesService
+    {
+        /// <summary>
+        /// Turns sources on: the sources of that type, or all the platform's when the type is the platform's initializer.
+        /// </summary>
+        Task EnableSource(Type sourceType, bool enable);
+    }
+
+    /// <summary>
+    /// The member's activity sources. A source that is turned on and readable is read at once.
+    /// </summary>
+    public class WearablesService(IEnumerable<IWearableSource> sources) : IWearablesService
+    {
+        public async Task EnableSource(Type sourceType, bool enable)
+        {
+            var platformWide = typeof(IWearableInitializer).IsAssignableFrom(sourceType);
+            foreach (var source in sources.Where(s => platformWide || sourceType.IsInstanceOfType(s)))
+            {
+                var state = enable ? await source.GetSourceState() : WearableSourceState.Disabled;
+                source.AdjustState(state);
+                if (state == WearableSourceState.Ok)
+                    await source.Sync();
+            }
+        }
+    }
+
+    /// <summary>
+    /// The wearables part of the app's services.
+    /// </summary>
+    public class WearablesPlatform
+    {
+        public static WearablesPlatform Instance { get; } = new();
+
+        public T GetService<T>() => BradeNor.DependencyContainer.Resolve<T>();
+    }
+
+    /// <summary>
+    /// Logs of the app's parts.
+    /// </summary>
+    public enum PFLogSource
+    {
+        Wearable
+    }
+
+    public static class HLogger
+    {
+        public static void Trace(object state, PFLogSource source) =>
+            Log.ForContext("Source", source).Verbose("{@State}", state);
+
+        public static void Error(Exception exception, string message, PFLogSource source) =>
+            Log.ForContext("Source", source).Error(exception, message);
+    }
+}
