@@ -24,7 +24,8 @@ namespace BradeNor
                     new Button { Text = Strings.ViewMyKeytag, Command = new AsyncRelayCommand(() => Navigation.PushAsync(new DXKeytagPage())) },
                     new Button { Text = Strings.CheckInHistoryText, Command = new AsyncRelayCommand(() => Navigation.PushAsync(new LORVINOR.Forms.DX.CheckInHistory.Views.DXCheckInHistoryPage())) },
                     new Button { Text = Strings.DeleteAppAccount, Command = new AsyncRelayCommand(() => Navigation.PushModalAsync(new DXYourAppAccountPage())) },
-                    new Button { Text = Strings.MyMembershipText, Command = new AsyncRelayCommand(() => Navigation.PushAsync(new LORVINOR.Forms.DXMembershipPage())) }
+                    new Button { Text = Strings.MyMembershipText, Command = new AsyncRelayCommand(() => Navigation.PushAsync(new LORVINOR.Forms.DXMembershipPage())) },
+                    new Button { Text = Strings.PFCutsTitle, Command = new AsyncRelayCommand(() => Navigation.PushAsync(new LORVINOR.Forms.DX.MembershipBenefits.Views.ZNScheduleACutPage { ViewModel = ActivatorUtilities.CreateInstance<LORVINOR.Forms.DX.MembershipBenefits.ViewModels.ZNScheduleACutViewModel>(IPlatformApplication.Current.Services) })) }
                 }
             };
         }

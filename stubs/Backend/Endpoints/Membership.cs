@@ -122,6 +122,9 @@ public class MembershipEndpoints : IEndpoints
         app.MapGet("/membership/idv-link", (HttpContext context) =>
             Auth.Member(context) is null ? Results.Unauthorized() : Results.Ok(new { Link = $"{BaseUrl(context)}membership/verify-identity" }));
 
+        app.MapGet("/membership/cuts", (string club) =>
+            Results.Content($"<html><body><h1>Schedule a cut</h1><p>{System.Net.WebUtility.HtmlEncode(club)}</p></body></html>", "text/html"));
+
         app.MapGet("/membership/terms", () => Results.Content("<html><body><h1>Membership terms and conditions</h1></body></html>", "text/html"));
 
         app.MapPost("/membership/upgrade", (UpgradeRequest r, HttpContext context, Store store) =>

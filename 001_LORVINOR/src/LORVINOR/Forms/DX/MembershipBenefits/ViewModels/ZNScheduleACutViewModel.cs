@@ -11,13 +11,26 @@ public class ZNScheduleACutViewModel : ViewModelBase
     private bool _isLoading;
     private string _scheduleUrl;
 
+    /// <summary>
+    /// The backend's booking page for cuts at the member's home club; it loads until the page says it has.
+    /// </summary>
+    public ZNScheduleACutViewModel(IUserManager userManager)
+    {
+        _userManager = userManager;
+        IsLoading = true;
+        var club = _userManager.CurrentUserDetails?.Memberships?.FirstOrDefault()?.HomeClub;
+        ScheduleUrl = $"{LORVINOR.Utilities.PFConfigurationManager.GetAppSetting("ApiServerBaseUri")}membership/cuts?club={Uri.EscapeDataString(club ?? string.Empty)}";
+    }
+
     public bool IsLoading
     {
+        get => _isLoading;
         set => SetProperty(ref _isLoading, value);
     }
 
     public string ScheduleUrl
     {
+        get => _scheduleUrl;
         set => SetProperty(ref _scheduleUrl, value);
     }
 

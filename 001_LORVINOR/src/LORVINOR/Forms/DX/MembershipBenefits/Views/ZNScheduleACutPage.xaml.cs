@@ -9,7 +9,13 @@ public partial class ZNScheduleACutPage : ContentPageBase
     /// </summary>
     public ZNScheduleACutViewModel ViewModel { set => BindingContext = value; }
 
+    public ZNScheduleACutPage()
+    {
+        InitializeComponent();
+    }
+
     private void WebView_OnOnNavigationCompleted(object? sender, string e)
     {
+        (BindingContext as ZNScheduleACutViewModel)?.ContentLoaded(sender, e);
     }
 }
