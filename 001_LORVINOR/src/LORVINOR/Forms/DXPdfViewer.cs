@@ -3,7 +3,7 @@ namespace LORVINOR.Forms
     /// <summary>
     /// A MAUI View that carries its own properties. Platform rendering goes through IDXPdfViewer.
     /// </summary>
-    public class DXPdfViewer : Microsoft.Maui.Controls.View, IDXPdfViewer
+    public class DXPdfViewer : View, IDXPdfViewer
     {
         public static readonly BindableProperty FilePathProperty = BindableProperty.Create(nameof(FilePath), typeof(string), typeof(DXPdfViewer));
 

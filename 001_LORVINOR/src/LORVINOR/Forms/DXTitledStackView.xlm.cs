@@ -9,8 +9,8 @@ public partial class DXTitledStackView : VerticalStackLayout
     public static readonly BindableProperty TitleProperty = BindableProperty.Create(nameof(Title), typeof(string), typeof(DXTitledStackView));
     public string Title { get => (string)GetValue(TitleProperty); set => SetValue(TitleProperty, string.IsNullOrEmpty(value) ? "" : value); }
 
-    public static readonly BindableProperty ItemsProperty = BindableProperty.Create(nameof(Items), typeof(ObservableCollection<Microsoft.Maui.Controls.View>), typeof(DXTitledStackView));
-    public ObservableCollection<Microsoft.Maui.Controls.View> Items { get; private set; }
+    public static readonly BindableProperty ItemsProperty = BindableProperty.Create(nameof(Items), typeof(ObservableCollection<View>), typeof(DXTitledStackView));
+    public ObservableCollection<View> Items { get; private set; }
 
     public DXTitledStackView()
     {
@@ -18,7 +18,7 @@ public partial class DXTitledStackView : VerticalStackLayout
 
         // Created after InitializeComponent so SubStack already exists when the first change
         // arrives.
-        Items = new ObservableCollection<Microsoft.Maui.Controls.View>();
+        Items = new ObservableCollection<View>();
         Items.CollectionChanged += ItemsChangedHandler;
     }
 
@@ -32,7 +32,7 @@ public partial class DXTitledStackView : VerticalStackLayout
         {
             foreach (var item in e.NewItems)
             {
-                if (item is Microsoft.Maui.Controls.View control && !SubStack.Children.Contains(control))
+                if (item is View control && !SubStack.Children.Contains(control))
                 {
                     SubStack.Children.Add(control);
                 }
@@ -45,7 +45,7 @@ public partial class DXTitledStackView : VerticalStackLayout
         {
             foreach (var item in e.OldItems)
             {
-                if (item is Microsoft.Maui.Controls.View control && SubStack.Children.Contains(control))
+                if (item is View control && SubStack.Children.Contains(control))
                 {
                     SubStack.Children.Remove(control);
                 }
