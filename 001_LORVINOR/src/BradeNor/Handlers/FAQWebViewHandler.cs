@@ -4,7 +4,7 @@ namespace BradeNor.Handlers;
 /// <summary>
 /// Adds nothing to WebViewHandler, so it behaves as the base handler.
 /// </summary>
-public class FAQWebViewHandler : WebViewHandler
+public partial class FAQWebViewHandler : WebViewHandler
 {
 	public FAQWebViewHandler()
 	{

@@ -6,7 +6,7 @@ using WebKit;
 
 namespace BradeNor.Handlers;
 
-public class FAQWebViewHandler : Microsoft.Maui.Handlers.WebViewHandler
+public partial class FAQWebViewHandler : Microsoft.Maui.Handlers.WebViewHandler
 {
     internal class CustomMauiWebViewNavigationDelegate : MauiWebViewNavigationDelegate
     {

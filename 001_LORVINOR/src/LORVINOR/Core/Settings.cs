@@ -71,6 +71,9 @@ namespace LORVINOR.Core
             services.AddSingleton<IWearableSource, LORVINOR.iOS.Wearables.HealthKit.HealthKitSource>();
             services.AddSingleton<IWearablesService, WearablesService>();
             services.AddSingleton<IWearableInitializer, LORVINOR.iOS.Wearables.WearableInitializer>();
+            services.AddSingleton<ITraceMetric, LORVINOR.iOS.Services.Firebase.TraceMetricIOS>();
+            services.AddSingleton<IHttpMetric, LORVINOR.iOS.Services.Firebase.HttpMetricIOS>();
+            services.AddSingleton<BradeNor.Services.IDeviceInfoService, LORVINOR.iOS.Services.DeviceInfoService>();
 
             // home and menus
 
