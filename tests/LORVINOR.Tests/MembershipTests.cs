@@ -30,7 +30,7 @@ public class MembershipTests
     {
         using var run = new AppRun();
 
-        var output = run.Run([.. Alex, "tap My membership", "tap Upgrade", "tap Continue", "tap Upgrade now", "tap My membership"]);
+        var output = run.Run([.. Alex, "tap My membership", "tap Upgrade", "show", "tap Continue", "show", "tap Upgrade now", "show", "tap My membership"]);
 
         Assert.Contains("== SubscriptionInfoPage", output);
         Assert.Contains("$24.99 / month", output);
