@@ -97,6 +97,7 @@ namespace LORVINOR.Core
             services.AddSingleton<BradeNor.IOverdueBalanceManager, BradeNor.Services.OverdueBalanceManager>();
             services.AddSingleton<BradeNor.Services.IDocumentLoaderService, BradeNor.Services.DocumentLoaderService>();
             services.AddSingleton<LORVINOR.Core.Services.Upgrade.IUpgradeService, LORVINOR.Core.Services.Upgrade.UpgradeService>();
+            services.AddSingleton<IInClubJoinHelper, InClubJoinHelper>();
             DependencyService.Register<IInAppBrowserService, InAppBrowserService>();
 
             // billing and payments

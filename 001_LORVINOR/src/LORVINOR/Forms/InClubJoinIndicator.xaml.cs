@@ -8,5 +8,6 @@ public partial class InClubJoinIndicator : ContentPageBase
     public InClubJoinIndicator()
     {
         InitializeComponent();
+        BindingContext = ActivatorUtilities.CreateInstance<InClubJoinIndicatorViewModel>(MauiProgram.Services);
     }
 }

@@ -10,6 +10,12 @@ namespace LORVINOR.Forms
         private string _isInClubJoinExecuted;
         private string _inClubJoinFlag;
 
+        public InClubJoinIndicatorViewModel(IInClubJoinHelper inClubJoinHelper)
+        {
+            _inClubJoinHelper = inClubJoinHelper;
+            ResetFlagCommand = new Command(ResetFlagHandler);
+        }
+
         public ICommand ResetFlagCommand { get; }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -23,12 +29,14 @@ namespace LORVINOR.Forms
         
         public string IsInClubJoinExecuted
         {
-            set { _isInClubJoinExecuted = value; }
+            get => _isInClubJoinExecuted;
+            set => SetProperty(ref _isInClubJoinExecuted, value);
         }
         
         public string InClubJoinFlag
         {
-            set { _inClubJoinFlag = value; }
+            get => _inClubJoinFlag;
+            set => SetProperty(ref _inClubJoinFlag, value);
         }
         
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -44,8 +52,6 @@ namespace LORVINOR.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         void LoadData()
         {
-            // Setters only store the text and raise no PropertyChanged, so the bound view is not
-            // notified of the change.
             InClubJoinFlag = $"IN_CLUB_JOIN_FLAG = {_inClubJoinHelper.IsIndicatorReset}";
             IsInClubJoinExecuted = $"IS_IN_CLUB_JOIN_EXECUTED = {_inClubJoinHelper.IsInClubJoinExecuted}";
         }
