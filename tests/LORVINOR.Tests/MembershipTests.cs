@@ -30,7 +30,7 @@ public class MembershipTests
     {
         using var run = new AppRun();
 
-        var output = run.Run([.. Alex, "tap My membership", "show", "tap Upgrade", "show", "tap Continue", "show", "tap Upgrade now", "show", "tap My membership"]);
+        var output = run.Run([.. Alex, "tap My membership", "show", "tap Upgrade", "show", "tap Continue", "show", "tap Upgrade now", "show", "tap My membership", "show"]);
 
         Assert.Contains("== SubscriptionInfoPage", output);
         Assert.Contains("$24.99 / month", output);
