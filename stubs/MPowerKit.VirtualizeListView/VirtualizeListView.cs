@@ -9,6 +9,14 @@ public class VirtualizeListView : CollectionView
 
     /// <summary>How many items may remain below the view before more are asked for.</summary>
     public int RemainingThreshold { get => (int)GetValue(RemainingThresholdProperty); set => SetValue(RemainingThresholdProperty, value); }
+
+    /// <summary>Builds the shown items again from the items source.</summary>
+    public void ReloadData()
+    {
+        var items = ItemsSource;
+        ItemsSource = null;
+        ItemsSource = items;
+    }
 }
 
 public class VirtualizeCollectionView : VirtualizeListView

@@ -9,5 +9,10 @@ namespace BradeNor
         /// Tells the member about a past-due balance, if they have one; answers whether they have.
         /// </summary>
         Task<bool> CheckIfOverdueBalanceAndOpenPageAsync();
+
+        /// <summary>
+        /// Checks the member's balance now and tells them what is past due, if anything.
+        /// </summary>
+        Task StartMonitoringOverdueBalance();
     }
 }

@@ -1,7 +1,8 @@
 // Part of the backend stand-in: the keytag. What the signed-in account shows at a club's front desk
 // (its keytag, kind of membership and club, or the guest pass a member gave it), the clubs' marketing
-// programmes and messages for it, the screenshots of keytags the app reports, and check-ins: a front
-// desk scans a keytag, and the member reads their check-ins month by month.
+// programmes and messages for it, the screenshots of keytags the app reports, check-ins (a front desk
+// scans a keytag, and the member reads their check-ins month by month) and a Black Card member's guest
+// passes: listing, inviting, unlocking and removing guests.
 namespace Backend.Endpoints;
 
 public partial class Member
@@ -9,11 +10,19 @@ public partial class Member
     public string BirthDate { get; set; }
 }
 
+/// <summary>
+/// A Black Card member's guest pass: the guest accepts the member's invitation, and the member unlocks
+/// the pass before the guest can check in with it.
+/// </summary>
 public class GuestPass
 {
     public string Id { get; set; }
     public string MemberId { get; set; }
     public string GuestMemberId { get; set; }
+    public string FirstName { get; set; }
+    public string LastName { get; set; }
+    public string Email { get; set; }
+    public bool InviteAccepted { get; set; }
     public bool Locked { get; set; }
 }
 
@@ -81,6 +90,8 @@ public class Keytag : IEndpoints
             MembershipClubId = membership?.HomeClubId ?? string.Empty,
             ClubRegion = m.Country,
             ProspectType = membership is null ? "Prospect" : "Member",
+            BillingActive = membership is not null && membership.PastDueBalance <= 0,
+            GuestPassSlots = membership?.Plan is "Black Card" or "Black Card Plus" ? 4 : 0,
             MarketingPrograms = Programs(store, clubId)
         };
     }
@@ -95,8 +106,90 @@ public class Keytag : IEndpoints
         store.Get<Membership>("memberships").FirstOrDefault(s => s.Id == keytag && s.MemberId is not null)?.MemberId
         ?? store.Get<GuestPass>("guestPasses").FirstOrDefault(p => p.Id == keytag && !p.Locked)?.GuestMemberId;
 
+    static object GuestView(GuestPass p) => new
+    {
+        p.Id, p.FirstName, p.LastName, FriendlyTypeName = "Black Card guest",
+        IsGuestLocked = !p.InviteAccepted, DisplayBarricade = p.Locked, CanSendInvite = !p.InviteAccepted
+    };
+
+    /// <summary>
+    /// The signed-in member's guest pass of that id, or the reason there is none.
+    /// </summary>
+    static (GuestPass, IResult) OwnGuestPass(HttpContext context, Store store, string id)
+    {
+        if (Auth.Member(context) is not { } m)
+            return (null, Results.Unauthorized());
+        var pass = store.Get<GuestPass>("guestPasses").FirstOrDefault(p => p.Id == id && p.MemberId == m.Id);
+        return pass is null ? (null, Results.NotFound()) : (pass, null);
+    }
+
     public void Map(WebApplication app)
     {
+        app.MapGet("/guest-passes", (HttpContext context, Store store) =>
+        {
+            if (Auth.Member(context) is not { } m)
+                return Results.Unauthorized();
+            lock (store)
+                return Results.Ok(store.Get<GuestPass>("guestPasses").Where(p => p.MemberId == m.Id).Select(GuestView).ToList());
+        });
+
+        app.MapPost("/guest-passes/invitations", (HttpContext context, Store store) =>
+        {
+            if (Auth.Member(context) is not { } m)
+                return Results.Unauthorized();
+            lock (store)
+            {
+                var membership = store.Get<Membership>("memberships").FirstOrDefault(s => s.MemberId == m.Id);
+                var passes = store.Get<GuestPass>("guestPasses");
+                if (membership?.Plan is not "Black Card" and not "Black Card Plus")
+                    return Results.Json(new { message = "Guest passes come with a Black Card membership." }, statusCode: 403);
+                if (passes.Count(p => p.MemberId == m.Id) >= 4)
+                    return Results.Json(new { message = "You have as many guests as your membership allows." }, statusCode: 409);
+                var pass = new GuestPass { Id = $"G{Random.Shared.Next(2000000, 2999999)}", MemberId = m.Id, Locked = true };
+                passes.Add(pass);
+                return Results.Ok(new { Url = $"{context.Request.Scheme}://{context.Request.Host}/guest-passes/{pass.Id}/accept" });
+            }
+        });
+
+        app.MapPost("/guest-passes/{id}/unlock", (string id, HttpContext context, Store store) =>
+        {
+            lock (store)
+            {
+                var (pass, error) = OwnGuestPass(context, store, id);
+                if (pass is null)
+                    return error;
+                pass.Locked = false;
+                return Results.NoContent();
+            }
+        });
+
+        app.MapPost("/guest-passes/{id}/unlock-email", (string id, HttpContext context, Store store) =>
+        {
+            lock (store)
+            {
+                var (pass, error) = OwnGuestPass(context, store, id);
+                if (pass is null)
+                    return error;
+                if (pass.InviteAccepted || pass.Email is null)
+                    return Results.Json(new { message = "This guest has no invitation to accept." }, statusCode: 409);
+                var link = $"{context.Request.Scheme}://{context.Request.Host}/guest-passes/{pass.Id}/accept";
+                store.Get<Mail>("outbox").Add(new Mail(pass.Email, "Accept your guest pass", link));
+                return Results.NoContent();
+            }
+        });
+
+        app.MapDelete("/guest-passes/{id}", (string id, HttpContext context, Store store) =>
+        {
+            lock (store)
+            {
+                var (pass, error) = OwnGuestPass(context, store, id);
+                if (pass is null)
+                    return error;
+                store.Get<GuestPass>("guestPasses").Remove(pass);
+                return Results.NoContent();
+            }
+        });
+
         app.MapPost("/checkins", (Scan scan, Store store) =>
         {
             lock (store)

@@ -316,10 +316,9 @@ sealed class Screen(HostLoop loop, TextReader input, TextWriter output)
         return null;
     }
 
+    /// <summary>A tap as the platform reports it: SendTapped runs the gesture's command and raises Tapped.</summary>
     static void Tapped(TapGestureRecognizer tap, View view)
     {
-        if (tap.Command?.CanExecute(tap.CommandParameter) != false)
-            tap.Command?.Execute(tap.CommandParameter);
         var send = typeof(TapGestureRecognizer).GetMethod("SendTapped", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
         send?.Invoke(tap, send.GetParameters().Select((p, i) => i == 0 ? view : null).ToArray());
     }

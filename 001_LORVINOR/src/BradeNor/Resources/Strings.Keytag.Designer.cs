@@ -1,5 +1,5 @@
 namespace BradeNor.Resources {
-    // The keytag's and check-in history's strings, over Strings.resx.
+    // The keytag's, check-in history's and guest passes' strings, over Strings.resx.
     internal partial class Strings {
 
         internal static string DXKeytag_Guest_textGreeting => ResourceManager.GetString("DXKeytag_Guest_textGreeting", resourceCulture);
@@ -21,6 +21,16 @@ namespace BradeNor.Resources {
         internal static string NoCheckInsThisMonth => ResourceManager.GetString("NoCheckInsThisMonth", resourceCulture);
 
         internal static string CheckInHistoryLoadError => ResourceManager.GetString("CheckInHistoryLoadError", resourceCulture);
+
+        internal static string GuestPassLocked => ResourceManager.GetString("GuestPassLocked", resourceCulture);
+
+        internal static string GuestInvitationPending => ResourceManager.GetString("GuestInvitationPending", resourceCulture);
+
+        internal static string UnlockGuestPass => ResourceManager.GetString("UnlockGuestPass", resourceCulture);
+
+        internal static string Close => ResourceManager.GetString("Close", resourceCulture);
+
+        internal static string ShowGuestBarcode => ResourceManager.GetString("ShowGuestBarcode", resourceCulture);
 
         internal static string NoKeytagYet => ResourceManager.GetString("NoKeytagYet", resourceCulture);
     }

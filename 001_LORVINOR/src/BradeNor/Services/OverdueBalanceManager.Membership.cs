@@ -19,5 +19,7 @@ namespace BradeNor.Services
                 Strings.OutstandingBalance_InvoiceDescription_OtherFee, string.Format(Strings.FeeStringFormat, balance.ToString("C", System.Globalization.CultureInfo.GetCultureInfo("en-US"))), Strings.OK, false, this));
             return true;
         }
+
+        public Task StartMonitoringOverdueBalance() => CheckIfOverdueBalanceAndOpenPageAsync();
     }
 }

@@ -18,6 +18,13 @@ namespace LORVINOR.Core
 
         public static DialogResult Negative { get; } = new(GenericDialogResult.Negative);
 
+        /// <summary>
+        /// The first button of an alert: the affirmative one.
+        /// </summary>
+        public static DialogResult Primary => Affirmative;
+
+        public static DialogResult Secondary => Negative;
+
         public static bool operator ==(DialogResult left, DialogResult right) => left?.GenericResult == right?.GenericResult;
 
         public static bool operator !=(DialogResult left, DialogResult right) => !(left == right);

@@ -51,6 +51,21 @@ namespace LORVINOR.Core
         string GetHsspUserOageKeytag();
 
         /// <summary>
+        /// Whether the member's membership has no balance past due.
+        /// </summary>
+        bool IsCurrentMembershipBillingActive { get; }
+
+        /// <summary>
+        /// How many guests the member's membership lets them have.
+        /// </summary>
+        int GuestPassSlots { get; }
+
+        /// <summary>
+        /// Tells the member of a balance past due, if they have one.
+        /// </summary>
+        Task StartMonitoringOverdueBalance();
+
+        /// <summary>
         /// Opens the join flow for someone who is not a member yet.
         /// </summary>
         Task BeginProspectOnboarding();

@@ -10,5 +10,17 @@ namespace LORVINOR.Core
         }
 
         public bool Ok => HasValue;
+
+        public T Result => Response;
+
+        /// <summary>
+        /// How the call ended, as the pages tell it: the backend's refusal reads as a bad request.
+        /// </summary>
+        public Models.ResultType ResultType => ResponseCode switch
+        {
+            PFXResponseCodes.Success => Models.ResultType.Success,
+            PFXResponseCodes.NetworkError => Models.ResultType.ConnectionError,
+            _ => Models.ResultType.BadRequest
+        };
     }
 }

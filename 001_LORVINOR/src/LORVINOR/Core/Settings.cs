@@ -79,6 +79,8 @@ namespace LORVINOR.Core
 
             // keytag
             services.AddSingleton<IShareCheckinHelper, ShareCheckinHelper>();
+            services.AddSingleton<Interfaces.Cache.ICacheService, Interfaces.Cache.CacheService>();
+            services.AddTransient<DXBlackCardGuestPassUnlockViewModel>();
             services.AddSingleton<IKeytagScreenExpirationService, KeytagScreenExpirationService>();
             services.AddSingleton<IPlatformSpecificService, PlatformSpecificService>();
             services.AddSingleton<LORVINOR.Forms.Services.IKeytagService, LORVINOR.Forms.Services.KeytagService>();

@@ -45,6 +45,13 @@ namespace LORVINOR.Core
         public string ProspectType { get; set; }
 
         public string PromoCode { get; set; }
+
+        /// <summary>
+        /// Whether the membership has no balance past due.
+        /// </summary>
+        public bool BillingActive { get; set; }
+
+        public int GuestPassSlots { get; set; }
     }
 
     public class Club

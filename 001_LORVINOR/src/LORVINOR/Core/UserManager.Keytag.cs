@@ -34,6 +34,12 @@ namespace LORVINOR.Core
         public static bool IsUserEasyOff() =>
             DependencyContainer.Resolve<IUserManager>().User?.MembershipTypeList.Contains("EasyOff") == true;
 
+        public bool IsCurrentMembershipBillingActive => User?.BillingActive == true;
+
+        public int GuestPassSlots => User?.GuestPassSlots ?? 0;
+
+        public Task StartMonitoringOverdueBalance() => DependencyContainer.Resolve<IOverdueBalanceManager>().StartMonitoringOverdueBalance();
+
         public bool HasUser<T>() => User is T;
 
         public bool TryGetCompetitorMemberUser(out User member)

@@ -29,6 +29,7 @@ namespace LORVINOR.Core
 
             CredsManager.SaveAccessToken(response.Response.AccessToken);
             CurrentUserDetails = response.Response.Member;
+            await RefreshKeytagUserAsync();
             Log.Information("Member {Member} signed in", CurrentUserDetails.AccountHolderKey);
             return new PFXResponse<UserData>(PFXResponseCodes.Success, CurrentUserDetails);
         }

@@ -1,5 +1,4 @@
 using MPowerKit.VirtualizeListView;
-using LORVINOR.Analytics;
 using LORVINOR.Core;
 using LORVINOR.Models;
 using BradeNor;
@@ -33,7 +32,7 @@ public partial class DXBlackCardGuestPassListCellView : VirtualizeListViewCell
     protected override void OnAppearing()
     {
         _isOpen = false;
-        swipeView.ResetSwipe(true);
+        swipeView.Close(true);
     }
 
     private void SwipeView_OnSwipeEnded(object sender, SwipeEndedEventArgs e)
@@ -61,7 +60,7 @@ public partial class DXBlackCardGuestPassListCellView : VirtualizeListViewCell
         if (_isOpen)
         {
             _isCellTapped = true;
-            swipeView.ResetSwipe();
+            swipeView.Close();
             _isOpen = false;
         }
     }

@@ -4,6 +4,14 @@ namespace LORVINOR.Forms;
 
 public partial class DXBlackCardGuestPassListPage
 {
+    public DXBlackCardGuestPassListPage()
+    {
+        InitializeComponent();
+        var viewModel = ActivatorUtilities.CreateInstance<DXBlackCardGuestPassListViewModel>(MauiProgram.Services);
+        viewModel.PropertyChanged += OnViewModelPropertyChanged;
+        BindingContext = viewModel;
+    }
+
     private void OnViewModelPropertyChanged(object? sender, PropertyChangedEventArgs e)
     {
         UpdateUI();
@@ -17,12 +25,12 @@ public partial class DXBlackCardGuestPassListPage
     private void UpdateUI()
     {
         if (BindingContext is DXBlackCardGuestPassListViewModel viewModel)
-            switch (viewModel.VisibilityScreenState)
+            switch (viewModel.CurrentVisibilityScreenState)
             {
                 case BCGuestPassListVisibilityScreenState.None:
-                case BCGuestPassListVisibilityScreenState.Error:
+                case BCGuestPassListVisibilityScreenState.ConnectionError:
                     break;
-                case BCGuestPassListVisibilityScreenState.Success:
+                case BCGuestPassListVisibilityScreenState.GuestsList:
                     GuestPassList.ReloadData();
 
                     GuestPassList.IsVisible = true;
@@ -31,7 +39,7 @@ public partial class DXBlackCardGuestPassListPage
 
                     ShowMoreContainer.IsVisible = viewModel.CanShowMore;
                     break;
-                case BCGuestPassListVisibilityScreenState.NoData:
+                case BCGuestPassListVisibilityScreenState.EmptyList:
                     GuestPassList.ReloadData();
 
                     GuestPassList.IsVisible = false;

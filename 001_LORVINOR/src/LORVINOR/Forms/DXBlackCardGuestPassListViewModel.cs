@@ -1,5 +1,4 @@
 using Firebase.Analytics;
-using LORVINOR.Analytics;
 using Microsoft.Maui.Devices;
 using System.Windows.Input;
 using LORVINOR.Core;
@@ -7,7 +6,6 @@ using LORVINOR.Models;
 using LORVINOR.Resources;
 using LORVINOR.Services;
 using LORVINOR.Core.Services;
-using LORVINOR.Core.Localization;
 using ServiceMessages = LORVINOR.Services.ServiceMessages;
 using LORVINOR.Core.Interfaces.Cache;
 using LORVINOR.Forms.Upgrade;
@@ -15,7 +13,6 @@ using LORVINOR.Utilities;
 using LORVINOR.Core.Models;
 using System.Diagnostics;
 using LORVINOR.Core.Constants;
-using LORVINOR.Core.Collections;
 using BradeNor;
 
 namespace LORVINOR.Forms
@@ -57,18 +54,20 @@ namespace LORVINOR.Forms
             _essentialsService = essentialsService;
             _caching = caching;
             _overdueBalanceManager = overdueBalanceManager;
-            _currentVisibilityScreenState = BCGuestPassListVisibilityScreenState.HasGuests;
+            _currentVisibilityScreenState = BCGuestPassListVisibilityScreenState.GuestsList;
         }
         #endregion
 
         #region Properties
         public bool IsRefreshing
         {
+            get => _isRefreshing;
             set => SetProperty(ref _isRefreshing, value);
         }
 
         public bool IsLoading
         {
+            get => _isLoading;
             set => SetProperty(ref _isLoading, value);
         }
 
@@ -82,6 +81,7 @@ namespace LORVINOR.Forms
 
         public BCGuestPassListVisibilityScreenState CurrentVisibilityScreenState
         {
+            get => _currentVisibilityScreenState;
             set => SetProperty(ref _currentVisibilityScreenState, value);
         }
 
@@ -129,7 +129,7 @@ namespace LORVINOR.Forms
                 return;
             }
 
-            var viewModel = Resolver.Resolve<DXBlackCardGuestPassUnlockViewModel>();
+            var viewModel = DependencyContainer.Resolve<DXBlackCardGuestPassUnlockViewModel>();
             // DeleteGuest is handed to the unlock page, so a delete made there also removes the
             // row from this list.
             viewModel.SetViewData(guestModel, DeleteGuest);
@@ -183,7 +183,7 @@ namespace LORVINOR.Forms
         /// </summary>
         public override void PageAppearing()
         {
-            if (_currentVisibilityScreenState == BCGuestPassListVisibilityScreenState.HasGuests)
+            if (_currentVisibilityScreenState == BCGuestPassListVisibilityScreenState.GuestsList)
             {
                 TryInitializeGuestList();
             }
@@ -199,7 +199,7 @@ namespace LORVINOR.Forms
         {
             var guestPassList = guestListResult.Result;
             // An empty or null result switches to NoGuests and leaves _guests as it is.
-            CurrentVisibilityScreenState = guestPassList is not null && guestPassList.Count > 0 ? BCGuestPassListVisibilityScreenState.HasGuests : BCGuestPassListVisibilityScreenState.NoGuests;
+            CurrentVisibilityScreenState = guestPassList is not null && guestPassList.Count > 0 ? BCGuestPassListVisibilityScreenState.GuestsList : BCGuestPassListVisibilityScreenState.EmptyList;
 
             if (guestPassList is not null && guestPassList.Count > 0)
             {
@@ -252,7 +252,7 @@ namespace LORVINOR.Forms
             // Removing the last guest switches to the empty-state screen.
             if (GuestsSource.Count == 0)
             {
-                CurrentVisibilityScreenState = BCGuestPassListVisibilityScreenState.NoGuests;
+                CurrentVisibilityScreenState = BCGuestPassListVisibilityScreenState.EmptyList;
             }
         }
 
@@ -296,7 +296,7 @@ namespace LORVINOR.Forms
                 // empty state shows only when there are none.
                 if (!_guests.Any())
                 {
-                    CurrentVisibilityScreenState = BCGuestPassListVisibilityScreenState.NoGuests;
+                    CurrentVisibilityScreenState = BCGuestPassListVisibilityScreenState.EmptyList;
                 }
                 return;
             }

@@ -1,5 +1,4 @@
 using Firebase.Analytics;
-using LORVINOR.Analytics;
 using LORVINOR.Core.Models;
 using LORVINOR.Core;
 using LORVINOR.Forms.Upgrade;
@@ -7,24 +6,22 @@ using LORVINOR.Models;
 using LORVINOR.Resources;
 using LORVINOR.Services;
 using LORVINOR.Core.Services;
-using LORVINOR.Core.Localization;
 using BradeNor;
 using System.Windows.Input;
 
 namespace LORVINOR.Forms;
 
-public class DXBlackCardGuestPassUnlockViewModel : ViewModelBase
+public partial class DXBlackCardGuestPassUnlockViewModel : ViewModelBase
 {
     private readonly IPFX _pfxService;
     private readonly IDialogService _dialogService;
     private readonly IUserManager _userManager;
-    private readonly BlackCardGuestModel _guestModel;
+    private BlackCardGuestModel _guestModel;
 
     /// <summary>
-    /// Both this field and _guestModel are readonly and never assigned in the constructor shown, so
-    /// they stay null for this instance.
+    /// Told when the guest is deleted here, so the list the guest came from drops them too.
     /// </summary>
-    private readonly Action<BlackCardGuestModel> _onDeleteCallback;
+    private Action<BlackCardGuestModel> _onDeleteCallback;
 
     private bool _isLoading;
 
@@ -38,16 +35,17 @@ public class DXBlackCardGuestPassUnlockViewModel : ViewModelBase
         _userManager = userManager;
     }
     #region Properties
-    public string BarCode { get; }
+    public string BarCode { get; private set; }
 
-    public string GuestDisplayName { get; }
+    public string GuestDisplayName { get; private set; }
 
-    public bool BarCodeIsEmpty { get; }
+    public bool BarCodeIsEmpty { get; private set; }
 
     public string LogoImageSource { get; }
 
     public bool IsLoading
     {
+        get => _isLoading;
         set => SetProperty(ref _isLoading, value);
     }
 

@@ -274,7 +274,7 @@ namespace LORVINOR.iOS.Services
 			RaiseScreenshotTakenEvent();
 	}
 
-	public class ShareService : IShareService
+	public partial class ShareService : IShareService
 	{
 		private const string SHARE_TEMP_FOLDER = "share_temp";
 
