@@ -61,6 +61,9 @@ namespace LORVINOR.Forms
         protected bool SetField<T>(ref T field, T value, [CallerMemberName] string propertyName = "") =>
             SetProperty(ref field, value, propertyName);
 
+        protected bool SetAndRaisePropertyChanged<T>(ref T field, T value, [CallerMemberName] string propertyName = "") =>
+            SetProperty(ref field, value, propertyName);
+
         protected bool SetState<T>(ref T field, T value, [CallerMemberName] string propertyName = "") =>
             SetProperty(ref field, value, propertyName);
 

@@ -1,12 +1,9 @@
 using LORVINOR.Core;
 using LORVINOR.Core.Interfaces;
 using LORVINOR.Forms;
-using PF.Models.DTO.PFX.CdeService;
 using System;
 using System.Collections.Generic;
 using System.Windows.Input;
-using PF.Utilities;
-using LORVINOR.Forms.Resources;
 
 namespace BradeNor.DX.Keytag.Agreement
 {
