@@ -23,6 +23,7 @@ namespace BradeNor
                     new Button { Text = Strings.LogOut, Command = new AsyncRelayCommand(LogOutAsync) },
                     new Button { Text = Strings.ViewMyKeytag, Command = new AsyncRelayCommand(() => Navigation.PushAsync(new DXKeytagPage())) },
                     new Button { Text = Strings.BlackCardGuestPassTitle, Command = new AsyncRelayCommand(() => Navigation.PushAsync(new DXBlackCardGuestPassListPage())) },
+                    new Button { Text = Strings.DayPassSectionTitle, Command = new AsyncRelayCommand(() => Navigation.PushAsync(new LORVINOR.Forms.DX.DayPass.Views.DXDayPassInfoPage())) },
                     new Button { Text = Strings.CheckInHistoryText, Command = new AsyncRelayCommand(() => Navigation.PushAsync(new LORVINOR.Forms.DX.CheckInHistory.Views.DXCheckInHistoryPage())) },
                     new Button { Text = Strings.DeleteAppAccount, Command = new AsyncRelayCommand(() => Navigation.PushModalAsync(new DXYourAppAccountPage())) },
                     new Button { Text = Strings.MyMembershipText, Command = new AsyncRelayCommand(() => Navigation.PushAsync(new LORVINOR.Forms.DXMembershipPage())) },

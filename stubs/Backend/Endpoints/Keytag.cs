@@ -1,14 +1,34 @@
 // Part of the backend stand-in: the keytag. What the signed-in account shows at a club's front desk
 // (its keytag, kind of membership and club, or the guest pass a member gave it), the clubs' marketing
 // programmes and messages for it, the screenshots of keytags the app reports, check-ins (a front desk
-// scans a keytag, and the member reads their check-ins month by month) and a Black Card member's guest
-// passes: listing, inviting, unlocking and removing guests.
+// scans a keytag, and the member reads their check-ins month by month), a Black Card member's guest
+// passes (listing, inviting, unlocking and removing guests) and a non-member's day pass (an adult
+// claims one at their chosen club).
 namespace Backend.Endpoints;
 
 public partial class Member
 {
     public string BirthDate { get; set; }
+
+    /// <summary>
+    /// The club a non-member chose, where the app offers them a day pass.
+    /// </summary>
+    public string PreferredClubId { get; set; }
 }
+
+/// <summary>
+/// A non-member's one-day pass to a club; its code checks them in.
+/// </summary>
+public class DayPass
+{
+    public string Id { get; set; }
+    public string MemberId { get; set; }
+    public string ClubId { get; set; }
+}
+
+public record BirthDateRequest(string BirthDate);
+
+public record DayPassRequest(string ClubId);
 
 /// <summary>
 /// A Black Card member's guest pass: the guest accepts the member's invitation, and the member unlocks
@@ -73,16 +93,18 @@ public class Keytag : IEndpoints
     {
         var membership = store.Get<Membership>("memberships").FirstOrDefault(s => s.MemberId == m.Id);
         var guestPass = membership is null ? store.Get<GuestPass>("guestPasses").FirstOrDefault(p => p.GuestMemberId == m.Id) : null;
+        var dayPass = membership is null && guestPass is null ? store.Get<DayPass>("dayPasses").FirstOrDefault(p => p.MemberId == m.Id) : null;
         var host = guestPass is null ? null : store.Get<Membership>("memberships").FirstOrDefault(s => s.MemberId == guestPass.MemberId);
-        var clubId = membership?.HomeClubId ?? host?.HomeClubId ?? string.Empty;
+        var clubId = membership?.HomeClubId ?? host?.HomeClubId ?? dayPass?.ClubId ?? m.PreferredClubId ?? string.Empty;
         var club = store.Get<Club>("clubs").FirstOrDefault(c => c.Id == clubId);
         return new
         {
-            Kind = membership is not null ? "Member" : guestPass is null ? "NonMember" : guestPass.Locked ? "Guest" : "GuestOnly",
+            Kind = membership is not null ? "Member" : dayPass is not null ? "DayPassGuest" : guestPass is null ? "NonMember" : guestPass.Locked ? "Guest" : "GuestOnly",
             m.Id, m.FirstName, m.LastName, m.Email, m.BirthDate,
-            Keytag = membership?.Id ?? string.Empty,
+            Keytag = membership?.Id ?? dayPass?.Id ?? string.Empty,
             GuestKeytag = guestPass?.Id,
             MembershipType = membership is not null ? MembershipTypes.GetValueOrDefault(membership.Plan, "Classic")
+                : dayPass is not null ? "FreeDayPass"
                 : guestPass is null ? "NonMember" : guestPass.Locked ? "LockedGuest" : "BlackCardGuest",
             MembershipTypeList = membership is null ? new List<string>() : new List<string> { membership.Plan },
             PrimaryClubId = clubId,
@@ -92,7 +114,7 @@ public class Keytag : IEndpoints
             ProspectType = membership is null ? "Prospect" : "Member",
             BillingActive = membership is not null && membership.PastDueBalance <= 0,
             GuestPassSlots = membership?.Plan is "Black Card" or "Black Card Plus" ? 4 : 0,
-            MarketingPrograms = Programs(store, clubId)
+            MarketingPrograms = Programs(store, clubId).Select(p => p.MarketingProgramName == "DayPass" ? DayPassProgram(store, m, membership, p) : (object)p)
         };
     }
 
@@ -100,11 +122,44 @@ public class Keytag : IEndpoints
         store.Get<MarketingProgram>("marketingPrograms").Where(p => p.PfxClubId == clubId).ToList();
 
     /// <summary>
+    /// A day pass is for an adult who has no membership and no day pass yet; without a birthday on the
+    /// account, the backend can't tell.
+    /// </summary>
+    static string DayPassIneligibility(Store store, Member m, Membership membership)
+    {
+        if (membership is not null)
+            return "Member";
+        if (store.Get<DayPass>("dayPasses").Any(p => p.MemberId == m.Id))
+            return "AlreadyClaimed";
+        if (!DateTime.TryParse(m.BirthDate, out var birthDate))
+            return "NoBirthDate";
+        return birthDate.AddYears(18) > DateTime.Today ? "TooYoung" : null;
+    }
+
+    static object DayPassProgram(Store store, Member m, Membership membership, MarketingProgram p)
+    {
+        var reason = DayPassIneligibility(store, m, membership);
+        var claimed = reason == "AlreadyClaimed";
+        return new
+        {
+            p.Id, p.PfxClubId, p.MarketingProgramName, IsProgramDefaultForUser = membership is null,
+            DaySettings = new
+            {
+                DayPassClaimStatus = reason is null ? "Available" : claimed ? "Claimed" : "Ineligible",
+                DayPassClaimIneligibilityReasonCode = claimed ? null : reason,
+                DayPassRedeemStatus = claimed,
+                RedeemStatus = claimed ? "UserActive" : null
+            }
+        };
+    }
+
+    /// <summary>
     /// The account whose keytag this is: a membership's barcode or an unlocked guest pass.
     /// </summary>
     static string KeytagOwner(Store store, string keytag) =>
         store.Get<Membership>("memberships").FirstOrDefault(s => s.Id == keytag && s.MemberId is not null)?.MemberId
-        ?? store.Get<GuestPass>("guestPasses").FirstOrDefault(p => p.Id == keytag && !p.Locked)?.GuestMemberId;
+        ?? store.Get<GuestPass>("guestPasses").FirstOrDefault(p => p.Id == keytag && !p.Locked)?.GuestMemberId
+        ?? store.Get<DayPass>("dayPasses").FirstOrDefault(p => p.Id == keytag)?.MemberId;
 
     static object GuestView(GuestPass p) => new
     {
@@ -125,6 +180,33 @@ public class Keytag : IEndpoints
 
     public void Map(WebApplication app)
     {
+        app.MapPost("/keytag/birth-date", (BirthDateRequest r, HttpContext context, Store store) =>
+        {
+            if (Auth.Member(context) is not { } m)
+                return Results.Unauthorized();
+            if (!DateTime.TryParse(r.BirthDate, out var birthDate) || birthDate > DateTime.Today)
+                return Results.Json(new { message = "Enter your date of birth." }, statusCode: 400);
+            lock (store)
+                m.BirthDate = birthDate.ToString("yyyy-MM-dd");
+            return Results.NoContent();
+        });
+
+        app.MapPost("/keytag/day-pass", (DayPassRequest r, HttpContext context, Store store) =>
+        {
+            if (Auth.Member(context) is not { } m)
+                return Results.Unauthorized();
+            lock (store)
+            {
+                var membership = store.Get<Membership>("memberships").FirstOrDefault(s => s.MemberId == m.Id);
+                var offered = Programs(store, r.ClubId ?? string.Empty).Any(p => p.MarketingProgramName == "DayPass");
+                if (!offered || DayPassIneligibility(store, m, membership) is { } reason)
+                    return Results.Json(new { message = "You can't claim a day pass at this club." }, statusCode: 409);
+                var dayPass = new DayPass { Id = $"D{Random.Shared.Next(3000000, 3999999)}", MemberId = m.Id, ClubId = r.ClubId };
+                store.Get<DayPass>("dayPasses").Add(dayPass);
+                return Results.Ok(new { dayPass.Id, dayPass.ClubId });
+            }
+        });
+
         app.MapGet("/guest-passes", (HttpContext context, Store store) =>
         {
             if (Auth.Member(context) is not { } m)

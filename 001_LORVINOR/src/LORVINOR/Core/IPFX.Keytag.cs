@@ -33,5 +33,10 @@ namespace LORVINOR.Core
         /// The member's check-ins in that month.
         /// </summary>
         Task<PFXServicesResponse<LORVINOR.Models.CheckInsHistory>> GetCheckInsHistory(int year, int month);
+
+        /// <summary>
+        /// Claims the club's day pass for the signed-in account.
+        /// </summary>
+        Task<PFXResponse> ClaimDayPass(string clubId);
     }
 }

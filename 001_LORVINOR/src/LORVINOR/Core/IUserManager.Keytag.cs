@@ -66,6 +66,11 @@ namespace LORVINOR.Core
         Task StartMonitoringOverdueBalance();
 
         /// <summary>
+        /// Keeps the member's birthday on their account, then reads the account again.
+        /// </summary>
+        Task<PFXResponse> UpdateBirthDate(DateTime birthDate);
+
+        /// <summary>
         /// Opens the join flow for someone who is not a member yet.
         /// </summary>
         Task BeginProspectOnboarding();

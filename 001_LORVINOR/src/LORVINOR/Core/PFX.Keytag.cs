@@ -28,6 +28,8 @@ namespace LORVINOR.Core
         public async Task<PFXServicesResponse<LORVINOR.Models.CheckInsHistory>> GetCheckInsHistory(int year, int month) =>
             new(await _api.GetAsync<LORVINOR.Models.CheckInsHistory>($"checkins?year={year}&month={month}"));
 
+        public async Task<PFXResponse> ClaimDayPass(string clubId) => await _api.PostAsync<object>("keytag/day-pass", new { clubId });
+
         public async Task<BffExtendedClub> GetClubById(int clubId) => (await _api.GetAsync<BffExtendedClub>($"clubs/{clubId}")).Response;
     }
 }

@@ -56,6 +56,14 @@ namespace LORVINOR.Core
 
         public string GetHsspUserOageKeytag() => RecoveryUser?.Keytag;
 
+        public async Task<PFXResponse> UpdateBirthDate(DateTime birthDate)
+        {
+            var response = await _api.PostAsync<object>("keytag/birth-date", new { birthDate = birthDate.ToString("yyyy-MM-dd") });
+            if (response.ResponseCode == PFXResponseCodes.Success)
+                await RefreshKeytagUserAsync();
+            return response;
+        }
+
         public Task BeginProspectOnboarding() => Browser.Default.OpenAsync(ServerURLS.JoinUrl);
 
         public Task BeginActiveYMPOnboarding() => Browser.Default.OpenAsync($"{ServerURLS.JoinUrl}?keytag={Uri.EscapeDataString(User?.GuestKeytag ?? string.Empty)}");

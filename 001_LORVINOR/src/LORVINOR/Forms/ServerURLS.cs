@@ -20,6 +20,8 @@ namespace LORVINOR.Forms
         public static class DayPass
         {
             public static string DayPassValidationUrl => Base + "day-pass/validate";
+
+            public static string GuestWaiverUrl => Base + "day-pass/guest-waiver";
         }
     }
 }

@@ -5,6 +5,12 @@ namespace LORVINOR.Forms.DX.DayPass.Views;
 
 public partial class DXDayPassInfoPage : ContentPageBase
 {
+    public DXDayPassInfoPage()
+    {
+        InitializeComponent();
+        BindingContext = ActivatorUtilities.CreateInstance<DXDayPassInfoViewModel>(MauiProgram.Services);
+    }
+
     private static void OnHideAndShowContentChanged(DXDayPassInfoViewModel theVm, bool theValue)
     {
         // The label names the action the button will do: hide when content is shown, show when it

@@ -1,0 +1,36 @@
+namespace LORVINOR.Tests;
+
+/// <summary>
+/// A non-member claims a day pass: info, their age, the guest waiver, then the day pass on their keytag.
+/// </summary>
+public class DayPassTests
+{
+    static readonly string[] ToConfirmAge = ["tap Log in", "type Email sam.taylor@example.com", "type Password Cardio123", "tap Log in",
+        "tap Day pass section title", "tap Day pass info page button"];
+
+    [Fact]
+    public void An_adult_who_accepts_the_waiver_gets_a_day_pass_on_their_keytag()
+    {
+        using var run = new AppRun();
+        var eighteenToday = DateTime.Today.AddYears(-18).ToString("yyyy-MM-dd");
+
+        var keytag = AppRun.LastPage(run.Run([.. ToConfirmAge, $"type Birthday {eighteenToday}", "tap Next", "tap Accept", "tap Continue"]));
+
+        Assert.Contains("== DXKeytagPage", keytag);
+        Assert.Contains("[View my day pass keytag]", keytag);
+        Assert.Matches(@"\nD\d{3} \d{4}\n", keytag);
+    }
+
+    [Fact]
+    public void Someone_a_day_short_of_eighteen_is_refused_and_stays_on_the_age_page()
+    {
+        using var run = new AppRun();
+        var eighteenTomorrow = DateTime.Today.AddYears(-18).AddDays(1).ToString("yyyy-MM-dd");
+
+        var page = AppRun.LastPage(run.Run([.. ToConfirmAge, $"type Birthday {eighteenTomorrow}", "tap Next", "show"]));
+
+        Assert.Contains("== DXDayPassConfirmAgePage", page);
+        Assert.Contains("17 years old", page);
+        Assert.Contains("Too young to claim day pass message", page);
+    }
+}
