@@ -22,7 +22,6 @@ namespace BradeNor
                     _member,
                     new Button { Text = Strings.LogOut, Command = new AsyncRelayCommand(LogOutAsync) },
                     new Button { Text = Strings.ViewMyKeytag, Command = new AsyncRelayCommand(() => Navigation.PushAsync(new DXKeytagPage())) },
-                    new Button { Text = Strings.BlackCardGuestPassTitle, Command = new AsyncRelayCommand(() => Navigation.PushAsync(new DXBlackCardGuestPassListPage())) },
                     new Button { Text = Strings.DayPassSectionTitle, Command = new AsyncRelayCommand(() => Navigation.PushAsync(new LORVINOR.Forms.DX.DayPass.Views.DXDayPassInfoPage())) },
                     new Button { Text = Strings.CheckInHistoryText, Command = new AsyncRelayCommand(() => Navigation.PushAsync(new LORVINOR.Forms.DX.CheckInHistory.Views.DXCheckInHistoryPage())) },
                     new Button { Text = Strings.DeleteAppAccount, Command = new AsyncRelayCommand(() => Navigation.PushModalAsync(new DXYourAppAccountPage())) },
