@@ -12,6 +12,9 @@ public sealed class HostLoop : SynchronizationContext
     readonly BlockingCollection<(SendOrPostCallback Callback, object State, bool Background)> _queue = new();
     readonly int _threadId = Environment.CurrentManagedThreadId;
     static int s_activeRequests;
+    // Responses in whose awaiting code has not been posted to the main thread yet, and when the last came.
+    static int s_unpostedResponses;
+    static long s_lastResponseTicks;
 
     static HostLoop() => DiagnosticListener.AllListeners.Subscribe(new HttpRequestCounter());
 
@@ -25,7 +28,14 @@ public sealed class HostLoop : SynchronizationContext
 
     public bool IsMainThread => Environment.CurrentManagedThreadId == _threadId;
 
-    public override void Post(SendOrPostCallback d, object state) => _queue.Add((d, state, false));
+    public override void Post(SendOrPostCallback d, object state)
+    {
+        // Work posted from another thread is taken for the continuation of a response that came in.
+        for (int n; !IsMainThread && (n = Volatile.Read(ref s_unpostedResponses)) > 0;)
+            if (Interlocked.CompareExchange(ref s_unpostedResponses, n - 1, n) == n)
+                break;
+        _queue.Add((d, state, false));
+    }
 
     /// <summary>Posts work that does not keep the app busy, such as a repeating timer's tick.</summary>
     public void PostBackground(Action action) => _queue.Add((_ => action(), null, true));
@@ -63,12 +73,19 @@ public sealed class HostLoop : SynchronizationContext
                 if (!item.Background)
                     lastWork = DateTime.UtcNow;
             }
-            else if (Volatile.Read(ref s_activeRequests) > 0)
+            else if (Volatile.Read(ref s_activeRequests) > 0 || AwaitsResponseContinuation)
                 lastWork = DateTime.UtcNow;
             else if (DateTime.UtcNow - lastWork >= Quiet)
                 return;
         }
     }
+
+    /// <summary>
+    /// A response came in and the code awaiting it has not run yet; a few seconds at most, for code that
+    /// goes on without the main thread.
+    /// </summary>
+    static bool AwaitsResponseContinuation => Volatile.Read(ref s_unpostedResponses) > 0
+        && DateTime.UtcNow.Ticks - Volatile.Read(ref s_lastResponseTicks) < 5 * TimeSpan.TicksPerSecond;
 
     static void Invoke(Action action)
     {
@@ -97,7 +114,11 @@ public sealed class HostLoop : SynchronizationContext
             if (evt.Key.EndsWith(".Start", StringComparison.Ordinal))
                 Interlocked.Increment(ref s_activeRequests);
             else if (evt.Key.EndsWith(".Stop", StringComparison.Ordinal))
+            {
+                Volatile.Write(ref s_lastResponseTicks, DateTime.UtcNow.Ticks);
+                Interlocked.Increment(ref s_unpostedResponses);
                 Interlocked.Decrement(ref s_activeRequests);
+            }
         }
 
         public void OnCompleted() { }
