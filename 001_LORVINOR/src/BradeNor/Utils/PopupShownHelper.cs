@@ -4,7 +4,7 @@ using System.ComponentModel.Design;
 
 namespace BradeNor.Utils;
 
-public class PopupShownHelper
+public partial class PopupShownHelper
 {
     readonly IKVPStoreService kvpStoreService;
 

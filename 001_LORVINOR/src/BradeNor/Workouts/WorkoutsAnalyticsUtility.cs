@@ -1,18 +1,5 @@
 using LORVINOR.Forms;
 using LORVINOR.Forms.DX.Workouts.ViewModels.TabsContent;
-using BradeNor.Analytics;
-using BradeNor.Constants;
-using BradeNor.Features.Userprofile.Callbacks;
-using BradeNor.Features.Workouts.Callbacks;
-using BradeNor.Features.Workouts.Callbacks.Authentication.SignIn;
-using BradeNor.Features.Workouts.Callbacks.Authentication.SignOut;
-using BradeNor.Features.Workouts.Callbacks.General;
-using BradeNor.Features.Workouts.Callbacks.MyTracker;
-using BradeNor.Features.Workouts.Callbacks.Navigation.Checkout;
-using BradeNor.Features.Workouts.Callbacks.Navigation.L2;
-using BradeNor.Features.Workouts.Callbacks.Navigation.L3;
-using BradeNor.Features.Workouts.Callbacks.Timer;
-using BradeNor.Helpers;
 
 namespace BradeNor.Workouts;
 

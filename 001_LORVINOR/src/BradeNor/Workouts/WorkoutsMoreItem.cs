@@ -7,7 +7,7 @@ namespace BradeNor.Workouts;
 /// Menu entry data; every property is write-only, so values set here cannot be read back through
 /// this type.
 /// </summary>
-public class WorkoutsMoreItem
+public partial class WorkoutsMoreItem
 {
     private bool _isLocked;
     private ImageSource _iconSource;
@@ -17,26 +17,31 @@ public class WorkoutsMoreItem
 
     public bool IsLocked
     {
+        get => _isLocked;
         set => _isLocked = value;
     }
 
     public ImageSource IconSource
     {
+        get => _iconSource;
         set => _iconSource = value;
     }
 
     public string Title
     {
+        get => _title;
         set => _title = value;
     }
 
     public ICommand Command
     {
+        get => _command;
         set => _command = value;
     }
 
     public string AutomationId
     {
+        get => _automationId;
         set => _automationId = value;
     }
 }

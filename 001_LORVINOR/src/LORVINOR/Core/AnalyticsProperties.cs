@@ -5,5 +5,14 @@ namespace LORVINOR.Core
     /// </summary>
     public class AnalyticsProperties : Dictionary<string, object>
     {
+        public AnalyticsProperties()
+        {
+        }
+
+        public AnalyticsProperties(IEnumerable<(string Name, object Value)> properties)
+        {
+            foreach (var (name, value) in properties)
+                this[name] = value;
+        }
     }
 }

@@ -107,6 +107,17 @@ namespace LORVINOR.Core
             // journey
 
             // workouts
+            services.AddSingleton<IAppConfiguration, AppConfiguration>();
+            services.AddSingleton<LORVINOR.Forms.DX.Workouts.IWorkoutsService, LORVINOR.Forms.DX.Workouts.WorkoutsService>();
+            services.AddSingleton<BradeNor.Workouts.WorkoutDetails.IPfxWorkoutServicesClient, BradeNor.Workouts.WorkoutDetails.PfxWorkoutServicesClient>();
+            services.AddSingleton<BradeNor.Workouts.WorkoutDetails.IPfxTrainingSessionsServicesClient, BradeNor.Workouts.WorkoutDetails.PfxTrainingSessionsServicesClient>();
+            services.AddSingleton<BradeNor.Workouts.WorkoutDetails.IPageDialogService, BradeNor.Workouts.WorkoutDetails.PageDialogService>();
+            services.AddSingleton<BradeNor.Workouts.WorkoutDetails.IPageHandlerService, BradeNor.Workouts.WorkoutDetails.PageHandlerService>();
+            services.AddSingleton<BradeNor.Workouts.WorkoutDetails.ISessionsInProgressRepository, BradeNor.Workouts.WorkoutDetails.SessionsInProgressRepository>();
+            services.AddSingleton<BradeNor.Workouts.WorkoutDetails.ISessionsSyncWindow, BradeNor.Workouts.WorkoutDetails.SessionsSyncWindow>();
+            services.AddSingleton<BradeNor.Workouts.WorkoutDetails.IProgramWorkoutCompleteJobScheduler, BradeNor.Workouts.WorkoutDetails.ProgramWorkoutCompleteJobScheduler>();
+            services.AddSingleton<BradeNor.Workouts.WorkoutDetails.TrackWorkoutSavedUseCase>();
+            services.AddSingleton<BradeNor.Workouts.IQRCodeDeepLinkService, BradeNor.Workouts.QRCodeDeepLinkService>();
 
             // sessions
 

@@ -8,6 +8,8 @@ namespace LORVINOR.Forms
         public const string ANALYTICS_4_INSTANCE_ID = "ga4_instance_id";
         public const string ANALYTICS_4_USER_ID = "ga4_user_id";
         public const string TYPE_USER_PROPERTY = "user_property";
+        public const string CallbackActionClick = "click";
+        public const string CallbackClickContextNav = "nav";
     }
 
     public static class AnalyticsDesignators

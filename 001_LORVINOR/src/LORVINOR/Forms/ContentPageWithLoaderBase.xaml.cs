@@ -22,13 +22,13 @@ public class ContentPageWithLoaderBase : ContentPageBase
 
     /// <summary>
     /// When the view model stops being busy, clicks are allowed again; a sender that is not a
-    /// BaseViewModel would throw here.
+    /// ViewModelBase would throw here.
     /// </summary>
     private void ViewModelOnPropertyChanged(object sender, PropertyChangedEventArgs e)
     {
-        if (e.PropertyName == nameof(BaseViewModel.IsBusy))
+        if (e.PropertyName == nameof(ViewModelBase.IsBusy))
         {
-            var viewModel = (sender as BaseViewModel);
+            var viewModel = (sender as ViewModelBase);
             if (!viewModel.IsBusy)
             {
                 viewModel.CanHandleClicks = true;

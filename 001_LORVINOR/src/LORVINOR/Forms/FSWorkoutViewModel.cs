@@ -1,18 +1,12 @@
 using LORVINOR.Core;
 using LORVINOR.Models;
-using LORVINOR.Features.Account;
-using LORVINOR.Core.Interfaces.Backend;
-using BradeNor.ViewModelBase;
 using System.Timers;
-using LORVINOR.Core.Managers;
 using LORVINOR.Core.Services;
 using MarketingCloudSDK;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Maui.ApplicationModel;
 using Timer = System.Timers.Timer;
 using Microsoft.Maui.Networking;
-using LORVINOR.Features.Workouts;
-using LORVINOR.Forms.Templates;
 
 namespace LORVINOR.Forms
 {
@@ -20,7 +14,7 @@ namespace LORVINOR.Forms
     /// Disposable full-screen workout view model; overrides the video name, trainer name and
     /// thumbnail that the full-screen base exposes.
     /// </summary>
-    public class FSWorkoutViewModel : FullscreenVideoViewModel, IDisposable
+    public partial class FSWorkoutViewModel : FullscreenVideoViewModel, IDisposable
     {
         public override string VideoName { set; get; }
         public override string TrainerName { set; get; }
@@ -61,6 +55,7 @@ namespace LORVINOR.Forms
 
         private void OpenCompletedWorkoutPreviewPage()
         {
+            _onCompleted?.Invoke();
         }
 
         private void Player_VideoPlaying(object sender, EventArgs e)
@@ -77,6 +72,12 @@ namespace LORVINOR.Forms
 
         private void Page_Disappearing(object sender, EventArgs e)
         {
+            // The page is left for good only once it is off the stack (not when a page goes over it).
+            if (_page?.Navigation.NavigationStack.Contains(_page) == true)
+                return;
+            TrackWorkoutEnding(properties, isExitWithSaving: true);
+            Dispose();
+            OpenCompletedWorkoutPreviewPage();
         }
 
         /// <summary>
@@ -84,6 +85,8 @@ namespace LORVINOR.Forms
         /// </summary>
         public void Dispose()
         {
+            Dispose(true);
+            GC.SuppressFinalize(this);
         }
 
         /// <summary>
@@ -91,6 +94,8 @@ namespace LORVINOR.Forms
         /// </summary>
         protected virtual void Dispose(bool disposing)
         {
+            if (disposing && _page is not null)
+                _page.Disappearing -= Page_Disappearing;
         }
 
         /// <summary>
@@ -98,6 +103,7 @@ namespace LORVINOR.Forms
         /// </summary>
         private void TrackWorkoutEnding(AnalyticsProperties properties, bool isExitWithSaving)
         {
+            BradeNor.Analytics.TrackEvent("workout_video_ended", new(properties ?? new()) { ["workout"] = Id, [nameof(isExitWithSaving)] = isExitWithSaving });
         }
     }
 }

@@ -1,15 +1,10 @@
 using System.Diagnostics.CodeAnalysis;
-using BradeNor.Core.Interface;
-using BradeNor.Core;
 using BradeNor.Core.Transitions;
 using BradeNor.Exceptions;
-using BradeNor.Media.Core.AppCommon;
 using BradeNor.Media.Core.Primitives;
 using BradeNor.Media.Converters;
 using BradeNor.Media.Views;
 using BradeNor.Media.Views.Controls;
-using BradeNor.Media.Views.Controls.Core.Universal;
-using BradeNor.Media.Views.Enums;
 using BradeNor.Utilities;
 using System.ComponentModel;
 using System.Windows.Input;

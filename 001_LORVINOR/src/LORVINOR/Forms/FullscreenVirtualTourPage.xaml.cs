@@ -5,6 +5,10 @@ namespace LORVINOR.Forms;
 /// </summary>
 public class FullscreenVirtualTourPage : FullscreenWorkoutPage
 {
+    public FullscreenVirtualTourPage(FSWorkoutViewModel viewModel) : base(viewModel)
+    {
+    }
+
     protected override void TrackWorkoutVideoEngagementEvent(string workoutAction)
     {
         // Set common fields.

@@ -1,8 +1,3 @@
-using LORVINOR.Core.Controls;
-using LORVINOR.Features.Account;
-using LORVINOR.Core.Services.Backend;
-using LORVINOR.Features.Workouts;
-using BradeNor.ViewModelBase;
 
 namespace LORVINOR.Forms;
 
@@ -10,10 +5,12 @@ public partial class FullscreenWorkoutPage : ContentPageBase
 {
     private void FullscreenVideoPlayerOnVideoOpened(object sender, EventArgs e)
     {
+        TrackWorkoutVideoEngagementEvent("play");
     }
 
     private void FullscreenVideoPlayerOnVideoPaused(object sender, EventArgs e)
     {
+        TrackWorkoutVideoEngagementEvent("pause");
     }
 
     #region Workout
@@ -22,14 +19,20 @@ public partial class FullscreenWorkoutPage : ContentPageBase
     /// </summary>
     protected override void OnAppearing()
     {
+        base.OnAppearing();
+        Init();
     }
 
     private void VideoPlayerClosedHandler(object sender, EventArgs e)
     {
+        TrackWorkoutVideoEngagementEvent("close");
+        _ = Navigation.PopAsync();
     }
 
     protected override void OnDisappearing()
     {
+        base.OnDisappearing();
+        Destroy();
     }
 
     /// <summary>
@@ -37,14 +40,25 @@ public partial class FullscreenWorkoutPage : ContentPageBase
     /// </summary>
     protected override void OnPageCleanup()
     {
+        base.OnPageCleanup();
+        Player.Dispose();
     }
 
     void Init()
     {
+        Player.VideoPlaying += FullscreenVideoPlayerOnVideoOpened;
+        Player.VideoPaused += FullscreenVideoPlayerOnVideoPaused;
+        Player.VideoPlayerClosed += VideoPlayerClosedHandler;
+        Player.AutoPlay = true;
+        Player.SetVideo(ViewModel.VideoSource);
     }
 
     void Destroy()
     {
+        Player.VideoPlaying -= FullscreenVideoPlayerOnVideoOpened;
+        Player.VideoPaused -= FullscreenVideoPlayerOnVideoPaused;
+        Player.VideoPlayerClosed -= VideoPlayerClosedHandler;
+        Player.Stop();
     }
 
     /// <summary>
@@ -59,6 +73,7 @@ public partial class FullscreenWorkoutPage : ContentPageBase
     /// </summary>
     protected virtual void TrackWorkoutVideoEngagementEvent(string workoutAction)
     {
+        BradeNor.Analytics.TrackEvent("workout_video_engagement", new() { ["action"] = workoutAction, ["type"] = ViewModel.Type, ["video"] = ViewModel.VideoName });
     }
     #endregion
 }

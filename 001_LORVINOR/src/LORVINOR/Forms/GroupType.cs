@@ -29,5 +29,9 @@ public enum GroupType
 	/// apart.
 	/// </summary>
 	[EnumHelper(Value = "WorkoutType", DisplayName = "Format", StringResourceId = "FormatText")]
-	Format = 7
+	Format = 7,
+	Training = 8,
+	Exercise_Coach = 9,
+	Category = 10,
+	Scroll = 11
 }

@@ -1,4 +1,3 @@
-using LORVINOR.Foundation;
 using System.Windows.Input;
 
 namespace LORVINOR.Forms
@@ -7,7 +6,7 @@ namespace LORVINOR.Forms
     /// The group type and the click command come from the constructor. These properties raise no
     /// change notice, so later assignments do not reach bindings.
     /// </summary>
-    public class HugeFilterChipViewModel(GroupType groupType, ICommand filterClickedCommand) : BindableObject
+    public partial class HugeFilterChipViewModel(GroupType groupType, ICommand filterClickedCommand) : BindableObject
     {
         public string Icon { get; set; }
         public string DisplayName { get; set; }

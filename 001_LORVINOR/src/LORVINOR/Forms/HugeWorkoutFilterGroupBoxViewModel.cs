@@ -1,5 +1,5 @@
 using CommunityToolkit.Mvvm.Messaging;
-using LORVINOR.Foundation;
+using LORVINOR.Core.Extensions;
 using LORVINOR.Utilities;
 using BradeNor;
 
@@ -7,12 +7,12 @@ namespace LORVINOR.Forms
 {
     public class HugeWorkoutFilterGroupBoxViewModel : BindableObject
     {
-        /// <summary>
-        /// The constructor arguments are not stored, so the properties keep their defaults until
-        /// they are set afterwards.
-        /// </summary>
         public HugeWorkoutFilterGroupBoxViewModel(List<HugeFilterChipViewModel> items, GroupType groupType, string screenName)
         {
+            FiltersGroupType = groupType;
+            Title = groupType.GetDisplayText();
+            AllItems = items;
+            FilterItems = new SmartObservableCollection<HugeFilterChipViewModel>(items);
         }
         public GroupType FiltersGroupType { get; set; }
         public string Title { get; set; }

@@ -11,7 +11,7 @@ namespace LORVINOR.Forms;
 /// <summary>
 /// Represents the view model for the workout filter modal.
 /// </summary>
-public class HugeWorkoutFilterViewModel : ViewModelBase
+public partial class HugeWorkoutFilterViewModel : ViewModelBase
 {
 	private readonly IWorkoutsService _workoutsService;
 	private List<PredefinedRoutine> _loadedWorkouts = [];
@@ -114,6 +114,7 @@ public class HugeWorkoutFilterViewModel : ViewModelBase
             // The whole loaded list is filtered again on every click so the empty-result state
             // follows the current selection.
             IsResultEmpty = _loadedWorkouts.FilterAndSort(_selectedFilters).ToList().Count == 0;
+            UpdateResults(_loadedWorkouts.FilterAndSort(_selectedFilters).Count());
 
             // Tracking runs after the IsChecked toggle, so it sees the new state and reports only
             // selections.
@@ -129,6 +130,7 @@ public class HugeWorkoutFilterViewModel : ViewModelBase
     /// </summary>
     public bool IsResultEmpty
     {
+        get => _isResultEmpty;
         set => SetProperty(backingStore: ref _isResultEmpty, value: value);
     }
 

@@ -24,6 +24,12 @@ namespace LORVINOR.Forms
         }
 
         /// <summary>
+        /// Whether taps run the view model's commands; a page with a loader allows them again once the
+        /// view model is no longer busy.
+        /// </summary>
+        public bool CanHandleClicks { get; set; } = true;
+
+        /// <summary>
         /// The navigation of the page the window shows: pages the view model opens go over it.
         /// </summary>
         protected INavigation Navigation => Application.Current?.Windows.FirstOrDefault()?.Page?.Navigation;

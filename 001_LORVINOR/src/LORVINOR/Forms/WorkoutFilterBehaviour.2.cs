@@ -5,7 +5,7 @@ namespace LORVINOR.Forms
     /// <summary>
     /// Handles the workout filter behaviour.
     /// </summary>
-    public class WorkoutFilterBehaviour
+    public partial class WorkoutFilterBehaviour
     {
         /// <summary>
         /// These names are not used anywhere in this class.
@@ -88,7 +88,7 @@ namespace LORVINOR.Forms
 	/// <summary>
     /// Represents the base class for filter items.
     /// </summary>
-    public abstract class BaseFilterItemModel
+    public abstract partial class BaseFilterItemModel
 	{
         /// <summary>
         /// A lambda the compares the routine and the predefined routine,
@@ -141,6 +141,7 @@ namespace LORVINOR.Forms
         /// </summary>
         public string Name
         {
+            get => _name;
             set => _name = value;
         }
 
@@ -169,6 +170,7 @@ namespace LORVINOR.Forms
         /// </summary>
         public string DisplayName
         {
+            get => _displayName;
             set => _displayName = value;
         }
 
@@ -177,6 +179,7 @@ namespace LORVINOR.Forms
         /// </summary>
         public string Icon
         {
+            get => _icon;
             set => _icon = value;
         }
 

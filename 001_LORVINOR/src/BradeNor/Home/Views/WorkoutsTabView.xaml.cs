@@ -1,8 +1,6 @@
 using BradeNor.Workouts.Landing.ViewModels;
 using LORVINOR.Forms.DX.MyJourney;
-using LORVINOR.Core.ClientModules.MyJourney;
 using CommunityToolkit.Mvvm.Messaging;
-using LORVINOR.Forms.DXViewModels;
 using LORVINOR.Forms;
 
 namespace BradeNor.Home.Views;

@@ -1,7 +1,6 @@
 using System.Threading.Tasks;
 using System.Windows.Input;
 using LORVINOR;
-using BradeNor.ResourceManager;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Maui.ApplicationModel;
 using Microsoft.Maui.Controls;
@@ -9,18 +8,15 @@ using MediaPermissionStatus = Microsoft.Maui.ApplicationModel.PermissionStatus;
 using CommunityToolkit.Mvvm.ComponentModel;
 using LORVINOR.Core;
 using BradeNor.Resources;
-using BradeNor.Resources.Infrastructure;
 using LORVINOR.Forms.DX.Workouts.ViewModels.TabsContent;
 using LORVINOR.Forms;
 using LORVINOR.Forms.DX;
 using LORVINOR.Forms.Upgrade;
-using LORVINOR.Forms.WorkoutGoals;
-using LORVINOR.HealthKit;
 using LORVINOR.Models;
 
 namespace BradeNor.Workouts.InformationalLibrary;
 
-public class InformationalLibraryDetailPageViewModel : ViewModelBase, IWorkoutVideoItem
+public partial class InformationalLibraryDetailPageViewModel : ViewModelBase, IWorkoutVideoItem
 {
     private readonly IUserManager _userManager;
     private readonly IMembershipUpgradeHandler _membershipUpgradeHandler;
@@ -31,31 +27,31 @@ public class InformationalLibraryDetailPageViewModel : ViewModelBase, IWorkoutVi
     private readonly string _workoutCategoryForTracking;
 
     private string _itemId;
-    public string ID { set => SetField(ref _itemId, value); }
+    public string ID { get => _itemId; set => SetField(ref _itemId, value); }
 
     private string _name;
-    public string Name { set => SetField(ref _name, value); }
+    public string Name { get => _name; set => SetField(ref _name, value); }
     
     private string _trainerName;
-    public string TrainerName { set => SetField(ref _trainerName, value); }
+    public string TrainerName { get => _trainerName; set => SetField(ref _trainerName, value); }
     
     private string _videoUrl;
-    public string VideoUrl { set => SetField(ref _videoUrl, value); }
+    public string VideoUrl { get => _videoUrl; set => SetField(ref _videoUrl, value); }
     
     private RoutineFormat? _format;
-    public RoutineFormat? Format { set => SetField(ref _format, value); }
+    public RoutineFormat? Format { get => _format; set => SetField(ref _format, value); }
     
     private string _contentType;
-    public string ContentType { set => SetField(ref _contentType, value); }
+    public string ContentType { get => _contentType; set => SetField(ref _contentType, value); }
     
     private string _description;
-    public string Description { set => SetField(ref _description, value); }
+    public string Description { get => _description; set => SetField(ref _description, value); }
     
     private string _thumbnailUrl;
-    public string ThumbnailURL { set => SetField(ref _thumbnailUrl, value); }
+    public string ThumbnailURL { get => _thumbnailUrl; set => SetField(ref _thumbnailUrl, value); }
     
     private string _durationInMinutes;
-    public string DurationInMinutes { set => SetField(ref _durationInMinutes, value); }
+    public string DurationInMinutes { get => _durationInMinutes; set => SetField(ref _durationInMinutes, value); }
     
     private bool _isPremiumContent;
     public bool IsPremium { set => SetField(ref _isPremiumContent, value); }
@@ -73,7 +69,7 @@ public class InformationalLibraryDetailPageViewModel : ViewModelBase, IWorkoutVi
     #region Text Properties
 
     private string _buttonText;
-    public string ButtonText { set => SetField(ref _buttonText, value); }
+    public string ButtonText { get => _buttonText; set => SetField(ref _buttonText, value); }
 
     #endregion
 
@@ -104,6 +100,7 @@ public class InformationalLibraryDetailPageViewModel : ViewModelBase, IWorkoutVi
     {
         try
         {
+            await LoadItemAsync();
         }
         catch (Exception e)
         {

@@ -1,15 +1,10 @@
 using CommunityToolkit.Maui.Markup;
-using CommunityToolkit.Maui.Converters;
 using LORVINOR.Core;
-using LORVINOR.Core.ApiClient;
-using LORVINOR.Core.RealmDB.Entities;
 using BradeNor.CustomControls;
 using BradeNor.Utils;
 using LORVINOR.Utilities;
 using LORVINOR.Forms;
-using BradeNor.ViewModels;
 using Microsoft.Maui.Controls.Xaml;
-using static CommunityToolkit.Maui.Markup.GridRowsColumns;
 
 namespace BradeNor.Workouts.InformationalLibrary;
 

@@ -1,13 +1,10 @@
-using CommunityToolkit.Maui.Converters;
 using CommunityToolkit.Maui.Markup;
 using Microsoft.Maui.Controls.Xaml;
 using LORVINOR.Core;
-using LORVINOR.Forms.DX.Workouts.ViewModels.Items;
 using LORVINOR.Forms.DX.Workouts.ViewModels.TabsContent;
 using BradeNor.CustomControls;
 using BradeNor.Utils;
 using System.Windows.Input;
-using static CommunityToolkit.Maui.Markup.GridRowsColumns;
 using LORVINOR.Forms;
 
 namespace BradeNor.Workouts.InformationalLibrary;

@@ -1,30 +1,25 @@
 using System.Windows.Input;
 using LORVINOR;
-using BradeNor.ResourceManager;
 using Microsoft.Maui.Controls;
 using CommunityToolkit.Mvvm.ComponentModel;
-using LORVINOR.Forms.WorkoutGoals;
 using BradeNor.Resources;
-using BradeNor.Resources.Infrastructure;
 using LORVINOR.Forms.DX.Workouts.ViewModels.TabsContent;
 using LORVINOR.Forms;
 using LORVINOR.Forms.DX;
-using LORVINOR.Forms.ModelBlocking;
 using LORVINOR.Forms.Upgrade;
-using LORVINOR.HealthKit;
 using LORVINOR.Models;
 using LORVINOR.Utilities;
 
 namespace BradeNor.Workouts.InformationalLibrary;
 
-public class InformationalLibraryPageViewModel : ViewModelBase
+public partial class InformationalLibraryPageViewModel : ViewModelBase
 {
     private readonly IDialogService _dialogService;
 
     #region Properties
 
     private bool _isBusy;
-    public bool IsBusy { set => SetField(ref _isBusy, value); }
+    public bool IsBusy { get => _isBusy; set => SetField(ref _isBusy, value); }
     /// <summary>
     /// Items are hidden while loading so stale groups do not show under the busy indicator.
     /// </summary>
@@ -55,7 +50,7 @@ public class InformationalLibraryPageViewModel : ViewModelBase
     #region ObservableCollections
 
     private SmartObservableCollection<RoutinesGroup> _items;
-    public SmartObservableCollection<RoutinesGroup> Items { set => SetField(ref _items, value); }
+    public SmartObservableCollection<RoutinesGroup> Items { get => _items; set => SetField(ref _items, value); }
 
     #endregion
 }

@@ -1,20 +1,20 @@
 using System.Runtime.CompilerServices;
-using PF.Analytics;
 using LORVINOR.Core;
 using LORVINOR.Forms;
-using LORVINOR.Forms.Navigation;
 using LORVINOR.Forms.Upgrade;
+using LORVINOR.Models;
+using BradeNor.Workouts.WorkoutDetails.Views.V2;
 using PF.Models;
 using PF.Models.DTO.PFX;
+using PF.Analytics;
 using Serilog;
-using static LORVINOR.Core.ScanQRCodeCommandParameters;
 
 namespace BradeNor.Workouts.ViewModels;
 
 /// <summary>
 /// Base for QR scanner view models; turns a resolved link intent into navigation and analytics.
 /// </summary>
-public abstract class QRCodeScannerViewModelBase : ViewModelBase
+public abstract partial class QRCodeScannerViewModelBase : ViewModelBase
 {
 	private IQRCodeDeepLinkService qrDeepLinkService;
 

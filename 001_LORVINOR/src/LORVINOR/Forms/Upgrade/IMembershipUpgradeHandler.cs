@@ -13,5 +13,10 @@ namespace LORVINOR.Forms.Upgrade
         /// Stops listening for the end of an upgrade that a page started.
         /// </summary>
         void RemoveEventListeners();
+
+        /// <summary>
+        /// Shows the member what a better plan would open to them (content their plan keeps locked).
+        /// </summary>
+        Task ShowMembershipBenefitsPageAsync(LORVINOR.Core.AnalyticsProperties trackingData);
     }
 }

@@ -48,6 +48,12 @@ namespace LORVINOR.Forms.Upgrade
         }
 
         /// <summary>
+        /// The upgrade offered to the member, entered from the locked content.
+        /// </summary>
+        public Task ShowMembershipBenefitsPageAsync(LORVINOR.Core.AnalyticsProperties trackingData) =>
+            TryToUpgradeAsync(trackingData?.TryGetValue("screen", out var screen) == true ? screen?.ToString() : nameof(ShowMembershipBenefitsPageAsync));
+
+        /// <summary>
         /// Returns without any feedback when the member cannot upgrade, the configuration call
         /// fails, no known offer exists, or an overdue balance page was opened instead.
         /// </summary>

@@ -1,11 +1,8 @@
-using CommunityToolkit.Maui.Converters;
 using CommunityToolkit.Maui.Markup;
 using Microsoft.Maui.Controls.Xaml;
 using LORVINOR.Forms;
 using BradeNor.CustomControls;
-using BradeNor.Resources.Fonts;
 using BradeNor.Utils;
-using BradeNor.Utils.Behaviors;
 
 namespace BradeNor.Workouts.Filter.Views;
 

@@ -1,14 +1,9 @@
-using CommunityToolkit.Maui.Converters;
-using CommunityToolkit.Maui.Markup;
 using Microsoft.Maui.Controls.Xaml;
 using LORVINOR.Forms;
 using LORVINOR.Forms.DX.Workouts;
 using BradeNor.CustomControls;
-using BradeNor.Resources.Fonts;
 using BradeNor.Utils;
-using BradeNor.Workouts.Utils;
 using LORVINOR.Utilities;
-using static CommunityToolkit.Maui.Markup.GridRowsColumns;
 
 namespace BradeNor.Workouts.Filter.Views;
 

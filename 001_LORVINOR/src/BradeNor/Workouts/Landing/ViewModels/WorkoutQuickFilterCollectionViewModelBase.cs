@@ -1,15 +1,6 @@
 using System.Windows.Input;
 using LORVINOR.Forms;
-using LORVINOR.Framework.Constants;
-using LORVINOR.Framework.Search;
-using LORVINOR.Framework.Validations;
 using LORVINOR.Utilities;
-using BradeNor.CollectionView.Data;
-using BradeNor.CrossCuttingConcern.Settings;
-using BradeNor.Personalization.Constants;
-using BradeNor.QuickFilter;
-using BradeNor.Workouts.FilterPickers.Constants;
-using BradeNor.Workouts.QuickFilters;
 
 namespace BradeNor.Workouts.Landing.ViewModels
 {

@@ -1,7 +1,4 @@
 using System.Runtime.CompilerServices;
-using BradeNor.CollectionView.Data;
-using BradeNor.QuickFilter;
-using BradeNor.Resources.Strings;
 
 namespace BradeNor.Workouts.Landing.ViewModels
 {

@@ -1,17 +1,8 @@
 using CommunityToolkit.Mvvm.Messaging;
 using LORVINOR.Forms.DX.Workouts.ViewModels.TabsContent;
 using LORVINOR.Forms.DX.Workouts;
-using LORVINOR.Forms.Messages;
 using LORVINOR.Models;
-using BradeNor.Constants;
-using BradeNor.Localization;
-using BradeNor.Navigation;
-using BradeNor.UserSettings;
-using BradeNor.Workouts.Messaging;
 using BradeNor.Workouts.Landing.Views;
-using BradeNor.Workouts.Quickstart.Constants;
-using BradeNor.Workouts.Routines.Constants;
-using BradeNor.Workouts.Routines.ViewModels;
 
 namespace BradeNor.Workouts.Landing.ViewModels;
 

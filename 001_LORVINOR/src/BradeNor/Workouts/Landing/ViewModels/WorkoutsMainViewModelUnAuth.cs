@@ -1,7 +1,5 @@
 using LORVINOR.Core;
 using BradeNor.Resources;
-using BradeNor.Resources.Infrastructure;
-using LORVINOR.Forms.DX.EmbeddedPages.Workouts.ViewModels;
 using LORVINOR.Forms.DX;
 using LORVINOR.Models;
 

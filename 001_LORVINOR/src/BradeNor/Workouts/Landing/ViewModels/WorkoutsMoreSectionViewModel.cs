@@ -1,5 +1,4 @@
 using Microsoft.Maui.Controls;
-using BradeNor.Workouts.Historical.ViewModel;
 
 namespace BradeNor.Workouts.Landing.ViewModels;
 
@@ -8,4 +7,8 @@ namespace BradeNor.Workouts.Landing.ViewModels;
 /// </summary>
 public class WorkoutsMoreSectionViewModel : WorkoutsMoreSectionViewModelBase
 {
+    public WorkoutsMoreSectionViewModel(System.Windows.Input.ICommand seeMoreCommand, System.Windows.Input.ICommand tutorialsCommand)
+        : base(seeMoreCommand, tutorialsCommand)
+    {
+    }
 }

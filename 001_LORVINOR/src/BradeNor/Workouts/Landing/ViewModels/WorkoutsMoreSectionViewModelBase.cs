@@ -1,4 +1,3 @@
-using LORVINOR.Forms.Scheduler;
 using System.Windows.Input;
 using System.Runtime.CompilerServices;
 using Microsoft.Maui.ApplicationModel;
@@ -6,11 +5,9 @@ using CommunityToolkit.Mvvm.ComponentModel;
 using MediaPermissionStatus = Microsoft.Maui.ApplicationModel.PermissionStatus;
 using LORVINOR.Core;
 using BradeNor.Resources;
-using BradeNor.Resources.Infrastructure;
 using BradeNor.Workouts.ViewModels;
 using LORVINOR.Forms.DX.Workouts.ViewModels.TabsContent;
 using LORVINOR.Forms.DX;
-using LORVINOR.Forms.ModelBlocking;
 using LORVINOR.Models;
 
 namespace BradeNor.Workouts.Landing.ViewModels;
@@ -18,15 +15,21 @@ namespace BradeNor.Workouts.Landing.ViewModels;
 /// <summary>
 /// Holds the items below the workout collections: class booking and education entries.
 /// </summary>
-public class WorkoutsMoreSectionViewModelBase : QRCodeScannerViewModelBase
+public partial class WorkoutsMoreSectionViewModelBase : QRCodeScannerViewModelBase
 {
     private List<WorkoutsMoreItem> _workoutMoreItems;
 
     public void FillWorkoutItems()
     {
+        WorkoutMoreItems =
+        [
+            new WorkoutsMoreItem { Title = Strings.MyWorkout, AutomationId = WorkoutsMoreItem.MyWorkouts, Command = SelectMoreItemCommand(WorkoutsMoreItem.MyWorkouts) },
+            new WorkoutsMoreItem { Title = Strings.WorkoutVideosPage_Title, AutomationId = "Tutorials", Command = _tutorialsCommand },
+            new WorkoutsMoreItem { Title = Strings.InformationalLibraryTitle, AutomationId = "InformationalLibrary", Command = SelectEducationCommand, IsLocked = !EducationVisible },
+        ];
     }
 
-    public List<WorkoutsMoreItem> WorkoutMoreItems { set => SetField(ref _workoutMoreItems, value); }
+    public List<WorkoutsMoreItem> WorkoutMoreItems { get => _workoutMoreItems; set => SetField(ref _workoutMoreItems, value); }
 
     /// <summary>
     /// Virtual so a subclass can lock class scheduling, for example by membership level; the base

@@ -1,19 +1,6 @@
 using LORVINOR.Forms.DX.Workouts.ViewModels.TabsContent;
-using LORVINOR.Framework.Constants;
-using LORVINOR.Services.Workouts.Video;
 using LORVINOR.Utilities;
-using BradeNor.Controls;
-using BradeNor.CrossCuttingConcern.Views;
-using BradeNor.Models.View;
-using BradeNor.Workouts.FilterPickers.Views;
-using BradeNor.Workouts.FilterPickers.Views.BladePickers;
-using BradeNor.Workouts.FilterPickers.Views.EquipmentPicker;
-using BradeNor.Workouts.FilterPickers.Views.ProgramPicker;
-using BradeNor.Workouts.Landing.Constants;
-using BradeNor.Workouts.Landing.V1.Views.AdSlot;
 using BradeNor.Workouts.Landing.ViewModels;
-using BradeNor.Workouts.QuickFilters;
-using BradeNor.Workouts.Search.Views;
 
 namespace BradeNor.Workouts.Landing.Views;
 

@@ -1,5 +1,4 @@
 using LORVINOR.Forms.DX.Workouts.ViewModels.TabsContent;
-using LORVINOR.Localization.Resources;
 using BradeNor.Workouts.Landing.ViewModels;
 
 namespace BradeNor.Workouts.Landing.Views;

@@ -2,21 +2,13 @@ using System.Windows.Input;
 using PF.Analytics;
 using LORVINOR.Core;
 using LORVINOR.Forms;
-using LORVINOR.Forms.DX.Constants;
-using LORVINOR.Forms.DX.Controls;
-using LORVINOR.Forms.Ext;
-using LORVINOR.Forms.NewMenu.Header;
 using LORVINOR.Forms.Upgrade;
-using PF.ImageLoader.ImageService;
 using PF.Models.DTO.PFX;
 using PF.Models.DTO.PFX.MobileService;
-using BradeNor.ProgramDetails.Pages;
 using PF.Models;
-using PF.Stability.Models;
 using BradeNor.Workouts.InformationalLibrary;
 using BradeNor.Workouts.WorkoutDetails.ViewModels;
 using BradeNor.Workouts.WorkoutDetails.ViewModels.V2;
-using BradeNor.Workouts.WorkoutDetails.ViewModels.V2.Messages;
 using Serilog;
 
 namespace BradeNor.Workouts.ProgramDetails.ViewModels;
@@ -63,11 +55,13 @@ public partial class ProgramDetailsViewModel : TrainingDetailsBaseViewModel
 
 	public string Subtitle
 	{
+		get => this._subtitle;
 		set => this.SetProperty(ref this._subtitle, value);
 	}
 
 	public string WorkoutsHeader
 	{
+		get => this._workoutsHeader;
 		set => this.SetProperty(ref this._workoutsHeader, value);
 	}
 

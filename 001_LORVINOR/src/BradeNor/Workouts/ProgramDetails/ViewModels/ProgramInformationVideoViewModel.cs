@@ -1,10 +1,7 @@
-using LORVINOR.Forms.DD.ViewModels;
 using PF.Models;
 using PF.Models.DTO.PFX;
-using LORVINOR.Forms.Navigation;
 using BradeNor.Workouts.InformationalLibrary;
 using BradeNor.Workouts.WorkoutDetails.ViewModels.V2;
-using BradeNor.EasyDevice;
 using PF.Models.DTO.PFX.MobileService;
 
 namespace BradeNor.Workouts.ProgramDetails.ViewModels;

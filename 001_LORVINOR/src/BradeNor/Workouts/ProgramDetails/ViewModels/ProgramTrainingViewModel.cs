@@ -21,10 +21,10 @@ public abstract class ProgramTrainingViewModel : NotifyPropertyChanged
 	public string Id { get => this._id; set => SetProperty(ref this._id!, value); }
 	public string Name { get => this._name; set => SetProperty(ref this._name!, value); }
 	public string Thumbnail { set => SetProperty(ref this._thumbnail!, value); }
-	public string Subtitle { set => SetProperty(ref this._subtitle!, value); }
+	public string Subtitle { get => this._subtitle; set => SetProperty(ref this._subtitle!, value); }
 	public bool IsPremium { set => SetProperty(ref this._isPremium, value); }
 	public bool IsNextToShow { get => this._isNextToShow; set => SetProperty(ref this._isNextToShow, value); }
-	public string Part { set => SetProperty(ref this._part, value); }
+	public string Part { get => this._part; set => SetProperty(ref this._part, value); }
 	/// <summary>
 	/// Computed, so nothing raises it when IsNextToShow changes; Refresh or subclasses must notify
 	/// it.

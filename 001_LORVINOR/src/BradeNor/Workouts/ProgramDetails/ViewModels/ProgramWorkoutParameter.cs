@@ -5,7 +5,7 @@ namespace BradeNor.Workouts.ProgramDetails.ViewModels;
 /// <summary>
 /// Workout number is carried as text, not as an integer.
 /// </summary>
-public record ProgramWorkoutParameter(
+public partial record ProgramWorkoutParameter(
 	string ProgramId,
 	string ProgramName,
 	string WorkoutNumber);

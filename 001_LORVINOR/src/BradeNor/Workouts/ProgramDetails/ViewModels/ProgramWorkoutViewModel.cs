@@ -1,7 +1,5 @@
 using PF.Models.DTO.PFX;
 using PF.Models.DTO.PFX.MobileService;
-using BradeNor.EasyDevice;
-using BradeNor.Helpers;
 
 namespace BradeNor.Workouts.ProgramDetails.ViewModels;
 

@@ -1,11 +1,7 @@
-using LORVINOR.API.Integration.Bootstrap;
 using LORVINOR.Forms;
-using LORVINOR.Localization;
-using LORVINOR.Services;
 using BradeNor.Services;
 using BradeNor.Workouts.ProgramDetails.ViewModels;
 using Microsoft.Maui.Controls.Xaml;
-using BradeNor.Client.Mobile.Commands;
 
 namespace BradeNor.Workouts.ProgramDetails.Views
 {
@@ -14,6 +10,7 @@ namespace BradeNor.Workouts.ProgramDetails.Views
         public ProgramDetailsPage(string programId, string programCategoryForTracking)
         {
             InitializeComponent();
+            BindingContext = new ProgramDetailsViewModel(programId, programCategoryForTracking);
             // The workout tab resources are added right after InitializeComponent, before the view
             // is wired up.
             Resources.Add(ResourceDictionaries.WorkoutTabsPageResources());
@@ -22,7 +19,7 @@ namespace BradeNor.Workouts.ProgramDetails.Views
             View.BackgroundImageSource = ViewModel.BackgroundImageSource;
             View.Title = ViewModel.Title;
             View.Subtitle = ViewModel.Subtitle;
-            View.List.ItemsSource = ViewModel.Trainings;
+            View.List.ItemsSource = ViewModel.Workouts;
 
             // One description value feeds both the main and the full description text.
             ViewModel.Description.AddBinding(nameof(ViewModel.Description.Value), v => View.FullDescription, (_, v) =>

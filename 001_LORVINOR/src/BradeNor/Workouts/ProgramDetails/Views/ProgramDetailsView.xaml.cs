@@ -1,7 +1,5 @@
 using LORVINOR.Forms;
-using LORVINOR.Localization;
 using BradeNor.CustomControls;
-using BradeNor.Workouts.LandingPage;
 using BradeNor.Workouts.ProgramDetails.ViewModels;
 using System;
 using Microsoft.Maui.Controls.Shapes;

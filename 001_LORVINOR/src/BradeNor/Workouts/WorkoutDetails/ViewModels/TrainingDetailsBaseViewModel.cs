@@ -1,10 +1,7 @@
-using BradeNor.Constants;
 using BradeNor.Services;
 using LORVINOR.Forms;
 using LORVINOR.Models;
 using CommunityToolkit.Mvvm.Input;
-using BradeNor.Services.DataBase;
-using BradeNor.Helpers;
 using System.Runtime.CompilerServices;
 
 
@@ -14,7 +11,7 @@ namespace BradeNor.Workouts.WorkoutDetails.ViewModels;
 /// Holds workout detail fields for detail screens. All properties are write-only and raise no
 /// change notification, so bindings to them never see updates.
 /// </summary>
-public class TrainingDetailsBaseViewModel : ViewModelBase
+public partial class TrainingDetailsBaseViewModel : ViewModelBase
 {
     private string _id;
     private string _fitnessLevelIcon;
@@ -32,6 +29,7 @@ public class TrainingDetailsBaseViewModel : ViewModelBase
 
     public string ID
     {
+        get => _id;
         set => _id = value;
     }
 
@@ -47,6 +45,7 @@ public class TrainingDetailsBaseViewModel : ViewModelBase
 
     public string Name
     {
+        get => _name;
         set => _name = value;
     }
 
@@ -67,6 +66,7 @@ public class TrainingDetailsBaseViewModel : ViewModelBase
 
     public string ThumbnailURL
     {
+        get => _thumbnailURL;
         set => _thumbnailURL = value;
     }
 

@@ -1,31 +1,17 @@
 using Microsoft.Maui.Controls;
-using BradeNor.Analytics;
-using BradeNor.Config;
-using BradeNor.Constants;
-using BradeNor.Helpers;
 using BradeNor.Services;
 using System.Text.Json;
 using System.Web;
 using System.Windows.Input;
 using LORVINOR.Forms;
 using LORVINOR.Forms.DX.Workouts;
-using LORVINOR.Forms.DX.Workouts.Models.Routines;
 using LORVINOR.Forms.DX.Workouts.ViewModels.TabsContent;
 using LORVINOR.Models;
 using LORVINOR.Utilities;
-using BradeNor.Constants.Analytics;
-using BradeNor.Features.Workouts.Callbacks;
-using BradeNor.Features.Workouts.Callbacks.Redirect;
-using BradeNor.Services.DataBase;
-using BradeNor.Services.Workouts;
-using BradeNor.Workouts.WorkoutDetails.Views;
-using ListConstants = BradeNor.Constants.ListConstants;
-using RedirectModel = LORVINOR.Models.RedirectModel;
-using RoutineType = LORVINOR.Forms.DX.Workouts.Models.RoutineType;
 
 namespace BradeNor.Workouts.WorkoutsList.ViewModels
 {
-    public class WorkoutsViewModel : ViewModelBase
+    public partial class WorkoutsViewModel : ViewModelBase
     {
         /// <summary>
         /// Guards Initialize so filters, items and the entry nav event are set up only on the first
@@ -84,14 +70,14 @@ namespace BradeNor.Workouts.WorkoutsList.ViewModels
 
         public string PageTitle
         {
-            get => _screenType == L3ScreenType.New
+            get => _screenType == L3ScreenType.Workouts
                 ? AppLanguage.Instance.GetValue("nav_new")
                 : AppLanguage.Instance.GetValue("WORKOUTS_TITLE");
         }
 
         public string HeaderText
         {
-            get => _screenType == L3ScreenType.New
+            get => _screenType == L3ScreenType.Workouts
                 ? AppLanguage.Instance.GetValue("LANDINGPAGE_PAGETITLE_NEW")
                 : AppLanguage.Instance.GetValue("Workouts_mainpage_tab1");
         }
@@ -149,8 +135,8 @@ namespace BradeNor.Workouts.WorkoutsList.ViewModels
 
                 _screenType = value switch
                 {
-                    "Prog" => L3ScreenType.ProgramOrReimagined,
-                    _ => L3ScreenType.New,
+                    "Prog" => L3ScreenType.Programs,
+                    _ => L3ScreenType.Workouts,
                 };
 
                 _filters = UserInterestManager.GetHomeL3Filters();
@@ -171,7 +157,7 @@ namespace BradeNor.Workouts.WorkoutsList.ViewModels
                     // the list stays empty.
                     TrainerManager.CheckCollectionTrainers(collections: null, analytics: true, workouts: _workoutCollection.Workouts);
 
-                    WorkoutsAnalyticsUtility.WorkoutsNav(this, AppLanguage.Instance.GetValue(_screenType == L3ScreenType.New
+                    WorkoutsAnalyticsUtility.WorkoutsNav(this, AppLanguage.Instance.GetValue(_screenType == L3ScreenType.Workouts
                     ? "nav_new" : "nav_Prog"), category: _workoutCollection.RoutineGroupName);
 
                     ApplyFilters();
@@ -190,7 +176,7 @@ namespace BradeNor.Workouts.WorkoutsList.ViewModels
 
         private void FilterHandler()
         {
-            if (_screenType == L3ScreenType.ProgramOrReimagined)
+            if (_screenType == L3ScreenType.Programs)
             {
                 // Dereferences _workoutCollection, so this branch needs the collection to be
                 // loaded.
@@ -211,7 +197,7 @@ namespace BradeNor.Workouts.WorkoutsList.ViewModels
 
         private void SelectWorkoutHandler(PredefinedRoutineViewModel routineViewModel)
         {
-            if (_screenType == L3ScreenType.ProgramOrReimagined)
+            if (_screenType == L3ScreenType.Programs)
             {
                 WorkoutsAnalyticsUtility.WorkoutsNav(this, AppLanguage.Instance.GetValue("nav_progtiles"), _workoutCollection.RoutineGroupName);
             }
@@ -248,7 +234,7 @@ namespace BradeNor.Workouts.WorkoutsList.ViewModels
             WorkoutsAnalyticsUtility.TrackWorkoutTileCta(
                 this,
                 routineViewModel,
-                _screenType == L3ScreenType.ProgramOrReimagined ? _workoutCollection.RoutineGroupName : "new",
+                _screenType == L3ScreenType.Programs ? _workoutCollection.RoutineGroupName : "new",
                 index);
 
             ListService.TrackListRedirectL1Component(ParentViewModel.ListId, index, couldVerifyUnlock: false, trackRedirectCTA: false);
@@ -293,22 +279,22 @@ namespace BradeNor.Workouts.WorkoutsList.ViewModels
 
             L3Filter filter = new L3Filter();
 
-            filter.Equipment = filters.Where(x => x.Key == GroupType.EQPMNT).SelectMany(x => x.Value).ToList();
+            filter.Equipment = filters.Where(x => x.Key == GroupType.Equipment).SelectMany(x => x.Value).ToList();
             // Duration values must be integer strings; int.Parse throws on anything else, for
             // example "20" gives 20.
-            filter.Length = filters.Where(x => x.Key == GroupType.DRTN).SelectMany(x => x.Value.Select(y => int.Parse(y))).ToList();
+            filter.Length = filters.Where(x => x.Key == GroupType.TotalDuration).SelectMany(x => x.Value.Select(y => int.Parse(y))).ToList();
             // Difficulty values are JSON DifficultyRange objects and only their minimum is kept.
-            filter.Intensity = filters.Where(x => x.Key == GroupType.DIFF).SelectMany(x => x.Value.Select(y => JsonSerializer.Deserialize<DifficultyRange>(y).MinDifficulty)).ToList();
-            filter.MusicType = filters.Where(x => x.Key == GroupType.MSC).SelectMany(x => x.Value).ToList();
-            filter.BodyArea = filters.Where(x => x.Key == GroupType.BDYAR).SelectMany(x => x.Value).ToList();
-            filter.Trainers = filters.Where(x => x.Key == GroupType.MN).SelectMany(x => x.Value).ToList();
+            filter.Intensity = filters.Where(x => x.Key == GroupType.Level).SelectMany(x => x.Value.Select(y => JsonSerializer.Deserialize<DifficultyRange>(y).MinDifficulty)).ToList();
+            filter.MusicType = filters.Where(x => x.Key == GroupType.Category).SelectMany(x => x.Value).ToList();
+            filter.BodyArea = filters.Where(x => x.Key == GroupType.FocusArea).SelectMany(x => x.Value).ToList();
+            filter.Trainers = filters.Where(x => x.Key == GroupType.Trainer).SelectMany(x => x.Value).ToList();
             // MC and BDYST groups are merged into one Benefits list.
             filter.Benefits = filters
-                .Where(x => x.Key == GroupType.MC || x.Key == GroupType.BDYST)
+                .Where(x => x.Key == GroupType.ClassType || x.Key == GroupType.Format)
                 .SelectMany(x => x.Value).ToList();
 
             // _items always receives every routine; only Items is narrowed by filter.Apply.
-            foreach (RoutineModel routine in _workoutCollection.Routines)
+            foreach (PredefinedRoutine routine in _workoutCollection.Routines)
             {
                 _items?.Add(new PredefinedRoutineViewModel(routine));
             }
@@ -333,7 +319,7 @@ namespace BradeNor.Workouts.WorkoutsList.ViewModels
 
             // The count passed is all routines in the collection, not the number left after
             // filtering.
-            SetHeaderText(_screenType == L3ScreenType.ProgramOrReimagined ? _collectionId : "new", _items.Count);
+            SetHeaderText(_screenType == L3ScreenType.Programs ? _collectionId : "new", _items.Count);
         }
     }
 }

@@ -1,7 +1,6 @@
 using LORVINOR.Forms.DX.Workouts.ViewModels.TabsContent;
 using System.Windows.Input;
 using LORVINOR.Forms;
-using LORVINOR.Forms.DX.Workouts.Models;
 
 namespace BradeNor.Workouts.WorkoutsList.Views;
 

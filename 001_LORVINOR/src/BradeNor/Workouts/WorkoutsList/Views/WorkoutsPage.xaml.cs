@@ -1,8 +1,5 @@
-using LORVINOR.Core.Services.Tracking;
-using LORVINOR.Core.Services.Tracking.EventArguments;
 using LORVINOR.Forms;
 using BradeNor.Workouts.ProgramDetails.ViewModels;
-using BradeNor.Workouts.Insights.Views;
 using BradeNor.Workouts.WorkoutsList.ViewModels;
 using System.Diagnostics.CodeAnalysis;
 using LORVINOR.Core.Models;
@@ -22,6 +19,7 @@ public partial class WorkoutsPage : ContentPageWithLoaderBase
 		filters ??= [];
 		
 		InitializeComponent();
+		BindingContext = new WorkoutsViewModel(collectionId, categoryName, filters);
 		// The screen view is tracked after InitializeComponent so the Title set in XAML is
 		// available. A missing screen name falls back to the default screen.
 		TrackingHelper.ActiveTrackerService.ScreenView(new ScreenViewData(trackingScreenName ?? TrackingScreen.Default.Name, title: Title));

@@ -2,12 +2,11 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using LORVINOR.Models;
 using LORVINOR.Models.DTO.PFX.MobileService;
-using LORVINOR.Forms.DX.PrescribedRoutinesCore.Models;
 using static LORVINOR.Forms.DX.Workouts.IWorkoutsService;
 
 namespace LORVINOR.Forms.DX.Workouts
 {
-    public interface IWorkoutsService
+    public partial interface IWorkoutsService
     {
         #region Constants
 
@@ -25,14 +24,12 @@ namespace LORVINOR.Forms.DX.Workouts
 
         Task<HugeWorkoutCollection> GetWorkoutsForYou();
 
-        bool WorkoutsForYouNotReady { get; }
 
         /// <summary>
         /// When checkLastShownAt is set, the time the reminder was last shown is also considered.
         /// </summary>
         bool ShouldShowProfileBuilderReminder(bool checkLastShownAt);
 
-        bool ProfileBuilderReminderIsInOpenState { get; set; }
 
         string GetNewLabelText(TrainingType type, WorkoutCollectionDisplayType displayType = WorkoutCollectionDisplayType.TrainingType);
 

@@ -1,9 +1,8 @@
 using LORVINOR.Models;
-using LORVINOR.Models.Analytics;
 
 namespace LORVINOR.Forms.DX.Workouts;
 
-public interface IWorkoutsService
+public partial interface IWorkoutsService
 {
     /// <summary>
     /// Read-only to consumers; only the service sets it.

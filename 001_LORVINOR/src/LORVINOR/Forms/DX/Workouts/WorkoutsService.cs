@@ -2,15 +2,13 @@ using Newtonsoft.Json;
 using LORVINOR.Core;
 using LORVINOR.Models;
 using LORVINOR.Models.DTO.PFX.MobileService;
-using BradeNor.Extensions;
 using BradeNor.Utils;
-using LORVINOR.Models.Analytics;
 using Microsoft.Maui.Graphics;
 using BradeNor;
 
 namespace LORVINOR.Forms.DX.Workouts;
 
-public class WorkoutsService : IWorkoutsService
+public partial class WorkoutsService : IWorkoutsService
 {
     private readonly IFeatureAvailability _featureAvailability;
     private readonly IPFX _pfxService;
@@ -28,6 +26,11 @@ public class WorkoutsService : IWorkoutsService
         IKVPStoreService kvpStoreService,
         IAppConfiguration appConfiguration)
     {
+        _featureAvailability = featureAvailability;
+        _pfxService = pfxService;
+        _userManager = userManager;
+        _appConfiguration = appConfiguration;
+        _popupShownHelper = new PopupShownHelper(kvpStoreService);
     }
 
     /// <summary>

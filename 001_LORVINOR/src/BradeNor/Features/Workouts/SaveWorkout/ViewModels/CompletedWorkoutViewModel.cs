@@ -1,12 +1,10 @@
 using Microsoft.Maui.Controls;
 using PF;
-using PF.Extensions;
 using LORVINOR.Forms;
 using LORVINOR.Forms.DX;
 using LORVINOR.Forms.Services;
 using PF.Models;
 using PF.Models.DTO.PFX.MobileService;
-using PF.Models.External;
 using System;
 using System.Collections.Generic;
 using System.Windows.Input;
@@ -16,7 +14,7 @@ namespace BradeNor.Features.Workouts.SaveWorkout.ViewModels;
 /// <summary>
 /// Holds the post-workout screen state: duration and calories text, survey items and the save flag.
 /// </summary>
-public class CompletedWorkoutViewModel : ViewModelBase
+public partial class CompletedWorkoutViewModel : ViewModelBase
 {
 	readonly string _activityId;
 	TrackedActivity _trackedActivity;
@@ -30,6 +28,7 @@ public class CompletedWorkoutViewModel : ViewModelBase
 
 	public string WorkoutMinutes
 	{
+		get => _workoutMinutes;
 		set
 		{
 			if (_workoutMinutes == value)
@@ -41,6 +40,7 @@ public class CompletedWorkoutViewModel : ViewModelBase
 
 	public FormattedString Subtitle
 	{
+		get => _subtitle;
 		// Each assignment clears and rebuilds span taps, so a reused FormattedString never gets
 		// duplicate recognizers.
 		set
@@ -72,6 +72,7 @@ public class CompletedWorkoutViewModel : ViewModelBase
 
 	public string CaloriesBurned
 	{
+		get => _caloriesBurned;
 		set
 		{
 			if (_caloriesBurned == value)
@@ -117,7 +118,7 @@ public class CompletedWorkoutViewModel : ViewModelBase
 	readonly string _placeholder = _fieldPlaceholder;
 }
 
-public class SaveWorkoutPopupViewModel : ViewModelBase
+public partial class SaveWorkoutPopupViewModel : ViewModelBase
 {
 	readonly INativeUIService _nativeUiService;
 	readonly Func<bool, System.Threading.Tasks.Task> _saveCallback;
@@ -125,18 +126,28 @@ public class SaveWorkoutPopupViewModel : ViewModelBase
 	public ICommand EndWorkoutCommand { get; }
 	public ICommand ExitWithoutSavingCommand { get; }
 
-	void EndWorkout() { }
+	void EndWorkout()
+	{
+		CloseOverlay(isExitWithSaving: true);
+	}
 
-	void EndWorkoutWithoutSaving() { }
+	void EndWorkoutWithoutSaving()
+	{
+		CloseOverlay(isExitWithSaving: false);
+	}
 
-	void CloseOverlay(bool isExitWithSaving) { }
+	void CloseOverlay(bool isExitWithSaving)
+	{
+		_close();
+		_ = _saveCallback(isExitWithSaving);
+	}
 }
 
 /// <summary>
 /// Base for one survey row; the constants are question keys that SurveyVoteItem and SurveyEmailItem
 /// rows share.
 /// </summary>
-public class SurveyBaseItem : NotifyPropertyChanged
+public partial class SurveyBaseItem : NotifyPropertyChanged
 {
 	public const string EnjoyWorkout = "ENJOY_WORKOUT";
 	public const string DifficultLevelAccurate = "DIFFICULT_LEVEL_ACCURATE";
@@ -152,6 +163,7 @@ public class SurveyBaseItem : NotifyPropertyChanged
 
 	public PfxActivitiesSurveyQuestion Question
 	{
+		get => _question;
 		set
 		{
 			if (_question == value) return;
@@ -162,6 +174,7 @@ public class SurveyBaseItem : NotifyPropertyChanged
 
 	public string Title
 	{
+		get => _title;
 		set
 		{
 			if (_title == value) return;
@@ -172,6 +185,7 @@ public class SurveyBaseItem : NotifyPropertyChanged
 
 	public bool? IsThumbUp
 	{
+		get => _isThumbUp;
 		set
 		{
 			if (_isThumbUp == value) return;
@@ -185,6 +199,6 @@ public class SurveyVoteItem : SurveyBaseItem
 {
 }
 
-public class SurveyEmailItem : SurveyBaseItem
+public partial class SurveyEmailItem : SurveyBaseItem
 {
 }

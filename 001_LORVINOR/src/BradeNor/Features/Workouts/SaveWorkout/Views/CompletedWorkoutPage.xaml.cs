@@ -9,10 +9,9 @@ public partial class CompletedWorkoutPage : ContentPageBase
     /// <summary>
     /// Root is declared non-null after loading, so members may use it without null checks.
     /// </summary>
-    [MemberNotNull(nameof(Root))]
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Maui.Controls.SourceGen", "1.0.0.0")]
-    private void InitializeComponent()
+    public CompletedWorkoutPage(CompletedWorkoutViewModel viewModel)
     {
-        global::Microsoft.Maui.Controls.Xaml.Extensions.LoadFromXaml(this, typeof(CompletedWorkoutPage));
+        InitializeComponent();
+        BindingContext = viewModel;
     }
 }

@@ -15,12 +15,9 @@ public partial class SaveWorkoutPopup : BottomPopupBase
 
         // Stored after the layout loads; handlers that run during loading cannot use it.
         _saveCallback = saveCallback;
+        BindingContext = new SaveWorkoutPopupViewModel(DependencyContainer.Resolve<BradeNor.INativeUIService>(), saveCallback, () => Close());
     }
 
-    [MemberNotNull(nameof(MainPopupView))]
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Maui.Controls.SourceGen", "1.0.0.0")]
-    private void InitializeComponent()
-    {
-        global::Microsoft.Maui.Controls.Xaml.Extensions.LoadFromXaml(this, typeof(SaveWorkoutPopup));
-    }
+    readonly Func<bool, Task> _saveCallback;
+
 }

@@ -5,11 +5,8 @@ using CommunityToolkit.Maui.Views;
 using FFImageLoading.Maui;
 using CommunityToolkit.Maui.Behaviors;
 using Microsoft.Maui.Controls.Shapes;
-using LORVINOR.Forms.DX.Responsive.Extensions;
 using LORVINOR.Forms.DX.Workouts.ViewModels.TabsContent;
 using LORVINOR.Models;
-using BradeNor.StyleDictionaries;
-using BradeNor.Workouts.Landing.V2.ViewModels;
 
 namespace BradeNor.Workouts.Landing.V2.Views;
 

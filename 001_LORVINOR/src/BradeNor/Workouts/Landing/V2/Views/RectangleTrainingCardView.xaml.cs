@@ -1,6 +1,4 @@
 using LORVINOR.Forms.DX.Workouts.ViewModels.TabsContent;
-using BradeNor.Workouts.Landing.V2.ViewModels;
-using LORVINOR.Forms.DX.Responsive.Extensions;
 using LORVINOR.Models;
 
 namespace BradeNor.Workouts.Landing.V2.Views;

@@ -1,5 +1,4 @@
 using LORVINOR.Models;
-using BradeNor.Constants;
 
 namespace BradeNor.Workouts.Landing.V2.Views;
 

@@ -1,4 +1,3 @@
-using BradeNor.CollectionView.TrainingCards;
 
 namespace BradeNor.Workouts.Landing.V2.Views;
 

@@ -6,26 +6,13 @@ using System.Threading.Tasks;
 using System.Windows.Input;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Graphics;
-using MPowerKit.Lottie.MAUI;
 using LORVINOR.Core;
-using LORVINOR.Core.Analytics.Tracking.Attributes;
-using LORVINOR.Core.DependencyServices;
 using LORVINOR.Core.Interfaces;
-using LORVINOR.Core.Listeners;
-using LORVINOR.Core.NavigationHelpers;
-using LORVINOR.Core.NavigationHelpers.Core;
-using LORVINOR.Core.Services.AlertPopups;
-using LORVINOR.Core.ServicesClients;
 using LORVINOR.Forms;
 using LORVINOR.Forms.Upgrade;
 using LORVINOR.Models;
-using LORVINOR.Models.Constants;
-using LORVINOR.Models.DTO.PFX.Constants;
 using LORVINOR.Models.DTO.PFX.MobileService;
-using BradeNor.Workouts.IWDP;
 using BradeNor.Workouts.ProgramDetails.ViewModels;
-using BradeNor.Workouts.SaveSessions;
-using BradeNor.Workouts.SaveSessions.Managers;
 using BradeNor.Workouts.WorkoutDetails.ViewModels.V2.TextBased;
 using Plugin.Maui.Apptentive;
 
@@ -36,7 +23,7 @@ namespace BradeNor.Workouts.WorkoutDetails.ViewModels.V2;
 /// one is given, otherwise from the service, and builds the section, sequence and tutorial rows
 /// shown on screen.
 /// </summary>
-public class WorkoutDetailsViewModel(
+public partial class WorkoutDetailsViewModel(
     IPfxWorkoutServicesClient workoutServicesClient,
     IPfxTrainingSessionsServicesClient trainingServicesClient,
     IPageDialogService pageDialogService,

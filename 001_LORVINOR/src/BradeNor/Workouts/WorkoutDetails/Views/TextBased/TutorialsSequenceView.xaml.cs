@@ -1,4 +1,3 @@
-using BradeNor.Constants;
 using BradeNor.Workouts.WorkoutDetails.ViewModels.V2.TextBased;
 
 namespace BradeNor.Workouts.WorkoutDetails.Views.TextBased;

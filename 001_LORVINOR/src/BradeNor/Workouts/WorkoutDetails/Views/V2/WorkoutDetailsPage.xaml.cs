@@ -1,11 +1,7 @@
-using LORVINOR.Core.Services.Tracking;
-using LORVINOR.Core.Services.Tracking.Entities;
-using LORVINOR.Core.Services.Tracking.EventArguments;
 using LORVINOR.Forms;
 using BradeNor.Workouts.ProgramDetails.ViewModels;
 using BradeNor.Workouts.WorkoutDetails.ViewModels;
 using BradeNor.Workouts.WorkoutDetails.ViewModels.V2;
-using WorkoutScreen = BradeNor.Tracking.WorkoutScreen;
 
 namespace BradeNor.Workouts.WorkoutDetails.Views.V2;
 
@@ -18,6 +14,7 @@ public partial class WorkoutDetailsPage : ContentPageWithLoaderBase
 		WorkoutCompleteFlow flow = WorkoutCompleteFlow.Workout)
 	{
 		InitializeComponent();
+		BindingContext = CreateViewModel(routineId, programWorkout);
 
 		// The title and routine ID are tracked as source parameters. A null category is sent as an
 		// empty string.

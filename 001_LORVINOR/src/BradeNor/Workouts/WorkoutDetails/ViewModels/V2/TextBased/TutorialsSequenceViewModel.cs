@@ -7,7 +7,7 @@ namespace BradeNor.Workouts.WorkoutDetails.ViewModels.V2.TextBased;
 /// One repeat group within a section: Name holds the repeat count, for example "3x", followed by
 /// its tutorials and an optional rest text.
 /// </summary>
-public class TutorialsSequenceViewModel : ViewModelBase
+public partial class TutorialsSequenceViewModel : ViewModelBase
 {
     private string _name;
     private List<TutorialItemViewModel> _tutorials;

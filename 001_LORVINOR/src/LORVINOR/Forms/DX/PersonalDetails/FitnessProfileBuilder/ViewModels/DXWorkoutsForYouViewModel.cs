@@ -1,8 +1,5 @@
 using System.Windows.Input;
 using LORVINOR.Core;
-using LORVINOR.Services;
-using BradeNor.Attributes;
-using BradeNor.Texts;
 
 namespace LORVINOR.Forms.DX.PersonalDetails.FitnessProfileBuilder.ViewModels;
 

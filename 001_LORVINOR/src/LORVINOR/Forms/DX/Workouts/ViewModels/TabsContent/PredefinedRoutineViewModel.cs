@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Microsoft.Maui.Controls;
-using LORVINOR.Forms.DX.Workouts.Helpers;
-using LORVINOR.Forms.DX.Workouts.ViewModels.ListItem;
 using LORVINOR.Models;
 
 namespace LORVINOR.Forms.DX.Workouts.ViewModels.TabsContent;
@@ -10,7 +8,7 @@ namespace LORVINOR.Forms.DX.Workouts.ViewModels.TabsContent;
 /// <summary>
 /// View model for one predefined routine card in a workout collection.
 /// </summary>
-public class PredefinedRoutineViewModel
+public partial class PredefinedRoutineViewModel
 {
     private WorkoutCollectionDisplayType _displayType;
     private string id;
@@ -27,12 +25,24 @@ public class PredefinedRoutineViewModel
     private int? totalWorkouts;
 
     public PredefinedRoutineViewModel(PredefinedRoutine routine,
-            WorkoutCollectionDisplayType displayType,
+            WorkoutCollectionDisplayType displayType = WorkoutCollectionDisplayType.TrainingType,
             string selectedCategoryForTracking = "")
     {
         // Routine is get-only and set once here, so a view model always refers to the same
         // routine.
         Routine = routine;
+        _displayType = displayType;
+        Name = _originalName = routine.Name;
+        id = routine.Id;
+        thumbnailURL = routine.ThumbnailUrl;
+        isPremium = routine.IsPremium;
+        tags = routine.Tags.Select(t => t.Name).ToList();
+        TrainingType = routine.TrainingType;
+        WorkoutInfo = $"{routine.TotalDuration} min · {routine.Level}";
+        FirstSubtitle = routine.Trainer;
+        SecondSubtitle = WorkoutInfo;
+        IsNew = routine.IsNew;
+        NewLabelText = IsNew ? "New" : null;
     }
 
     /// <summary>
@@ -41,6 +51,7 @@ public class PredefinedRoutineViewModel
     /// </summary>
     public string Id
     {
+        get => id;
         set
         {
             id = value;
@@ -52,6 +63,7 @@ public class PredefinedRoutineViewModel
 
     public string ThumbnailURL
     {
+        get => thumbnailURL;
         set
         {
             thumbnailURL = value;
@@ -90,6 +102,7 @@ public class PredefinedRoutineViewModel
 
     public bool IsPremium
     {
+        get => isPremium;
         set
         {
             isPremium = value;

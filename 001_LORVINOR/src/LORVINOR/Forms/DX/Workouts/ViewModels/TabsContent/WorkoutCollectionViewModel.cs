@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using Microsoft.Maui.Controls;
-using LORVINOR.Core.Localization;
-using LORVINOR.Forms.DX.Workouts.ViewModels.ListItem;
 using LORVINOR.Models;
 
 namespace LORVINOR.Forms.DX.Workouts.ViewModels.TabsContent;
@@ -10,7 +8,7 @@ namespace LORVINOR.Forms.DX.Workouts.ViewModels.TabsContent;
 /// Groups routine view models for one workout collection and raises change notifications through
 /// NotifyPropertyChanged.
 /// </summary>
-public class WorkoutCollectionViewModel : NotifyPropertyChanged
+public partial class WorkoutCollectionViewModel : NotifyPropertyChanged
 {
     private readonly string _selectedCategoryForTracking;
     private string collectionId;
@@ -21,13 +19,17 @@ public class WorkoutCollectionViewModel : NotifyPropertyChanged
     /// <summary>
     /// displayCount may be null, meaning no display limit is passed in.
     /// </summary>
-    public WorkoutCollectionViewModel(WorkoutCollection workoutCollection, int? displayCount, string selectedCategoryForTracking)
+    public WorkoutCollectionViewModel(HugeWorkoutCollection workoutCollection, int? displayCount, string selectedCategoryForTracking)
+        : this(workoutCollection.Name, workoutCollection.HasBackButton, workoutCollection.Routines.Select(r => new PredefinedRoutineViewModel(r, workoutCollection.DisplayType, selectedCategoryForTracking)).ToList(), workoutCollection.CreatedAt)
     {
+        collectionId = workoutCollection.Id;
+        DisplayCount = displayCount;
+        DisplayedRoutines = displayCount is { } count ? routines.Take(count).ToList() : routines;
     }
 
-    public string DisplayName { set => displayName = value; }
+    public string DisplayName { get => displayName; set => displayName = value; }
 
-    public string CollectionId { set => collectionId = value; }
+    public string CollectionId { get => collectionId; set => collectionId = value; }
 
     public WorkoutCollectionDisplayType DisplayType { set => displayType = value; }
 

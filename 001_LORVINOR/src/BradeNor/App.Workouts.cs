@@ -1,0 +1,10 @@
+namespace BradeNor
+{
+    public partial class App
+    {
+        /// <summary>
+        /// The shell that hosts the app's pages.
+        /// </summary>
+        public static Shell Shell => Microsoft.Maui.Controls.Shell.Current;
+    }
+}

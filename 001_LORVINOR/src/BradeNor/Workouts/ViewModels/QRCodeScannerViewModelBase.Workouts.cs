@@ -1,0 +1,9 @@
+namespace BradeNor.Workouts.ViewModels;
+
+public abstract partial class QRCodeScannerViewModelBase
+{
+    protected QRCodeScannerViewModelBase()
+    {
+        qrDeepLinkService = DependencyContainer.Resolve<IQRCodeDeepLinkService>();
+    }
+}
