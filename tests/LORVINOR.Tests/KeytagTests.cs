@@ -34,6 +34,19 @@ public class KeytagTests
         Assert.Contains("(system) open " + run.BackendUri + "join?keytag=G2000001", output);
     }
 
+    [Fact]
+    public void The_keytag_page_closes_once_its_time_on_screen_is_up()
+    {
+        using var run = new AppRun();
+        run.Environment["LORVINOR_KeytagTimeOutInSec"] = "3";
+        run.Environment["IOS_HOST_QUIET_MS"] = "1200";
+
+        var output = run.Run([.. SignIn("alex.morgan@example.com", "Summer2024"), "tap View my keytag", "show", "show", "show"]);
+
+        Assert.Contains("== DXKeytagPage", output);
+        Assert.StartsWith("== SignedInPage", AppRun.LastPage(output).TrimStart());
+    }
+
     /// <summary>The expiration service with the app's activation in the test's hands.</summary>
     sealed class Activation : IPlatformSpecificService, IPlatformApplication
     {
