@@ -11,7 +11,7 @@ public class AccountDeletionTests
         using var run = new AppRun();
         string[] signIn = ["tap Log in", "type Email jamie.chen@example.com", "type Password Lift4Life", "tap Log in", "show"];
 
-        var output = run.Run([.. signIn, "tap Delete app account", "tap Continue",
+        var output = run.Run([.. signIn, "tap Menu", "tap Delete app account", "tap Continue",
             "type Email jamie@example.com", "tap Delete", "show",
             "type Email jamie.chen@example.com", "tap Delete", "tap Delete", "tap OK"]);
         var signInAgain = AppRun.LastPage(run.Run(signIn));

@@ -17,7 +17,7 @@ public class CheckInHistoryTests
         var lastMonth = DateTime.Today.AddMonths(-1).ToString("MMMM, yyyy").ToUpper();
 
         var output = run.Run("tap Log in", "type Email alex.morgan@example.com", "type Password Summer2024", "tap Log in",
-            "tap Check in history", "show", "tap PreviousMonth", "show");
+            "tap Menu", "tap Check in history", "show", "tap PreviousMonth", "show");
 
         var pages = output.Split("\n== ").Where(p => p.StartsWith("DXCheckInHistoryPage")).ToList();
         Assert.Contains(thisMonth, pages[^2]);

@@ -29,7 +29,7 @@ public class CreateAccountTests
         Assert.Contains("== DXVerifyEmailPage", created);
         Assert.Contains("Link has been sent to robin.lee@example.com", created);
         Assert.Contains("Verify your email address before you sign in.", unverified);
-        Assert.Contains("Signed in as robin.lee@example.com", verified);
+        Assert.Contains("== HomePage", verified);
     }
 
     [Fact]

@@ -15,7 +15,7 @@ public class MembershipTests
     {
         using var run = new AppRun();
 
-        var page = AppRun.LastPage(run.Run([.. Alex, "tap My membership", "show"]));
+        var page = AppRun.LastPage(run.Run([.. Alex, "tap Menu", "tap My membership", "show"]));
 
         Assert.Contains("== DXMembershipPage", page);
         Assert.Contains("Alex Morgan", page);
@@ -30,7 +30,7 @@ public class MembershipTests
     {
         using var run = new AppRun();
 
-        var output = run.Run([.. Alex, "tap My membership", "show", "tap Upgrade", "show", "tap Continue", "show", "tap Upgrade now", "show", "tap My membership", "show"]);
+        var output = run.Run([.. Alex, "tap Menu", "tap My membership", "show", "tap Upgrade", "show", "tap Continue", "show", "tap Upgrade now", "show", "tap Menu", "tap My membership", "show"]);
 
         Assert.Contains("== SubscriptionInfoPage", output);
         Assert.Contains("$24.99 / month", output);
@@ -46,7 +46,7 @@ public class MembershipTests
     {
         using var run = new AppRun();
 
-        var output = run.Run([.. SignIn("taylor.reed@example.com", "Rowing2025"), "tap My membership", "show", "tap Upgrade", "show"]);
+        var output = run.Run([.. SignIn("taylor.reed@example.com", "Rowing2025"), "tap Menu", "tap My membership", "show", "tap Upgrade", "show"]);
 
         Assert.Contains("Fee $35.00", AppRun.LastPage(output));
         Assert.DoesNotContain("== SubscriptionInfoPage", output);
@@ -57,7 +57,7 @@ public class MembershipTests
     {
         using var run = new AppRun();
 
-        var output = run.Run([.. Alex, "tap My membership", "show", "tap Contracts and files", "tap Membership agreement - Classic"]);
+        var output = run.Run([.. Alex, "tap Menu", "tap My membership", "show", "tap Contracts and files", "tap Membership agreement - Classic"]);
 
         var files = output[output.LastIndexOf("== DXContractsAndFilesPage", StringComparison.Ordinal)..];
         var contracts = files[..files.IndexOf("Other files", StringComparison.Ordinal)];

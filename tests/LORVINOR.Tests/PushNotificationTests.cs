@@ -18,12 +18,12 @@ public class PushNotificationTests
         run.Environment.Remove("IOS_HOST_NOTIFICATIONS");
 
         var first = run.Run([.. SignInTests.SignIn, "tap Yes"]);
-        var again = run.Run(["tap Log out", .. SignInTests.SignIn]);
+        var again = run.Run([.. SignInTests.LogOut, .. SignInTests.SignIn]);
 
         Assert.Contains("== DXPopupPage: Allow notifications header", first);
-        Assert.Contains("== SignedInPage", AppRun.LastPage(first));
+        Assert.Contains("== HomePage", AppRun.LastPage(first));
         Assert.Contains("Firebase Messaging: APNs token set", run.Log);
-        Assert.DoesNotContain("DXPopupPage", again);
+        Assert.DoesNotContain("Allow notifications header", again);
     }
 
     class OpenedNotifications : IPushNotificationHandler

@@ -7,15 +7,18 @@ public class SignInTests
 {
     internal static readonly string[] SignIn = ["tap Log in", "type Email alex.morgan@example.com", "type Password Summer2024", "tap Log in"];
 
+    /// <summary>Logging out from the home page: the side menu's Log out, confirmed.</summary>
+    internal static readonly string[] LogOut = ["tap Menu", "tap Log out", "tap General ok"];
+
     [Fact]
     public void A_seeded_member_signs_in_to_their_home()
     {
         using var run = new AppRun();
 
-        var page = AppRun.LastPage(run.Run(SignIn));
+        var page = AppRun.LastPage(run.Run([.. SignIn, "show"]));
 
-        Assert.Contains("== SignedInPage", page);
-        Assert.Contains("Signed in as alex.morgan@example.com", page);
+        Assert.Contains("== HomePage", page);
+        Assert.Contains("Chelsea", page);
     }
 
     [Fact]
@@ -35,11 +38,11 @@ public class SignInTests
         using var run = new AppRun();
         run.Run(SignIn);
 
-        var signedOut = AppRun.LastPage(run.Run("tap Log out"));
+        var signedOut = AppRun.LastPage(run.Run(LogOut));
         var nextStart = run.Run();
 
         Assert.Contains("== DXAppWalkthroughPage", signedOut);
         Assert.StartsWith("== DXAppWalkthroughPage", nextStart.TrimStart());
-        Assert.DoesNotContain("SignedInPage", nextStart);
+        Assert.DoesNotContain("HomePage", nextStart);
     }
 }

@@ -18,6 +18,12 @@ public static class Analytics
     public static void TrackEvent(string eventName, Dictionary<string, object> properties = null) =>
         Log.Information("Analytics event {Event} {@Properties}", eventName, properties);
 
+    public static void LogEvent(string eventName, params (string Name, object Value)[] parameters) =>
+        TrackEvent(eventName, parameters.ToDictionary(p => p.Name, p => p.Value));
+
+    public static void LogEvent(string eventName, Exception exception) =>
+        Log.Error(exception, "Analytics event {Event}", eventName);
+
     /// <summary>
     /// The name under which a tracking parameter of the given kind is sent.
     /// </summary>

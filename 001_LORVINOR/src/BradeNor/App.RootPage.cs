@@ -2,6 +2,10 @@ using LORVINOR.Core;
 using LORVINOR.Core.Interfaces;
 using LORVINOR.Forms;
 using LORVINOR.Forms.DX.Login.Views;
+using LORVINOR.Forms.DX.Home.Dashboard.ViewModels;
+using LORVINOR.Forms.DX.Home.Dashboard.ViewModels.UnAuthenticated;
+using BradeNor.Home.ViewModels;
+using BradeNor.Home.Views;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Maui.Networking;
 
@@ -22,6 +26,11 @@ namespace BradeNor
         public AppColorTheme ActualTheme { get; } = new();
 
         static IServiceProvider Services => IPlatformApplication.Current.Services;
+
+        /// <summary>
+        /// The app's service of that type; null when none is registered.
+        /// </summary>
+        public static T GetService<T>() => Services.GetService<T>();
 
         /// <summary>
         /// The app's window is a <see cref="PFWindow"/>; the app's handlers listen to it, to the network
@@ -55,14 +64,25 @@ namespace BradeNor
             return Task.CompletedTask;
         }
 
+        /// <summary>
+        /// A signed-in member gets their home; a visitor who chose to explore the app gets the visitor's
+        /// home; anyone else the walkthrough.
+        /// </summary>
         static RootPages GetRootPage() =>
-            Services.GetRequiredService<IAppAuthentication>().IsUserAuthenticated ? RootPages.Home : RootPages.Login;
+            Services.GetRequiredService<IAppAuthentication>().IsUserAuthenticated ? RootPages.Home
+            : Services.GetRequiredService<IStateMachine>().IsExploring ? RootPages.UnauthHome
+            : RootPages.Login;
 
         static Page CreateRootPage(RootPages rootPage) => rootPage switch
         {
-            RootPages.Home => new SignedInPage(),
+            RootPages.Home => CreateHomePage(ActivatorUtilities.CreateInstance<DXDashboardViewModel>(Services), true),
+            RootPages.UnauthHome => CreateHomePage(ActivatorUtilities.CreateInstance<DXDashboardViewModelUnAuth>(Services), false),
             _ => new DXAppWalkthroughPage()
         };
+
+        static HomePage CreateHomePage(DXDashboardViewModelBase dashboard, bool authenticated) =>
+            new(new HomeViewModel(dashboard, authenticated, Services.GetRequiredService<IDeeplinkService>(),
+                Services.GetRequiredService<INotificationCounterService>(), Services.GetRequiredService<IAppInboxService>()));
     }
 
     public class AppUserDefaults

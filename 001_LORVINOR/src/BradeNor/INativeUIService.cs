@@ -41,5 +41,11 @@ namespace BradeNor
         /// Shows the app's first page again, the one its state calls for.
         /// </summary>
         Task PresentInitialViewControllerAsync() => App.Current.MoveToRootPage();
+
+        /// <summary>
+        /// An alert with an OK and (when cancelable) a Cancel button; true when OK was chosen.
+        /// </summary>
+        Task<bool> ShowAlertViewAsync(string title, string message, bool cancelable, string okText, string cancelText) =>
+            DependencyContainer.Resolve<IDialogService>().ShowConfirmAsync(title, message, okText, cancelable ? cancelText : null);
     }
 }

@@ -16,7 +16,7 @@ public partial class Membership
     public decimal PastDueBalance { get; set; }
 }
 
-public class Plan
+public partial class Plan
 {
     public string Id { get; set; }
     public string Name { get; set; }

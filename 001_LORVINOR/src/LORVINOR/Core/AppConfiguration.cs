@@ -8,5 +8,16 @@ namespace LORVINOR.Core
     public class AppConfiguration(IConfiguration configuration) : IAppConfiguration
     {
         public bool IsGetStartedEnabled => configuration.GetValue("IsGetStartedEnabled", true);
+
+        public string Environment => configuration[nameof(Environment)];
+
+        public IEnumerable<string> LocationIndependentHeroUrls =>
+            configuration.GetSection(nameof(LocationIndependentHeroUrls)).Get<string[]>() ?? [];
+
+        public bool VirtualTourEnabled => configuration.GetValue<bool>(nameof(VirtualTourEnabled));
+
+        public string ShareAppUrl => configuration[nameof(ShareAppUrl)];
+
+        public string DXLoginEnabledUI => configuration[nameof(DXLoginEnabledUI)];
     }
 }

@@ -25,6 +25,8 @@ namespace LORVINOR.Core
 
         public static DialogResult Secondary => Negative;
 
+        public static DialogResult Positive { get; } = new(GenericDialogResult.Positive);
+
         public static bool operator ==(DialogResult left, DialogResult right) => left?.GenericResult == right?.GenericResult;
 
         public static bool operator !=(DialogResult left, DialogResult right) => !(left == right);

@@ -9,5 +9,26 @@ namespace LORVINOR.Core
         /// Whether the workouts offer a visitor to get started (sign up).
         /// </summary>
         bool IsGetStartedEnabled { get; }
+
+        string Environment { get; }
+
+        IEnumerable<string> LocationIndependentHeroUrls { get; }
+
+        bool VirtualTourEnabled { get; }
+
+        /// <summary>
+        /// The app's page in the app store, which the member shares.
+        /// </summary>
+        string ShareAppUrl { get; }
+
+        /// <summary>
+        /// How the sign-in page shows (EnabledUI: the app's own sign-in page).
+        /// </summary>
+        string DXLoginEnabledUI { get; }
+    }
+
+    public static class AppSettings
+    {
+        public const string EnvironmentProduction = "Production";
     }
 }

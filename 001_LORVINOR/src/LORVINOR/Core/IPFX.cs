@@ -19,5 +19,10 @@ namespace LORVINOR.Core
         Task<PFXResponse<MembershipLinkingResult>> LinkMembership(string barcode, string zipCode, bool checkBirthYear, string birthYear);
 
         Task<PFXResponse<List<SupportedCountry>>> GetSupportedCountries();
+
+        /// <summary>
+        /// The signed-in member's home screen: their plan's features, club, benefits and tutorials.
+        /// </summary>
+        Task<PFXResponse<LORVINOR.Models.DTO.PFX.MobileService.BffHomeScreen>> GetHomeScreen();
     }
 }

@@ -9,6 +9,25 @@ namespace LORVINOR.Core
 
         AppState AppState { get; }
 
+        /// <summary>
+        /// The state the app is in, and the change that brought it there.
+        /// </summary>
+        object Current { get; }
+
+        object CurrentEvent { get; }
+
+        /// <summary>
+        /// Whether the member may go on from the state: only a signed-in member may.
+        /// </summary>
+        Task<bool> CheckGuard(object state, object stateEvent);
+
+        /// <summary>
+        /// A visitor explores the app without an account: the visitor's home shows, now and at later starts.
+        /// </summary>
+        Task GoToUnauthorizedAsync();
+
+        bool IsExploring { get; }
+
         Task<AppState> GetAppState();
 
         /// <summary>

@@ -45,6 +45,13 @@ namespace LORVINOR.Core
         /// Downloads the member's details and membership, keeps them on the device and tells the listeners.
         /// </summary>
         Task DownloadUserDetails();
+
+        /// <summary>
+        /// What the backend offers the signed-in member (call-to-action cards); null until read.
+        /// </summary>
+        MemberInfo CurrentUserInfo { get; }
+
+        Task RefreshUserInfo();
     }
 
     public class EmailStatus

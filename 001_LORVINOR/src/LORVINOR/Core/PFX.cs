@@ -20,5 +20,8 @@ namespace LORVINOR.Core
             _api.PostAsync<MembershipLinkingResult>("memberships/link", new { barcode, zipCode, birthYear = checkBirthYear ? birthYear : null });
 
         public Task<PFXResponse<List<SupportedCountry>>> GetSupportedCountries() => _api.GetAsync<List<SupportedCountry>>("countries");
+
+        public Task<PFXResponse<LORVINOR.Models.DTO.PFX.MobileService.BffHomeScreen>> GetHomeScreen() =>
+            _api.GetAsync<LORVINOR.Models.DTO.PFX.MobileService.BffHomeScreen>("home");
     }
 }

@@ -76,6 +76,22 @@ namespace LORVINOR.Core
             services.AddSingleton<BradeNor.Services.IDeviceInfoService, LORVINOR.iOS.Services.DeviceInfoService>();
 
             // home and menus
+            services.AddSingleton<IFeatureAvailability, FeatureAvailability>();
+            services.AddSingleton<IAppConfiguration, AppConfiguration>();
+            services.AddSingleton<AppInboxService>();
+            services.AddSingleton<IAppInboxService>(sp => sp.GetRequiredService<AppInboxService>());
+            services.AddSingleton<INotificationCounterService>(sp => sp.GetRequiredService<AppInboxService>());
+            services.AddSingleton<INavigationService, NavigationService>();
+            services.AddSingleton<IDeeplinkService, DeeplinkService>();
+            services.AddSingleton<IDeprecationService, LORVINOR.Forms.Services.DeprecationService>();
+            services.AddSingleton<ContentPagesService>();
+            services.AddSingleton<IContentfulService>(sp => sp.GetRequiredService<ContentPagesService>());
+            services.AddSingleton<ICacheService>(sp => sp.GetRequiredService<ContentPagesService>());
+            services.AddSingleton<IHeaderManageable>(sp => sp.GetRequiredService<ContentPagesService>());
+            services.AddSingleton<DeviceService>();
+            services.AddSingleton<IDeviceService>(sp => sp.GetRequiredService<DeviceService>());
+            services.AddSingleton<IEssentialsService>(sp => sp.GetRequiredService<DeviceService>());
+            services.AddSingleton<LORVINOR.Forms.DX.LeftSideMenu.ViewModels.ISignUpDataAccessLayer, LORVINOR.Forms.DX.LeftSideMenu.ViewModels.SignUpDataAccessLayer>();
 
             // keytag
             services.AddSingleton<IShareCheckinHelper, ShareCheckinHelper>();
@@ -107,7 +123,6 @@ namespace LORVINOR.Core
             // journey
 
             // workouts
-            services.AddSingleton<IAppConfiguration, AppConfiguration>();
             services.AddSingleton<LORVINOR.Forms.DX.Workouts.IWorkoutsService, LORVINOR.Forms.DX.Workouts.WorkoutsService>();
             services.AddSingleton<BradeNor.Workouts.WorkoutDetails.IPfxWorkoutServicesClient, BradeNor.Workouts.WorkoutDetails.PfxWorkoutServicesClient>();
             services.AddSingleton<BradeNor.Workouts.WorkoutDetails.IPfxTrainingSessionsServicesClient, BradeNor.Workouts.WorkoutDetails.PfxTrainingSessionsServicesClient>();

@@ -16,6 +16,22 @@ namespace LORVINOR.Core
 
         public AppState AppState { get; private set; } = AppState.None;
 
+        const string ExploringKey = "IsExploringApp";
+
+        public object CurrentEvent { get; private set; }
+
+        public bool IsExploring => Microsoft.Maui.Storage.Preferences.Get(ExploringKey, false);
+
+        public Task<bool> CheckGuard(object state, object stateEvent) =>
+            Task.FromResult(state is LoggedInState || state is LORVINOR.Core.AppState appState && appState is not (LORVINOR.Core.AppState.None or LORVINOR.Core.AppState.Onboard));
+
+        public Task GoToUnauthorizedAsync()
+        {
+            Microsoft.Maui.Storage.Preferences.Set(ExploringKey, true);
+            MoveToState(AppState.Onboard);
+            return Task.CompletedTask;
+        }
+
         public Task<AppState> GetAppState() => Task.FromResult(AppState);
 
         /// <summary>
@@ -27,7 +43,10 @@ namespace LORVINOR.Core
             Current = state;
             if (state is AppState appState)
                 AppState = appState;
-            StateEntered?.Invoke(this, new EventArg<StateChangeEventArgument>(new StateChangeEventArgument(oldState, state)));
+            if (state is LoggedInState)
+                Microsoft.Maui.Storage.Preferences.Remove(ExploringKey);
+            CurrentEvent = new StateChangeEventArgument(oldState, state);
+            StateEntered?.Invoke(this, new EventArg<StateChangeEventArgument>((StateChangeEventArgument)CurrentEvent));
         }
 
         public Task NavigateToEmailAsync(bool animated) => Shell.Current.Navigation.PushAsync(new FormsLogin(), animated);

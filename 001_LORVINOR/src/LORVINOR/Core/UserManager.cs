@@ -44,6 +44,7 @@ namespace LORVINOR.Core
             _secureStore.RemoveAll();
             CurrentUserDetails = null;
             User = null;
+            CurrentUserInfo = null;
             await signOut;
         }
 
@@ -63,6 +64,15 @@ namespace LORVINOR.Core
                 return;
             CurrentUserDetails = response.Response;
             await RefreshKeytagUserAsync();
+        }
+
+        public MemberInfo CurrentUserInfo { get; private set; }
+
+        public async Task RefreshUserInfo()
+        {
+            var response = await _api.GetAsync<MemberInfo>("home/member-info");
+            if (response.HasValue)
+                CurrentUserInfo = response.Response;
         }
 
         public Task RefreshUserSettingDetails() => RefreshUserDetailsFromServer();

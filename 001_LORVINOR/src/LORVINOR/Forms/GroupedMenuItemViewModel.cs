@@ -1,6 +1,5 @@
-using LORVINOR.Core.Utils;
+using LORVINOR.Core.Constants;
 using LORVINOR.Forms.DX;
-using LORVINOR.Forms.DX.Commands;
 
 namespace LORVINOR.Forms;
 
@@ -29,6 +28,17 @@ public partial class GroupedMenuItemViewModel : NotifyPropertyChanged, IExtended
     }
 
     public ImageSource Image => imageSource.ToImageSource();
+
+    public string Category
+    {
+        set => category = value;
+    }
+
+    public MenuGroupType GroupType
+    {
+        get => groupType;
+        set => groupType = value;
+    }
 
     public ImageSource ArrowImage
     {

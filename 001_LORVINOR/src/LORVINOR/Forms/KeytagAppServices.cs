@@ -20,6 +20,23 @@ namespace LORVINOR.Forms
         Task NavigateToDigitalWorkout(bool animated);
 
         Task NavigateToHsspKeytagManagementView();
+
+        /// <summary>
+        /// Shows the page over the one the member sees.
+        /// </summary>
+        Task PushOnCurrent(Page page);
+
+        /// <summary>
+        /// The view model of the flyout root page that hosts the app's pages, when the app has one.
+        /// </summary>
+        ViewModelBase MasterDetailPage();
+
+        /// <summary>
+        /// A named command the app's views run with their values (a card's link, id, position).
+        /// </summary>
+        void RegisterCommand(string name, Action<object[]> command);
+
+        void ExecuteCommand(string name, params object[] values);
     }
 
     /// <summary>

@@ -7,23 +7,16 @@ using System.Web;
 using System.Windows.Input;
 using MarketingCloudSDK;
 using Newtonsoft.Json;
-using LORVINOR.Backend.SalesforceCommerce;
 using LORVINOR.Core;
-using LORVINOR.Core.AppInbox;
 using LORVINOR.Core.Constants;
 using LORVINOR.Core.Interfaces;
-using LORVINOR.Core.Interfaces.Cache;
-using LORVINOR.Core.Salesforce;
-using LORVINOR.Core.Services.Analytics;
-using LORVINOR.Core.State;
 using LORVINOR.Forms.DashboardMenus.MenuItemHandlers;
 using LORVINOR.Forms.DX.LeftSideMenu.ViewModels;
-using LORVINOR.Forms.DX.SpinningWheel.Utils;
 using LORVINOR.Forms.Upgrade;
+using BradeNor.Resources;
 using BradeNor;
 using QRCoder;
 using static Microsoft.Maui.ApplicationModel.Permissions;
-using AppConstants = LORVINOR.Core.Constants.AppConstants;
 using Images = LORVINOR.Core.Constants.Images;
 
 namespace LORVINOR.Forms;
@@ -166,21 +159,25 @@ public abstract class LeftSideMenuBase : ViewModelBase
 
     public GroupedMenuItemViewModel MyInformationMenuGroup
     {
+        get => _myInformationMenuGroup;
         set => _myInformationMenuGroup = value;
     }
 
     public GroupedMenuItemViewModel MyClubMenuGroup
     {
+        get => _myClubMenuGroup;
         set => _myClubMenuGroup = value;
     }
 
     public GroupedMenuItemViewModel HelpMenuGroup
     {
+        get => _helpMenuGroup;
         set => _helpMenuGroup = value;
     }
 
     public GroupedMenuItemViewModel LegalMenuGroup
     {
+        get => _legalMenuGroup;
         set => _legalMenuGroup = value;
     }
 
@@ -205,11 +202,13 @@ public abstract class LeftSideMenuBase : ViewModelBase
 
     public string ProfileName
     {
+        get => _profileName;
         set => SetPropertyChanged(ref _profileName, value);
     }
 
     public int UnreadMessages
     {
+        get => _unreadMessages;
         set => SetPropertyChanged(ref _unreadMessages, value);
     }
 
@@ -266,7 +265,14 @@ public abstract class LeftSideMenuBase : ViewModelBase
         this.appConfiguration = appConfiguration;
         this.membershipUpgradeHandler = membershipUpgradeHandler;
         this.dialogService = dialogService;
+        InitMenuItemsHandlers();
+        InitBasicMenuGroups();
     }
+
+    /// <summary>
+    /// The sections the menu shows besides its four basic groups.
+    /// </summary>
+    public IEnumerable<GroupedMenuItemViewModel> MenuGroups => MenuItems.Where(group => group is not null);
 
     /// <summary>
     /// Subscribes to inbox state changes only while the page is on screen; PageDisappearing removes
@@ -319,9 +325,9 @@ public abstract class LeftSideMenuBase : ViewModelBase
     /// </summary>
     protected virtual void ReloadProfileName()
     {
-        if (UserManager.CurrentUser != null && UserManager.CurrentUser.Firstname != null && UserManager.CurrentUser.Lastname != null)
+        if (UserManager.CurrentUserDetails != null && UserManager.CurrentUserDetails.FirstName != null && UserManager.CurrentUserDetails.LastName != null)
         {
-            ProfileName = $"{UserManager.CurrentUser.Firstname} {UserManager.CurrentUser.Lastname}";
+            ProfileName = $"{UserManager.CurrentUserDetails.FirstName} {UserManager.CurrentUserDetails.LastName}";
         }
         else
         {
@@ -447,7 +453,7 @@ public abstract class LeftSideMenuBase : ViewModelBase
         {
             var result = await DialogService.ShowCustomDialogAsync(
                 title: string.Empty,
-                description: AppResources.DialogTextLogout,
+                description: Strings.DialogTextLogout,
                 positiveButtonTitle: string.Empty,
                 negativeButtonTitle: string.Empty,
                 image: Images.Info.ToImageSource(),
@@ -458,7 +464,7 @@ public abstract class LeftSideMenuBase : ViewModelBase
 
             if (result == DialogResult.Positive)
             {
-                UserManager.Logout();
+                UserManager.LogOut();
                 StateMachine.MoveToState(PFConstants.LandingState);
             }
         }

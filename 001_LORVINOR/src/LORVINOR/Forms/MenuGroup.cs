@@ -18,4 +18,10 @@ public class MenuGroup : List<MenuItem>
         this.groupType = groupType;
         this.image = image;
     }
+
+    public string Title => title;
+
+    public MenuGroupType GroupType => groupType;
+
+    public string Image => image;
 }

@@ -9,5 +9,7 @@ namespace LORVINOR.Forms
         MyClub,
         Help,
         Legal,
+        Shop,
+        Info,
     }
 }

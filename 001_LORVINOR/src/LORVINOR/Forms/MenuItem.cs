@@ -1,6 +1,3 @@
-using LORVINOR.Client.Features.DX.ViewModels;
-using LORVINOR.Client.Forms.DX.Pages.Profile.PersonalDetails;
-using LORVINOR.Client.Forms.DX.ViewModels;
 using System;
 using System.Runtime.CompilerServices;
 using static LORVINOR.Forms.MenuItemViewModel;

@@ -1,5 +1,4 @@
 using CommunityToolkit.Mvvm.Input;
-using LORVINOR.Client.Features.DX.ViewModels;
 using LORVINOR.Forms.DX;
 using System;
 using System.Text.Json;
@@ -10,7 +9,7 @@ namespace LORVINOR.Forms
     /// Properties expose only setters, so the view model pushes values through SetProperty change
     /// notifications and nothing reads them back here.
     /// </summary>
-    public class MenuItemViewModel : NotifyPropertyChanged, IExtendedCommandAnalyticsPropertySource
+    public partial class MenuItemViewModel : NotifyPropertyChanged, IExtendedCommandAnalyticsPropertySource
     {
         private Microsoft.Maui.Controls.ImageSource _rightIconSourceProperty;
         private string _rightIconAutomationId;
@@ -20,6 +19,7 @@ namespace LORVINOR.Forms
 
         public string Text
         {
+            get => _text;
             // SetProperty raises a change notification only when the new value differs from the
             // stored one.
             set => SetProperty(ref _text, value);
@@ -37,11 +37,13 @@ namespace LORVINOR.Forms
 
         public LinkAction Action
         {
+            get => _action;
             set => SetProperty(ref _action, value);
         }
 
         public int NotificationsAmount
         {
+            get => _notificationsAmount;
             // Holds whatever count is assigned; the shown code applies no lower or upper bound to
             // it.
             set => SetProperty(ref _notificationsAmount, value);
@@ -74,6 +76,15 @@ namespace LORVINOR.Forms
             PFClasses,
             PFCuts,
             BillingInfoAndBalance,
+            Default,
+            JoinClub,
+            OpenProductBrowsing,
+            OpenMessagesCenter,
+            OpenPerks,
+            OpenReferAFriend,
+            OpenActiveContract,
+            OpenAccountDetails,
+            OpenAccountDetailsPendingOrdersOnly,
         }
     }
 }

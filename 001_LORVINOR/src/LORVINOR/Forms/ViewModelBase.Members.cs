@@ -70,6 +70,21 @@ namespace LORVINOR.Forms
         protected bool SetAndRaisePropertyChanged<T>(ref T field, T value, [CallerMemberName] string propertyName = "") =>
             SetProperty(ref field, value, propertyName);
 
+        protected bool SetPropertyChanged<T>(ref T field, T value, [CallerMemberName] string propertyName = "") =>
+            SetProperty(ref field, value, propertyName);
+
+        /// <summary>
+        /// The screen name a section reports its analytics under, set by the section.
+        /// </summary>
+        protected string _trackingScreenName;
+
+        /// <summary>
+        /// The back button was pressed while this view model's page shows.
+        /// </summary>
+        public virtual void ProcessBackActions()
+        {
+        }
+
         protected bool SetState<T>(ref T field, T value, [CallerMemberName] string propertyName = "") =>
             SetProperty(ref field, value, propertyName);
 

@@ -17,5 +17,7 @@ namespace LORVINOR.Utilities
         public const string TAP_TO_PAY_ERROR_VERIFY_YOUR_IDENTITY_MESSAGE = "Before you can upgrade your plan we need to verify your identity.";
         public const string LINK_NOW = "Verify now";
         public const string CANCEL_BUTTON_TEXT = "Cancel";
+        public const string MOBILE_URL_CONTINUE = nameof(MOBILE_URL_CONTINUE);
+        public const string OK_TEXT = nameof(OK_TEXT);
     }
 }

@@ -14,6 +14,11 @@ namespace LORVINOR.Utilities
 
     public static class Constants
     {
+        /// <summary>
+        /// The cache key of the clubs list the app keeps (clubs with how full they are).
+        /// </summary>
+        public const string REALM_CLUBS_LIST = nameof(REALM_CLUBS_LIST);
+
         public static class Setting
         {
             public const string BRANCH_IO_KEY = "BranchIOKey";

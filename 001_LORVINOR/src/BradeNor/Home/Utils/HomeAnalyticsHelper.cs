@@ -1,6 +1,5 @@
 using LORVINOR.Core;
 using LORVINOR.Forms;
-using LORVINOR.Forms.Utils;
 
 namespace BradeNor.Home.Utils
 {

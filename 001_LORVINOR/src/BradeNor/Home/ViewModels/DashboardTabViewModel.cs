@@ -1,10 +1,13 @@
 using LORVINOR.Forms.DX.Home.Dashboard.ViewModels;
-using LORVINOR.ModuleSettings;
 
 namespace BradeNor.Home.ViewModels;
 
 public class DashboardTabViewModel : ProxyTabViewModel<DXDashboardViewModelBase>
 {
+    public DashboardTabViewModel(DXDashboardViewModelBase dashboard) : base(dashboard)
+    {
+    }
+
     public override void OnTabSelected()
     {
         base.OnTabSelected();       

@@ -2,19 +2,18 @@ using System.Diagnostics;
 using System.Windows.Input;
 using LORVINOR.Core;
 using LORVINOR.Core.Interfaces;
-using LORVINOR.Core.AppInbox;
-using LORVINOR.Core.Logging;
 using LORVINOR.Forms;
 using LORVINOR.Forms.DX.Home.Dashboard.ViewModels;
 using BradeNor.Workouts.Landing.ViewModels;
 using LORVINOR.Forms.DX.MyJourney;
+using BradeNor.Home.Utils;
 
 namespace BradeNor.Home.ViewModels;
 
 /// <summary>
 /// Owns one TabViewModel per HomeTabs value and tells each one whether it is the selected tab.
 /// </summary>
-public class HomeViewModel : ViewModelBase
+public partial class HomeViewModel : ViewModelBase
 {
     private readonly bool _authenticated;
     private Stopwatch? _backButtonStopwatch;
@@ -37,6 +36,7 @@ public class HomeViewModel : ViewModelBase
     /// </summary>
     public HomeTabs CurrentTab
     {
+        get => _currentTab;
         set
         {
             if (_currentTab == value)
@@ -45,6 +45,7 @@ public class HomeViewModel : ViewModelBase
             }
 
             _currentTab = value;
+            OnPropertyChanged();
 
             // Every tab gets exactly one call: the new tab is selected, all others are unselected,
             // including tabs that were already unselected.
@@ -88,6 +89,8 @@ public class HomeViewModel : ViewModelBase
     
     private void TabChangedHandler(LORVINOR.Core.HomeTabs tab)
     {
+        HomeAnalyticsHelper.TrackNavFooter(tab.ToString(), TrackingScreenName);
+        CurrentTab = tab;
     }
     
     /// <summary>

@@ -1,4 +1,3 @@
-using BradeNor.Utils.Behaviors;
 
 namespace BradeNor.Home.Views;
 
@@ -35,6 +34,7 @@ public partial class BottomBarItemView : VerticalStackLayout
 
     public string Title
     {
+        get => (string)GetValue(TitleProperty);
         set => SetValue(TitleProperty, value);
     }
 

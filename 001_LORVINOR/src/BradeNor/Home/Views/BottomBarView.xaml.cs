@@ -1,12 +1,8 @@
-using CommunityToolkit.Maui.Markup;
 using Microsoft.Maui.Controls.Xaml;
 using LORVINOR.Core;
 using LORVINOR.Utilities;
 using BradeNor.CustomControls;
-using BradeNor.Resources.Fonts;
-using BradeNor.Resources.Strings;
 using System.Windows.Input;
-using static CommunityToolkit.Maui.Markup.GridRowsColumns;
 
 namespace BradeNor.Home.Views;
 

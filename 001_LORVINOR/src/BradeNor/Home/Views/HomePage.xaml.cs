@@ -1,13 +1,15 @@
 using CommunityToolkit.Mvvm.Messaging;
 using Microsoft.Maui.Controls.Shapes;
 using BradeNor.Home.ViewModels;
+using LORVINOR.Forms;
+using LORVINOR.Core;
 
 namespace BradeNor.Home.Views;
 
 public partial class HomePage : ContentPageBase, IHomePageNavigation
 {
     
-    void NavigateToTab(HomeTabs tab) => ViewModel.SelectedTab = tab;
+    void NavigateToTab(HomeTabs tab) => ViewModel.CurrentTab = tab;
     protected override void OnAppearing()
     {
         base.OnAppearing();

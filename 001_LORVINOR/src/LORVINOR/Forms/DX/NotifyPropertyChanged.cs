@@ -23,4 +23,7 @@ public class NotifyPropertyChanged : INotifyPropertyChanged
         OnPropertyChanged(propertyName);
         return true;
     }
+
+    protected bool SetPropertyChanged<T>(ref T field, T value, [CallerMemberName] string propertyName = null) =>
+        SetProperty(ref field, value, propertyName);
 }

@@ -1,11 +1,5 @@
-using LORVINOR.AB.Tests;
 using LORVINOR.Core;
-using LORVINOR.Core.Salesforce;
-using LORVINOR.Forms.Family;
-using LORVINOR.Forms.Home;
-using LORVINOR.Forms.Plaid;
 using LORVINOR.Utilities;
-using LORVINOR.Utilities.Extensions;
 using BradeNor;
 
 namespace LORVINOR.Forms.DashboardMenus.MenuItemHandlers
@@ -25,5 +19,19 @@ namespace LORVINOR.Forms.DashboardMenus.MenuItemHandlers
         }
 
         protected INavigationService NavigationService => _navigationService;
+
+        /// <summary>
+        /// Whether the member must be signed in before the item opens.
+        /// </summary>
+        public virtual bool RequireGuard => false;
+
+        /// <summary>
+        /// Opens what the item names; true when the item is handled here.
+        /// </summary>
+        public async Task<bool> Handle(MenuItemViewModel.LinkAction action)
+        {
+            await Execute();
+            return true;
+        }
     }
 }

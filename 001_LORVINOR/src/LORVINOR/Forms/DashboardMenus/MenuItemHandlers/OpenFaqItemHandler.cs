@@ -1,13 +1,6 @@
-using LORVINOR.AB.Tests;
 using LORVINOR.Core;
-using LORVINOR.Core.Salesforce;
-using LORVINOR.Forms.DeepLink;
-using LORVINOR.Forms.Family;
-using LORVINOR.Forms.Home;
-using LORVINOR.Forms.Plaid;
 using LORVINOR.Forms.Upgrade;
 using LORVINOR.Utilities;
-using LORVINOR.Utilities.Extensions;
 using BradeNor;
 
 namespace LORVINOR.Forms.DashboardMenus.MenuItemHandlers

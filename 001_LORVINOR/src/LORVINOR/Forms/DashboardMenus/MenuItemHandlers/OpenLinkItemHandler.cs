@@ -1,8 +1,6 @@
 using Foundation;
-using FlyerTab.Controls;
 using LORVINOR.Core;
 using LORVINOR.Utilities;
-using LORVINOR.Utilities.Extensions;
 using BradeNor;
 
 namespace LORVINOR.Forms.DashboardMenus.MenuItemHandlers
@@ -13,6 +11,16 @@ namespace LORVINOR.Forms.DashboardMenus.MenuItemHandlers
         private IDeviceService _deviceService;
         private ILocalizationResourceManager _localizationResourceManager;
         private INativeUIService _nativeUIService;
+
+        public OpenLinkItemHandler(INavigationService navigationService, string url, IDeviceService deviceService,
+            ILocalizationResourceManager localizationResourceManager, INativeUIService nativeUIService)
+            : base(navigationService)
+        {
+            _url = url;
+            _deviceService = deviceService;
+            _localizationResourceManager = localizationResourceManager;
+            _nativeUIService = nativeUIService;
+        }
 
         /// <summary>
         /// The URL opens only after the user confirms the alert; cancelling leaves the app where it

@@ -4,26 +4,14 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
 using LORVINOR.Core;
-using LORVINOR.Core.Interfaces.DataAccessLayer.SignUpFlow;
-using LORVINOR.Core.Interfaces.ViewModels;
-using LORVINOR.Core.ReusableObjects;
-using LORVINOR.Core.ServiceLocation;
-using LORVINOR.Models.Common;
-using LORVINOR.Models.DTO.PFM;
 using BradeNor;
-using BradeNor.Common;
-using BradeNor.DataAccessLayer.PFM;
-using BradeNor.DataAccessLayer.SignUpFlow;
-using BradeNor.DataAccessLayer.TransactionsHubFlow;
 using BradeNor.Models;
-using MenuItemViewModel = LORVINOR.Core.Interfaces.ViewModels.MenuItemViewModel;
 using LORVINOR.Models.DTO.PFX.MobileService;
-using IButtonsActionsManager = LORVINOR.Core.ServiceLocation.IButtonsActionsManager;
 using LORVINOR.Models.DTO.PFX;
 
 namespace LORVINOR.Forms.DX.LeftSideMenu.ViewModels
 {
-    public class DXLeftSideMenuViewModel : LeftSideMenuBase
+    public partial class DXLeftSideMenuViewModel : LeftSideMenuBase
     {
         private readonly IOverdueBalanceManager _overdueBalanceManager;
         private readonly IPerksService _perksService;
@@ -88,7 +76,7 @@ namespace LORVINOR.Forms.DX.LeftSideMenu.ViewModels
 
         private void InitCommands()
         {
-            LinkMembershipCommand = new AsyncCommand(() => MenuItemCommandExecuteAsync(MenuItemViewModel.LinkAction.LinkMembership));
+            LinkMembershipCommand = new AsyncCommand(() => MenuItemCommandExecuteAsync(MenuItemViewModel.LinkAction.LinkMyGymMembership));
             UpgradeCommand = new AsyncCommand(() => MenuItemCommandExecuteAsync(MenuItemViewModel.LinkAction.Default));
             JoinClubCommand = new AsyncCommand(() => MenuItemCommandExecuteAsync(MenuItemViewModel.LinkAction.JoinClub));
         }
@@ -129,14 +117,14 @@ namespace LORVINOR.Forms.DX.LeftSideMenu.ViewModels
         {
             switch (action)
             {
-                case MenuItemViewModel.LinkAction.LinkMembership:
+                case MenuItemViewModel.LinkAction.LinkMyGymMembership:
                     // The membership id list is joined with ",;," for logging; a null result is
                     // logged as the literal "Null".
-                    LogAction.LinkMemberships.LogClick(linkedId: string.Join(",;,", LogAction.MembershipId.LogReturnNull<MembershipViewModel>() ?? "Null"));
+                    LogAction.LinkMemberships.LogClick(linkedId: string.Join(",;,", LogAction.MembershipId.LogReturnNull<UserMembership>() ?? "Null"));
                     await _stateMachine.GoToLinkMembershipPreviewAsync();
                     break;
                 case MenuItemViewModel.LinkAction.Default:
-                    LogAction.DayPassBuy.LogClick(linkedId: string.Join(",;,", LogAction.MembershipId.LogReturnNull<MembershipViewModel>() ?? LogEventNullString));
+                    LogAction.DayPassBuy.LogClick(linkedId: string.Join(",;,", LogAction.MembershipId.LogReturnNull<UserMembership>() ?? LogEventNullString));
                     LoggingManager.Instance.LogData(LogEntity.GrowthEventInMemory, action.LogClick());
                     // The upgrade flow needs both a successful ping and a successful external
                     // navigation; either failure shows the same upgrade error alert.

@@ -1,6 +1,7 @@
 using System.Windows.Input;
 using CommunityToolkit.Mvvm.Input;
 using Microsoft.Maui.Controls.Shapes;
+using LORVINOR.Forms.DX.Home.Dashboard.Views;
 
 namespace LORVINOR.Forms.DX.LeftSideMenu.Views;
 
@@ -47,6 +48,21 @@ public partial class GroupMenuItemView : ContentView
 
     private void InitInnerView()
     {
+        View.Clear();
+        if (BindingContext is not GroupedMenuItemViewModel vm) return;
+
+        // An item with its own command runs it; the others run the section's command with their
+        // action. A locked item shows the locked marker, and both run the locked command.
+        foreach (var item in vm.MenuItems)
+        {
+            View.Add(new MenuItemView
+            {
+                Text = item.Text,
+                Command = item.IsLocked ? View.InnerCommand : item.Command ?? View.Command,
+                CommandParameter = item.Action,
+                MarkerView = item.IsLocked ? new LockedView { Command = View.InnerCommand } : null
+            });
+        }
     }
 
     /// <summary>

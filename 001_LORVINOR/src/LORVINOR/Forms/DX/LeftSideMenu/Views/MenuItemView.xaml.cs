@@ -39,7 +39,7 @@ public partial class MenuItemView : DXTouchableView
     /// <summary>
     /// Null clears the marker slot's content.
     /// </summary>
-    public View? MarkerView
+    public Microsoft.Maui.Controls.View? MarkerView
     {
         set => View.Content = value;
     }

@@ -45,6 +45,7 @@ public class DXAppWalkthroughViewModel : ViewModelBase
         ];
         Items = _walkthroughItems;
         LoginCommand = new Command(OnLoginClicked);
+        ExploreAppCommand = new Command(OnExploreClicked);
         ItemAppearedCommand = new Command<ItemAppearedEventArgs>(OnItemAppearedHandler);
     }
 
@@ -66,5 +67,17 @@ public class DXAppWalkthroughViewModel : ViewModelBase
     private async void OnLoginClicked()
     {
         await _stateMachine.NavigateToEmailAsync(true);
+    }
+
+    /// <summary>
+    /// The visitor explores the app without an account; a second tap while the first is handled is ignored.
+    /// </summary>
+    private async void OnExploreClicked()
+    {
+        if (IsExploreClickHandling)
+            return;
+        IsExploreClickHandling = true;
+        await _stateMachine.GoToUnauthorizedAsync();
+        IsExploreClickHandling = false;
     }
 }

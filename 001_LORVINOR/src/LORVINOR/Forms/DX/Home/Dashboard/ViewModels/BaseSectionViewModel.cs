@@ -1,4 +1,3 @@
-using LORVINOR.Forms.DX.ViewModels;
 
 namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels
 {

@@ -9,7 +9,7 @@ namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels
     /// Benefits and perks section. It holds the user, guest-pass and perks services used for the
     /// new-perk flag and guest-pass state.
     /// </summary>
-    public class DXBenefitsSectionViewModel : DXBenefitsSectionViewModelBase
+    public partial class DXBenefitsSectionViewModel : DXBenefitsSectionViewModelBase
     {
         readonly IUserManager _userManager;
         readonly IBlackCardGuestManager _bcgManager;

@@ -1,11 +1,10 @@
 using System.Windows.Input;
 using LORVINOR.Core.Interfaces;
 using LORVINOR.Utilities;
-using LORVINOR.Core.RemoteConfig;
 
 namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels;
 
-public class DXBenefitsSectionViewModelBase : ViewModelBase, IHomeSection
+public partial class DXBenefitsSectionViewModelBase : ViewModelBase, IHomeSection
 {
     private bool _hasNewPerks;
 

@@ -1,13 +1,9 @@
 using Newtonsoft.Json;
-using LORVINOR.Forms.DX.Club;
-using LORVINOR.Forms.DX.EPC;
 using LORVINOR.Core;
 using LORVINOR.Core.Extensions;
 using LORVINOR.Core.Interfaces;
-using LORVINOR.Forms.DX.Payment;
 using LORVINOR.Models;
 using LORVINOR.Models.DTO.PFX.MobileService;
-using LORVINOR.Repositories.DX.PFX.Hssp;
 using BradeNor;
 using BradeNor.Services;
 
@@ -17,7 +13,7 @@ namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels
     /// Club crowd-level section. Its services cover the day-pass, HSSP, overdue-balance and feature
     /// checks behind the join and more-info actions.
     /// </summary>
-    public class DXClubCapacitySectionViewModel : DXClubCapacitySectionViewModelBase
+    public partial class DXClubCapacitySectionViewModel : DXClubCapacitySectionViewModelBase
     {
         readonly IPFX _pfxService;
         readonly IUserManager _userManager;
@@ -58,6 +54,7 @@ namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public async override void RefreshData()
         {
+            base.RefreshData();
         }
 
         /// <summary>

@@ -10,7 +10,7 @@ namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels;
 /// This tracks the primary club's name, crowd level and check-in promo state, refreshed through
 /// RefreshData.
 /// </summary>
-public class DXClubCapacitySectionViewModelBase : ViewModelBase, IHomeSection
+public partial class DXClubCapacitySectionViewModelBase : ViewModelBase, IHomeSection
 {
     private bool _isMember;
     private bool _isLoading;
@@ -26,11 +26,13 @@ public class DXClubCapacitySectionViewModelBase : ViewModelBase, IHomeSection
 
     public string ClubName
     {
+        get => _clubName;
         set => SetProperty(ref _clubName, value);
     }
 
     public int? ClubOccupancy
     {
+        get => _clubOccupancy;
         set => SetProperty(ref _clubOccupancy, value);
     }
 
@@ -59,16 +61,19 @@ public class DXClubCapacitySectionViewModelBase : ViewModelBase, IHomeSection
 
     public bool IsCrowdMetterVisible
     {
+        get => _isCrowdMetterVisible;
         set => SetProperty(ref _isCrowdMetterVisible, value);
     }
 
     public bool IsCheckInButtonVisible
     {
+        get => _isCheckInButtonVisible;
         set => SetProperty(ref _isCheckInButtonVisible, value);
     }
 
     public string PromoTitle
     {
+        get => _promoTitle;
         set => SetProperty(ref _promoTitle, value);
     }
 
@@ -79,11 +84,13 @@ public class DXClubCapacitySectionViewModelBase : ViewModelBase, IHomeSection
 
     public bool IsLoading
     {
+        get => _isLoading;
         set => SetProperty(ref _isLoading, value);
     }
 
     public ImageSource CrowdMeterIcon
     {
+        get => _crowdMeterIcon;
         set => SetProperty(ref _crowdMeterIcon, value);
     }
     

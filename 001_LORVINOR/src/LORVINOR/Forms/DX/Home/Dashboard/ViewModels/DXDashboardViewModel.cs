@@ -4,32 +4,11 @@ using LORVINOR.Core;
 using LORVINOR.Core.Constants;
 using LORVINOR.Core.Extensions;
 using LORVINOR.Core.Interfaces;
-using LORVINOR.Core.Interfaces.UITicket;
-using LORVINOR.Core.Services;
-using LORVINOR.Core.Services.Interfaces;
-using LORVINOR.Core.UserInfo.Messages;
-using LORVINOR.Core.Interfaces.iOS.Services;
-using LORVINOR.Core.Messaging;
-using LORVINOR.Core.UserInfo;
-using LORVINOR.Core.UserManager;
-using LORVINOR.Forms.Billing;
-using LORVINOR.Forms.Constants;
-using LORVINOR.Forms.DX.GHL;
-using LORVINOR.Forms.DX.Home.Dashboard.Sections;
-using LORVINOR.Forms.DX.Home.Dashboard.ViewModels.Interfaces;
-using LORVINOR.Forms.DX.Home.Interfaces;
-using LORVINOR.Forms.DX.Home.Models;
-using LORVINOR.Forms.DX.Home.Ticket.ViewModels;
-using LORVINOR.Forms.DX.Membership;
-using LORVINOR.Forms.DX.Onboarding.Services;
-using LORVINOR.Forms.DX.Perks;
-using LORVINOR.Forms.DX.Perks.Services;
+using static LORVINOR.Core.UserManager;
+using LORVINOR.Forms.Services;
 using LORVINOR.Forms.DX.Perks.Utils;
 using LORVINOR.Forms.DX.Workouts;
-using LORVINOR.Forms.Helpers;
-using LORVINOR.Forms.Services;
 using LORVINOR.Models.DTO.PFX.MobileService;
-using LORVINOR.OfferEngine.Services;
 using BradeNor;
 using System;
 using System.Collections.Generic;
@@ -75,7 +54,7 @@ namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels
             DayPass
         }
         
-        public List<DashboardSection> DashboardSections { get; private set; }
+        public List<DashboardSection> DashboardSections => _sectionOrder;
 
         private List<DashboardSection> _sectionOrder;
 
@@ -317,16 +296,16 @@ namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels
                         vmType = typeof(DXMembershipPlansSectionViewModel);
                         break;
                     case DashboardSection.Benefits:
-                        vmType = typeof(DXTheLatestSectionViewModel);
+                        vmType = typeof(DXBenefitsSectionViewModel);
                         break;
                     case DashboardSection.CTACarousel:
-                        vmType = typeof(DXCtaCarouselSectionViewModel);
+                        vmType = typeof(DXTheLatestSectionViewModel);
                         break;
                     case DashboardSection.FeaturedPerks:
                         if (_perkBehaviour is FFPerkMemberBehaviour)
                             vmType = typeof(DXFlashFitDealsSectionViewModel);
                         else
-                            vmType = typeof(DXPerksSectionViewModel);
+                            vmType = typeof(FeaturedPerksSectionViewModel);
                         break;
                     case DashboardSection.Workouts:
                         // Feature flags are checked again here because they can change after
@@ -346,7 +325,7 @@ namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels
                     case DashboardSection.VirtualTour:
                         if (!FeatureAvailability.VirtualTourFeatureEnabled)
                             continue;
-                        vmType = typeof(DxVisitLastSectionViewModel);
+                        vmType = typeof(DXVirtualTourViewModelBase);
                         break;
                     case DashboardSection.DayPass:
                         vmType = typeof(DXDayPassSectionViewModel);
@@ -363,7 +342,8 @@ namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels
                         ParentSectionViewModel =
                             (ViewModelBase)Activator.CreateInstance(vmType, _navigationService, PageData),
                         PreInitAction = _ => { },
-                        NavigationService = _navigationService
+                        NavigationService = _navigationService,
+                        PageData = PageData
                     }
                 );
             }

@@ -2,10 +2,7 @@ using System.Windows.Input;
 using Microsoft.Maui.Controls;
 using LORVINOR.Core;
 using LORVINOR.Core.Interfaces;
-using LORVINOR.Core.Services;
-using LORVINOR.Forms.DX.Perks.CarouselOrGridPerks;
 using LORVINOR.Utilities;
-using LORVINOR.Core.RemoteConfig;
 using BradeNor;
 
 namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels;
@@ -14,7 +11,7 @@ namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels;
 /// This is the base for the home dashboard; it owns the section view models, the hero and check-in
 /// children, and the confetti timer.
 /// </summary>
-public abstract class DXDashboardViewModelBase : ViewModelBase
+public abstract partial class DXDashboardViewModelBase : ViewModelBase
 {
     private readonly Lock _sectionsCleanupLock = new Lock();
 
@@ -32,6 +29,7 @@ public abstract class DXDashboardViewModelBase : ViewModelBase
 
     public List<ViewModelBase> DashboardSectionViewModels
     {
+        get => _dashboardSectionViewModels;
         set => SetProperty(ref _dashboardSectionViewModels, value);
     }
 
@@ -111,7 +109,7 @@ public abstract class DXDashboardViewModelBase : ViewModelBase
         try
         {
             // When occupancy is enabled for a member, no confetti is shown.
-            if (HomePageOccupancyConfig.Enabled &&
+            if (RemoteConfigService.HomePageOccupancyConfig.Enabled &&
                 !AppProfile.NotMemberSession)
             {
                 return;
@@ -149,7 +147,7 @@ public abstract class DXDashboardViewModelBase : ViewModelBase
     }
 }
 
-public abstract class DXDayPassSectionViewModelBase : BaseSectionViewModel
+public abstract partial class DXDayPassSectionViewModelBase : BaseSectionViewModel
 {
     protected readonly IFeatureAvailability _featureAvailability;
 

@@ -2,28 +2,14 @@ using MvvmHelpers.Commands;
 using MvvmHelpers.Interfaces;
 using LORVINOR.Core;
 using LORVINOR.Core.Interfaces;
-using LORVINOR.Core.Services;
-using LORVINOR.Core.UserInfo.Messages;
-using LORVINOR.Core.UserManager;
-using LORVINOR.Forms.Constants;
-using LORVINOR.Forms.DX.Home.Dashboard.ViewModels.Interfaces;
 using LORVINOR.Forms.DX.Home.Dashboard.Views;
-using LORVINOR.Forms.DX.Home.Services.Ui;
-using LORVINOR.Forms.DX.Home.Sidebar.ViewModels;
-using LORVINOR.Forms.DX.Navigation;
-using LORVINOR.Forms.Helpers;
-using LORVINOR.Forms.DX.PerfectFit;
 using LORVINOR.Forms.Services;
 using LORVINOR.Models.DTO.PFX.MobileService;
-using LORVINOR.Models.DTO.SharedServices;
-using LORVINOR.RealmObjects;
-using LORVINOR.Forms.DX.Perks;
-using LORVINOR.Core.AppInbox;
 using LORVINOR.Core.Interfaces;
 
 namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels
 {
-    public class DXHeroViewModel : DXHeroViewModelBase
+    public partial class DXHeroViewModel : DXHeroViewModelBase
     {
         private const string HeroCTAReferAFriend = "HeroCTAReferAFriend";
         private const string HeroCTAReferAFriendPrepay = "HeroCTAReferAFriendPrepay";

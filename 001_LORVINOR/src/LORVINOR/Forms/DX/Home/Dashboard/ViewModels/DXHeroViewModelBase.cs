@@ -3,11 +3,7 @@ using System.Windows.Input;
 using MPowerKit.Lottie;
 using LORVINOR.Core;
 using LORVINOR.Core.Interfaces;
-using LORVINOR.Core.Services;
-using LORVINOR.Forms.DX.Home.Dashboard.Components.Avatar;
-using LORVINOR.Forms.DX.Home.Whoop.ViewModels;
 using LORVINOR.Utilities;
-using LORVINOR.Core.RemoteConfig;
 
 namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels;
 
@@ -15,7 +11,7 @@ namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels;
 /// This is the hero banner: it shows an image or a Lottie animation plus a call-to-action button,
 /// built from the assigned template.
 /// </summary>
-public abstract class DXHeroViewModelBase : ViewModelBase, IHomeSection
+public abstract partial class DXHeroViewModelBase : ViewModelBase, IHomeSection
 {
     bool _shouldReplayHeroAnimation;
     public bool ShouldReplayHeroAnimation
@@ -30,6 +26,7 @@ public abstract class DXHeroViewModelBase : ViewModelBase, IHomeSection
 
     public ImageSource Source
     {
+        get => _source;
         set => SetProperty(ref _source, value);
     }
 
@@ -44,6 +41,7 @@ public abstract class DXHeroViewModelBase : ViewModelBase, IHomeSection
 
     public string ButtonText
     {
+        get => _buttonText;
         set => SetProperty(ref _buttonText, value);
     }
 
@@ -58,6 +56,7 @@ public abstract class DXHeroViewModelBase : ViewModelBase, IHomeSection
 
     public ICommand ButtonCommand
     {
+        get => _buttonCommand;
         set => SetProperty(ref _buttonCommand, value);
     }
 

@@ -1,12 +1,6 @@
 using LORVINOR.Core;
-using LORVINOR.Core.Constants;
-using LORVINOR.Core.Services.Interfaces;
-using LORVINOR.Forms.Constants;
-using LORVINOR.Forms.DX.Home.Models;
-using LORVINOR.Forms.DX.Membership;
-using LORVINOR.Forms.DX.Perks;
 using LORVINOR.Forms.DX.Perks.ViewModels;
-using LORVINOR.Forms.DX.Perks.ViewModels.UIModels;
+using LORVINOR.Core.Constants;
 using BradeNor;
 
 namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels
@@ -15,7 +9,7 @@ namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels
     {
 
     }
-    public class DXTheLatestSectionViewModel : DXTheLatestSectionViewModelBase
+    public partial class DXTheLatestSectionViewModel : DXTheLatestSectionViewModelBase
     {
         private readonly IUserManager _userManager;
         private readonly int _positionOnScreen;
@@ -30,7 +24,7 @@ namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels
 
             if (ctaTemplate == null)
             {
-                Templates.Clear();
+                CTATemplates.Clear();
                 return;
             }
 
@@ -45,10 +39,10 @@ namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels
 
                 // Templates are updated in place or added at the end, and never removed, so
                 // entries beyond the URL count from an earlier, longer run are kept.
-                if (i > this.Templates.Count - 1)
-                    this.Templates.Add(template);
+                if (i > this.CTATemplates.Count - 1)
+                    this.CTATemplates.Add(template);
                 else
-                    this.Templates[i] = template;
+                    this.CTATemplates[i] = template;
                 i++;
             }
         }

@@ -5,7 +5,7 @@ using LORVINOR.Utilities;
 
 namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels;
 
-public abstract class DXTheLatestSectionViewModelBase : ViewModelBase, IHomeSection
+public abstract partial class DXTheLatestSectionViewModelBase : ViewModelBase, IHomeSection
 {
     private readonly SmartObservableCollection<DXCallToActionTemplateViewModel> _cTATemplates = new SmartObservableCollection<DXCallToActionTemplateViewModel>();
 

@@ -8,7 +8,7 @@ namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels
     /// This is the virtual tour section; its image is given as a string path or name, not an
     /// ImageSource.
     /// </summary>
-    public class DXVirtualTourViewModelBase : ViewModelBase 
+    public partial class DXVirtualTourViewModelBase : ViewModelBase 
     {
         private readonly int _positionOnScreen;
 

@@ -1,10 +1,5 @@
 using System;
 using LORVINOR.Core;
-using LORVINOR.Core.AppInbox;
-using LORVINOR.Core.Salesforce;
-using LORVINOR.Core.Utils;
-using LORVINOR.Models.Enums;
-using PFLocalization.Resources;
 using BradeNor;
 using LG = PFLocalization.Resources.AppResources;
 using static LORVINOR.Core.ApplicationConstants.Values;

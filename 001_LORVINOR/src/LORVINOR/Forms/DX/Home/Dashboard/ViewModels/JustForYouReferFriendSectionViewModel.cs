@@ -7,8 +7,6 @@ using static LORVINOR.Core.ApplicationConstants.Values.AnalyticValues.Events.Lab
 using static LORVINOR.Core.ApplicationConstants.Values.ApplicationRemoteConfigKeys;
 using static LORVINOR.Core.ApplicationConstants.Values;
 using Microsoft.Extensions.DependencyInjection;
-using BradeNor.Client;
-using LORVINOR.Forms.DX.ReferFriend;
 
 namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels;
 

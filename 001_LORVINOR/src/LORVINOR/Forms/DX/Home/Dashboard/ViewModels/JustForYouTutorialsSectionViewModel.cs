@@ -5,7 +5,6 @@ using static LORVINOR.Core.ApplicationConstants.Values.AnalyticValues.Screens;
 using static LORVINOR.Core.ApplicationConstants.Values.AnalyticValues.Events;
 using static LORVINOR.Core.ApplicationConstants.Values.AnalyticValues.Events.Labels;
 using LORVINOR.Forms.DX.Home.Dashboard.ViewModels;
-using PFLocalization.Resources;
 using static LORVINOR.Core.ApplicationConstants.Values;
 
 namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels;

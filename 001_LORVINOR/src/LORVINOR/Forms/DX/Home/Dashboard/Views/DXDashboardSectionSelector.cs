@@ -1,5 +1,4 @@
 using Microsoft.Maui.Controls;
-using LORVINOR.Forms.Home.Dashboard.ViewModels.Tiles;
 
 namespace LORVINOR.Forms.DX.Home.Dashboard.Views;
 
@@ -7,7 +6,7 @@ namespace LORVINOR.Forms.DX.Home.Dashboard.Views;
 /// Holds one template per dashboard section; templates are write-only so they can be assigned from
 /// XAML and read only inside the selector.
 /// </summary>
-public class DXDashboardSectionSelector : DataTemplateSelector
+public partial class DXDashboardSectionSelector : DataTemplateSelector
 {
     private DataTemplate _dxMembershipPlansSectionView;
     private DataTemplate _dxBenefitsSectionView;

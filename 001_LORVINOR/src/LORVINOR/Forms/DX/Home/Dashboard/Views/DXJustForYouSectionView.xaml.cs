@@ -1,6 +1,5 @@
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Controls.Xaml;
-using LORVINOR.Forms.DX.Combo.Helpers;
 using LORVINOR.Forms.DX.Home.Dashboard.ViewModels;
 
 namespace LORVINOR.Forms.DX.Home.Dashboard.Views;

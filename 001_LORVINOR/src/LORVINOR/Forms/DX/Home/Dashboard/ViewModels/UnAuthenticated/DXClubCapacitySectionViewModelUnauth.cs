@@ -5,7 +5,7 @@ namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels.UnAuthenticated
     /// Club capacity section for signed-out users, with onboarding routing in place of member
     /// actions.
     /// </summary>
-    public class DXClubCapacitySectionViewModelUnauth : DXClubCapacitySectionViewModelBase
+    public partial class DXClubCapacitySectionViewModelUnauth : DXClubCapacitySectionViewModelBase
     {
         private readonly IOnboardRouter _onboardRouter;
     }

@@ -1,25 +1,11 @@
 using System;
 using System.Linq;
 using LORVINOR.Core;
-using LORVINOR.Core.Logging;
-using LORVINOR.Core.Services;
 using LORVINOR.Forms.DX.Home.Dashboard.ViewModels;
 using LORVINOR.Forms.DX.Home.Dashboard.ViewModels.UnAuthenticated;
 using LORVINOR.Models.DTO.PFX.MobileService;
 using BradeNor;
-using BradeNor.Client;
-using R = PFLocalization.Resources.ResourceIDs.Application;
-using static LORVINOR.Core.ApplicationConstants.Values.AnalyticValues.Events;
-using static LORVINOR.Core.ApplicationConstants.Values.AnalyticValues.Events.Labels;
-using static LORVINOR.Core.ApplicationConstants.Values.AnalyticValues.Events.Placements;
-using static LORVINOR.Core.ApplicationConstants.Values.AnalyticValues.Events.Sections;
-using static LORVINOR.Core.ApplicationConstants.Values.AnalyticValues.Screens;
-using static LORVINOR.Core.ApplicationConstants.Values.AnalyticValues.Values;
-using static LORVINOR.Core.ApplicationConstants.Values;
 using Microsoft.Extensions.DependencyInjection;
-using PFLocalization.Resources;
-using LORVINOR.Core.CtaModel;
-using LORVINOR.Logos;
 
 namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels.UnAuthenticated; 
 
@@ -27,7 +13,7 @@ namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels.UnAuthenticated;
 /// Signed-out dashboard; keeps a reference to its latest section so its mobile CTA can be refreshed
 /// and cleaned up.
 /// </summary>
-public class DXDashboardViewModelUnAuth : DXDashboardViewModelBase
+public partial class DXDashboardViewModelUnAuth : DXDashboardViewModelBase
 {
     private readonly INavigationService _navigationService;
 

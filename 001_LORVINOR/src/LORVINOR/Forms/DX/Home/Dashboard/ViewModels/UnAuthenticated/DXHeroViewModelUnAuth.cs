@@ -4,17 +4,10 @@ using FFImageLoading;
 using Microsoft.Extensions.DependencyInjection;
 using Newtonsoft.Json;
 using LORVINOR.Core;
-using LORVINOR.Core.Logging;
-using LORVINOR.Core.ServiceInterfaces;
 using LORVINOR.Forms.DX.Home.Dashboard.ViewModels;
-using LORVINOR.Forms.DX.Workouts;
-using LORVINOR.Logos;
 using LORVINOR.Models;
 using LORVINOR.Models.DTO.PFX.MobileService;
-using LORVINOR.Models.DTO.PFX.Workouts;
 using BradeNor;
-using BradeNor.Client;
-using BradeNor.Client.Extensions;
 using R = PFLocalization.Resources.ResourceIDs.Application;
 using static LORVINOR.Core.ApplicationConstants.Values;
 using static LORVINOR.Core.ApplicationConstants.Values.AnalyticValues.Events;
@@ -23,7 +16,6 @@ using static LORVINOR.Core.ApplicationConstants.Values.AnalyticValues.Events.Sec
 using static LORVINOR.Core.ApplicationConstants.Values.AnalyticValues.Screens;
 using static LORVINOR.Core.ApplicationConstants.Remote;
 using static LORVINOR.Core.Utils.BrandSpecificLogicProvider;
-using PFLocalization.Resources;
 
 namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels.UnAuthenticated;
 

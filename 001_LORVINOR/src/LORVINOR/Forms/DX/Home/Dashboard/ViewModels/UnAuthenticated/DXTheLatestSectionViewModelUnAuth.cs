@@ -1,10 +1,6 @@
 using System.Collections.Generic;
 using Microsoft.Maui.ApplicationModel;
-using LORVINOR.Forms.DX.Home.Dashboard.Models;
-using LORVINOR.Core.CtaModel;
-using LORVINOR.Forms.Utilities;
 using LORVINOR.Core;
-using LORVINOR.Forms.DX.Home.Models.Tracking;
 
 namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels.UnAuthenticated;
 
@@ -12,7 +8,7 @@ namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels.UnAuthenticated;
 /// Unauthenticated variant of the latest section: builds tiles from signed-out recommendations and
 /// routes tile taps to sign-in or a deep link.
 /// </summary>
-public class DXTheLatestSectionViewModelUnAuth : DXTheLatestSectionViewModelBase
+public partial class DXTheLatestSectionViewModelUnAuth : DXTheLatestSectionViewModelBase
 {
     /// <summary>
     /// Items without page trigger data are skipped both for impressions and for tiles, so tiles and

@@ -1,11 +1,10 @@
 using System;
 using System.Threading.Tasks;
-using LORVINOR.Forms.DX.Home.VirtualTour.Models;
 using LORVINOR.Core;
 
 namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels.UnAuthenticated
 {
-    public class DXVirtualTourViewModelUnauth : DXVirtualTourViewModelBase
+    public partial class DXVirtualTourViewModelUnauth : DXVirtualTourViewModelBase
     {
         readonly IAppConfiguration _appConfiguration;
         readonly INavigationService _navigationService;

@@ -1,0 +1,24 @@
+using BradeNor.Home.ViewModels;
+using LORVINOR.Core;
+
+namespace BradeNor.Home.Views;
+
+public partial class HomePage
+{
+    public HomePage(HomeViewModel viewModel)
+    {
+        InitializeComponent();
+        BindingContext = ViewModel = viewModel;
+        BottomBar.Command = viewModel.TabChangedCommand;
+        BottomBar.CurrentTab = viewModel.CurrentTab;
+        viewModel.PropertyChanged += (_, e) =>
+        {
+            if (e.PropertyName != nameof(HomeViewModel.CurrentTab))
+                return;
+            BottomBar.CurrentTab = viewModel.CurrentTab;
+            HomeTabView.IsVisible = viewModel.CurrentTab == HomeTabs.Home;
+        };
+    }
+
+    HomeViewModel ViewModel { get; }
+}

@@ -1,0 +1,6 @@
+namespace BradeNor
+{
+    public partial interface IBillingServiceManager
+    {
+    }
+}

@@ -1,0 +1,12 @@
+using BradeNor.Models;
+
+namespace BradeNor
+{
+    public partial interface IOverdueBalanceManager
+    {
+        /// <summary>
+        /// The member's overdue balances changed.
+        /// </summary>
+        event EventHandler<OverdueBalanceChangedEventArgs> BalancesChanged;
+    }
+}

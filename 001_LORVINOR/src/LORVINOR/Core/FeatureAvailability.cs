@@ -1,0 +1,32 @@
+using LORVINOR.Models.DTO.PFX.MobileService;
+
+namespace LORVINOR.Core
+{
+    /// <summary>
+    /// The features of the member's home screen as the backend last sent them; nothing is offered
+    /// before the home screen has come.
+    /// </summary>
+    public class FeatureAvailability : IFeatureAvailability
+    {
+        HomeFeatures _features = new();
+
+        public event EventHandler FeaturesUpdated;
+
+        public HeaderData HeaderData { get; private set; } = new();
+
+        public bool WorkoutsFeatureEnabled => _features.Workouts;
+
+        public bool TutorialsFeatureEnabled => _features.Tutorials;
+
+        public bool VirtualTourFeatureEnabled => _features.VirtualTour;
+
+        public bool IsIncluded(string feature) => _features.Included?.Contains(feature) == true;
+
+        public void Update(BffHomeScreen screen)
+        {
+            _features = screen?.Features ?? new HomeFeatures();
+            HeaderData = new HeaderData { HasMessages = screen?.UnreadMessages > 0 };
+            FeaturesUpdated?.Invoke(this, EventArgs.Empty);
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace LORVINOR.Core
+{
+    /// <summary>
+    /// The tabs of the home page's bottom bar.
+    /// </summary>
+    public enum HomeTabs
+    {
+        Home,
+        Workouts,
+        MyJourney
+    }
+}

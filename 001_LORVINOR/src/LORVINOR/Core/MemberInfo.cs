@@ -1,0 +1,19 @@
+using LORVINOR.Forms.DX.Home.Dashboard.ViewModels;
+using LORVINOR.Models.DTO.PFX.MobileService;
+
+namespace LORVINOR.Core
+{
+    /// <summary>
+    /// What the backend offers the signed-in member: their call-to-action cards, by screen position.
+    /// </summary>
+    public class MemberInfo
+    {
+        public List<HomeCta> Ctas { get; set; } = [];
+
+        public DXCallToActionTemplateViewModel NewHeroCTA(int positionOnScreen) =>
+            DXCallToActionTemplateViewModel.From(Ctas.FirstOrDefault(cta => cta.Hero && cta.Position == positionOnScreen));
+
+        public DXCallToActionTemplateViewModel NewCTA(int positionOnScreen) =>
+            DXCallToActionTemplateViewModel.From(Ctas.FirstOrDefault(cta => !cta.Hero && cta.Position == positionOnScreen));
+    }
+}

@@ -1,0 +1,70 @@
+namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels
+{
+    // The dashboard builds each of its sections with (navigation service, page data); these are the
+    // constructors of the sections whose own files belong to other parts of the app.
+
+    public partial class DXMembershipPlansSectionViewModel : ViewModelBase
+    {
+        public DXMembershipPlansSectionViewModel(INavigationService navigationService, PageData pageData)
+        {
+        }
+    }
+
+    public partial class DXWorkoutsSectionViewModel
+    {
+        public DXWorkoutsSectionViewModel(INavigationService navigationService, PageData pageData)
+        {
+        }
+    }
+
+    public partial class DXDayPassSectionViewModel : DXDayPassSectionViewModelBase
+    {
+        public DXDayPassSectionViewModel(INavigationService navigationService, PageData pageData)
+        {
+        }
+    }
+
+    public partial class FeaturedPerksSectionViewModel : ViewModelBase
+    {
+        public FeaturedPerksSectionViewModel(INavigationService navigationService, PageData pageData)
+        {
+        }
+    }
+
+    /// <summary>
+    /// The flash-fit deals of a flash-fit-deals club's member, in place of the featured perks.
+    /// </summary>
+    public partial class DXFlashFitDealsSectionViewModel : ViewModelBase
+    {
+        public DXFlashFitDealsSectionViewModel(INavigationService navigationService, PageData pageData)
+        {
+        }
+    }
+
+    public partial class DXJustForYouSectionViewModel : DXJustForYouSectionViewModelBase
+    {
+        public DXJustForYouSectionViewModel(INavigationService navigationService, PageData pageData)
+        {
+        }
+    }
+}
+
+namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels
+{
+    public abstract partial class DXDayPassSectionViewModelBase
+    {
+        /// <summary>
+        /// The day pass section opens the day pass's info page.
+        /// </summary>
+        protected DXDayPassSectionViewModelBase()
+        {
+            _featureAvailability = BradeNor.DependencyContainer.Resolve<LORVINOR.Core.IFeatureAvailability>();
+            OpenDayPassCommand = new AsyncCommand(() => Shell.Current.Navigation.PushAsync(new DX.DayPass.Views.DXDayPassInfoPage()));
+        }
+
+        /// <summary>
+        /// Shown where the member may buy a day pass.
+        /// </summary>
+        public override bool IsVisible => _featureAvailability.IsIncluded("DayPass");
+    }
+}

@@ -1,0 +1,6 @@
+namespace LORVINOR.Forms.DX.Workouts
+{
+    public partial interface IWorkoutsService
+    {
+    }
+}

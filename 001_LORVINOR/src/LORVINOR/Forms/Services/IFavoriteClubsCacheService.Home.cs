@@ -1,0 +1,14 @@
+namespace LORVINOR.Forms.Services
+{
+    public partial interface IFavoriteClubsCacheService
+    {
+        /// <summary>
+        /// The member pinned another club.
+        /// </summary>
+        event EventHandler<UserPinnedClubChangedEventArgs> UserClubPinnedChanged;
+    }
+
+    public partial class UserPinnedClubChangedEventArgs : EventArgs
+    {
+    }
+}
