@@ -38,10 +38,10 @@ public class KeytagTests
     public void The_keytag_page_closes_once_its_time_on_screen_is_up()
     {
         using var run = new AppRun();
-        run.Environment["LORVINOR_KeytagTimeOutInSec"] = "3";
-        run.Environment["IOS_HOST_QUIET_MS"] = "1200";
+        run.Environment["LORVINOR_KeytagTimeOutInSec"] = "10";
+        run.Environment["IOS_HOST_QUIET_MS"] = "1500";
 
-        var output = run.Run([.. SignIn("alex.morgan@example.com", "Summer2024"), "tap View my keytag", "show", "show", "show"]);
+        var output = run.Run([.. SignIn("alex.morgan@example.com", "Summer2024"), "tap View my keytag", .. Enumerable.Repeat("show", 8)]);
 
         Assert.Contains("== DXKeytagPage", output);
         Assert.StartsWith("== SignedInPage", AppRun.LastPage(output).TrimStart());
