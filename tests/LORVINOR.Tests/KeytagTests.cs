@@ -44,7 +44,7 @@ public class KeytagTests
         var output = run.Run([.. SignIn("alex.morgan@example.com", "Summer2024"), "tap View my keytag", .. Enumerable.Repeat("show", 8)]);
 
         Assert.Contains("== DXKeytagPage", output);
-        Assert.StartsWith("== SignedInPage", AppRun.LastPage(output).TrimStart());
+        Assert.StartsWith("== HomePage", AppRun.LastPage(output).TrimStart());
     }
 
     /// <summary>The expiration service with the app's activation in the test's hands.</summary>
