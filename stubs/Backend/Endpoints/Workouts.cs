@@ -208,6 +208,21 @@ public class Workouts : IEndpoints
         };
     }
 
+    /// <summary>
+    /// An exercise's tutorial, tagged with its type, difficulty, equipment and muscles.
+    /// </summary>
+    static object Tutorial(Exercise e) => new
+    {
+        ExerciseVideoId = e.Id, e.Name, e.VideoUrl, e.ThumbnailUrl, e.Description, ProgramzTrainingTitle = e.Name, PFXCategoryValue = e.Type,
+        PFXVideoType = "STREAMING",
+        Attributes = new[]
+        {
+            new { CategoryType = "WORKOUT_TYPE", AttrTypeName = e.Type },
+            new { CategoryType = "DIFFICULTY_LEVEL", AttrTypeName = e.Difficulty?.ToLowerInvariant() },
+            new { CategoryType = "EQUIPMENT", AttrTypeName = e.Equipment }
+        }.Concat(e.MuscleGroups.Select(m => new { CategoryType = "MUSCLE_GROUPS", AttrTypeName = m }))
+    };
+
     static object LibraryRoutine(LibraryItem i) => new
     {
         i.Id, i.Name, i.Trainer, i.Description, i.VideoUrl, i.ThumbnailUrl, i.ContentType, i.IsPremium, i.TotalDuration, Category = new[] { i.Group }
@@ -287,6 +302,18 @@ public class Workouts : IEndpoints
                 return Results.Unauthorized();
             lock (store)
                 return Results.Ok(store.Get<WorkoutActivity>("workoutActivities").Where(a => a.MemberId == m.Id).OrderByDescending(a => a.CompletedAt));
+        });
+
+        app.MapGet("/workouts/tutorials", (Store store) =>
+        {
+            lock (store)
+                return Results.Ok(store.Get<Exercise>("exercises").OrderBy(e => e.Name).Select(Tutorial));
+        });
+
+        app.MapGet("/workouts/tutorials/{id}", (string id, Store store) =>
+        {
+            lock (store)
+                return store.Get<Exercise>("exercises").FirstOrDefault(e => e.Id == id) is { } e ? Results.Ok(Tutorial(e)) : Error(404, "No such tutorial.");
         });
 
         app.MapGet("/workouts/library", (Store store) =>

@@ -2,6 +2,12 @@ namespace BradeNor.Resources {
     // The workouts' strings, over Strings.resx.
     internal partial class Strings {
 
+        internal static string TutorialsSearchPlaceholder => ResourceManager.GetString("TutorialsSearchPlaceholder", resourceCulture);
+
+        internal static string TutorialsCountText => ResourceManager.GetString("TutorialsCountText", resourceCulture);
+
+        internal static string TutorialsNoResults => ResourceManager.GetString("TutorialsNoResults", resourceCulture);
+
         internal static string WORKOUT_NOT_AVAILABLE_ALERT => ResourceManager.GetString("WORKOUT_NOT_AVAILABLE_ALERT", resourceCulture);
 
         internal static string UnlockVideoText => ResourceManager.GetString("UnlockVideoText", resourceCulture);

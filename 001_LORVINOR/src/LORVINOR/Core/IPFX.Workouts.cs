@@ -46,6 +46,16 @@ namespace LORVINOR.Core
         Task<PFXResponse<PredefinedRoutine>> GetInformationalLibraryItem(string id);
 
         /// <summary>
+        /// The exercises' tutorials, with what each is tagged with.
+        /// </summary>
+        Task<PFXResponse<List<ExerciseVideo>>> GetTutorials();
+
+        /// <summary>
+        /// A tutorial with its tags; no data when there is none.
+        /// </summary>
+        Task<ExerciseVideoResponse> GetExerciseVideoByIdAsync(string id);
+
+        /// <summary>
         /// Records the completed workout in the member's activity, with the survey's answers and the
         /// email the member left for it.
         /// </summary>

@@ -18,6 +18,11 @@ namespace LORVINOR.Core
 
         public Task<PFXResponse<List<PF.Models.DTO.PFX.PfxProgram>>> GetPrograms() => _api.GetAsync<List<PF.Models.DTO.PFX.PfxProgram>>("programs");
 
+        public Task<PFXResponse<List<ExerciseVideo>>> GetTutorials() => _api.GetAsync<List<ExerciseVideo>>("workouts/tutorials");
+
+        public async Task<ExerciseVideoResponse> GetExerciseVideoByIdAsync(string id) =>
+            new() { Data = (await _api.GetAsync<ExerciseVideo>($"workouts/tutorials/{Uri.EscapeDataString(id)}")).Response };
+
         public Task<PFXResponse<List<InformationalLibraryGroup>>> GetInformationalLibrary() => _api.GetAsync<List<InformationalLibraryGroup>>("workouts/library");
 
         public Task<PFXResponse<PredefinedRoutine>> GetInformationalLibraryItem(string id) =>

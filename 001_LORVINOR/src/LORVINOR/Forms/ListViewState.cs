@@ -7,6 +7,10 @@ namespace LORVINOR.Forms
     {
         ListView,
         EmptyView,
-        ErrorView
+        ErrorView,
+        Loading,
+        ReadyForInput,
+        NoDataAvailable,
+        NotConnected
     }
 }

@@ -1,13 +1,12 @@
 using LORVINOR.Core;
 using LORVINOR.Core.Services;
-using LORVINOR.Data.Contexts;
 using LORVINOR.Models;
+using static LORVINOR.Models.ActivityModelExtension;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text.Json;
 using System.Windows.Input;
-using static LORVINOR.Models.ActivityModelExtension;
 #nullable enable
 namespace LORVINOR.Forms
 {
@@ -116,9 +115,8 @@ namespace LORVINOR.Forms
             // The selection is carried across by attribute name from the old tags; OrderBy with a
             // bool puts workout type tags last, and because the sort is stable the other tags keep
             // their order.
-            Tags = video.Attributes.Select(a => new WorkoutVideoTagViewModel()
+            Tags = video.Attributes.Select(a => new WorkoutVideoTagViewModel(a)
             {
-                Attribute = a,
                 IsSelected = a.AttrTypeName == _tags?.FirstOrDefault(x => x.IsSelected == true)?.Attribute.AttrTypeName
             }).OrderBy(x => x.CategoryType == ExerciseVideoAttribute.CategoryTypes.WORKOUT_TYPE).ToList();
         }

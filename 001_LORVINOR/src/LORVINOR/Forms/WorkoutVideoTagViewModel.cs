@@ -2,7 +2,6 @@ using System;
 using System.Windows.Input;
 using LORVINOR.Core;
 using LORVINOR.Core.Services;
-using LORVINOR.Core.Events;
 using LORVINOR.Models;
 using static LORVINOR.Models.ExerciseVideoAttribute;
 using LORVINOR.Core.Extensions;
@@ -12,7 +11,7 @@ namespace LORVINOR.Forms
     /// <summary>
     /// Keeps a pending selection (IsSelected) apart from the applied one (IsVisibleSelected).
     /// </summary>
-    public class WorkoutVideoTagViewModel : ViewModelBase
+    public partial class WorkoutVideoTagViewModel : ViewModelBase
     {
         #region Private Members
         private int _priority;
@@ -28,7 +27,7 @@ namespace LORVINOR.Forms
         public CategoryTypes CategoryType { get; }
         public ExerciseVideoAttribute Attribute { get => _attribute; private set => SetProperty(ref _attribute, value); }
 
-        public ICommand ToggleCommand => new ExtendedCommand(ToggleHandler);
+        public ICommand ToggleCommand => new ExtendedCommand(ToggleHandler, this);
 
         public bool IsSelected
         {

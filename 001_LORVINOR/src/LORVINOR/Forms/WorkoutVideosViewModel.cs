@@ -1,9 +1,7 @@
-using LORVINOR.Foundation;
 using LORVINOR.Utilities;
 using BradeNor;
 using BradeNor.Workouts.ViewModels;
 using CommunityToolkit.Maui.Core.Extensions;
-using SpinningWheel;
 using System.ComponentModel;
 
 namespace LORVINOR.Forms;
@@ -12,7 +10,7 @@ namespace LORVINOR.Forms;
 /// Filtering is split between a search over names and tag selections; FilteredVideos is the only
 /// list the page shows.
 /// </summary>
-public class WorkoutVideosViewModel : QRCodeScannerViewModelBase
+public partial class WorkoutVideosViewModel : QRCodeScannerViewModelBase
 {
     ContentViewState videosHeaderState;
     public ContentViewState VideosHeaderState

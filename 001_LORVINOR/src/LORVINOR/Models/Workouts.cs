@@ -214,3 +214,33 @@ namespace LORVINOR.Models
         DOWNLOAD
     }
 }
+
+namespace LORVINOR.Models
+{
+    public partial class ExerciseVideo
+    {
+        public string Name { get; set; }
+        public string VideoUrl { get; set; }
+        public string ThumbnailUrl { get; set; }
+    }
+
+    public static class ActivityModelExtension
+    {
+        /// <summary>
+        /// What an exercise is done with.
+        /// </summary>
+        public enum Equipment
+        {
+            None,
+            Mat,
+            Dumbbells,
+            Bench,
+            Treadmill
+        }
+    }
+
+    public class ExerciseVideoResponse
+    {
+        public ExerciseVideo Data { get; set; }
+    }
+}

@@ -7,5 +7,7 @@ namespace LORVINOR.Utilities
         /// </summary>
         public static string UppercaseFirst(this string text) =>
             string.IsNullOrEmpty(text) ? text : char.ToUpper(text[0]) + text[1..];
+
+        public static bool IsNullOrEmpty(this string text) => string.IsNullOrEmpty(text);
     }
 }

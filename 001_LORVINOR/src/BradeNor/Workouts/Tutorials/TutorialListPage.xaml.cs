@@ -11,4 +11,13 @@ public partial class TutorialListPage : ContentPageBase
     /// </summary>
     public ICommand SearchCommand { get; private set; }
     public ICommand ClearCommand { get; private set; }
+
+    public TutorialListPage()
+    {
+        InitializeComponent();
+        var viewModel = new TutorialListPageViewModel();
+        BindingContext = viewModel;
+        SearchCommand = viewModel.SearchCommand;
+        ClearCommand = viewModel.ClearCommand;
+    }
 }

@@ -1,17 +1,12 @@
 using LORVINOR.Forms;
-using LORVINOR.API.Integration.Bootstrap.Data;
-using LORVINOR.API.Integration.Bootstrap;
-using LORVINOR.Localization;
 using LORVINOR.Models;
 using LORVINOR.Services;
 using LORVINOR.Utilities;
 using System.Text.Json;
-using BradeNor.Preferences;
-using BradeNor.Client.Mobile.Commands;
 
 namespace BradeNor.Workouts.Tutorials
 {
-    public class TutorialListPageViewModel : WorkoutVideosViewModel
+    public partial class TutorialListPageViewModel : WorkoutVideosViewModel
     {
         public bool IsRefreshing { get; set; }
         public bool IsSearchFocused { get; set; }
@@ -29,7 +24,7 @@ namespace BradeNor.Workouts.Tutorials
             else
             {
                 await ClearCachedInProgressRecords();
-                State = ListViewState.NotConnected;
+                VideosListState = ListViewState.NotConnected;
             }
         }
 
@@ -70,19 +65,19 @@ namespace BradeNor.Workouts.Tutorials
 
             // A placeholder row is added only when a non-empty search matched nothing. An empty
             // search with no videos stays empty.
-            if (!string.IsNullOrEmpty(SearchText) && FilteredWorkoutVideos.Count == 0)
+            if (!string.IsNullOrEmpty(SearchText) && FilteredVideos.Count == 0)
             {
-                FilteredWorkoutVideos.Add(NoResultsViewModel.OnSearch());
+                FilteredVideos.Add(NoResultsViewModel.OnSearch());
             }
 
             // The placeholder is excluded from the count. A search with no hits therefore reports
             // 0, not 1.
-            TutorialsCountText = TutorialsCountTextHelper.GetCountText(FilteredWorkoutVideos.Count(q => q is not NoResultsViewModel));
+            TutorialsCountText = TutorialsCountTextHelper.GetCountText(FilteredVideos.Count(q => q is not NoResultsViewModel));
         }
 
         public void ClearFilteredList()
         {
-            FilteredWorkoutVideos.Clear();
+            FilteredVideos.Clear();
         }
 
         private void TrackActivateSearchEvent()

@@ -1,10 +1,7 @@
 using System.Web;
 using Microsoft.Maui.Controls;
 using LORVINOR.Forms;
-using LORVINOR.Forms.Constants;
-using LORVINOR.Models.Constants;
 using LORVINOR.Models.DTO;
-using BradeNor.Forms.Asset;
 
 namespace BradeNor.Workouts.Tutorials;
 
