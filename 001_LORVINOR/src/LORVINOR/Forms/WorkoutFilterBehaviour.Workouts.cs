@@ -106,7 +106,7 @@ namespace LORVINOR.Forms
 
     /// <summary>
     /// What the member prefers for their workouts: where they train, and how long each workout of the
-    /// library runs for them; and the language and country the filter shows.
+    /// library runs for them; and the language and the device's country the filter shows.
     /// </summary>
     public static class LocalManager
     {
@@ -126,8 +126,7 @@ namespace LORVINOR.Forms
 
         public static bool IsSpanish => CultureInfo.CurrentUICulture.TwoLetterISOLanguageName == "es";
 
-        public static bool IsMexicanCountry =>
-            BradeNor.DependencyContainer.Resolve<LORVINOR.Core.IUserManager>().CurrentUserDetails?.Country == "MX";
+        public static bool IsMexicanCountry => RegionInfo.CurrentRegion.TwoLetterISORegionName == "MX";
 
         /// <summary>
         /// While set, the app shows the US texts everywhere.
