@@ -4,15 +4,7 @@ using Microsoft.Maui.Controls;
 
 namespace BradeNor.Features.Membership.Views;
 
-public class MembershipPlanTreatment : VerticalStackLayout
+public partial class MembershipPlanTreatment : VerticalStackLayout
 {
 	public MembershipPlanTreatment() => InitializeComponent();
-
-	[GeneratedCode("Microsoft.Maui.Controls.SourceGen", "1.0.0.0")]
-	private void InitializeComponent()
-	{
-#line hidden
-		Microsoft.Maui.Controls.Xaml.Extensions.LoadFromXaml(this, typeof(MembershipPlanTreatment));
-#line default
-	}
 }

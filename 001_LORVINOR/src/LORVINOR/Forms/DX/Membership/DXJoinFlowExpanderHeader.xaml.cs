@@ -14,7 +14,7 @@ public partial class DXJoinFlowExpanderHeader : HorizontalStackLayout
             typeof(DXJoinFlowExpanderHeader),
             defaultValue: string.Empty);
 
-    public string Text { set => SetValue(TextProperty, value); }
+    public string Text { get => (string)GetValue(TextProperty); set => SetValue(TextProperty, value); }
 
     /// <summary>
     /// The icon trigger in the XAML binds to ParentExpander.IsExpanded, so the icon switches only
@@ -26,7 +26,7 @@ public partial class DXJoinFlowExpanderHeader : HorizontalStackLayout
             typeof(Expander),
             typeof(DXJoinFlowExpanderHeader));
 
-    public Expander ParentExpander { set => SetValue(ParentExpanderProperty, value); }
+    public Expander ParentExpander { get => (Expander)GetValue(ParentExpanderProperty); set => SetValue(ParentExpanderProperty, value); }
 
     public DXJoinFlowExpanderHeader()
     {

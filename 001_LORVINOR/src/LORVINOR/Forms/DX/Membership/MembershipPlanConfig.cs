@@ -13,11 +13,13 @@ namespace LORVINOR.Forms.DX.Membership
 
         public string country
         {
+            get => _country;
             set { _country = value; }
         }
 
         public MembershipPlanConfig[] plans
         {
+            get => _plans;
             set { _plans = value; }
         }
     }
@@ -37,16 +39,19 @@ namespace LORVINOR.Forms.DX.Membership
 
         public string type
         {
+            get => _type;
             set { _type = value; }
         }
 
         public string homeDescription
         {
+            get => _homeDescription;
             set { _homeDescription = value; }
         }
 
         public string descr
         {
+            get => _descr;
             set { _descr = value; }
         }
 
@@ -55,16 +60,19 @@ namespace LORVINOR.Forms.DX.Membership
         /// </summary>
         public string mounthFee
         {
+            get => _mounthFee;
             set { _mounthFee = value; }
         }
 
         public string[] footnote
         {
+            get => _footnote;
             set { _footnote = value; }
         }
 
         public string[] amenities
         {
+            get => _amenities;
             set { _amenities = value; }
         }
 
@@ -73,6 +81,7 @@ namespace LORVINOR.Forms.DX.Membership
         /// </summary>
         public Dictionary<string, int> amenities_footnote
         {
+            get => _amenitiesFootnote;
             set { _amenitiesFootnote = value; }
         }
     }

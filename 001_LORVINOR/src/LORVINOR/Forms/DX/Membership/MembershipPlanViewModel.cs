@@ -1,6 +1,6 @@
 using CommunityToolkit.Mvvm.ComponentModel;
 using LORVINOR.Core;
-using LORVINOR.Forms.Resources;
+using BradeNor.Resources;
 using System.Runtime.CompilerServices;
 
 namespace LORVINOR.Forms.DX.Membership
@@ -32,21 +32,25 @@ namespace LORVINOR.Forms.DX.Membership
 
         public MembershipType PlanType
         {
+            get => _planType;
             set => _planType = value;
         }
 
         public string Title
         {
+            get => _title;
             set => _title = value;
         }
 
         public string Descr
         {
+            get => _descr;
             set => _descr = value;
         }
 
         public string HomeDescription
         {
+            get => _homeDescription;
             set => _homeDescription = value;
         }
 
@@ -56,6 +60,7 @@ namespace LORVINOR.Forms.DX.Membership
         /// </summary>
         public Brush MemberBackground
         {
+            get => _backgroundColor;
             set => _backgroundColor = value;
         }
 
@@ -65,31 +70,37 @@ namespace LORVINOR.Forms.DX.Membership
         /// </summary>
         public Brush TabBackground
         {
+            get => _tabBackgroundColor;
             set => _tabBackgroundColor = value;
         }
 
         public Color BorderColor
         {
+            get => _borderColor;
             set => _borderColor = value;
         }
 
         public Color TitleColor
         {
+            get => _titleColor;
             set => _titleColor = value;
         }
 
         public Color TextColor
         {
+            get => _textColor;
             set => _textColor = value;
         }
 
         public ImageSource RightArrow
         {
+            get => _rightArrow;
             set => _rightArrow = value;
         }
 
         public Color PriceColor
         {
+            get => _priceColor;
             set => _priceColor = value;
         }
         #endregion
@@ -99,7 +110,10 @@ namespace LORVINOR.Forms.DX.Membership
         /// </summary>
         public MembershipPlanViewModel(MembershipPlanConfig planConfig)
         {
-
+            PlanType = Enum.TryParse<MembershipType>(planConfig.type, true, out var planType) ? planType : MembershipType.Unknown;
+            Title = planConfig.type;
+            Descr = planConfig.descr;
+            HomeDescription = planConfig.homeDescription;
         }
     }
 

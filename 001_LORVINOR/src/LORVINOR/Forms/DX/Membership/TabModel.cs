@@ -18,6 +18,8 @@ namespace LORVINOR.Forms.DX.Membership
 
         public TabModel(MembershipPlanConfig planConfig) : base(planConfig)
         {
+            MembershipTitle = Title;
+            MembershipPlanPrice = planConfig.mounthFee;
         }
 
         /// <summary>
@@ -31,21 +33,25 @@ namespace LORVINOR.Forms.DX.Membership
 
         public string MembershipPlanPrice
         {
+            get => _membershipPlanPrice;
             set => _membershipPlanPrice = value;
         }
 
         public string MembershipTitle
         {
+            get => _membershipTitle;
             set => _membershipTitle = value;
         }
 
         public Color TabTextColor
         {
+            get => _tabTextColor;
             set => _tabTextColor = value;
         }
 
         public Brush TabBackgroundColor
         {
+            get => _tabBackgroundColor;
             set => _tabBackgroundColor = value;
         }
 
@@ -55,6 +61,7 @@ namespace LORVINOR.Forms.DX.Membership
         /// </summary>
         public bool IsSelected
         {
+            get => _isSelected;
             set
             {
                 _isSelected = value;
@@ -69,8 +76,16 @@ namespace LORVINOR.Forms.DX.Membership
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
         }
 
+        /// <summary>
+        /// A selected tab takes the plan's own colours; the others show as plain.
+        /// </summary>
         private void SetTabState(bool isSelected)
         {
+            TabBackgroundColor = isSelected ? TabBackground : Brush.Transparent;
+            TabTextColor = isSelected ? TitleColor : TextColor;
+            OnPropertyChanged(nameof(TabBackgroundColor));
+            OnPropertyChanged(nameof(TabTextColor));
+            OnPropertyChanged(nameof(IsSelected));
         }
     }
 }
