@@ -10,7 +10,7 @@ namespace BradeNor
     /// Holds billing alerts and picks payment methods by role; backup and in-club may be null when
     /// absent, while the recurring one is never nullable.
     /// </summary>
-    public interface IBillingServiceManager
+    public partial interface IBillingServiceManager
     {
         /// <summary>
         /// Current alerts, rebuilt by RefreshBillingAlerts.

@@ -1,7 +1,10 @@
+using LORVINOR.Core;
+using LORVINOR.Models.DTO.PFX.MobileService;
+
 namespace BradeNor
 {
     /// <summary>
-    /// Knows whether the member owes a past-due balance.
+    /// Knows whether the member owes a past-due balance, and keeps what the backend last answered about it.
     /// </summary>
     public partial interface IOverdueBalanceManager
     {
@@ -14,5 +17,21 @@ namespace BradeNor
         /// Checks the member's balance now and tells them what is past due, if anything.
         /// </summary>
         Task StartMonitoringOverdueBalance();
+
+        /// <summary>
+        /// The last overdue payments the backend answered; null until they are asked for, when the call
+        /// failed, or when nothing is overdue.
+        /// </summary>
+        PfxOverduePayments CachedOverduePayments { get; }
+
+        /// <summary>
+        /// Whether the last answer had a draft pending.
+        /// </summary>
+        bool PendingDraftOnCache { get; }
+
+        /// <summary>
+        /// Asks the backend for the overdue payments and keeps the answer.
+        /// </summary>
+        Task<PFXServicesResponse<PfxOverduePayments>> GetCachedOverduePaymentsAsync();
     }
 }

@@ -66,7 +66,7 @@ namespace LORVINOR.Core
                 using var response = await _http.SendAsync(request);
                 var text = await response.Content.ReadAsStringAsync();
                 if (response.IsSuccessStatusCode)
-                    return new PFXResponse<T>(PFXResponseCodes.Success, string.IsNullOrEmpty(text) ? default : JsonConvert.DeserializeObject<T>(text));
+                    return new PFXResponse<T>(PFXResponseCodes.Success, string.IsNullOrEmpty(text) ? default : typeof(T) == typeof(string) ? (T)(object)text : JsonConvert.DeserializeObject<T>(text));
                 var message = text.StartsWith('{') ? JObject.Parse(text).Value<string>("message") : text;
                 Log.Warning("{Method} {Path} answered {Status}: {Message}", method, path, (int)response.StatusCode, message);
                 return new PFXResponse<T>(PFXResponseCodes.Failure, default, message);

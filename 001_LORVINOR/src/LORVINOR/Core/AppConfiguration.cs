@@ -19,5 +19,7 @@ namespace LORVINOR.Core
         public string ShareAppUrl => configuration[nameof(ShareAppUrl)];
 
         public string DXLoginEnabledUI => configuration[nameof(DXLoginEnabledUI)];
+
+        public bool ShouldTrackSalesforceMarketingCloud => configuration.GetValue<bool>(nameof(ShouldTrackSalesforceMarketingCloud));
     }
 }

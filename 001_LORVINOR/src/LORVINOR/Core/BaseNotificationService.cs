@@ -4,7 +4,8 @@ namespace LORVINOR.Core
 {
     public enum NotificationType
     {
-        Default
+        Default,
+        Secondary
     }
 
     /// <summary>

@@ -6,7 +6,7 @@ namespace LORVINOR.Core
     /// The features of the member's home screen as the backend last sent them; nothing is offered
     /// before the home screen has come.
     /// </summary>
-    public class FeatureAvailability : IFeatureAvailability
+    public partial class FeatureAvailability : IFeatureAvailability
     {
         HomeFeatures _features = new();
 

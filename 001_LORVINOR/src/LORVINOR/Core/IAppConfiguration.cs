@@ -25,6 +25,11 @@ namespace LORVINOR.Core
         /// How the sign-in page shows (EnabledUI: the app's own sign-in page).
         /// </summary>
         string DXLoginEnabledUI { get; }
+
+        /// <summary>
+        /// Whether screen views also go to the marketing cloud.
+        /// </summary>
+        bool ShouldTrackSalesforceMarketingCloud { get; }
     }
 
     public static class AppSettings

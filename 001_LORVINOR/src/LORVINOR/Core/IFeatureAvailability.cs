@@ -3,7 +3,7 @@ namespace LORVINOR.Core
     /// <summary>
     /// What the app offers the member, as the member's plan and the backend decide.
     /// </summary>
-    public interface IFeatureAvailability
+    public partial interface IFeatureAvailability
     {
         event EventHandler FeaturesUpdated;
 

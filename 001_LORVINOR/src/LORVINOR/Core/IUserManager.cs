@@ -11,6 +11,11 @@ namespace LORVINOR.Core
         UserData CurrentUserDetails { get; }
 
         /// <summary>
+        /// The signed-in member; their data is null while nobody is signed in.
+        /// </summary>
+        User CurrentUser { get; }
+
+        /// <summary>
         /// Signs the member in with their email and password, and keeps their credentials.
         /// </summary>
         Task<PFXResponse<UserData>> LogIn(string email, string password);

@@ -1,12 +1,44 @@
 namespace LORVINOR.Core
 {
     /// <summary>
-    /// The outcome of a call to one of the backend's services, with the value it answered.
+    /// How a call to one of the member backend's services ended.
+    /// </summary>
+    public enum ServiceResultStatus
+    {
+        Success,
+        Failure,
+        NetworkError
+    }
+
+    /// <summary>
+    /// The backend's answer to a call that failed: its message.
+    /// </summary>
+    public class PFXServiceError
+    {
+        public string ErrorCode { get; set; }
+
+        public string Message { get; set; }
+
+        public List<PFXServiceErrorValue> ErrorValues { get; set; } = new();
+    }
+
+    public class PFXServiceErrorValue
+    {
+        public string Name { get; set; }
+
+        public string UiError { get; set; }
+    }
+
+    /// <summary>
+    /// The outcome of a call to one of the backend's services, with the value it answered, and the
+    /// backend's error when it failed.
     /// </summary>
     public class PFXServicesResponse<T> : PFXResponse<T>
     {
         public PFXServicesResponse(PFXResponse<T> response) : base(response.ResponseCode, response.Response, response.ExtendedData)
         {
+            if (Status != ServiceResultStatus.Success)
+                Error = new PFXServiceError { Message = response.ExtendedData };
         }
 
         public bool Ok => HasValue;
@@ -22,5 +54,18 @@ namespace LORVINOR.Core
             PFXResponseCodes.NetworkError => Models.ResultType.ConnectionError,
             _ => Models.ResultType.BadRequest
         };
+
+        public ServiceResultStatus Status => ResponseCode switch
+        {
+            PFXResponseCodes.Success => ServiceResultStatus.Success,
+            PFXResponseCodes.NetworkError => ServiceResultStatus.NetworkError,
+            _ => ServiceResultStatus.Failure
+        };
+
+        public bool IsSuccess => Status == ServiceResultStatus.Success;
+
+        public T PFXResponseContent => Response;
+
+        public PFXServiceError Error { get; }
     }
 }

@@ -6,7 +6,7 @@ namespace LORVINOR.Core
     /// <summary>
     /// The signed-in member as the club knows them: their keytag, membership and home club.
     /// </summary>
-    public class User
+    public partial class User
     {
         public UserData UserData { get; set; }
 
@@ -148,7 +148,7 @@ namespace LORVINOR.Core
     /// <summary>
     /// The member's account data from the backend.
     /// </summary>
-    public class UserData
+    public partial class UserData
     {
         [JsonProperty("id")]
         public string AccountHolderKey { get; set; }

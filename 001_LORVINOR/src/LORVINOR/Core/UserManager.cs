@@ -21,6 +21,8 @@ namespace LORVINOR.Core
 
         public UserData CurrentUserDetails { get; private set; }
 
+        public User CurrentUser => new() { UserData = CurrentUserDetails };
+
         public async Task<PFXResponse<UserData>> LogIn(string email, string password)
         {
             var response = await _api.PostAsync<LoginResponse>("auth/login", new { email = email?.Trim(), password });

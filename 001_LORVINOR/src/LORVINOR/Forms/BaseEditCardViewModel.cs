@@ -5,9 +5,7 @@ using System.Windows.Input;
 using CommunityToolkit.Mvvm.Input;
 using Microsoft.Maui.Controls;
 using LORVINOR.Core;
-using LORVINOR.Core.Preferences;
 using LORVINOR.Models.DTO.PFX.CdeService;
-using LORVINOR.Resources.Strings;
 using Serilog;
 using Newtonsoft.Json;
 
@@ -17,7 +15,7 @@ namespace LORVINOR.Forms
     /// Base view model for the card editing form: holds the raw card fields, their error texts and
     /// the rules that check each one.
     /// </summary>
-    public abstract class BaseEditCardViewModel : ViewModelBase
+    public abstract partial class BaseEditCardViewModel : ViewModelBase
     {
         protected abstract void PaymentInit();
 
@@ -156,6 +154,7 @@ namespace LORVINOR.Forms
 
         public string FirstNameCardError
         {
+            get => _firstNameCardError;
             set
             {
                 _firstNameCardError = value;
@@ -165,6 +164,7 @@ namespace LORVINOR.Forms
 
         public string LastNameCardError
         {
+            get => _lastNameCardError;
             set
             {
                 _lastNameCardError = value;
@@ -174,6 +174,7 @@ namespace LORVINOR.Forms
 
         public string NumberCardError
         {
+            get => _numberCardError;
             set
             {
                 _numberCardError = value;
@@ -183,6 +184,7 @@ namespace LORVINOR.Forms
 
         public string MonthError
         {
+            get => _monthError;
             set
             {
                 _monthError = value;
@@ -192,6 +194,7 @@ namespace LORVINOR.Forms
 
         public string YearError
         {
+            get => _yearError;
             set
             {
                 _yearError = value;
@@ -201,6 +204,7 @@ namespace LORVINOR.Forms
 
         public string ExpiresError
         {
+            get => _expiresError;
             set
             {
                 _expiresError = value;
@@ -210,6 +214,7 @@ namespace LORVINOR.Forms
 
         public string SecurityCodeError
         {
+            get => _securityCodeError;
             set
             {
                 _securityCodeError = value;
@@ -219,6 +224,7 @@ namespace LORVINOR.Forms
 
         public string CardPostalCodeError
         {
+            get => _cardPostalCodeError;
             set
             {
                 _cardPostalCodeError = value;

@@ -6,7 +6,7 @@ using System.Windows.Input;
 using LORVINOR.Forms.DX;
 using BradeNor;
 
-public abstract class DXEntryWithErrorViewModel : NotifyPropertyChanged
+public abstract partial class DXEntryWithErrorViewModel : NotifyPropertyChanged
 {
     string _error;
     bool _isEnable;
@@ -71,5 +71,5 @@ public partial class DXEntryWithErrorViewModel<T> : DXEntryWithErrorViewModel
     }
 
 
-    public T Value { set => _value = value; }
+    public T Value { get => _value; set => _value = value; }
 }

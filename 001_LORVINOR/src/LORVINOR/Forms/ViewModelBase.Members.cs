@@ -88,6 +88,8 @@ namespace LORVINOR.Forms
         protected bool SetState<T>(ref T field, T value, [CallerMemberName] string propertyName = "") =>
             SetProperty(ref field, value, propertyName);
 
+        protected void RaisePropertyChanged([CallerMemberName] string propertyName = "") => OnPropertyChanged(propertyName);
+
         /// <summary>
         /// Runs the task; an exception is logged and goes no further.
         /// </summary>

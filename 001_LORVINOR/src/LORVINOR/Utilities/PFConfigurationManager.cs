@@ -12,7 +12,7 @@ namespace LORVINOR.Utilities
             IPlatformApplication.Current?.Services.GetService<IConfiguration>()?[key];
     }
 
-    public static class Constants
+    public static partial class Constants
     {
         /// <summary>
         /// The cache key of the clubs list the app keeps (clubs with how full they are).

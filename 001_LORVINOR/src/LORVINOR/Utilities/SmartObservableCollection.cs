@@ -8,7 +8,7 @@ namespace LORVINOR.Utilities
     /// An observable collection that takes many items at once and tells its views once, with a reset,
     /// instead of once per item.
     /// </summary>
-    public class SmartObservableCollection<T> : ObservableCollection<T>
+    public partial class SmartObservableCollection<T> : ObservableCollection<T>
     {
         public SmartObservableCollection()
         {

@@ -7,6 +7,10 @@ namespace BradeNor.BillingInfo.ViewModels
     /// </summary>
     public class AddBankAccountViewModel : AddPaymentBaseViewModel
     {
+        public AddBankAccountViewModel(PaymentSlot slot, Action paymentMethodAdded, LORVINOR.Core.IPFX pfx) : base(slot, false, paymentMethodAdded, pfx)
+        {
+        }
+
         protected override void ResetSecurityCode()
         {
         }

@@ -1,6 +1,6 @@
 namespace BradeNor.BillingInfo.ViewModels;
 
-public class BankAccountEditViewModel : LORVINOR.Forms.DX.NotifyPropertyChanged
+public partial class BankAccountEditViewModel : LORVINOR.Forms.DX.NotifyPropertyChanged
 {
     private readonly string _trackingScreenName;
     private List<LORVINOR.Forms.DXEntryWithErrorViewModel> _validatableFields;

@@ -1,4 +1,5 @@
 using System.Windows.Input;
+using LORVINOR.Forms.BillingInfo.Extensions;
 using LORVINOR.Forms.BillingInfo.Models;
 
 namespace BradeNor.BillingInfo.ViewModels;
@@ -21,7 +22,8 @@ public class BillingAlertItemViewModel
         _alert = alertType;
         // None and DraftPending count as non-error alerts; every other alert value is shown as an
         // error.
-        _isError = alertType != BillingAlert.None && alertType != BillingAlert.DraftPending;
+        _isError = alertType != BillingAlert.NoAlert && alertType != BillingAlert.DraftPending;
+        _title = alertType.GetMessage(paymentMethod);
     }
 
     public string Title => _title;

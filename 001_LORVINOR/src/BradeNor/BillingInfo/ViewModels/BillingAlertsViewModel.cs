@@ -36,7 +36,7 @@ public class BillingAlertsViewModel : LORVINOR.Forms.DX.NotifyPropertyChanged
     /// </summary>
     public void ResetAlerts(IEnumerable<BillingAlertItemViewModel> alerts)
     {
-        _alerts.ReplaceRange(alerts);
+        _alerts.Reset(alerts);
         OnPropertyChanged(nameof(AlertCounter));
         OnPropertyChanged(nameof(IsMultipleAlerts));
         OnPropertyChanged(nameof(IsAnyAlerts));

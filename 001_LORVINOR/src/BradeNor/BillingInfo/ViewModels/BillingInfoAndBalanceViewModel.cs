@@ -11,10 +11,10 @@ namespace BradeNor.BillingInfo.ViewModels;
 /// <summary>
 /// Loads the billing screen: invoices, balance, next bill, payment methods and prepaid state.
 /// </summary>
-public class BillingInfoAndBalanceViewModel : LORVINOR.Forms.ViewModelBase
+public partial class BillingInfoAndBalanceViewModel : LORVINOR.Forms.ViewModelBase
 {
     private bool _isFirstAppearing;
-    private PaymentMethod _recurringPaymentMethod;
+    private PfxPaymentMethod _recurringPaymentMethod;
     private BffMemberhipInfo _prepayMembershipInfo;
     private string _membershipId;
     private decimal _totalBalance;
@@ -99,14 +99,14 @@ public class BillingInfoAndBalanceViewModel : LORVINOR.Forms.ViewModelBase
         try
         {
             var additionalParameters = new Dictionary<string, string>();
-            if (!string.IsNullOrEmpty(_userManager.CurrentUser.ActivePfLiteMembership?.MembershipId))
-                additionalParameters.Add("activeMbid", _userManager.CurrentUser.ActivePfLiteMembership?.MembershipId);
+            if (!string.IsNullOrEmpty(_userManager.CurrentUser.ActivePfLiteMembership?.Barcode))
+                additionalParameters.Add("activeMbid", _userManager.CurrentUser.ActivePfLiteMembership?.Barcode);
 
             var additionalUserProperties = new Dictionary<string, string>
             {
                 {Constants.AnalyticsKeys.UserIsChurnForMarketingKey, _userManager.CurrentUser.IsChurnOrSuspend(!Constants.HideChurnedUsers).ToString()},
                 {Constants.AnalyticsKeys.IsChurnEpisodeFlagUserMarketingKey, _userManager.CurrentUser.IsChurnEpisode.ToString()},
-                {Constants.AnalyticsKeys.MembershipCategoryKey, _userManager.CurrentUser.ActivePfLiteMembership?.DerivedMemberCategory},
+                {Constants.AnalyticsKeys.MembershipCategoryKey, _userManager.CurrentUser.ActivePfLiteMembership?.Plan},
                 {Constants.AnalyticsKeys.BirthMonthKey, _userManager.CurrentUser.DateOfBirth.HasValue ? _userManager.CurrentUser.DateOfBirth.Value.Month.ToString() : ""},
                 {Constants.AnalyticsKeys.BirthYearKey, _userManager.CurrentUser.DateOfBirth.HasValue ? _userManager.CurrentUser.DateOfBirth.Value.Year.ToString() : ""}
             };
@@ -148,6 +148,7 @@ public class BillingInfoAndBalanceViewModel : LORVINOR.Forms.ViewModelBase
             // list again, so it shapes the final list.
             SetPaymentMethods(recurringPaymentMethodTask.Result?.PFXResponseContent?.Recurring, recurringPaymentMethodTask.Result?.PFXResponseContent?.Backup, dueBalanceTask.Result?.PFXResponseContent?.FirstOrDefault()?.ValidationStatus);
             SetPrepayPaymentMethods(recurringPaymentMethodTask.Result?.PFXResponseContent?.Prepaid, dueBalanceTask.Result?.PFXResponseContent?.FirstOrDefault()?.ValidationStatus);
+            SetAlerts(dueBalanceTask.Result?.PFXResponseContent?.FirstOrDefault()?.ValidationStatus, _paymentMethods.Count > 0 ? _paymentMethods[0] : null, _paymentMethods.Count > 1 ? _paymentMethods[1] : null);
 
             // On failure the due date is left as it was and only the amount shows "-".
             if (dueNextInvoiceTask.Result.IsSuccess)
@@ -188,7 +189,7 @@ public class BillingInfoAndBalanceViewModel : LORVINOR.Forms.ViewModelBase
         if (!string.IsNullOrEmpty(errorMessage))
         {
             Device.BeginInvokeOnMainThread(() => { ShowErrorMessage(errorMessage); });
-            _nativeUIService.HideLoading();
+            _dialogService.HideLoading();
             return;
         }
 
@@ -264,7 +265,7 @@ public class BillingInfoAndBalanceViewModel : LORVINOR.Forms.ViewModelBase
     /// <summary>
     /// Clears the list up to the prepaid capacity, then always appends an add-prepaid cell.
     /// </summary>
-    private void SetPrepayPaymentMethods(PaymentMethod prepaidPaymentMethod, PfxValidationStatus validationStatus)
+    private void SetPrepayPaymentMethods(PfxPaymentMethod prepaidPaymentMethod, PfxValidationStatus validationStatus)
     {
         _paymentMethods.ClearIfNotNullOrCapacity(Constants.MaxPrepayPaymentMethods);
 
@@ -279,7 +280,7 @@ public class BillingInfoAndBalanceViewModel : LORVINOR.Forms.ViewModelBase
         // The membership lookup runs once; later calls reuse the cached match for _membershipId.
         if (_prepayMembershipInfo is null)
         {
-            _prepayMembershipInfo = _prepayMembershipInfo ?? _billingServiceManager.CachedBffMemberhipInfo.Find(mem => mem.MembershipId == _membershipId);
+            _prepayMembershipInfo = _prepayMembershipInfo ?? _pfxService.CachedBffMemberhipInfo.Find(mem => mem.MembershipId == _membershipId);
 
             if (_prepayMembershipInfo?.MembershipPlanName == Constants.PpuReimburse)
                 IsPpuReimburseMembership = true;
@@ -306,7 +307,7 @@ public class BillingInfoAndBalanceViewModel : LORVINOR.Forms.ViewModelBase
         if (prepaidPaymentMethod is not null)
             _paymentMethods.ObservableInsert(
                 0,
-                new PaymentMethodViewModel(
+                new PaymentMethodItemViewModel(
                     prepaidPaymentMethod,
                     PaymentMethodDisplayType.WillPrimary,
                     OpenPrepaidPaymentCommand,
@@ -317,7 +318,7 @@ public class BillingInfoAndBalanceViewModel : LORVINOR.Forms.ViewModelBase
     /// Builds the primary slot and either a backup entry or an add cell; the four branches cover
     /// every null combination.
     /// </summary>
-    private void SetPaymentMethods(PaymentMethod recurringPaymentMethod, PaymentMethod backupPaymentMethod, PfxValidationStatus validationStatus)
+    private void SetPaymentMethods(PfxPaymentMethod recurringPaymentMethod, PfxPaymentMethod backupPaymentMethod, PfxValidationStatus validationStatus)
     {
         // Returns early when the recurring method is the same reference as last time, which also
         // holds when both are null.
@@ -340,7 +341,7 @@ public class BillingInfoAndBalanceViewModel : LORVINOR.Forms.ViewModelBase
         if (recurringPaymentMethod is null && backupPaymentMethod is not null)
         {
             _recurringPaymentMethod = null;
-            _paymentMethods.ObservableInsert(0, new PaymentMethodViewModel(backupPaymentMethod, PaymentMethodDisplayType.WillPrimary, OpenBackupPaymentCommand, Constants.AnalyticsScreenNames.BillingInfoScreen));
+            _paymentMethods.ObservableInsert(0, new PaymentMethodItemViewModel(backupPaymentMethod, PaymentMethodDisplayType.WillPrimary, OpenBackupPaymentCommand, Constants.AnalyticsScreenNames.BillingInfoScreen));
             // The add cell matches the type of the method already shown.
             _paymentMethods.ObservableAdd(new AddPaymentMethodCellViewModel(backupPaymentMethod.PaymentMethodType == PaymentMethodType.Card ? AddCreditCardCommand : AddBankAccountCommand, Constants.AnalyticsScreenNames.BillingInfoScreen));
             return;
@@ -349,7 +350,7 @@ public class BillingInfoAndBalanceViewModel : LORVINOR.Forms.ViewModelBase
         if (recurringPaymentMethod is not null && backupPaymentMethod is null)
         {
             _recurringPaymentMethod = recurringPaymentMethod;
-            _paymentMethods.ObservableInsert(0, new PaymentMethodViewModel(recurringPaymentMethod, PaymentMethodDisplayType.Primary, OpenRecurringPaymentCommand, Constants.AnalyticsScreenNames.BillingInfoScreen));
+            _paymentMethods.ObservableInsert(0, new PaymentMethodItemViewModel(recurringPaymentMethod, PaymentMethodDisplayType.Primary, OpenRecurringPaymentCommand, Constants.AnalyticsScreenNames.BillingInfoScreen));
             _paymentMethods.ObservableAdd(new AddPaymentMethodCellViewModel(recurringPaymentMethod.PaymentMethodType == PaymentMethodType.Card ? AddCreditCardCommand : AddBankAccountCommand, Constants.AnalyticsScreenNames.BillingInfoScreen));
             return;
         }
@@ -357,8 +358,8 @@ public class BillingInfoAndBalanceViewModel : LORVINOR.Forms.ViewModelBase
         if (recurringPaymentMethod is not null && backupPaymentMethod is not null)
         {
             _recurringPaymentMethod = recurringPaymentMethod;
-            _paymentMethods.ObservableInsert(0, new PaymentMethodViewModel(recurringPaymentMethod, PaymentMethodDisplayType.Primary, OpenRecurringPaymentCommand, Constants.AnalyticsScreenNames.BillingInfoScreen));
-            _paymentMethods.ObservableAdd(new PaymentMethodViewModel(backupPaymentMethod, PaymentMethodDisplayType.Secondary, OpenBackupPaymentCommand, Constants.AnalyticsScreenNames.BillingInfoScreen));
+            _paymentMethods.ObservableInsert(0, new PaymentMethodItemViewModel(recurringPaymentMethod, PaymentMethodDisplayType.Primary, OpenRecurringPaymentCommand, Constants.AnalyticsScreenNames.BillingInfoScreen));
+            _paymentMethods.ObservableAdd(new PaymentMethodItemViewModel(backupPaymentMethod, PaymentMethodDisplayType.Secondary, OpenBackupPaymentCommand, Constants.AnalyticsScreenNames.BillingInfoScreen));
         }
     }
 
@@ -370,12 +371,12 @@ public class BillingInfoAndBalanceViewModel : LORVINOR.Forms.ViewModelBase
     {
         List<(PaymentMethodItemViewModel PaymentMethod, BillingAlert Alert)> alerts = [];
         if (primaryPaymentMethod is not null)
-            alerts.Add((primaryPaymentMethod, primaryPaymentMethod.BillingAlert));
+            alerts.Add((primaryPaymentMethod, primaryPaymentMethod.PrimaryAlert));
         if (alternatePaymentMethod is not null)
-            alerts.Add((alternatePaymentMethod, alternatePaymentMethod.BillingAlert));
+            alerts.Add((alternatePaymentMethod, alternatePaymentMethod.PrimaryAlert));
 
         AlertsViewModel = new BillingAlertsViewModel();
-        AlertsViewModel.ResetAlerts(alerts.Where(alert => alert.Alert != BillingAlert.None).Select(alert => new BillingAlertItemViewModel(alert.PaymentMethod, alert.Alert)));
+        AlertsViewModel.ResetAlerts(alerts.Where(alert => alert.Alert != BillingAlert.NoAlert).Select(alert => new BillingAlertItemViewModel(alert.PaymentMethod, alert.Alert)));
 
         // OverallTotal is preferred, then OverdueAmount, then 0.
         TotalBalance = _overdueBalanceManager.CachedOverduePayments?.OverallTotal ?? _overdueBalanceManager.CachedOverduePayments?.OverdueAmount ?? 0;

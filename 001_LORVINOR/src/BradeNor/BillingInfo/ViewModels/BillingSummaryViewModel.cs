@@ -3,9 +3,8 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using LORVINOR.Core;
 using LORVINOR.Forms;
-using PF.Models.DTO.PFX.CdeService;
-using PF.Models.DTO.PFX.MobileService;
-using AnalyticsProperties = PF.Models.DTO.Analytics.AnalyticsProperties;
+using LORVINOR.Models.DTO.PFX.MobileService;
+using PaymentMethod = LORVINOR.Models.DTO.PFX.CdeService.PfxCreditCardInfo;
 
 namespace BradeNor.BillingInfo.ViewModels
 {
@@ -13,7 +12,7 @@ namespace BradeNor.BillingInfo.ViewModels
     /// Shows the member's payment method and fee schedule. Prepay members get localized label text
     /// in place of a schedule from the service.
     /// </summary>
-    public class BillingSummaryViewModel : ViewModelBase
+    public partial class BillingSummaryViewModel : ViewModelBase
     {
         private readonly ILocalizationResourceManager _localizationResourceManager;
         private readonly PaymentMethod _paymentMethodInfo;
@@ -41,7 +40,7 @@ namespace BradeNor.BillingInfo.ViewModels
             PFXServicesResponse<PfxPaymentSchedule> response =
                 await _pfxService.GetPaymentScheduleAsync(_membershipId);
 
-            PfxPaymentSchedule paymentScheduleInfo = response.Result;
+            PfxPaymentSchedule paymentScheduleInfo = response.PFXResponseContent;
 
             MonthlyFee = paymentScheduleInfo.MonthlyFrequencyPayment;
             MonthlyFeeDate = paymentScheduleInfo.MonthlyFrequencyPaymentDate;
@@ -69,47 +68,56 @@ namespace BradeNor.BillingInfo.ViewModels
 
         public bool IsPrepay
         {
-            set => _isPrepay = value;
+            get => _isPrepay;
+            set => SetProperty(ref _isPrepay, value);
         }
 
         public string PaymentMethodSecondLine
         {
-            set => _paymentMethodSecondLine = value;
+            get => _paymentMethodSecondLine;
+            set => SetProperty(ref _paymentMethodSecondLine, value);
         }
 
         public string AnnualFee
         {
-            set => _annualFee = value;
+            get => _annualFee;
+            set => SetProperty(ref _annualFee, value);
         }
 
         public string MonthlyFee
         {
-            set => _monthlyFee = value;
+            get => _monthlyFee;
+            set => SetProperty(ref _monthlyFee, value);
         }
 
         public string MonthlyFeeDate
         {
-            set => _monthlyFeeDate = value;
+            get => _monthlyFeeDate;
+            set => SetProperty(ref _monthlyFeeDate, value);
         }
 
         public string AnnualFeeDate
         {
-            set => _annualFeeDate = value;
+            get => _annualFeeDate;
+            set => SetProperty(ref _annualFeeDate, value);
         }
 
         public string PrepayMembershipExpirationDate
         {
-            set => _prepayMembershipExpirationDate = value;
+            get => _prepayMembershipExpirationDate;
+            set => SetProperty(ref _prepayMembershipExpirationDate, value);
         }
 
         public string PaidInFull
         {
-            set => _paidInFull = value;
+            get => _paidInFull;
+            set => SetProperty(ref _paidInFull, value);
         }
 
         public string PaymentMethod
         {
-            set => _paymentMethod = value;
+            get => _paymentMethod;
+            set => SetProperty(ref _paymentMethod, value);
         }
 
         /// <summary>
@@ -140,7 +148,7 @@ namespace BradeNor.BillingInfo.ViewModels
             // A null CardNumber is passed as an empty string so the format argument is always
             // present.
             PaymentMethodSecondLine = _localizationResourceManager.T(
-                LocalizableStrings.BillingInfo.PaymentMethod_SecondLine, (object)(billingInfo.CardNumber ?? string.Empty),
+                LocalizableStrings.BillingInfo.PaymentMethod_SecondLine, (object)(billingInfo.LastFour ?? string.Empty),
                 billingInfo.ExpirationMonth, billingInfo.ExpirationYear);
         }
     }

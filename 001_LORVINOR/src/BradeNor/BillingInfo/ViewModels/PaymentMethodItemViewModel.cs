@@ -2,12 +2,12 @@ using System.Windows.Input;
 using LORVINOR.Forms;
 using LORVINOR.Forms.BillingInfo.Extensions;
 using LORVINOR.Forms.BillingInfo.Models;
-using LORVINOR.Forms.BillingInfo.ViewModels;
-using LORVINOR.Forms.Localization;
+using BradeNor.Resources;
 using LORVINOR.Models;
 using LORVINOR.Models.DTO.PFX.CdeService;
 using LORVINOR.Models.DTO.PFX.MobileService;
 using LORVINOR.Utilities;
+using PaymentMethod = LORVINOR.Models.DTO.PFX.CdeService.PaymentMethod;
 
 namespace BradeNor.BillingInfo.ViewModels;
 
@@ -59,7 +59,7 @@ public partial class PaymentMethodItemViewModel
 	/// </summary>
 	public bool IsEmpty => string.IsNullOrEmpty(_description);
 
-	public bool HasAlert => PrimaryAlert is not null;
+	public bool HasAlert => PrimaryAlert != LORVINOR.Forms.BillingInfo.Models.BillingAlert.NoAlert;
 
 	public bool IsErrorAlert
 	{

@@ -3,9 +3,8 @@ using LORVINOR.Core;
 using LORVINOR.Forms;
 using LORVINOR.Forms.BillingInfo.Extensions;
 using LORVINOR.Forms.BillingInfo.Models;
-using LORVINOR.Forms.Localization;
 using LORVINOR.Models.DTO.PFX.CdeService;
-using Resources = LORVINOR.Forms.Resources.Resources;
+using PaymentMethod = LORVINOR.Models.DTO.PFX.CdeService.PaymentMethod;
 
 namespace BradeNor.BillingInfo.ViewModels;
 
@@ -33,6 +32,7 @@ public partial class PaymentMethodViewModel : ViewModelBase
 
 	public string PaymentMethodTitle
 	{
+		get => _paymentMethodTitle;
 		set
 		{
 			_paymentMethodTitle = value;
@@ -42,6 +42,7 @@ public partial class PaymentMethodViewModel : ViewModelBase
 
 	public string MethodDescr
 	{
+		get => _paymentMethodDescr;
 		set
 		{
 			_paymentMethodDescr = value;
@@ -51,6 +52,7 @@ public partial class PaymentMethodViewModel : ViewModelBase
 
 	public string MethodDetailsTitle
 	{
+		get => _methodDetailsTitle;
 		set
 		{
 			_methodDetailsTitle = value;
@@ -60,6 +62,7 @@ public partial class PaymentMethodViewModel : ViewModelBase
 
 	public string FirstName
 	{
+		get => _firstName;
 		set
 		{
 			_firstName = value;
@@ -69,6 +72,7 @@ public partial class PaymentMethodViewModel : ViewModelBase
 
 	public string LastName
 	{
+		get => _lastName;
 		set
 		{
 			_lastName = value;
@@ -78,6 +82,7 @@ public partial class PaymentMethodViewModel : ViewModelBase
 
 	public string AccountNumber
 	{
+		get => _accountNumber;
 		set
 		{
 			_accountNumber = value;
@@ -87,6 +92,7 @@ public partial class PaymentMethodViewModel : ViewModelBase
 
 	public string RoutingNumber
 	{
+		get => _routingNumber;
 		set
 		{
 			_routingNumber = value;
@@ -96,6 +102,7 @@ public partial class PaymentMethodViewModel : ViewModelBase
 
 	public bool IsRoutingNumberVisible
 	{
+		get => _isRoutingNumberVisible;
 		set
 		{
 			_isRoutingNumberVisible = value;
@@ -105,6 +112,7 @@ public partial class PaymentMethodViewModel : ViewModelBase
 
 	public string CardNumber
 	{
+		get => _cardNumber;
 		set
 		{
 			_cardNumber = value;
@@ -114,6 +122,7 @@ public partial class PaymentMethodViewModel : ViewModelBase
 
 	public string CardExpiration
 	{
+		get => _cardExpiration;
 		set
 		{
 			_cardExpiration = value;
@@ -123,6 +132,7 @@ public partial class PaymentMethodViewModel : ViewModelBase
 
 	public bool IsBankInfo
 	{
+		get => _isBankInfo;
 		set
 		{
 			_isBankInfo = value;
@@ -209,12 +219,12 @@ public partial class PaymentMethodViewModel : ViewModelBase
 		// when it is PaymentExpired, with a prompt to update appended.
 		if (paymentMethod.PaymentMethod == PaymentMethod.None || paymentMethod.PaymentMethod == PaymentMethod.InRoutePayment)
 		{
-			message = paymentMethod.PrimaryAlert?.Message ?? null;
+			message = paymentMethod.PrimaryAlert.GetMessage(paymentMethod);
 		}
 		else
 		{
-			message = paymentMethod.PrimaryAlert is not null && paymentMethod.PrimaryAlert == BillingAlert.PaymentExpired
-				? $"{paymentMethod.PrimaryAlert.Message} Please update or add a new payment method."
+			message = paymentMethod.PrimaryAlert == BillingAlert.PaymentExpired
+				? $"{paymentMethod.PrimaryAlert.GetMessage(paymentMethod)} Please update or add a new payment method."
 				: null;
 		}
 
@@ -246,7 +256,7 @@ public partial class PaymentMethodViewModel : ViewModelBase
 		var stringPad = (msgLength + stringSpaceBetween) / paymentMethodAlert!.Length;
 
 		// The Label is only used to build up text; only its Text is read afterwards.
-		var span = new Label() { TextColor = AppTheme.PrimaryFont, FontAttributes = FontAttributes.Bold };
+		var span = new Label() { TextColor = Colors.Black, FontAttributes = FontAttributes.Bold };
 
 		if (stringPad == 1)
 		{

@@ -1,11 +1,21 @@
 using BradeNor.BillingInfo.ViewModels;
 using BradeNor.CustomControls;
 using System.ComponentModel;
+using LORVINOR.Forms;
 
 namespace BradeNor.BillingInfo.Views;
 
 public partial class AddBankAccountPage : ContentPageBase
 {
+    public AddBankAccountPage(PaymentSlot slot, Action paymentMethodAdded)
+    {
+        InitializeComponent();
+        BindingContext = new AddBankAccountViewModel(slot, paymentMethodAdded, DependencyContainer.Resolve<LORVINOR.Core.IPFX>());
+        ViewModel.ErrorViewModel.PropertyChanged += ScrollToErrorView;
+    }
+
+    AddBankAccountViewModel ViewModel => (AddBankAccountViewModel)BindingContext;
+
     protected override void OnPageCleanup()
     {
         base.OnPageCleanup();

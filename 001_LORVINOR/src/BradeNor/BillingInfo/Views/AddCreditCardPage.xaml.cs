@@ -1,11 +1,24 @@
 using BradeNor.BillingInfo.ViewModels;
 using BradeNor.CustomControls;
 using System.ComponentModel;
+using LORVINOR.Forms;
 
 namespace BradeNor.BillingInfo.Views;
 
 public partial class AddCreditCardPage : ContentPageBase
 {
+    /// <summary>
+    /// Adds a card (or a bank account, which the page offers too) in the slot.
+    /// </summary>
+    public AddCreditCardPage(PaymentSlot slot, Action paymentMethodAdded)
+    {
+        InitializeComponent();
+        BindingContext = new AddPaymentBaseViewModel(slot, true, paymentMethodAdded, DependencyContainer.Resolve<LORVINOR.Core.IPFX>());
+        ViewModel.ErrorViewModel.PropertyChanged += ScrollToErrorView;
+    }
+
+    AddPaymentBaseViewModel ViewModel => (AddPaymentBaseViewModel)BindingContext;
+
     protected override async void OnAppearing()
     {
         base.OnAppearing();            

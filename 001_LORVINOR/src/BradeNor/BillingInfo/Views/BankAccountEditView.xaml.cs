@@ -1,8 +1,6 @@
 using System.Windows.Input;
-using BradeNor.BillingInfo.Models;
 using BradeNor.BillingInfo.ViewModels;
 using BradeNor.CustomControls;
-using BradeNor.Utils.Behaviors;
 using LORVINOR.Forms;
 using LORVINOR.Forms.BillingInfo.Models;
 using TooltipType = LORVINOR.Forms.BillingInfo.Models.TooltipType;

@@ -1,7 +1,6 @@
 using LORVINOR.Forms;
 using BradeNor.BillingInfo.ViewModels;
 using BradeNor.CustomControls;
-using BradeNor.Views;
 
 namespace BradeNor.BillingInfo.Views;
 

@@ -5,17 +5,16 @@ namespace BradeNor.BillingInfo.Views
     /// <summary>
     /// Row layout for one payment method, defined entirely in XAML.
     /// </summary>
-    public class PaymentMethodItemView : Grid
+    public partial class PaymentMethodItemView : Grid
     {
         public PaymentMethodItemView()
         {
             InitializeComponent();
         }
 
-        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Maui.Controls.SourceGen", "1.0.0.0")]
-        private void InitializeComponent()
-        {
-            global::Microsoft.Maui.Controls.Xaml.Extensions.LoadFromXaml(this, typeof(PaymentMethodItemView));
-        }
+        /// <summary>
+        /// A tap runs the row's command with the row.
+        /// </summary>
+        void OnTapped(object sender, TappedEventArgs e) => ((PaymentMethodItemViewModel)BindingContext).Command?.Execute(BindingContext);
     }
 }

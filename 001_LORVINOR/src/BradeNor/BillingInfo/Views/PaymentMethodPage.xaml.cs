@@ -5,12 +5,13 @@ namespace BradeNor.BillingInfo.Views
     /// <summary>
     /// Page layout is loaded from XAML; no code-behind logic.
     /// </summary>
-    public class PaymentMethodPage : LORVINOR.Forms.ContentPageBase
+    public partial class PaymentMethodPage : LORVINOR.Forms.ContentPageBase
     {
-        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Maui.Controls.SourceGen", "1.0.0.0")]
-        private void InitializeComponent()
+        public PaymentMethodPage(PaymentMethodItemViewModel paymentMethod, Action paymentMethodChanged)
         {
-            global::Microsoft.Maui.Controls.Xaml.Extensions.LoadFromXaml(this, typeof(PaymentMethodPage));
+            InitializeComponent();
+            BindingContext = new PaymentMethodViewModel(paymentMethod, paymentMethodChanged,
+                DependencyContainer.Resolve<LORVINOR.Core.IPFX>(), DependencyContainer.Resolve<LORVINOR.Core.IFeatureAvailability>());
         }
     }
 }

@@ -1,6 +1,6 @@
 using System;
 using LORVINOR.Models.DTO.PFX.MobileService;
-using LORVINOR.Models.Utils;
+using LORVINOR.Core;
 
 namespace BradeNor.DX.BillingInfo.Models
 {
@@ -18,6 +18,15 @@ namespace BradeNor.DX.BillingInfo.Models
         public InvoiceItem(PfxInvoice invoice)
         {
 
+        }
+
+        /// <summary>
+        /// A row of the billing page's invoice list: what is left to pay and the invoice's date.
+        /// </summary>
+        public InvoiceItem(decimal amountDue, string transactionDate, NotificationType notificationType)
+        {
+            AmountDue = amountDue;
+            Description = transactionDate;
         }
 
         /// <summary>

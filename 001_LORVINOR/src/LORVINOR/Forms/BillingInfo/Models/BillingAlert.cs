@@ -15,6 +15,8 @@ namespace LORVINOR.Forms.BillingInfo.Models
         InClubCreditCardExpired,
         RecurringCreditCardIsExpiring,
         BackupCreditCardIsExpiring,
-        InClubCreditCardIsExpiring
+        InClubCreditCardIsExpiring,
+        DraftPending,
+        PaymentExpired
     }
 }

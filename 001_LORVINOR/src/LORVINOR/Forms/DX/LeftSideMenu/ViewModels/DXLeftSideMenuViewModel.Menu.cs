@@ -108,6 +108,7 @@ namespace LORVINOR.Forms.DX.LeftSideMenu.ViewModels
                         services.GetRequiredService<ILocalizationResourceManager>(), services.GetRequiredService<INativeUIService>());
             handlers[MenuItemViewModel.LinkAction.MyMembership] = new OpenPageItemHandler(navigationService, () => new DXMembershipPage());
             handlers[MenuItemViewModel.LinkAction.CheckInHistory] = new OpenPageItemHandler(navigationService, () => new DX.CheckInHistory.Views.DXCheckInHistoryPage());
+            handlers[MenuItemViewModel.LinkAction.BillingInfoAndBalance] = new OpenPageItemHandler(navigationService, () => new BradeNor.BillingInfo.Views.BillingInfoAndBalancePage());
             handlers[MenuItemViewModel.LinkAction.PFCuts] = new OpenPageItemHandler(navigationService, () => new DX.MembershipBenefits.Views.ZNScheduleACutPage
             {
                 ViewModel = ActivatorUtilities.CreateInstance<DX.MembershipBenefits.ViewModels.ZNScheduleACutViewModel>(services)

@@ -1,0 +1,55 @@
+using CommunityToolkit.Mvvm.Input;
+using LORVINOR.Core;
+using BradeNor.BillingInfo.Views;
+using BradeNor.Resources;
+
+namespace BradeNor.BillingInfo.ViewModels;
+
+public partial class BillingInfoAndBalanceViewModel
+{
+    bool _isPageLoading = true;
+
+    public BillingInfoAndBalanceViewModel(IOverdueBalanceManager overdueBalanceManager, IPFX pfxService, IUserManager userManager,
+        IAppConfiguration appConfiguration, IDialogService dialogService, IFeatureAvailability featureAvailability)
+    {
+        _overdueBalanceManager = overdueBalanceManager;
+        _pfxService = pfxService;
+        _userManager = userManager;
+        _appConfiguration = appConfiguration;
+        _dialogService = dialogService;
+        _featureAvailability = featureAvailability;
+        _isFirstAppearing = true;
+        IsPaymentHistoryEnabled = true;
+
+        // A new method goes in the recurring slot while none is on file, else in the backup slot.
+        AddCreditCardCommand = new AsyncRelayCommand(() => PushAsync(new AddCreditCardPage(NewMethodSlot, Reload)));
+        AddBankAccountCommand = new AsyncRelayCommand(() => PushAsync(new AddBankAccountPage(NewMethodSlot, Reload)));
+        AddPrepaidPaymentCommand = new AsyncRelayCommand(() => PushAsync(new AddCreditCardPage(PaymentSlot.Prepaid, Reload)));
+        OpenRecurringPaymentCommand = OpenBackupPaymentCommand = OpenPrepaidPaymentCommand =
+            new AsyncRelayCommand<PaymentMethodItemViewModel>(item => PushAsync(new PaymentMethodPage(item, Reload)));
+        BillingSummaryCommand = new AsyncRelayCommand(() => PushAsync(new BillingSummaryPage(_recurringPaymentMethod, IsPrepay)));
+    }
+
+    public bool IsPageLoading { get => _isPageLoading; set => SetPropertyChanged(ref _isPageLoading, value); }
+
+    /// <summary>
+    /// Whether this appearance of the page was already tracked as a screen view.
+    /// </summary>
+    public bool HasAlreadyTrackedScreenView { get; set; }
+
+    PaymentSlot NewMethodSlot => _recurringPaymentMethod is null ? PaymentSlot.Recurring : PaymentSlot.Backup;
+
+    static Task PushAsync(Page page) => Shell.Current.Navigation.PushAsync(page);
+
+    /// <summary>
+    /// Loads the page again, as on its first appearance, once a payment method has changed.
+    /// </summary>
+    void Reload()
+    {
+        _isFirstAppearing = true;
+        PageAppearing();
+    }
+
+    void ShowErrorMessage(string errorMessage) =>
+        _ = _dialogService.ShowAlertAsync(Strings.MyBillingInfoAndBalance, errorMessage, Strings.OK, false, this);
+}

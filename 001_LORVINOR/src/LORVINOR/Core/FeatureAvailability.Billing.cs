@@ -1,0 +1,32 @@
+using Microsoft.Extensions.Configuration;
+
+namespace LORVINOR.Core
+{
+    /// <summary>
+    /// Features the app switches on and off by its settings ("Features" section of appsettings.json).
+    /// </summary>
+    public enum Feature
+    {
+        ShowPaymentMethodRoutingNumber,
+        BillingInfoSection,
+        LinkToMemberContract
+    }
+
+    public partial interface IFeatureAvailability
+    {
+        bool LiveFeatureConfigEnabled(string featureName);
+
+        bool IsBillingInfoSectionAvailable { get; }
+
+        bool IsLinkToMemberContractVisible { get; }
+    }
+
+    public partial class FeatureAvailability(IConfiguration configuration)
+    {
+        public bool LiveFeatureConfigEnabled(string featureName) => configuration.GetValue<bool>($"Features:{featureName}");
+
+        public bool IsBillingInfoSectionAvailable => LiveFeatureConfigEnabled(nameof(Feature.BillingInfoSection));
+
+        public bool IsLinkToMemberContractVisible => LiveFeatureConfigEnabled(nameof(Feature.LinkToMemberContract));
+    }
+}

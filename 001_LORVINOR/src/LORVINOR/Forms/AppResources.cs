@@ -1,0 +1,20 @@
+namespace LORVINOR.Forms
+{
+    /// <summary>
+    /// The app's texts that the forms' checks show, from its string resources.
+    /// </summary>
+    public static partial class AppResources
+    {
+        public static string ErrorNameRequired => BradeNor.Resources.Strings.ErrorNameRequired;
+        public static string ISO_20022_Name_Validation_Error => BradeNor.Resources.Strings.ISO_20022_Name_Validation_Error;
+        public static string ErrorPromptForCardNumbers => BradeNor.Resources.Strings.ErrorPromptForCardNumbers;
+        public static string ErrorInvalidCardNumber => BradeNor.Resources.Strings.ErrorInvalidCardNumber;
+        public static string ErrorPromptForMonth => BradeNor.Resources.Strings.ErrorPromptForMonth;
+        public static string ErrorPromptForYear => BradeNor.Resources.Strings.ErrorPromptForYear;
+        public static string ErrorPromptForExpires => BradeNor.Resources.Strings.ErrorPromptForExpires;
+        public static string ErrorInvalidExpires => BradeNor.Resources.Strings.ErrorInvalidExpires;
+        public static string ErrorPromptForSecurityCode => BradeNor.Resources.Strings.ErrorPromptForSecurityCode;
+        public static string ErrorInvalidSecurityCode => BradeNor.Resources.Strings.ErrorInvalidSecurityCode;
+        public static string ErrorPromptForCardPostalCode => BradeNor.Resources.Strings.ErrorPromptForCardPostalCode;
+    }
+}

@@ -1,0 +1,124 @@
+using BradeNor.BillingInfo;
+using BradeNor.BillingInfo.ViewModels;
+using LORVINOR.Forms.BillingInfo.Models;
+using LORVINOR.Models.DTO.PFX.CdeService;
+
+namespace LORVINOR.Tests;
+
+/// <summary>
+/// The member's billing from the program's start against the backend's seeded accounts: balance,
+/// next bill, alerts and summary; payment methods added, checked and made recurring.
+/// </summary>
+public class BillingTests
+{
+    static string[] SignIn(string email, string password) => ["tap Log in", $"type Email {email}", $"type Password {password}", "tap Log in", "tap Menu", "tap My billing info and balance"];
+
+    /// <summary>
+    /// The app waits longer for quiet after each command, as a busy machine answers slowly.
+    /// </summary>
+    static AppRun NewRun()
+    {
+        var run = new AppRun();
+        run.Environment["IOS_HOST_QUIET_MS"] = "800";
+        return run;
+    }
+
+    static readonly string[] Jamie = SignIn("jamie.chen@example.com", "Lift4Life");
+
+    [Fact]
+    public void The_billing_page_shows_the_balance_the_next_bill_an_expired_card_alert_and_the_summary()
+    {
+        using var run = NewRun();
+
+        var output = run.Run([.. Jamie, "show", "tap Billing summary"]);
+
+        var billing = output[output.LastIndexOf("== BillingInfoAndBalancePage", StringComparison.Ordinal)..];
+        Assert.Contains("Your Recurring payment method has expired. Please update it.", billing);
+        Assert.Contains("$0.00", billing);
+        Assert.Contains("$49.99", billing);
+        Assert.Contains("MasterCard ending in 4444, expires 01/24", billing);
+        var summary = AppRun.LastPage(output);
+        Assert.Contains("== BillingSummaryPage", summary);
+        Assert.Contains("Mastercard", summary);
+        Assert.Contains("Ending in 4444, expires 01/2024", summary);
+    }
+
+    [Fact]
+    public void An_invalid_card_is_refused_with_its_error_a_valid_one_is_kept_and_made_the_recurring_method()
+    {
+        using var run = NewRun();
+        string[] card = ["type FirstName Jamie", "type LastName Chen", "type ExpirationYear 2030", "type SecurityCode 123", "type PostalCode 02139"];
+
+        var refused = AppRun.LastPage(run.Run([.. Jamie, "tap Add a payment method", .. card, "type CardNumber 4111111111111112", "type ExpirationMonth 11", "tap Save", "show"]));
+        var kept = run.Run([.. Jamie, "tap Add a payment method", .. card, "type CardNumber 4242424242424242", "type ExpirationMonth 11", "tap Save",
+            "tap Backup payment method", "tap Make this my recurring payment method", "show"]);
+
+        Assert.Contains("== AddCreditCardPage", refused);
+        Assert.Contains("This card number is not valid.", refused);
+        var billing = AppRun.LastPage(kept);
+        Assert.Contains("Recurring payment method\nCharged for your membership each month\nVisa ending in 4242, expires 11/30", billing.Replace("\r", ""));
+        Assert.Contains("Backup payment method\nCharged when the recurring payment method fails\nMasterCard ending in 4444", billing.Replace("\r", ""));
+    }
+
+    [Fact]
+    public void A_bank_account_with_a_wrong_routing_number_is_refused_and_one_with_a_right_number_kept()
+    {
+        using var run = NewRun();
+
+        var output = run.Run([.. Jamie, "tap Add a payment method", "tap Bank", "type FirstName Jamie", "type LastName Chen", "type AccountNumber 000987654321",
+            "type RoutingNumber 021000022", "tap Save", "show", "type RoutingNumber 021000021", "tap Save", "show"]);
+
+        var refused = output[output.LastIndexOf("== AddCreditCardPage", StringComparison.Ordinal)..];
+        Assert.Contains("Error valid routing number", refused);
+        Assert.Contains("Bank account ending in 4321", AppRun.LastPage(output));
+    }
+
+    [Fact]
+    public void Only_the_fields_that_fail_their_rules_report_errors()
+    {
+        var form = new BankAccountEditViewModel(isCountrySpecific: true, "test");
+        form.FirstName.Value = "Jamie";
+        form.LastName.Value = " ";
+        form.RoutingNumber.Value = "021000021";
+        form.AccountNumber.Value = "12a4";
+
+        var errors = form.Validate();
+
+        Assert.Equal(2, errors.Count);
+        Assert.True(form.LastName.HasError);
+        Assert.False(form.RoutingNumber.HasError);
+        Assert.True(form.AccountNumber.HasError);
+    }
+
+    [Fact]
+    public void An_expired_method_on_file_raises_the_expired_alert_and_its_row_reads_its_details()
+    {
+        var method = new PfxPaymentMethod
+        {
+            Slot = "Backup", PaymentMethodType = PaymentMethodType.Bank, Status = "Expired",
+            BankAccount = new PfxBankAccountInfo { AccountNumberTail = "6789" }
+        };
+
+        var row = new PaymentMethodItemViewModel(method, PaymentMethodDisplayType.Secondary, null, "test");
+
+        Assert.Equal(BillingAlert.PaymentExpired, row.PrimaryAlert);
+        Assert.Equal(PaymentSlot.Backup, row.Slot);
+        Assert.Equal("Bank account ending in 6789", row.Description);
+        Assert.True(new BillingAlertItemViewModel(row, row.PrimaryAlert).IsError);
+    }
+
+    [Fact]
+    public void The_alert_carousel_wraps_around_at_both_ends()
+    {
+        var alerts = new BillingAlertsViewModel();
+        alerts.ResetAlerts([new BillingAlertItemViewModel(null, BillingAlert.PaymentExpired), new BillingAlertItemViewModel(null, BillingAlert.DraftPending)]);
+
+        alerts.PreviousAlertCommand.Execute(null);
+        var fromFirstBack = alerts.AlertCounter;
+        alerts.NextAlertCommand.Execute(null);
+
+        Assert.Equal("Alert 2/2", fromFirstBack);
+        Assert.Equal("Alert 1/2", alerts.AlertCounter);
+        Assert.True(alerts.IsFirstAlertSelected);
+    }
+}
