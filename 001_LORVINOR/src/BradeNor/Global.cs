@@ -11,6 +11,11 @@ public static class Global
 
     public static Thickness LastKnownWindowInsets { get; set; }
 
+    /// <summary>
+    /// How many minutes after its start a class still shows for booking.
+    /// </summary>
+    public static int SelfBookingMinTime => 15;
+
     public static Microsoft.Maui.Controls.PlatformConfiguration.AndroidSpecific.WindowSoftInputModeAdjust? SoftInputMode { get; set; }
 
     public static void SetCurrentControllerFlow(string entryPoint) => currentControllerFlow = entryPoint;

@@ -40,5 +40,15 @@ namespace BradeNor
         Task CloseActiveDialogAsync();
 
         Task<DialogResult> ShowDialogAsync(string image, string title, string message, string okText, string cancelText, bool isDestructive);
+
+        /// <summary>
+        /// A short message over the page that goes by itself; the offset moves it up from the bottom.
+        /// </summary>
+        void ShowToast(string message, int verticalOffset = 0);
+
+        /// <summary>
+        /// Opens the club's booking on the web, where the club offers one.
+        /// </summary>
+        void InvokeProgressiveWeb();
     }
 }

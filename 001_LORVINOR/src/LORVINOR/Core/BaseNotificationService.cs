@@ -12,7 +12,7 @@ namespace LORVINOR.Core
     /// The device's notifications: the member's permission for them, registering the device with the
     /// push service, and local notifications. The platform asks the member and registers.
     /// </summary>
-    public abstract class BaseNotificationService : Interfaces.IPushNotification, IPushNotificationsService
+    public abstract class BaseNotificationService : Interfaces.IPushNotification, IPushNotificationsService, Interfaces.INotificationService
     {
         protected readonly ILogger logger;
 

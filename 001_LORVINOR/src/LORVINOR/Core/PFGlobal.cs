@@ -8,6 +8,11 @@ namespace LORVINOR.Core
         public static bool IsConnected => Connectivity.Current.NetworkAccess == NetworkAccess.Internet;
 
         public static PFGlobalSettings Settings { get; } = new();
+
+        /// <summary>
+        /// The sites of the member's clubs, once their club was read.
+        /// </summary>
+        public static List<Site> CurrentSites { get; set; }
     }
 
     public class PFGlobalSettings

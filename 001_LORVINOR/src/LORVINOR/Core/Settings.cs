@@ -135,6 +135,7 @@ namespace LORVINOR.Core
             services.AddSingleton<BradeNor.Workouts.IQRCodeDeepLinkService, BradeNor.Workouts.QRCodeDeepLinkService>();
 
             // sessions
+            services.AddSingleton<INotificationService>(sp => sp.GetRequiredService<LORVINOR.iOS.Services.Notifications.NotificationServiceiOS>());
 
             // perks
 

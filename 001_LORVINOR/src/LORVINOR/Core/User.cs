@@ -52,6 +52,11 @@ namespace LORVINOR.Core
         public bool BillingActive { get; set; }
 
         public int GuestPassSlots { get; set; }
+
+        /// <summary>
+        /// The classes the member booked, as last read.
+        /// </summary>
+        public ICollection<LORVINOR.Models.DTO.PFX.MobileService.BffClassesResponse> MemberImAttending { get; set; }
     }
 
     public class Club

@@ -96,6 +96,11 @@ namespace LORVINOR.Core
         public class UserDetailsChangedEventArgs(UserData userDetails) : EventArgs
         {
             public UserData UserDetails { get; } = userDetails;
+
+            /// <summary>
+            /// What changed, when a change names it.
+            /// </summary>
+            public string Key { get; init; }
         }
 
         class LoginResponse

@@ -281,4 +281,13 @@ public class DialogService : IDialogService, ICoreDialogService
     }
 
     #endregion
+
+    public void ShowToast(string message, int verticalOffset = 0) => _nativeUiService.ShowSnackbar(message);
+
+    /// <summary>
+    /// No club offers its booking on the web in the app, so nothing opens.
+    /// </summary>
+    public void InvokeProgressiveWeb()
+    {
+    }
 }

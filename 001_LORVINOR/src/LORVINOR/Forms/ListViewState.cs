@@ -11,6 +11,10 @@ namespace LORVINOR.Forms
         Loading,
         ReadyForInput,
         NoDataAvailable,
-        NotConnected
+        NotConnected,
+        Content,
+        Empty,
+        Error,
+        RefreshingData
     }
 }

@@ -17,6 +17,11 @@ namespace LORVINOR.Forms
         {
         }
 
+        /// <summary>
+        /// Cancelled when the page is cleaned up.
+        /// </summary>
+        protected CancellationToken CancellationToken => _cancellationTokenSource.Token;
+
         public bool IsBusy
         {
             get => _isBusy;
@@ -61,6 +66,20 @@ namespace LORVINOR.Forms
 
             backingStore = value;
             OnPropertyChanged(propertyName);
+            return true;
+        }
+
+        protected bool SetValue<T>(ref T field, T value, [CallerMemberName] string propertyName = "") =>
+            SetProperty(ref field, value, propertyName);
+
+        /// <summary>
+        /// As SetValue; onChanged runs after a change.
+        /// </summary>
+        protected bool SetValue<T>(ref T field, T value, Action onChanged, [CallerMemberName] string propertyName = "")
+        {
+            if (!SetProperty(ref field, value, propertyName))
+                return false;
+            onChanged?.Invoke();
             return true;
         }
 

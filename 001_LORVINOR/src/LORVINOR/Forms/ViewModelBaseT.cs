@@ -5,12 +5,18 @@ namespace LORVINOR.Forms
     public partial class ViewModelBase<TResult> : ViewModelBase
     {
         TResult _result;
+        readonly TaskCompletionSource<TResult> _completion = new();
+
+        /// <summary>
+        /// Completes with the result the view model sets.
+        /// </summary>
+        public Task<TResult> Completion => _completion.Task;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected void SetResult(TResult result)
         {
-            // Stored only; nothing shown reads it.
             _result = result;
+            _completion.TrySetResult(result);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

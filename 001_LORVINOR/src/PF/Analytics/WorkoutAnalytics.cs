@@ -32,10 +32,20 @@ namespace PF.Analytics
     }
 
     /// <summary>
-    /// The program and video events the workouts pages report.
+    /// The program and video events the workouts pages report, and the screens the member goes through.
     /// </summary>
-    public static class AnalyticsManager
+    public class AnalyticsManager
     {
+        static readonly AnalyticsManager s_instance = new();
+
+        public static AnalyticsManager Instance() => s_instance;
+
+        /// <summary>
+        /// The screen the member is on.
+        /// </summary>
+        public void UpdateCurrentScreen(string screenName) =>
+            BradeNor.Analytics.TrackEvent("screen_view", new() { ["screen_name"] = screenName });
+
         public static void MemberWebStreamingActionTrackEvent(AnalyticsVideoAction action, string itemName, string itemId, string queryProgramName,
             string classTypeId, AnalyticsViewSource source, AnalyticsView view, string programId, string programName, int? firstWorkout) =>
             BradeNor.Analytics.TrackEvent("web_streaming_action", new()

@@ -26,4 +26,7 @@ public class NotifyPropertyChanged : INotifyPropertyChanged
 
     protected bool SetPropertyChanged<T>(ref T field, T value, [CallerMemberName] string propertyName = null) =>
         SetProperty(ref field, value, propertyName);
+
+    protected bool SetValue<T>(ref T field, T value, [CallerMemberName] string propertyName = null) =>
+        SetProperty(ref field, value, propertyName);
 }

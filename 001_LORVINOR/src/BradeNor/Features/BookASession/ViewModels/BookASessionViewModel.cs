@@ -6,10 +6,7 @@ using System.Windows.Input;
 using Microsoft.Extensions.DependencyInjection;
 using System;
 using System.Threading.Tasks;
-using CommunityToolkit.Maui.Core.Extensions;
-using CommunityToolkit.Maui.Core.Primitives;
 using CommunityToolkit.Mvvm.Input;
-using LORVINOR.Constants;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Platform;
 using System.Reflection;
@@ -17,17 +14,15 @@ using LORVINOR.Models.DTO.PFX;
 using LORVINOR.Models.DTO.PFX.MobileService;
 using Microsoft.Maui.Animations;
 using LORVINOR.Core;
+using LORVINOR.Forms;
 using LORVINOR.ThirdPartyApis.PushIO;
 using static System.Net.Mime.MediaTypeNames;
 using LORVINOR;
 using BradeNor.Features.BookASession.Views;
-using LORVINOR.Extensions;
-using LORVINOR.ThirdPartyApis.BranchIO;
 using LORVINOR.Utilities;
-using Text = LORVINOR.Resources.AppResources;
-using LORVINOR.Constants.Enums;
-using LORVINOR.ThirdPartyApis.Rest;
+using Text = BradeNor.Resources.Strings;
 using LORVINOR.Models;
+using PF.Analytics;
 
 namespace BradeNor.Features.BookASession.ViewModels;
 
@@ -63,6 +58,7 @@ public partial class BookASessionViewModel : LORVINOR.Forms.ViewModelBase
 
     public bool ShowError
     {
+        get => _showError;
         set => SetProperty(ref _showError, value);
     }
 
@@ -197,7 +193,7 @@ public partial class BookASessionViewModel : LORVINOR.Forms.ViewModelBase
                         var classesImAttendingDto = await _pfxServices.FetchClassesImAttending(_userManager.CurrentClubId);
                         classesImAttending = classesImAttendingDto.Result;
 
-                        _userManager.CurrentUser.MemberImAttending = classesImAttending;
+                        _userManager.User.MemberImAttending = classesImAttending;
                     }
                     catch (Exception ex)
                     {
@@ -287,7 +283,7 @@ public partial class BookASessionViewModel : LORVINOR.Forms.ViewModelBase
 
         SetListStatus();
         LoadListByDate();
-        AnalyticsManager.Instance().UpdateCurrentScreen($"GX Sessions List {_selectedDate.ToString(LORVINOR.Constants.Strings.DateFormat)} selected");
+        AnalyticsManager.Instance().UpdateCurrentScreen($"GX Sessions List {_selectedDate.ToString(Constants.Strings.DateFormat)} selected");
     }
 
     private void OpenCalendar(DatePicker picker)
@@ -323,8 +319,8 @@ public partial class BookASessionViewModel : LORVINOR.Forms.ViewModelBase
             {
                 // Needs loaded sites and a connection; otherwise the list status is refreshed and
                 // an offline toast is shown.
-                if (GlobalsPF.CurrentSites != null &&
-                    GlobalsPF.CurrentSites.Count > 0 &&
+                if (PFGlobal.CurrentSites != null &&
+                    PFGlobal.CurrentSites.Count > 0 &&
                     HasInternetConnection)
                 {
                     ICollection<BffClassesResponse> classesImAttending = null;
@@ -332,7 +328,7 @@ public partial class BookASessionViewModel : LORVINOR.Forms.ViewModelBase
                     {
                         var classesImAttendingDto = await _pfxServices.FetchClassesImAttending(_userManager.CurrentClubId);
                         classesImAttending = classesImAttendingDto.Result;
-                        _userManager.CurrentUser.MemberImAttending = classesImAttending;
+                        _userManager.User.MemberImAttending = classesImAttending;
                         var allSessionsAtCurrentClub = _userManager.GetCurrentClub().SessionsAtClub;
 
                         InsertSessionsToList(allSessionsAtCurrentClub?.ToList(), classesImAttending?.ToList());
@@ -448,9 +444,9 @@ public partial class BookASessionViewModel : LORVINOR.Forms.ViewModelBase
                         DateTime.Today.Year,
                         DateTime.Today.Month,
                         DateTime.Today.Day,
-                        DateTime.Now.AddMinutes(-Globals.SelfBookingMinTime).Hour,
-                        DateTime.Now.AddMinutes(-Globals.SelfBookingMinTime).Minute,
-                        DateTime.Now.AddMinutes(-Globals.SelfBookingMinTime).Second
+                        DateTime.Now.AddMinutes(-Global.SelfBookingMinTime).Hour,
+                        DateTime.Now.AddMinutes(-Global.SelfBookingMinTime).Minute,
+                        DateTime.Now.AddMinutes(-Global.SelfBookingMinTime).Second
                         );
 
             // A class must end on the selected day and start on or after both bounds, so a class
@@ -512,7 +508,7 @@ public partial class BookASessionViewModel : LORVINOR.Forms.ViewModelBase
 
                 // Adds the group only if this very instance is not yet in the collection; a new
                 // group for a day already listed with an empty first entry would be added twice.
-                GroupedSessions.AddIfNew(group => group == currentGroupOnList);
+                GroupedSessions.AddIfNew(currentGroupOnList, group => group == currentGroupOnList);
             }
         }
         else

@@ -1,13 +1,12 @@
 using LORVINOR.Forms;
-using LORVINOR.Forms.BookASession;
 using LORVINOR.Utilities;
 namespace BradeNor.Features.BookASession.ViewModels
 {
     /// <summary>
-    /// One collection per date, with GroupDate holding that date.
+    /// One collection per date, with DateGroup holding that date.
     /// </summary>
-    public class GroupedSessionViewModel : SmartObservableCollection<SessionCellViewModel>
+    public partial class GroupedSessionViewModel : SmartObservableCollection<SessionCellViewModel>
     {
-        public DateTime GroupDate { get; set; }
+        public DateTime DateGroup { get; set; }
     }
 }

@@ -6,7 +6,7 @@ namespace BradeNor.Features.BookASession.ViewModels;
 /// <summary>
 /// Its parameter and result types match those of NotificationTimePage's base.
 /// </summary>
-public class NotificationTimeListViewModel : ViewModelBase<NotificationTimeListViewModelParameter, int?>
+public partial class NotificationTimeListViewModel : ViewModelBase<NotificationTimeListViewModelParameter, int?>
 {
     public IEnumerable<NotificationTimeViewModel> Items { get; set; }
 }

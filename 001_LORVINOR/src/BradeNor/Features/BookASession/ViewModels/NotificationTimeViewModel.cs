@@ -66,12 +66,14 @@ namespace BradeNor.Features.BookASession.ViewModels
 
         public bool Selected
         {
+            get => _selected;
             set => SetValue(ref _selected, value);
         }
 
         bool _enabled;
         public bool Enabled
         {
+            get => _enabled;
             set => SetValue(ref _enabled, value);
         }
 

@@ -3,7 +3,7 @@ using PF.Models;
 
 namespace BradeNor.Features.BookASession.ViewModels
 {
-    public class SessionCellViewModel : NotifyPropertyChanged
+    public partial class SessionCellViewModel : NotifyPropertyChanged
     {
         #region Data Fields
 
@@ -34,8 +34,9 @@ namespace BradeNor.Features.BookASession.ViewModels
 		}
 
 		bool _isAttending;
-		public bool IsAttending
+		public bool Attended
 		{
+			get => _isAttending;
 			set => SetValue(ref _isAttending, value);
 		}
 

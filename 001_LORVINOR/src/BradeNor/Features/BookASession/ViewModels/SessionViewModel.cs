@@ -2,7 +2,7 @@ using LORVINOR.Core;
 using LORVINOR.Core.Extensions;
 using LORVINOR.Core.Interfaces;
 using LORVINOR.Forms;
-using LORVINOR.Forms.Constants;
+using LORVINOR.Utilities;
 using PF.Models;
 using System;
 using System.Globalization;
@@ -66,6 +66,7 @@ namespace BradeNor.Features.BookASession.ViewModels
 
         public string Description
         {
+            get => _description;
             set => SetValue(ref _description, value);
         }
 
@@ -92,11 +93,13 @@ namespace BradeNor.Features.BookASession.ViewModels
 
         public string DateString
         {
+            get => _dateString;
             set => SetValue(ref _dateString, value);
         }
 
         public string TimeString
         {
+            get => _timeString;
             set => SetValue(ref _timeString, value);
         }
 
@@ -120,11 +123,13 @@ namespace BradeNor.Features.BookASession.ViewModels
 
         public bool IsLoading
         {
+            get => _isLoading;
             set => SetValue(ref _isLoading, value);
         }
 
         public bool AllowReminder
         {
+            get => _allowReminder;
             set => SetValue(ref _allowReminder, value);
         }
 
@@ -172,6 +177,7 @@ namespace BradeNor.Features.BookASession.ViewModels
 
         public NotificationTimeViewModel SelectedNotificationTime
         {
+            get => _selectedNotificationTime;
             set => SetValue(ref _selectedNotificationTime, value);
         }
 

@@ -1,15 +1,29 @@
 using LORVINOR.Forms;
 using LORVINOR.Forms.DX;
-using LORVINOR.Forms.DX.BookASession;
 using LORVINOR.Forms.DX.CustomControls;
 using BradeNor.Features.BookASession.ViewModels;
-using BradeNor.Helpers;
 
 namespace BradeNor.Features.BookASession.Views;
 
-[XamlFilePath("Features/BookASession/Views/BookASessionPage.xaml")]
 public partial class BookASessionPage : ContentPageBase
 {
+    public BookASessionPage()
+    {
+        BindingContext = ActivatorUtilities.CreateInstance<BookASessionViewModel>(MauiProgram.Services);
+        InitializeComponent();
+        SessionDatePicker.PropertyChanged += SessionDatePickerOnPropertyChanged;
+        SessionDatePicker.Unfocused += DatePickerUnfocusedHandler;
+        SessionDatePicker.DateSelected += DatePickerDateSelected;
+    }
+
+    /// <summary>
+    /// A picked date loads that day's classes into the list.
+    /// </summary>
+    private void DatePickerDateSelected(object sender, DateChangedEventArgs e)
+    {
+        ((BookASessionViewModel)BindingContext).DatePickerComplete(SessionsList);
+    }
+
     private void CalendarClickedHandler()
     {
         SessionDatePicker.Focus();
@@ -20,7 +34,7 @@ public partial class BookASessionPage : ContentPageBase
     /// </summary>
     private void SessionDatePickerOnPropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
     {
-        ((BookASessionViewModel)BindingContext).SelectedDate = SessionDatePicker.Date;
+        ((BookASessionViewModel)BindingContext).SelectedDate = SessionDatePicker.Date ?? DateTime.Today;
     }
 
     /// <summary>
@@ -28,7 +42,7 @@ public partial class BookASessionPage : ContentPageBase
     /// </summary>
     private void DatePickerUnfocusedHandler(object sender, EventArgs e)
     {
-        ((BookASessionViewModel)BindingContext).CurrentState = ListViewState.RefreshingData;
+        ((BookASessionViewModel)BindingContext).ListState = ListViewState.RefreshingData;
     }
 
     /// <summary>

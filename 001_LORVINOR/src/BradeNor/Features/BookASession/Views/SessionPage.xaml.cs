@@ -4,7 +4,11 @@ using BradeNor.Features.BookASession.ViewModels;
 
 namespace BradeNor.Features.BookASession.Views;
 
-[XamlFilePath("Features/BookASession/Views/SessionPage.xaml")]
 public partial class SessionPage : ContentPageBase
 {
+    public SessionPage(SessionViewModel viewModel)
+    {
+        InitializeComponent();
+        BindingContext = viewModel;
+    }
 }

@@ -1,4 +1,3 @@
-using BradeNor.Constants;
 using BradeNor.Features.BookASession.ViewModels;
 using Microsoft.Maui.Graphics.Platform;
 using LORVINOR.Models.DTO.PFX.MobileService;

@@ -27,19 +27,31 @@ namespace LORVINOR.iOS.Services.Notifications
         public IPushNotification Current { [MethodImpl(MethodImplOptions.NoInlining)] get; }
 
 		/// <summary>
-		/// On this platform scheduling does nothing and the completionHandler is never called.
+		/// The notification center delivers it at that time, under the tag; one under the same tag is
+		/// replaced. A time already past is not scheduled.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override void ScheduleNotification(DateTime notificationTimeUTC, double notificationId, string notificationTag, string title, string body, NotificationType notificationType = NotificationType.Default, int notifyInTime = 0, Action<Exception> completionHandler = null)
         {
-
+			var seconds = (notificationTimeUTC - DateTime.UtcNow).TotalSeconds;
+			if (seconds <= 0)
+			{
+				completionHandler?.Invoke(new ArgumentOutOfRangeException(nameof(notificationTimeUTC), "The time is past."));
+				return;
+			}
+			var content = new UNMutableNotificationContent { Title = title, Body = body };
+			var request = UNNotificationRequest.FromIdentifier(notificationTag, content, UNTimeIntervalNotificationTrigger.CreateTrigger(seconds, false));
+			UNUserNotificationCenter.Current.AddNotificationRequest(request, error =>
+				completionHandler?.Invoke(error is null ? null : new Exception(error.LocalizedDescription)));
+			logger.Information("Notification {Tag} scheduled for {Time:u}", notificationTag, notificationTimeUTC);
         }
 
 		/// <summary>
-		/// Cancelling and removal by payload are empty on this platform.
+		/// The pending notification under the tag is removed; removal by payload is empty on this platform.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public override void CancelNotification(string notificationTag) { }
+		public override void CancelNotification(string notificationTag) =>
+			UNUserNotificationCenter.Current.RemovePendingNotificationRequests([notificationTag]);
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static void RemoveNotificationByPayloadData(string payloadKey, string value) { }
