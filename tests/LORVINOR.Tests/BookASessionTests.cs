@@ -6,21 +6,21 @@ namespace LORVINOR.Tests;
 /// </summary>
 public class BookASessionTests
 {
-    static readonly string[] LogIn = ["tap Log in", "type Email alex.morgan@example.com", "type Password Summer2024", "tap Log in", "show"];
+    static readonly string[] LogIn = ["tap Log in", "type Email jamie.chen@example.com", "type Password Lift4Life", "tap Log in", "show"];
     static readonly DateTime Tomorrow = DateTime.Today.AddDays(1);
 
     [Fact]
     public void Picked_days_list_their_classes_under_each_day_and_a_booking_lasts_until_cancelled()
     {
         using var run = new AppRun();
-        var output = run.Run([.. LogIn, "tap Book a session", $"type SessionDate {Tomorrow:yyyy-MM-dd}", $"type SessionDate {Tomorrow.AddDays(1):yyyy-MM-dd}", "show",
+        var output = run.Run([.. LogIn, "tap Menu", "tap Schedule class", $"type SessionDate {Tomorrow:yyyy-MM-dd}", $"type SessionDate {Tomorrow.AddDays(1):yyyy-MM-dd}", "show",
             "tap Core Strength", "tap Book session", "show"]);
 
         var list = output.Split("\n== ").Last(p => p.StartsWith("BookASessionPage"));
         Assert.Matches($"{Tomorrow:D}\\s+Spin Express\\s+Core Strength\\s+{Tomorrow.AddDays(1):D}\\s+Sunrise Yoga", list);
         Assert.Contains("[Cancel booking]", AppRun.LastPage(output));
 
-        output = run.Run("tap Book a session", $"type SessionDate {Tomorrow:yyyy-MM-dd}", "show", "tap Core Strength", "tap Cancel booking", "show");
+        output = run.Run("tap Menu", "tap Schedule class", $"type SessionDate {Tomorrow:yyyy-MM-dd}", "show", "tap Core Strength", "tap Cancel booking", "show");
 
         Assert.Matches("Core Strength\\s+✓", output.Split("\n== ").Last(p => p.StartsWith("BookASessionPage")));
         Assert.Contains("[Book session]", AppRun.LastPage(output));
@@ -30,7 +30,7 @@ public class BookASessionTests
     public void A_reminder_is_scheduled_the_chosen_time_before_the_class_and_no_earlier_than_now()
     {
         using var run = new AppRun();
-        var output = run.Run([.. LogIn, "tap Book a session", $"type SessionDate {Tomorrow:yyyy-MM-dd}", "tap Core Strength", "tap Book session", "show",
+        var output = run.Run([.. LogIn, "tap Menu", "tap Schedule class", $"type SessionDate {Tomorrow:yyyy-MM-dd}", "tap Core Strength", "tap Book session", "show",
             "tap Session reminder", "tap 3 days before", "tap 1 hour before", "show"]);
 
         // Three days before a class tomorrow is not offered: the page stays for the next choice.

@@ -61,10 +61,10 @@ public class HomeTests
     {
         using var run = new AppRun();
 
-        var output = run.Run([.. SignIn("jamie.chen@example.com", "Lift4Life"), "tap Menu", "tap Schedule class", "tap OK"]);
+        var output = run.Run([.. SignIn("jamie.chen@example.com", "Lift4Life"), "tap Menu", "tap Schedule class"]);
 
         Assert.DoesNotContain("Schedule class\nUnlock access", output);
-        Assert.Contains("(system) open https://www.example.com/classes", output);
+        Assert.Contains("== BookASessionPage", AppRun.LastPage(output));
     }
 
     [Fact]

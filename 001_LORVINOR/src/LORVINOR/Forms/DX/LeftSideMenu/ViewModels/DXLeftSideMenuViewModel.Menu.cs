@@ -92,8 +92,8 @@ namespace LORVINOR.Forms.DX.LeftSideMenu.ViewModels
         };
 
         /// <summary>
-        /// My membership, check-in history and haircuts open their pages; the legal entries and the
-        /// club's classes open their web pages (addresses from the app's content pages); FAQ offers
+        /// My membership, check-in history, the club's classes and haircuts open their pages; the legal
+        /// entries open their web pages (addresses from the app's content pages); FAQ offers
         /// the upgrade. Entries whose pages are not in the app yet have no handler.
         /// </summary>
         protected override Dictionary<MenuItemViewModel.LinkAction, MenuItemHandler> CreateMenuItemsHandlers()
@@ -102,13 +102,14 @@ namespace LORVINOR.Forms.DX.LeftSideMenu.ViewModels
             var navigationService = services.GetRequiredService<INavigationService>();
             var pages = services.GetRequiredService<ICacheService>().Pages;
             var handlers = new Dictionary<MenuItemViewModel.LinkAction, MenuItemHandler>();
-            foreach (var action in new[] { MenuItemViewModel.LinkAction.TermsOfUse, MenuItemViewModel.LinkAction.Privacy, MenuItemViewModel.LinkAction.PFClasses })
+            foreach (var action in new[] { MenuItemViewModel.LinkAction.TermsOfUse, MenuItemViewModel.LinkAction.Privacy })
                 if (pages.TryGetValue(action.ToString(), out var url))
                     handlers[action] = new OpenLinkItemHandler(navigationService, url, services.GetRequiredService<IDeviceService>(),
                         services.GetRequiredService<ILocalizationResourceManager>(), services.GetRequiredService<INativeUIService>());
             handlers[MenuItemViewModel.LinkAction.MyMembership] = new OpenPageItemHandler(navigationService, () => new DXMembershipPage());
             handlers[MenuItemViewModel.LinkAction.CheckInHistory] = new OpenPageItemHandler(navigationService, () => new DX.CheckInHistory.Views.DXCheckInHistoryPage());
             handlers[MenuItemViewModel.LinkAction.BillingInfoAndBalance] = new OpenPageItemHandler(navigationService, () => new BradeNor.BillingInfo.Views.BillingInfoAndBalancePage());
+            handlers[MenuItemViewModel.LinkAction.PFClasses] = new OpenBookASessionItemHandler(navigationService, UserManager);
             handlers[MenuItemViewModel.LinkAction.PFCuts] = new OpenPageItemHandler(navigationService, () => new DX.MembershipBenefits.Views.ZNScheduleACutPage
             {
                 ViewModel = ActivatorUtilities.CreateInstance<DX.MembershipBenefits.ViewModels.ZNScheduleACutViewModel>(services)
