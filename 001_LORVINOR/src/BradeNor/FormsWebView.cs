@@ -22,6 +22,17 @@ namespace BradeNor
 
         public IReadOnlyList<string> Callbacks => _callbacks;
 
+        /// <summary>
+        /// Whether the member may zoom and swipe back and forth in the page; off until the page asks.
+        /// </summary>
+        public bool GesturesOpen { get; private set; }
+
+        public Task OpenGestures()
+        {
+            GesturesOpen = true;
+            return Task.CompletedTask;
+        }
+
         public void AddCallback(string name)
         {
             _callbacks.Add(name);

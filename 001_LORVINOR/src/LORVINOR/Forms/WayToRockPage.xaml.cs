@@ -2,4 +2,8 @@ namespace LORVINOR.Forms;
 
 public partial class WayToRockPage
 {
+    public WayToRockPage()
+    {
+        InitializeComponent();
+    }
 }

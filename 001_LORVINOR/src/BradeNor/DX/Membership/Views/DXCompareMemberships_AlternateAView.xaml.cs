@@ -1,5 +1,3 @@
-using LORVINOR.Forms.DX.Membership.ViewModels;
-
 namespace BradeNor.DX.Membership.Views;
 
 public partial class DXCompareMemberships_AlternateAView : VerticalStackLayout

@@ -1,7 +1,6 @@
 using System;
 using System.Threading.Tasks;
 using Microsoft.Maui.Controls;
-using BradeNor.Services.Files;
 using LORVINOR.Tools;
 using Microsoft.Extensions.Logging;
 using LORVINOR.Core;
@@ -10,6 +9,11 @@ namespace LORVINOR.Forms.DX.ContractsAndFiles
 {
 	public partial class DXMembershipContractWebView : ContentPageBase
     {
+        public DXMembershipContractWebView()
+        {
+            InitializeComponent();
+        }
+
         private async void WebView_OnOnNavigationCompleted(object sender, string e)
         {
             // Waits 200 ms after navigation completes before turning on gestures for the web view.

@@ -1,15 +1,17 @@
-using LORVINOR.Forms.WebCheckout.ZN.Models;
 using BradeNor;
-using BradeNor.MAUI;
 using System.Web;
 using Microsoft.Maui.ApplicationModel;
 using Timer = System.Timers.Timer;
-using LORVINOR.Features.Subscription;
 
 namespace LORVINOR.Forms.WebCheckout.ZN;
 
 public partial class ZNWebCheckoutPage : ContentPageBase
 {
+    public ZNWebCheckoutPage()
+    {
+        InitializeComponent();
+    }
+
     /// <summary>
     /// Runs once a web checkout page load completes.
     /// </summary>
