@@ -19,6 +19,21 @@ namespace BradeNor
         Task<byte[]> ShowPhotoLibraryUI(double maxMB = -1);
         Task<byte[]> CapturePhotoAsync();
         Task<byte[]> CropPhotoAsync(byte[] data);
+
+        /// <summary>
+        /// A photo the member picks from the library and crops; null when they cancel either.
+        /// </summary>
+        async Task<byte[]> GetImageFromBrowser()
+        {
+            try
+            {
+                return await CropPhotoAsync(await ShowPhotoLibraryUI());
+            }
+            catch (Exception)
+            {
+                return null;
+            }
+        }
         void HideGlobalOverlay();
         void ShowOfflineSnackbar(bool forceShow = false);
         void HideOfflineSnackbar(bool userInitiated = true);

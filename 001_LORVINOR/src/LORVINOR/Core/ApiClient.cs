@@ -24,6 +24,8 @@ namespace LORVINOR.Core
 
         public Task<PFXResponse<T>> PostAsync<T>(string path, object body) => SendAsync<T>(HttpMethod.Post, path, body);
 
+        public Task<PFXResponse<T>> PutAsync<T>(string path, object body) => SendAsync<T>(HttpMethod.Put, path, body);
+
         public Task<PFXResponse<T>> DeleteAsync<T>(string path) => SendAsync<T>(HttpMethod.Delete, path, null);
 
         /// <summary>

@@ -17,6 +17,11 @@ namespace LORVINOR.Core
         Task<PFXServicesResponse<IdvLink>> GetIDVLinkAsync();
 
         Task<PFXServicesResponse<MembershipInformation>> UpgradeMembershipAsync(string productId, string redirectUrl);
+
+        /// <summary>
+        /// Changes the member's personal details; the answer holds them as the backend now keeps them.
+        /// </summary>
+        Task<PFXServicesResponse<BffMemberDetails>> UpdateAccountProfile(BffAccountUpdateRequest request);
     }
 
     public class MobileService(ApiClient api) : IMobileService
@@ -35,5 +40,8 @@ namespace LORVINOR.Core
 
         public async Task<PFXServicesResponse<MembershipInformation>> UpgradeMembershipAsync(string productId, string redirectUrl) =>
             new(await api.PostAsync<MembershipInformation>("membership/upgrade", new { productId, redirectUrl }));
+
+        public async Task<PFXServicesResponse<BffMemberDetails>> UpdateAccountProfile(BffAccountUpdateRequest request) =>
+            new(await api.PutAsync<BffMemberDetails>("profile", request));
     }
 }

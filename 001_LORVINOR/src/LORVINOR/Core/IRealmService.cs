@@ -13,6 +13,14 @@ namespace LORVINOR.Core
         /// Runs the changes in one write of the database.
         /// </summary>
         void Write(Action<Realm> write);
+
+        /// <summary>
+        /// Asked for when the screen is to be covered, so pages holding sensitive data hide it, and
+        /// when it is to be shown again.
+        /// </summary>
+        event EventHandler ShowScreenOverlayRequested;
+
+        event EventHandler HideScreenOverlayRequested;
     }
 
     public class RealmService : IRealmService
@@ -20,6 +28,10 @@ namespace LORVINOR.Core
         public Realm Realm { get; } = Realm.GetInstance();
 
         public void Write(Action<Realm> write) => Realm.Write(() => write(Realm));
+
+        public event EventHandler ShowScreenOverlayRequested;
+
+        public event EventHandler HideScreenOverlayRequested;
     }
 
     /// <summary>

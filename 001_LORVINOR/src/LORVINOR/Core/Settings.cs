@@ -140,6 +140,7 @@ namespace LORVINOR.Core
             // perks
 
             // profile
+            services.AddSingleton<IPaySimpleService, PaySimpleService>();
 
             // more
 

@@ -27,6 +27,11 @@ namespace LORVINOR.Forms
         Task PushOnCurrent(Page page);
 
         /// <summary>
+        /// Closes the page shown over the others.
+        /// </summary>
+        Task CollapsePopupAsync();
+
+        /// <summary>
         /// The view model of the flyout root page that hosts the app's pages, when the app has one.
         /// </summary>
         ViewModelBase MasterDetailPage();

@@ -17,6 +17,8 @@ public partial class NavigationService : INavigationService
 
     public Task PushOnCurrent(Page page) => Shell.Current.Navigation.PushAsync(page);
 
+    public Task CollapsePopupAsync() => MainThread.InvokeOnMainThreadAsync(() => Shell.Current.Navigation.PopAsync());
+
     /// <summary>
     /// A page of the app opens by its route; a web page opens in the in-app browser.
     /// </summary>

@@ -7,6 +7,8 @@ namespace LORVINOR.Forms.DX
     {
         NoChanges = 0,
         Changed,
-        Error
+        Error,
+        Valid,
+        Invalid
     }
 }

@@ -1,12 +1,4 @@
 using LORVINOR.Forms;
-using LORVINOR.Forms.DX.Components.Base;
-using LORVINOR.Forms.DX.Components.Buttons;
-using LORVINOR.Forms.DX.Components.Entries;
-using LORVINOR.Forms.DX.Components.Labels;
-using LORVINOR.Forms.DX.Components.Layouts;
-using LORVINOR.Forms.DX.Components.Modals;
-using LORVINOR.Forms.DX.Components.Pickers;
-using LORVINOR.Forms.DX.Utils.Mvvm;
 
 namespace BradeNor.DX.PersonalDetails.Details;
 

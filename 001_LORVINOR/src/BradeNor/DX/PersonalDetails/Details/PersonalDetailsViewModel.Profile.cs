@@ -2,6 +2,7 @@ using LORVINOR.Core;
 using LORVINOR.Forms;
 using LORVINOR.Forms.DX;
 using PF.Models.DTO.PFX.MobileService;
+using BradeNor.Resources;
 using DialogResult = LORVINOR.Core.DialogResult;
 
 namespace BradeNor.DX.PersonalDetails.Details;
@@ -10,7 +11,7 @@ public partial class PersonalDetailsViewModel
 {
 	private async Task ClickDisabledHandler(object o)
 	{
-		await _dialogService.GenericPopupActionHandler("Tip", "To update details, press the Edit button above.");
+		await _dialogService.ShowAlertAsync("Tip", "To update details, press the Edit button above.", Strings.General_OkText, false, this);
 	}
 
 	/// <summary>
@@ -53,16 +54,16 @@ public partial class PersonalDetailsViewModel
 							Device.BeginInvokeOnMainThread(UnfocusFields);
 							_dialogService.HideLoading();
 
-							if (task.Result.IsError)
+							if (!task.Result.Ok)
 							{
-								_dialogService.GenericPopupActionHandler("Error Updating Profile Picture",
-									task.Result.Message);
+								_dialogService.ShowAlertAsync("Error Updating Profile Picture",
+									task.Result.ExtendedData, Strings.General_OkText, false, this);
 								// A failed photo upload leaves media null; the detail update below
 								// still runs without it.
 								return;
 							}
 
-							media = task.Result.Value;
+							media = task.Result.Result;
 							string alertDescription;
 
 							// On success, media holds the uploaded image so it can be attached to
@@ -78,7 +79,7 @@ public partial class PersonalDetailsViewModel
 								alertDescription = "Profile picture updated";
 							}
 
-							_nativeUiService.ShowToast(alertDescription);
+							_nativeUiService.ShowSnackbar(alertDescription);
 						});
 				}
 
@@ -108,12 +109,12 @@ public partial class PersonalDetailsViewModel
 
 						// On error, the loading indicator is hidden but no message is shown and
 						// local user data is left unchanged.
-						if (task.Result.IsError)
+						if (!task.Result.Ok)
 							return;
 
 						OnActionComplete();
 
-						var userDetails = task.Result.Value;
+						var userDetails = task.Result.Result;
 						// Names come from the request that was sent; the birth date comes from the
 						// server's response.
 						_userManager.FirstName = accountUpdateRequest.FirstName;
@@ -158,7 +159,7 @@ public partial class PersonalDetailsViewModel
 		}
 		else
 		{
-			await _dialogService.ShowConfirmationDialogAsync("Personal Details", "Your personal details have been updated.");
+			await _dialogService.ShowAlertAsync("Personal Details", "Your personal details have been updated.", Strings.General_OkText, false, this);
 			await _navigationProvider.CollapsePopupAsync();
 		}
 	}

@@ -1,4 +1,5 @@
 using LORVINOR.Forms;
+using LORVINOR.Forms.DX;
 using PF.Models.DTO.PFX.MobileService;
 
 namespace BradeNor.DX.PersonalDetails.Details;
@@ -11,9 +12,9 @@ public partial class PersonalDetailsViewModel
 	/// </summary>
 	private void CheckFirstLastNameStatus()
 	{
-		var isLengthValid = new RequiredLengthValidationRule(2);
-		var _isValidFirName = isLengthValid.Validate(_firstNameViewModel?.Entry?.Text);
-		var _isValidLaName = isLengthValid.Validate(_lastNameViewModel?.Entry?.Text);
+		var isLengthValid = new InputLengthRule<string> { MinimumInputLength = 2 };
+		var _isValidFirName = isLengthValid.Check(_firstNameViewModel?.Entry?.Text);
+		var _isValidLaName = isLengthValid.Check(_lastNameViewModel?.Entry?.Text);
 		FirstNameDataState = _isValidFirName ? DataValidationState.Valid : DataValidationState.Invalid;
 		LastNameDataState = _isValidLaName ? DataValidationState.Valid : DataValidationState.Invalid;
 	}

@@ -1,10 +1,6 @@
 using LORVINOR.Core;
-using LORVINOR.Core.ImageCaching;
-using LORVINOR.Core.Services.Localization;
 using LORVINOR.Forms;
 using BradeNor.CustomControls;
-using BradeNor.Dependency;
-using BradeNor.ImageCaching;
 
 namespace BradeNor.DX.PersonalDetails.Details;
 

@@ -1,4 +1,3 @@
-using LORVINOR.Core.ImageCaching;
 
 namespace BradeNor.DX.PersonalDetails.Details;
 

@@ -107,6 +107,7 @@ namespace LORVINOR.Forms.DX.LeftSideMenu.ViewModels
                     handlers[action] = new OpenLinkItemHandler(navigationService, url, services.GetRequiredService<IDeviceService>(),
                         services.GetRequiredService<ILocalizationResourceManager>(), services.GetRequiredService<INativeUIService>());
             handlers[MenuItemViewModel.LinkAction.MyMembership] = new OpenPageItemHandler(navigationService, () => new DXMembershipPage());
+            handlers[MenuItemViewModel.LinkAction.DXPersonalDetails] = new OpenPageItemHandler(navigationService, () => new BradeNor.DX.PersonalDetails.Details.PersonalDetailsPage());
             handlers[MenuItemViewModel.LinkAction.CheckInHistory] = new OpenPageItemHandler(navigationService, () => new DX.CheckInHistory.Views.DXCheckInHistoryPage());
             handlers[MenuItemViewModel.LinkAction.BillingInfoAndBalance] = new OpenPageItemHandler(navigationService, () => new BradeNor.BillingInfo.Views.BillingInfoAndBalancePage());
             handlers[MenuItemViewModel.LinkAction.PFClasses] = new OpenBookASessionItemHandler(navigationService, UserManager);

@@ -1,0 +1,26 @@
+namespace LORVINOR.Tests;
+
+/// <summary>
+/// The member's personal details, read from the backend and changed on the personal details page.
+/// </summary>
+public class ProfileTests
+{
+    static readonly string[] OpenPersonalDetails =
+        ["tap Log in", "type Email alex.morgan@example.com", "type Password Summer2024", "tap Log in", "tap Menu", "tap My personal details"];
+
+    [Fact]
+    public void Personal_details_changed_on_the_page_are_kept_by_the_backend_and_a_field_breaking_its_rule_shows_its_error()
+    {
+        using var run = new AppRun();
+
+        var edited = run.Run([.. OpenPersonalDetails, "show", "tap Edit", "type FirstName ", "show",
+            "type FirstName Alexandra", "type LastName M", "show", "type LastName Morgan", "type PhoneNumber (212) 555-0199", "tap Update", "show"]);
+        var read = AppRun.LastPage(run.Run("tap Menu", "tap My personal details", "show"));
+
+        var pages = edited.Split("\n== ").Where(p => p.StartsWith("PersonalDetailsPage")).ToList();
+        Assert.Contains("Alex\nMorgan\n04/12/1988\nalex.morgan@example.com\n(212) 555-0148", pages[0]);
+        Assert.Contains("<First name: >\nError required field: First name", pages[2]);
+        Assert.Contains("<Last name: M>\nLast name length rule error", pages[3]);
+        Assert.Contains("[Edit]\nAlexandra\nMorgan\n04/12/1988\nalex.morgan@example.com\n(212) 555-0199", read);
+    }
+}
