@@ -20,6 +20,26 @@ namespace BradeNor
             object caller = null);
 
         /// <summary>
+        /// An alert with its accept and, when given, cancel button; answers the one tapped.
+        /// </summary>
+        Task<DialogResult> ShowAlert(string title, string message, string acceptText = null, string cancelText = null);
+
+        /// <summary>
+        /// An alert over the whole screen, with an image and one button.
+        /// </summary>
+        Task AlertFullscreen(string title, ImageSource imageSource = null, string buttonText = null, string message = null);
+
+        /// <summary>
+        /// An error bar with its button; answers whether the button was tapped (Left) or the bar closed.
+        /// </summary>
+        Task<DialogResult> ShowErrorSnackbar(ErrorSnackbarOptions options);
+
+        /// <summary>
+        /// Closes the bottom popup on top of the screen, if one is.
+        /// </summary>
+        Task CloseTopBottomPopup();
+
+        /// <summary>
         /// Makes the view model from the app's services and shows its page as a dialog; the caller fills it in.
         /// </summary>
         T OpenDialog<T>() where T : class;
@@ -50,5 +70,17 @@ namespace BradeNor
         /// Opens the club's booking on the web, where the club offers one.
         /// </summary>
         void InvokeProgressiveWeb();
+    }
+
+    /// <summary>
+    /// What an error bar shows.
+    /// </summary>
+    public class ErrorSnackbarOptions
+    {
+        public string MessageLine1 { get; set; }
+
+        public bool IsFooterVisible { get; set; } = true;
+
+        public string Button1Text { get; set; }
     }
 }

@@ -27,6 +27,11 @@ namespace LORVINOR.Core
 
         public static DialogResult Positive { get; } = new(GenericDialogResult.Positive);
 
+        /// <summary>
+        /// The left button of a snackbar: its first one.
+        /// </summary>
+        public static DialogResult Left => Affirmative;
+
         public static bool operator ==(DialogResult left, DialogResult right) => left?.GenericResult == right?.GenericResult;
 
         public static bool operator !=(DialogResult left, DialogResult right) => !(left == right);

@@ -20,6 +20,12 @@ namespace LORVINOR.Core
 
         public bool VirtualTourFeatureEnabled => _features.VirtualTour;
 
+        public AddressSettings AddressSettings { get; } = new();
+
+        public bool EnableBirthYearCheck => false;
+
+        public FeatureStatus GetSignUpStatus() => new(true);
+
         public bool IsIncluded(string feature) => _features.Included?.Contains(feature) == true;
 
         public void Update(BffHomeScreen screen)

@@ -24,6 +24,21 @@ namespace LORVINOR.Core
         /// Takes the features of the member's home screen as the backend sent them.
         /// </summary>
         void Update(LORVINOR.Models.DTO.PFX.MobileService.BffHomeScreen screen);
+
+        /// <summary>
+        /// How the member's zip code is asked for and checked.
+        /// </summary>
+        AddressSettings AddressSettings { get; }
+
+        /// <summary>
+        /// Whether linking a membership also checks the member's birth year.
+        /// </summary>
+        bool EnableBirthYearCheck { get; }
+
+        /// <summary>
+        /// Whether a visitor may join a club from the app.
+        /// </summary>
+        FeatureStatus GetSignUpStatus();
     }
 
     /// <summary>
@@ -33,4 +48,18 @@ namespace LORVINOR.Core
     {
         public bool HasMessages { get; set; }
     }
+
+    public class AddressSettings
+    {
+        public string DefaultZipCode { get; set; }
+
+        public bool ValidateZipCode { get; set; } = true;
+
+        /// <summary>
+        /// The form a zip code must have; none lets any through.
+        /// </summary>
+        public string ZipCodePattern { get; set; }
+    }
+
+    public record FeatureStatus(bool Enabled);
 }

@@ -39,5 +39,23 @@ namespace LORVINOR.Core
         /// Opens the sign-in page, where the member signs in with their email.
         /// </summary>
         Task NavigateToEmailAsync(bool animated);
+
+        /// <summary>
+        /// Linking a gym membership: the page that offers it, then the step that links it.
+        /// </summary>
+        Task GoToLinkMembershipPreviewAsync();
+
+        Task GoToLinkMembershipSuccessAsync();
+
+        /// <summary>
+        /// Finding a club to join.
+        /// </summary>
+        Task GoToJoinClubFormAsync();
+
+        /// <summary>
+        /// Back to the signed-in member's home.
+        /// </summary>
+        Task GoToAuthorizedAsync();
+
     }
 }

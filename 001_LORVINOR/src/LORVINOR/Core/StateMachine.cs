@@ -1,5 +1,8 @@
 using LORVINOR.Core.Interfaces;
 using LORVINOR.Forms.DX;
+using LORVINOR.Forms.DX.LinkMembership.Views;
+using LORVINOR.Forms.DX.LeftSideMenu.ViewModels;
+using CommunityToolkit.Maui.Views;
 
 namespace LORVINOR.Core
 {
@@ -50,5 +53,19 @@ namespace LORVINOR.Core
         }
 
         public Task NavigateToEmailAsync(bool animated) => Shell.Current.Navigation.PushAsync(new FormsLogin(), animated);
+
+        public Task GoToLinkMembershipPreviewAsync() => Shell.Current.Navigation.PushAsync(new DXLinkMembershipPreviewPage());
+
+        /// <summary>
+        /// The step that leads to a linked membership: the membership's barcode and zip code, asked over the page.
+        /// </summary>
+        public Task GoToLinkMembershipSuccessAsync() => Shell.Current.CurrentPage.ShowPopupAsync(new DXLinkMembershipCheckPopup());
+
+        /// <summary>
+        /// Joining a club starts where the side menu's Join club item starts it.
+        /// </summary>
+        public Task GoToJoinClubFormAsync() => this.GoToJoinClubPreviewAsync();
+
+        public Task GoToAuthorizedAsync() => Shell.Current.Navigation.PopToRootAsync();
     }
 }

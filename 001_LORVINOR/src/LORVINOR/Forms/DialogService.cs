@@ -10,7 +10,7 @@ using LORVINOR.Forms.DX.CustomControls;
 
 namespace LORVINOR.Forms;
 
-public class DialogService : IDialogService, ICoreDialogService
+public partial class DialogService : IDialogService, ICoreDialogService
 {
     readonly INativeUIService _nativeUiService;
     readonly ILocalizationResourceManager _localizationResourceManager;

@@ -1,8 +1,6 @@
 using System.Windows.Input;
 using CommunityToolkit.Mvvm.Input;
 using LORVINOR.Core;
-using LORVINOR.Maui;
-using LORVINOR.Maui.Factories;
 
 namespace LORVINOR.Forms.DX.AccountDeletion.ViewModels;
 

@@ -1,13 +1,10 @@
 using System.Windows.Input;
+using CommunityToolkit.Maui.Views;
+using CommunityToolkit.Mvvm.Input;
+using LORVINOR.Forms.DX.LinkMembership.Views;
 using BradeNor;
-using BradeNor.Views;
 using LORVINOR.Core;
-using LORVINOR.Core.Constants.Pages;
-using BradeNor.Mvvm.Core;
 using LORVINOR.Core.Extensions;
-using BradeNor.Services.VariableConfiguration;
-using BradeNor.Mvvm.NavigationService;
-using BradeNor.Mvvm.Navigation;
 
 namespace LORVINOR.Forms.DX.CreateAccount.ViewModels
 {
@@ -24,6 +21,25 @@ namespace LORVINOR.Forms.DX.CreateAccount.ViewModels
         /// can reach it directly.
         /// </summary>
         public INativeUIService NativeUiService { get; }
+
+        /// <summary>
+        /// Continuing closes this popup and goes on to link the membership over the page.
+        /// </summary>
+        public LinkMembershipBottomPopupViewModel(ContentPageBase page, INativeUIService nativeUiService, IFeatureAvailability featureAvailability, Func<Task> close)
+        {
+            _featureAvailability = featureAvailability;
+            _nativeUiService = NativeUiService = nativeUiService;
+            ContinueCommand = new AsyncRelayCommand(async () =>
+            {
+                await close();
+                await page.ShowPopupAsync(new DXLinkMembershipCheckPopup());
+            });
+            FindAClubCommand = new AsyncRelayCommand(async () =>
+            {
+                await close();
+                await DependencyContainer.Resolve<IStateMachine>().GoToJoinClubFormAsync();
+            });
+        }
 
         public ICommand ContinueCommand { get; }
 

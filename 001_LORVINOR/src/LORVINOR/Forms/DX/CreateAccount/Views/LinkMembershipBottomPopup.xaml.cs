@@ -2,6 +2,7 @@ using System;
 using Microsoft.Maui.Controls;
 using LORVINOR.Core;
 using LORVINOR.Forms.DX.CustomControls;
+using LORVINOR.Forms.DX.CreateAccount.ViewModels;
 using BradeNor;
 
 namespace LORVINOR.Forms.DX.CreateAccount.Views
@@ -11,6 +12,7 @@ namespace LORVINOR.Forms.DX.CreateAccount.Views
         public LinkMembershipBottomPopup(ContentPageBase page, INativeUIService nativeUiService,IFeatureAvailability featureAvailability)
         {
             InitializeComponent();
+            BindingContext = new LinkMembershipBottomPopupViewModel(page, nativeUiService, featureAvailability, () => CloseAsync());
         }
         
         /// <summary>

@@ -139,16 +139,9 @@ namespace LORVINOR.Forms.DX.LeftSideMenu.ViewModels
         }
 
         /// <summary>
-        /// Opens the page that links a gym membership, by its route.
-        /// </summary>
-        public static Task GoToLinkMembershipPreviewAsync(this IStateMachine stateMachine) => Shell.Current.GoToAsync(LinkMembershipPreviewRoute);
-
-        /// <summary>
         /// Opens the page where a visitor joins a club, by its route.
         /// </summary>
         public static Task GoToJoinClubPreviewAsync(this IStateMachine stateMachine) => Shell.Current.GoToAsync(JoinClubPreviewRoute);
-
-        public const string LinkMembershipPreviewRoute = "DXLinkMembershipPreviewPage";
 
         public const string JoinClubPreviewRoute = "DXJoinClubPreviewPage";
     }

@@ -6,6 +6,7 @@ namespace LORVINOR.Forms.DX.LinkMembership.ViewModels
     public enum BarcodeEntryMode
     {
         Camera,
-        Manual
+        Manual,
+        MobileAppMemberID
     }
 }

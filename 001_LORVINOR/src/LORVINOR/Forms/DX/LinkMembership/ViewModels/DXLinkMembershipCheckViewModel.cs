@@ -1,11 +1,11 @@
 using CommunityToolkit.Mvvm.Input;
-using LORVINOR.Forms.DX.Resources.Strings;
 using Microsoft.Maui.Controls;
 using LORVINOR.Core;
-using LORVINOR.DTO;
 using LORVINOR.Forms.DX.SecurityCheck.ViewModels;
 using LORVINOR.Models;
 using LORVINOR.Models.DTO.PFX.MobileService;
+using BradeNor;
+using LORVINOR.Forms.DX.LinkMembership.Views;
 
 namespace LORVINOR.Forms.DX.LinkMembership.ViewModels;
 
@@ -33,6 +33,17 @@ public class DXLinkMembershipCheckViewModel : CheckViewModelBase
     public DXEntryWithErrorViewModel<string> BarcodeViewModel { get => _barcodeViewModel; private set => SetState(ref _barcodeViewModel, value); }
 
     /// <summary>
+    /// The member types the barcode of their keytag (or the app hands one over) and their zip code.
+    /// </summary>
+    public DXLinkMembershipCheckViewModel(IUserManager userManager, IFeatureAvailability featureAvailability, IPFX pfxService, IDialogService dialogService, string barcode = null)
+        : base(featureAvailability, pfxService, dialogService)
+    {
+        _userManager = userManager;
+        _barcode = barcode;
+        Init();
+    }
+
+    /// <summary>
     /// Only checks that both entry view models exist, not whether their values are valid.
     /// </summary>
     public override bool IsApplyEnabled => BarcodeViewModel is not null && ZipCodeViewModel is not null;
@@ -50,6 +61,22 @@ public class DXLinkMembershipCheckViewModel : CheckViewModelBase
 
     protected void Init()
     {
+        BarcodeViewModel = new DXEntryWithErrorViewModel<string> { Value = _barcode };
+        ZipCodeViewModel = new DXEntryWithErrorViewModel<string>();
+        BirthYearViewModel = new DXPickerEntryWithErrorViewModel<string>();
+        RequiredFields = [BarcodeViewModel, ZipCodeViewModel];
+    }
+
+    protected override string GetBarcode() => BarcodeViewModel.Value?.Trim();
+
+    /// <summary>
+    /// The member now holds a membership: their data is read again and the success page shows.
+    /// </summary>
+    protected override async Task OnSuccess()
+    {
+        await _userManager.RefreshUserDetailsFromServer();
+        DependencyContainer.Resolve<IStateMachine>().MoveToState(AppState.PAF);
+        await Shell.Current.Navigation.PushAsync(new DXLinkMembershipSuccessPage());
     }
 
     protected override void TrackLinkingResult(MembershipLinkingResult result)

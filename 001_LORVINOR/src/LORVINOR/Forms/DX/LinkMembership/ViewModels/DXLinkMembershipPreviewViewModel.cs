@@ -14,6 +14,7 @@ namespace LORVINOR.Forms.DX.LinkMembership.ViewModels
     public class DXLinkMembershipPreviewViewModel : ViewModelBase
     {
         private readonly IFeatureAvailability _featureAvailability;
+        private readonly IStateMachine stateMachine = BradeNor.DependencyContainer.Resolve<IStateMachine>();
         public ICommand ContinueCommand { get; }
         public ICommand JoinClubCommand { get; }
         public DXLinkMembershipPreviewViewModel(IFeatureAvailability featureAvailability)

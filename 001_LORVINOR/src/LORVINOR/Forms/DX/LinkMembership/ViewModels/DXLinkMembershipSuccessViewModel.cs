@@ -11,12 +11,13 @@ namespace LORVINOR.Forms.DX.LinkMembership.ViewModels
         private readonly IStateMachine _stateMachine;
 
         private string header;
-        public string Header { set => SetProperty(ref header, value); }
+        public string Header { get => header; set => SetProperty(ref header, value); }
 
         public ICommand ExploreAppCommand { get; }
         public DXLinkMembershipSuccessViewModel(IStateMachine stateMachine)
         {
             _stateMachine = stateMachine;
+            Header = BradeNor.Resources.Strings.ResourceManager.GetString("LinkMembershipSuccess_Header");
             ExploreAppCommand = new AsyncCommand(ExploreAppCommandExecuteAsync);
         }
 

@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using System.Windows.Input;
 using CommunityToolkit.Mvvm.Input;
 using LORVINOR.Core;
-using FFImageLoading.Maui;
 using Microsoft.Maui.Controls;
 using LORVINOR.Models;
 using BradeNor;
@@ -25,6 +24,15 @@ namespace LORVINOR.Forms.DX.SecurityCheck.ViewModels
 		protected abstract Task OnSuccess();
 		protected abstract void TrackLinkingResult(MembershipLinkingResult result);
 
+		protected CheckViewModelBase(IFeatureAvailability featureAvailability, IPFX pfxService, IDialogService dialogService)
+		{
+			_featureAvailability = featureAvailability;
+			_pfxService = pfxService;
+			_dialogService = dialogService;
+			ApplyCommand = new RelayCommand(OnApplyTapped, () => IsApplyEnabled);
+			CancelCommand = new RelayCommand(OnCancelTapped);
+		}
+
 		protected IPFX PfxService => _pfxService;
 		protected IDialogService DialogService => _dialogService;
 
@@ -36,7 +44,7 @@ namespace LORVINOR.Forms.DX.SecurityCheck.ViewModels
 				_zipCodeViewModel = value;
 				if (_zipCodeViewModel != null)
 				{
-					_zipCodeViewModel.EntryText = string.IsNullOrEmpty(_featureAvailability.AddressSettings.DefaultZipCode) ? "" : _featureAvailability.AddressSettings.DefaultZipCode;
+					_zipCodeViewModel.Value = string.IsNullOrEmpty(_featureAvailability.AddressSettings.DefaultZipCode) ? "" : _featureAvailability.AddressSettings.DefaultZipCode;
 					_zipCodeViewModel.PropertyChanged += (_, _) =>
 					{
 						OnPropertyChanged(nameof(IsApplyEnabled));
@@ -74,14 +82,14 @@ namespace LORVINOR.Forms.DX.SecurityCheck.ViewModels
 		{
 			bool inputIsValid = (_featureAvailability.EnableBirthYearCheck == false || 
 			                     BirthYearViewModel is null ||
-				!string.IsNullOrWhiteSpace(BirthYearViewModel.EntryText) &&
-				string.IsNullOrWhiteSpace(BirthYearViewModel.ErrorMessage)) &&
+				!string.IsNullOrWhiteSpace(BirthYearViewModel.Value) &&
+				string.IsNullOrWhiteSpace(BirthYearViewModel.Error)) &&
 			(!_featureAvailability.AddressSettings.ValidateZipCode ||
 			 ZipCodeViewModel is null ||
-				!string.IsNullOrWhiteSpace(ZipCodeViewModel.EntryText) &&
-				string.IsNullOrEmpty(ZipCodeViewModel.ErrorMessage));
+				!string.IsNullOrWhiteSpace(ZipCodeViewModel.Value) &&
+				string.IsNullOrEmpty(ZipCodeViewModel.Error));
 
-			return inputIsValid && _requiredFields is not null && _requiredFields.TrueForAll(x => x.IsValid);
+			return inputIsValid && _requiredFields is not null && _requiredFields.TrueForAll(x => x.IsModalValid);
 		}
 
 		protected virtual string AccessFailedTitle => GetAccessFailedTitle();
@@ -95,9 +103,9 @@ namespace LORVINOR.Forms.DX.SecurityCheck.ViewModels
 		private async Task ApplyPersonalInfo()
 		{
 			var response = await PfxService.LinkMembership(GetBarcode(), 
-				ZipCodeViewModel.EntryText.ToUpper().Trim(),
+				ZipCodeViewModel.Value.ToUpper().Trim(),
 				_featureAvailability.EnableBirthYearCheck,
-				BirthYearViewModel.EntryText);
+				BirthYearViewModel.Value);
 			if (response.HasValue is false)
 			{
 				return;
@@ -125,11 +133,11 @@ namespace LORVINOR.Forms.DX.SecurityCheck.ViewModels
 
 		private void OnApplyTapped()
 		{
-			string content = ZipCodeViewModel.EntryText.ToUpper().Trim();
+			string content = ZipCodeViewModel.Value.ToUpper().Trim();
 			var supportedZipCodePattern = _featureAvailability.AddressSettings.ZipCodePattern;
 			if (string.IsNullOrEmpty(supportedZipCodePattern) || Regex.IsMatch(content, supportedZipCodePattern))
 			{
-				ZipCodeViewModel.EntryText = content;
+				ZipCodeViewModel.Value = content;
 				OnApplyCommand();
 			}
 			else
@@ -175,7 +183,7 @@ namespace LORVINOR.Forms.DX.SecurityCheck.ViewModels
 			});
 			if (dialogResult == DialogResult.Left)
 			{
-				ZipCodeViewModel.EntryText = null;
+				ZipCodeViewModel.Value = null;
 			}
 		}
 	}

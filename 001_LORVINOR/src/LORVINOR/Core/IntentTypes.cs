@@ -1,0 +1,13 @@
+namespace LORVINOR.Core
+{
+    /// <summary>
+    /// Why the app was opened or a flow started: the link or form that led there.
+    /// </summary>
+    public enum IntentTypes
+    {
+        None,
+        AuthMemberIdlink,
+        UnAuthIduLink,
+        SelfServiceLinkingForm
+    }
+}
