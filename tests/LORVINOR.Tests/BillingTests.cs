@@ -24,6 +24,7 @@ public class BillingTests
     }
 
     static readonly string[] Jamie = SignIn("jamie.chen@example.com", "Lift4Life");
+    static readonly string[] Alex = SignIn("alex.morgan@example.com", "Summer2024");
 
     [Fact]
     public void The_billing_page_shows_the_balance_the_next_bill_an_expired_card_alert_and_the_summary()
@@ -120,5 +121,22 @@ public class BillingTests
         Assert.Equal("Alert 2/2", fromFirstBack);
         Assert.Equal("Alert 1/2", alerts.AlertCounter);
         Assert.True(alerts.IsFirstAlertSelected);
+    }
+
+    [Fact]
+    public void The_payment_history_lists_a_years_months_and_a_months_payments_with_wallet_ones_or_another_type()
+    {
+        using var run = NewRun();
+
+        var output = run.Run([.. Alex, "tap Payment history", "type Year 2025", "show", "tap February", "show", "tap Monthly dues", "show"]);
+
+        var year = output[output.LastIndexOf("== PaymentHistoryPage", StringComparison.Ordinal)..output.IndexOf("== PaymentHistoryDetailsPage", StringComparison.Ordinal)];
+        Assert.True(year.IndexOf("February", StringComparison.Ordinal) is var february and >= 0 && february < year.IndexOf("January", StringComparison.Ordinal));
+        var payments = output[output.IndexOf("== PaymentHistoryDetailsPage", StringComparison.Ordinal)..output.LastIndexOf("== PaymentHistoryDetailsPage", StringComparison.Ordinal)];
+        Assert.Contains("Wallet payment\nFeb 17, 2025\n$24.99", payments.Replace("\r", ""));
+        Assert.DoesNotContain("Monthly dues\n", payments.Replace("\r", ""));
+        var dues = AppRun.LastPage(output);
+        Assert.Contains("Monthly dues\nFeb 17, 2025\n$24.99", dues.Replace("\r", ""));
+        Assert.DoesNotContain("Wallet payment", dues);
     }
 }

@@ -12,5 +12,7 @@ namespace BradeNor
         AlternateA,
         AlternateB,
         AlternateC,
+        Success,
+        Empty,
     }
 }

@@ -235,5 +235,30 @@ namespace BradeNor.Resources {
                 return ResourceManager.GetString("Billing_PaymentHistory", resourceCulture);
             }
         }
+        internal static string Billing_HistoryFilter_Payments {
+            get {
+                return ResourceManager.GetString("Billing_HistoryFilter_Payments", resourceCulture);
+            }
+        }
+        internal static string Billing_HistoryFilter_MonthlyDues {
+            get {
+                return ResourceManager.GetString("Billing_HistoryFilter_MonthlyDues", resourceCulture);
+            }
+        }
+        internal static string Billing_HistoryFilter_Fees {
+            get {
+                return ResourceManager.GetString("Billing_HistoryFilter_Fees", resourceCulture);
+            }
+        }
+        internal static string Billing_HistoryYear {
+            get {
+                return ResourceManager.GetString("Billing_HistoryYear", resourceCulture);
+            }
+        }
+        internal static string Billing_HistoryNoEntries {
+            get {
+                return ResourceManager.GetString("Billing_HistoryNoEntries", resourceCulture);
+            }
+        }
     }
 }

@@ -66,6 +66,8 @@ namespace LORVINOR.Core
 
         public T PFXResponseContent => Response;
 
+        public T Data => Response;
+
         public PFXServiceError Error { get; }
     }
 }

@@ -27,6 +27,14 @@ namespace LORVINOR.Utilities
             public const string BirthYearKey = "birth_year";
         }
 
+        public static class Localization
+        {
+            /// <summary>
+            /// The language the app shows its texts in.
+            /// </summary>
+            public static System.Globalization.CultureInfo PFLanguage => System.Globalization.CultureInfo.CurrentUICulture;
+        }
+
         public static class AnalyticsScreenNames
         {
             public const string BillingInfoScreen = "Billing Info";

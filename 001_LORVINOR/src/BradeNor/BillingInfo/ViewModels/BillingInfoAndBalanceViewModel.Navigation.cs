@@ -27,6 +27,7 @@ public partial class BillingInfoAndBalanceViewModel
         AddPrepaidPaymentCommand = new AsyncRelayCommand(() => PushAsync(new AddCreditCardPage(PaymentSlot.Prepaid, Reload)));
         OpenRecurringPaymentCommand = OpenBackupPaymentCommand = OpenPrepaidPaymentCommand =
             new AsyncRelayCommand<PaymentMethodItemViewModel>(item => PushAsync(new PaymentMethodPage(item, Reload)));
+        OpenPaymentHistoryCommand = new AsyncRelayCommand(() => PushAsync(new PaymentHistoryPage()));
         BillingSummaryCommand = new AsyncRelayCommand(() => PushAsync(new BillingSummaryPage(_recurringPaymentMethod, IsPrepay)));
     }
 

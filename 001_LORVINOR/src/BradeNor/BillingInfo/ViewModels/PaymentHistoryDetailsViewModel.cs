@@ -3,7 +3,6 @@ using System.Windows.Input;
 using LORVINOR.Core;
 using LORVINOR.Forms;
 using LORVINOR.Forms.BillingInfo.Models;
-using LORVINOR.Forms.BillingInfo.Views;
 using LORVINOR.Models;
 using LORVINOR.Utilities;
 
@@ -13,7 +12,7 @@ namespace BradeNor.BillingInfo.ViewModels;
 /// Shows one month of billing entries, filtered by payment type; the filter chips and the visible
 /// list are kept in step through SelectedFilter.
 /// </summary>
-public class PaymentHistoryDetailsViewModel : ViewModelBase
+public partial class PaymentHistoryDetailsViewModel : ViewModelBase
 {
 	private readonly List<BillingHistoryModel> _allHistoryItems;
 	private readonly DateOnly _date;
@@ -43,6 +42,7 @@ public class PaymentHistoryDetailsViewModel : ViewModelBase
 
 	public string Month
 	{
+		get => _month;
 		set
 		{
 			_month = value;
@@ -53,6 +53,7 @@ public class PaymentHistoryDetailsViewModel : ViewModelBase
 
 	public List<BillingHistoryModel> BillingHistory
 	{
+		get => _billingHistory;
 		set
 		{
 			_billingHistory = value;

@@ -1,7 +1,6 @@
 using System.Windows.Input;
 using LORVINOR.Models;
 using LORVINOR.Utilities;
-using Resources = LORVINOR.Forms.Resources.Resources;
 
 namespace BradeNor.BillingInfo.ViewModels;
 
@@ -33,6 +32,7 @@ public class PaymentHistoryFilterItemViewModel : LORVINOR.Forms.DX.NotifyPropert
 
 	public bool IsSelected
 	{
+		get => _isSelected;
 		set
 		{
 			_isSelected = value;
@@ -45,6 +45,7 @@ public class PaymentHistoryFilterItemViewModel : LORVINOR.Forms.DX.NotifyPropert
 
 	public string Title
 	{
+		get => _title;
 		set
 		{
 			_title = value;

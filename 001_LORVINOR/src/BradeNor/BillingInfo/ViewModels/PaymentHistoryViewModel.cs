@@ -1,11 +1,8 @@
 using LORVINOR.Core;
 using LORVINOR.Forms;
 using LORVINOR.Forms.BillingInfo.Models;
-using LORVINOR.Forms.Localization;
-using LORVINOR.Models.DTO.PFX.BillingService;
 using LORVINOR.Utilities;
 using System.Windows.Input;
-using Constants = LORVINOR.Core.Constants;
 
 namespace BradeNor.BillingInfo.ViewModels;
 
@@ -32,6 +29,7 @@ public partial class PaymentHistoryViewModel : ViewModelBase
 
 	public List<PaymentHistoryItemViewModel> BillingHistory
 	{
+		get => _billingHistory;
 		set
 		{
 			_billingHistory = value;
