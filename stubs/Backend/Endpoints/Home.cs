@@ -87,6 +87,7 @@ public class Home : IEndpoints
                     Tutorials = included.Contains("Tutorials") ? store.Get<Tutorial>("tutorials") : [],
                     VirtualTour = Tour(club),
                     UnreadMessages = store.Get<Message>("messages").Count(x => x.MemberId == m.Id && !x.Read),
+                    ReferralProgram = More.Program(store),
                     CtaPositions = ctas.GroupBy(c => c.Hero ? 3 : 2).ToDictionary(g => g.Key, g => g.Min(c => c.Position))
                 });
             }

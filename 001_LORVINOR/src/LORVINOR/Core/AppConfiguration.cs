@@ -21,5 +21,7 @@ namespace LORVINOR.Core
         public string DXLoginEnabledUI => configuration[nameof(DXLoginEnabledUI)];
 
         public bool ShouldTrackSalesforceMarketingCloud => configuration.GetValue<bool>(nameof(ShouldTrackSalesforceMarketingCloud));
+
+        public string ReferralProgramGroup => configuration[nameof(ReferralProgramGroup)] ?? string.Empty;
     }
 }

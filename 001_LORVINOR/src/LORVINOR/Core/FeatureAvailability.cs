@@ -1,3 +1,4 @@
+using LORVINOR.Models;
 using LORVINOR.Models.DTO.PFX.MobileService;
 
 namespace LORVINOR.Core
@@ -26,11 +27,16 @@ namespace LORVINOR.Core
 
         public FeatureStatus GetSignUpStatus() => new(true);
 
+        public bool EnableReferFriend => IsIncluded("ReferFriend");
+
+        public bool EnableEarnFreeMonth => IsIncluded("EarnFreeMonth");
+
         public bool IsIncluded(string feature) => _features.Included?.Contains(feature) == true;
 
         public void Update(BffHomeScreen screen)
         {
             _features = screen?.Features ?? new HomeFeatures();
+            FreeMonth.ReferFriend = screen?.ReferralProgram;
             HeaderData = new HeaderData { HasMessages = screen?.UnreadMessages > 0 };
             FeaturesUpdated?.Invoke(this, EventArgs.Empty);
         }

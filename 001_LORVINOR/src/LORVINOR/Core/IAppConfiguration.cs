@@ -30,6 +30,11 @@ namespace LORVINOR.Core
         /// Whether screen views also go to the marketing cloud.
         /// </summary>
         bool ShouldTrackSalesforceMarketingCloud { get; }
+
+        /// <summary>
+        /// The member's group in the referral offer's trial (Experiment, Control, or none).
+        /// </summary>
+        string ReferralProgramGroup { get; }
     }
 
     public static class AppSettings

@@ -16,6 +16,13 @@ namespace LORVINOR.Core
         bool VirtualTourFeatureEnabled { get; }
 
         /// <summary>
+        /// Whether the member's plan lets them refer friends, and earn free months for it.
+        /// </summary>
+        bool EnableReferFriend { get; }
+
+        bool EnableEarnFreeMonth { get; }
+
+        /// <summary>
         /// Whether the member's plan includes the feature of that name (a menu entry, a benefit).
         /// </summary>
         bool IsIncluded(string feature);

@@ -143,6 +143,7 @@ namespace LORVINOR.Core
             services.AddSingleton<IPaySimpleService, PaySimpleService>();
 
             // more
+            services.AddSingleton<LORVINOR.Forms.DX.ReferFriend.IReferAFriendCheckerService, LORVINOR.Forms.DX.ReferFriend.ReferAFriendCheckerService>();
 
             // deep links
 

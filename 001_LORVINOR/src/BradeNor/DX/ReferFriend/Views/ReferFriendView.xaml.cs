@@ -1,10 +1,5 @@
 using LORVINOR.Core;
-using LORVINOR.Core.ImageCaching;
-using LORVINOR.Core.Services.BrowserOpenerService;
-using LORVINOR.Core.Services.Guide;
 using LORVINOR.Forms;
-using BradeNor.Dependency;
-using BradeNor.ImageCaching;
 
 namespace BradeNor.DX.ReferFriend.Views;
 

@@ -3,13 +3,12 @@ using LORVINOR.Core;
 using LORVINOR.Models;
 using LORVINOR.Utilities;
 using BradeNor;
-using BradeNor.Navigation;
 using Microsoft.Maui.Devices;
 using Plugin.Maui.Apptentive;
 
 namespace LORVINOR.Forms.DX.ReferFriend.ViewModels;
 
-public class DXMyReferralsViewModel : ViewModelBase
+public partial class DXMyReferralsViewModel : ViewModelBase
 {
     #region Fields
 

@@ -8,7 +8,7 @@ using Plugin.Maui.Apptentive;
 
 namespace LORVINOR.Forms.DX.ReferFriend.ViewModels;
 
-public class DXReferFriendViewModel : ViewModelBase
+public partial class DXReferFriendViewModel : ViewModelBase
 {
     #region Fields
 

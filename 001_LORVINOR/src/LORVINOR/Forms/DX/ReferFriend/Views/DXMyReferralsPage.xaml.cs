@@ -1,6 +1,5 @@
 using LORVINOR.Forms.DX.ReferFriend.ViewModels;
 
-using BradeNor.DataAccess.Clients;
 
 namespace LORVINOR.Forms.DX.ReferFriend.Views;
 

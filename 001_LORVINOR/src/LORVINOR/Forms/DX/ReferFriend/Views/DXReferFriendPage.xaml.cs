@@ -1,10 +1,8 @@
-using CommunityToolkit.Maui.Core.Extensions;
 
 using LORVINOR.Core.Constants;
 
 using LORVINOR.Forms.DX.ReferFriend.ViewModels;
 
-using BradeNor.DataAccess.Clients;
 
 namespace LORVINOR.Forms.DX.ReferFriend.Views;
 

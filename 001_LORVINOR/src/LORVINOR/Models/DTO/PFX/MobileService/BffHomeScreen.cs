@@ -18,6 +18,8 @@ namespace LORVINOR.Models.DTO.PFX.MobileService
 
         public int UnreadMessages { get; set; }
 
+        public ReferralProgram ReferralProgram { get; set; }
+
         /// <summary>
         /// Screen positions of the call-to-action cards by type (2: card, 3: hero card).
         /// </summary>
