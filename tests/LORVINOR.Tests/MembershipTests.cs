@@ -67,4 +67,14 @@ public class MembershipTests
         Assert.StartsWith("\n== DXDocumentPreviewPage: Membership agreement - Classic", AppRun.LastPage(output));
         Assert.Contains("%PDF", File.ReadAllText(Directory.GetFiles(run.DataFolder, "d1.pdf", SearchOption.AllDirectories).Single()));
     }
+
+    [Fact]
+    public void A_black_card_member_opens_the_haircut_schedule_from_the_menu()
+    {
+        using var run = new AppRun();
+
+        var output = run.Run([.. SignIn("jamie.chen@example.com", "Lift4Life"), "tap Menu", "tap Amenity BC free hair cuts", "show"]);
+
+        Assert.StartsWith("\n== ZNScheduleACutPage", AppRun.LastPage(output));
+    }
 }
