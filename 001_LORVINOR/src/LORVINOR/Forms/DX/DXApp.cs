@@ -5,7 +5,7 @@ namespace LORVINOR.Forms.DX
     /// <summary>
     /// The app's own details: how members reach the gym's support.
     /// </summary>
-    public static class DXApp
+    public static partial class DXApp
     {
         public static ContactDetails ContactDetails { get; } = new();
     }
