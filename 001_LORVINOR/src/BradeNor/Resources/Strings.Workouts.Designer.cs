@@ -2,6 +2,8 @@ namespace BradeNor.Resources {
     // The workouts' strings, over Strings.resx.
     internal partial class Strings {
 
+        internal static string WorkoutsSeeAll => ResourceManager.GetString("WorkoutsSeeAll", resourceCulture);
+
         internal static string TutorialsSearchPlaceholder => ResourceManager.GetString("TutorialsSearchPlaceholder", resourceCulture);
 
         internal static string TutorialsCountText => ResourceManager.GetString("TutorialsCountText", resourceCulture);

@@ -6,6 +6,7 @@ using LORVINOR.Forms.DX.Home.Dashboard.ViewModels;
 using LORVINOR.Forms.DX.LeftSideMenu.ViewModels;
 using LORVINOR.Forms.DX.LeftSideMenu.Views;
 using Microsoft.Extensions.DependencyInjection;
+using BradeNor.Workouts.Landing.ViewModels;
 
 namespace BradeNor.Home.ViewModels;
 
@@ -23,7 +24,14 @@ public partial class HomeViewModel
         _notificationCounterService = notificationCounterService;
         _appInboxService = appInboxService;
         HomeTabViewModel = dashboard;
-        _tabs = new Dictionary<HomeTabs, TabViewModel> { [HomeTabs.Home] = new DashboardTabViewModel(dashboard) };
+        WorkoutsTabViewModel = authenticated
+            ? ActivatorUtilities.CreateInstance<WorkoutsMainViewModel>(MauiProgram.Services)
+            : ActivatorUtilities.CreateInstance<WorkoutsMainViewModelUnAuth>(MauiProgram.Services);
+        _tabs = new Dictionary<HomeTabs, TabViewModel>
+        {
+            [HomeTabs.Home] = new DashboardTabViewModel(dashboard),
+            [HomeTabs.Workouts] = new WorkoutsTabViewModel(WorkoutsTabViewModel),
+        };
         TabChangedCommand = new Command<HomeTabs>(TabChangedHandler);
         TrackingScreenName = Constant.TrackingScreenHome;
         OpenMenuCommand = HomeTabViewModel.HeroViewModel?.OpenLeftSideMenuCommand ?? new AsyncCommand(() =>

@@ -7,6 +7,10 @@ namespace BradeNor.Home.ViewModels;
 /// </summary>
 public class WorkoutsTabViewModel: ProxyTabViewModel<WorkoutsMainViewModelBase>
 {
+    public WorkoutsTabViewModel(WorkoutsMainViewModelBase workouts) : base(workouts)
+    {
+    }
+
     public override void OnTabSelected()
     {
         base.OnTabSelected();

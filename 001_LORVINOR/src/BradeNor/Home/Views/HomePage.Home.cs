@@ -17,6 +17,10 @@ public partial class HomePage
                 return;
             BottomBar.CurrentTab = viewModel.CurrentTab;
             HomeTabView.IsVisible = viewModel.CurrentTab == HomeTabs.Home;
+            WorkoutsTabView.IsVisible = viewModel.CurrentTab == HomeTabs.Workouts;
+            // The workouts landing loads as its tab shows.
+            if (viewModel.CurrentTab == HomeTabs.Workouts)
+                viewModel.Tabs[HomeTabs.Workouts].PageAppearing();
         };
     }
 

@@ -7,7 +7,7 @@ namespace BradeNor.Workouts.Landing.ViewModels
 	/// <summary>
 	/// Base for the chip row: exposes the chips and the command that runs when one is tapped.
 	/// </summary>
-	public class WorkoutQuickFilterCollectionViewModelBase : ViewModelBase
+	public partial class WorkoutQuickFilterCollectionViewModelBase : ViewModelBase
 	{
 		#region Fields
 

@@ -1,4 +1,5 @@
 using System.Runtime.CompilerServices;
+using LORVINOR.Core.Extensions;
 
 namespace BradeNor.Workouts.Landing.ViewModels
 {
@@ -12,18 +13,17 @@ namespace BradeNor.Workouts.Landing.ViewModels
 
 		#region Constructor
 
-		/// <summary>
-		/// The constructor leaves the type unset, so Text stays null until assigned elsewhere.
-		/// </summary>
 		public WorkoutQuickFilterViewModel(QuickFilterType type)
 		{
+			_type = type;
+			Text = type.GetDisplayText();
 		}
 
 		#endregion
 
 		#region Properties
 		public string Text { get; }
-		public QuickFilterType Type { set => _type = value; }
+		public QuickFilterType Type { get => _type; set => _type = value; }
 		#endregion
 	}
 }

@@ -1,12 +1,13 @@
 using CommunityToolkit.Mvvm.Messaging;
 using LORVINOR.Forms.DX.Workouts.ViewModels.TabsContent;
 using LORVINOR.Forms.DX.Workouts;
+using LORVINOR.Core;
 using LORVINOR.Models;
 using BradeNor.Workouts.Landing.Views;
 
 namespace BradeNor.Workouts.Landing.ViewModels;
 
-public class WorkoutsMainViewModel : WorkoutsMainViewModelBase
+public partial class WorkoutsMainViewModel : WorkoutsMainViewModelBase
 {
 	/// <summary>
 	/// Replaces the recommended list whenever a new recommendation message arrives.

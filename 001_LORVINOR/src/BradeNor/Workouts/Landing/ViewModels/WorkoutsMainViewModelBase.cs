@@ -49,6 +49,7 @@ public abstract partial class WorkoutsMainViewModelBase : LORVINOR.Forms.ViewMod
 
     public bool IsRefreshing
     {
+        get => _isRefreshing;
         set => SetField(ref _isRefreshing, value);
     }
 
@@ -68,6 +69,7 @@ public abstract partial class WorkoutsMainViewModelBase : LORVINOR.Forms.ViewMod
 
     public ThreadSafeSmartObservableCollection<WorkoutCollectionViewModel> CollectionsToDisplay
     {
+        get => _collectionsToDisplay;
         set => SetField(ref _collectionsToDisplay, value);
     }
 

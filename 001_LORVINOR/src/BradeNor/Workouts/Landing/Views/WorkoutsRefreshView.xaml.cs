@@ -40,6 +40,6 @@ public partial class WorkoutsRefreshView : RefreshView
 
 		// IsRefreshing follows IsBusy on whatever view model is the inherited binding context, so
 		// the spinner shows while that model is busy.
-		_ = this.SetBinding(IsRefreshingProperty, nameof(WorkoutsMainViewModelBase.IsBusy));
+		this.SetBinding(IsRefreshingProperty, nameof(WorkoutsMainViewModelBase.IsBusy));
 	}
 }

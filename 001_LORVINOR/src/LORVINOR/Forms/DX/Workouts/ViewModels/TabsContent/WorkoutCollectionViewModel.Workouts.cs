@@ -31,4 +31,9 @@ public partial class WorkoutCollectionViewModel
     /// The workouts of the row.
     /// </summary>
     public SmartObservableCollection<PredefinedRoutine> Collection { get; }
+
+    /// <summary>
+    /// Opens all the workouts of the row.
+    /// </summary>
+    public System.Windows.Input.ICommand SeeAllCommand { get; set; }
 }

@@ -1,0 +1,16 @@
+namespace LORVINOR.Core
+{
+    /// <summary>
+    /// Keys of the values the app keeps in the device's preferences.
+    /// </summary>
+    public static partial class PreferenceKeys
+    {
+        public static class Workouts
+        {
+            /// <summary>
+            /// The ids of the workouts last picked for the member.
+            /// </summary>
+            public const string RecommendedTrainings = "workouts_recommended_trainings";
+        }
+    }
+}
