@@ -138,6 +138,8 @@ namespace LORVINOR.Core
             services.AddSingleton<INotificationService>(sp => sp.GetRequiredService<LORVINOR.iOS.Services.Notifications.NotificationServiceiOS>());
 
             // perks
+            services.AddSingleton<LORVINOR.Forms.IPerksService, LORVINOR.Forms.PerksService>();
+            services.AddTransient<LORVINOR.Forms.DX.Perks.Utils.IPerkMemberBehaviour>(_ => new LORVINOR.Forms.DX.Perks.Utils.PerkMemberBehaviour());
 
             // profile
             services.AddSingleton<IPaySimpleService, PaySimpleService>();

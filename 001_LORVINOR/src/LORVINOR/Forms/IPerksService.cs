@@ -3,7 +3,7 @@ using LORVINOR.Models.Perks;
 
 namespace LORVINOR.Forms;
 
-public interface IPerksService
+public partial interface IPerksService
 {
     /// <summary>
     /// The bool result reports the outcome of handling the link.

@@ -5,20 +5,11 @@ using Microsoft.Maui;
 using Microsoft.Maui.Controls;
 
 using LORVINOR.Core;
-using LORVINOR.Core.Managers;
-using LORVINOR.Core.Services.Logging;
 using LORVINOR.Forms.DX.Perks.Utils;
 using LORVINOR.Forms.DX.Perks.ViewModels;
 using LORVINOR.Forms.DX.Perks.Views;
-using LORVINOR.Forms.DX.Views.Pages.Home;
-using LORVINOR.Forms.Helpers;
-using LORVINOR.Forms.Managers;
-using LORVINOR.Forms.Resources;
 using LORVINOR.Forms.Upgrade;
-using LORVINOR.Forms.Views.Pages;
-using LORVINOR.Models.Checkin;
 using LORVINOR.Models.DTO.PFX.MobileService;
-using LORVINOR.Models.DTO.Store;
 using LORVINOR.Models.Perks;
 using BradeNor;
 
@@ -27,7 +18,7 @@ namespace LORVINOR.Forms
     /// <summary>
     /// Perk service whose landing-page event is held through a WeakEventManager.
     /// </summary>
-    public class PerksService : IPerksService
+    public partial class PerksService : IPerksService
     {
         /// <summary>
         /// Subscribers are held weakly, so a page that subscribes and is never unsubscribed can
@@ -48,6 +39,10 @@ namespace LORVINOR.Forms
             IPFX pfxService,
             IKVPStoreService kvpStoreService)
         {
+            _navigationService = navigationService;
+            _userManager = userManager;
+            _pfxService = pfxService;
+            _kvpStoreService = kvpStoreService;
         }
 
         public event EventHandler LandingPerksPageOpened

@@ -1,22 +1,16 @@
 using Microsoft.Extensions.Logging;
 using Microsoft.Maui.Controls.Shapes;
-using LORVINOR.Analytics;
 using LORVINOR.Client.Common.Analytics;
-using LORVINOR.Client.Common.Analytics.Events.Guardian;
 using LORVINOR.Client.Common.Analytics.Interfaces;
-using LORVINOR.Client.Common.PerksEvents;
 using LORVINOR.Core;
 using LORVINOR.Core.Services;
-using LORVINOR.Core.Services.Analytics.EventPropertyProviders;
 using LORVINOR.Forms.DX.Common;
 using LORVINOR.Forms.DX.Common.Analytics;
 using LORVINOR.Forms.DX.Common.Analytics.EventProperties;
-using LORVINOR.Forms.DX.Perks.Actions;
 using LORVINOR.Forms.DX.Perks.Models;
 using LORVINOR.Models.Perks;
 using LORVINOR.Utilities;
 using BradeNor;
-using BradeNor.Core.Services;
 using BradeNor.Utilities;
 using Maui = Microsoft.Maui.Controls;
 
@@ -26,7 +20,7 @@ namespace LORVINOR.Forms.DX.Perks.ViewModels;
 /// Base for perk tiles: copies the display fields of an OrderedPerk into change-notifying
 /// properties for binding, and serves as an analytics property source.
 /// </summary>
-public abstract class BasePerkTileViewModel : NotifyPropertyChanged, IExtendedCommandAnalyticsPropertySource
+public abstract partial class BasePerkTileViewModel : NotifyPropertyChanged, IExtendedCommandAnalyticsPropertySource
 {
     private IUserManager _userManager;
 

@@ -11,7 +11,7 @@ public class FeaturedPerkTileViewModel : BasePerkTileViewModel
     private string _headline;
     private string _logo;
 
-    public FeaturedPerkTileViewModel(OrderedPerk perk, int perkPosition) : base(perk)
+    public FeaturedPerkTileViewModel(OrderedPerk perk, int perkPosition) : base(perk, perkPosition)
     {
         PerkPosition = perkPosition;
         IsFeatured = true;

@@ -1,3 +1,5 @@
+using CommunityToolkit.Mvvm.Input;
+using System.Windows.Input;
 using System.Threading;
 using System.Timers;
 using LORVINOR.Forms.DX.Perks.Popups;
@@ -12,30 +14,32 @@ namespace LORVINOR.Forms.DX.Perks.ViewModels;
 /// Shows one perk's details and handles redeeming it and copying its promo code; the copied state
 /// is cleared by a one-second timer, on page appearing and on app resume.
 /// </summary>
-public class PerkDetailsViewModel : ViewModelBase
+public partial class PerkDetailsViewModel : ViewModelBase
 {
     private readonly IPerkMemberBehaviour _perkMemberBehaviour;
     private bool _isPromoCodeCopied;
     private readonly BffPerk _perk;
     private readonly Timer _promoCodeTimer = new(1000);
 
-    public bool Inactive { set => SetProperty(ref field, value); }
+    public bool Inactive { get; set => SetProperty(ref field, value); }
 
-    public string Name { set => SetProperty(ref field, value); }
+    public string Name { get; set => SetProperty(ref field, value); }
 
-    public string DescriptionTitle { set => SetProperty(ref field, value); }
+    public string DescriptionTitle { get; set => SetProperty(ref field, value); }
 
     public string Description
     {
+        get;
         set => SetProperty(ref field, value);
     }
     
-    public string Image { set => SetProperty(ref field, value); }
+    public string Image { get; set => SetProperty(ref field, value); }
 
-    public string BusinessImage { set => SetProperty(ref field, value); }
+    public string BusinessImage { get; set => SetProperty(ref field, value); }
 
     public string LegalDisclaimer
     {
+        get;
         // An empty or null value leaves only the standard disclaimer; otherwise the value is
         // appended after it with a space.
         set => SetProperty(ref field, string.IsNullOrEmpty(value)
@@ -43,15 +47,15 @@ public class PerkDetailsViewModel : ViewModelBase
             : $"{i18n.Perks_View_Details_Disclaimer} {value}");
     }
 
-    public bool IsHeroImageVisible { set => SetProperty(ref field, value); }
+    public bool IsHeroImageVisible { get; set => SetProperty(ref field, value); }
 
     public Color LogoBackgroundColor { set => SetProperty(ref field, value); }
 
     public string PromoCode { get; set => SetProperty(ref field, value); }
 
-    public bool IsPromoCodeVisible { set => SetProperty(ref field, value); }
+    public bool IsPromoCodeVisible { get; set => SetProperty(ref field, value); }
 
-    public bool IsBlackCardOnly { set => SetProperty(ref field, value); }
+    public bool IsBlackCardOnly { get; set => SetProperty(ref field, value); }
     
     public Color TextColor { set => SetProperty(ref field, value); }
 
@@ -69,18 +73,19 @@ public class PerkDetailsViewModel : ViewModelBase
 
     public Color DiscountAppliedIconBackgroundColor { set => SetProperty(ref field, value); }
 
-    public string Amount { set => SetProperty(ref field, value); }
+    public string Amount { get; set => SetProperty(ref field, value); }
 
-    public string StrikethroughAmount { set => SetProperty(ref field, value); }
+    public string StrikethroughAmount { get; set => SetProperty(ref field, value); }
 
-    public string Discount { set => SetProperty(ref field, value); }
+    public string Discount { get; set => SetProperty(ref field, value); }
 
-    public bool IsDiscountVisible { set => SetProperty(ref field, value); }
+    public bool IsDiscountVisible { get; set => SetProperty(ref field, value); }
 
-    public string ButtonText { set => SetProperty(ref field, value); }
+    public string ButtonText { get; set => SetProperty(ref field, value); }
 
     public bool IsPromoCodeCopied
     {
+        get => _isPromoCodeCopied;
         set => SetProperty(ref _isPromoCodeCopied, value);
     }
 

@@ -10,7 +10,7 @@ public class PerkTileViewModel : BasePerkTileViewModel
 {
     private string _businessImage;
 
-    public PerkTileViewModel(OrderedPerk perk, int collectionPosition, int perkPosition) : base(perk)
+    public PerkTileViewModel(OrderedPerk perk, int collectionPosition, int perkPosition) : base(perk, perkPosition)
     {
         CollectionPosition = collectionPosition;
         PerkPosition = perkPosition;

@@ -1,7 +1,4 @@
-using CommunityToolkit.Maui.Layouts;
 using LORVINOR.Forms.DX.Perks.ViewModels;
-using BradeNor.Constants;
-using BradeNor.Helpers;
 
 namespace LORVINOR.Forms.DX.Perks.Views;
 

@@ -1,9 +1,5 @@
 using System.Windows.Input;
-using CommunityToolkit.Maui.Layouts;
-using LORVINOR.Common.Services.DeepLinking;
 using LORVINOR.Forms.DX.Perks.ViewModels;
-using BradeNor.Constants;
-using BradeNor.Helpers;
 
 namespace LORVINOR.Forms.DX.Perks.Views;
 

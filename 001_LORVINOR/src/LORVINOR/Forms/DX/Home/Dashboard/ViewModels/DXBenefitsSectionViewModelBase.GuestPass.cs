@@ -7,7 +7,8 @@ namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels;
 public partial class DXBenefitsSectionViewModelBase
 {
     /// <summary>
-    /// The guest pass benefit opens the member's guests; referring a friend opens its page.
+    /// The guest pass benefit opens the member's guests; referring a friend opens its page; my perks
+    /// open the perks page.
     /// </summary>
     public DXBenefitsSectionViewModelBase()
     {
@@ -16,5 +17,6 @@ public partial class DXBenefitsSectionViewModelBase
         {
             BindingContext = ActivatorUtilities.CreateInstance<DXReferFriendViewModel>(MauiProgram.Services, "benefits")
         }));
+        OpenPerksCommand = new AsyncCommand(() => Shell.Current.Navigation.PushAsync(new Perks.Views.Landing.PerksPage()));
     }
 }

@@ -1,6 +1,6 @@
 namespace LORVINOR.Forms.DX.Perks.ViewModels.Filters
 {
-    public interface IPerkFilterItem
+    public partial interface IPerkFilterItem
     {
         public bool IsSelected { get; set; }
     }

@@ -9,7 +9,7 @@ namespace LORVINOR.Forms.DX.Perks.ViewModels.Filters;
 /// Filter row wrapping a BffPerkCategory; id, name and icon are read live from the category, and
 /// only IsSelected is held here.
 /// </summary>
-public class PerkFilterCategoryItem : NotifyPropertyChanged, IPerkFilterItem, IExtendedCommandAnalyticsPropertySource
+public partial class PerkFilterCategoryItem : NotifyPropertyChanged, IPerkFilterItem, IExtendedCommandAnalyticsPropertySource
 {
     private readonly BffPerkCategory _category;
 

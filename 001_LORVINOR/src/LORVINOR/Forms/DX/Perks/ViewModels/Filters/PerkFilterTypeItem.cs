@@ -8,7 +8,7 @@ namespace LORVINOR.Forms.DX.Perks.ViewModels.Filters;
 /// <summary>
 /// Filter row for a perk type; the type and label are fixed, and only the selection state changes.
 /// </summary>
-public class PerkFilterTypeItem : NotifyPropertyChanged, IPerkFilterItem, IExtendedCommandAnalyticsPropertySource
+public partial class PerkFilterTypeItem : NotifyPropertyChanged, IPerkFilterItem, IExtendedCommandAnalyticsPropertySource
 {
     private bool _isSelected;
 

@@ -26,7 +26,7 @@ namespace LORVINOR.Forms.DX.Perks.ViewModels.Filters
     /// Holds the type and category filter chips and recomputes the matching perks each time a chip
     /// is toggled.
     /// </summary>
-    public class PerksFiltersViewModel : ViewModelBase
+    public partial class PerksFiltersViewModel : ViewModelBase
     {
         #region Inner State
 
@@ -69,10 +69,10 @@ namespace LORVINOR.Forms.DX.Perks.ViewModels.Filters
         public int FiltersCount => FilterItems.Count(filterItem => filterItem.IsSelected);
 
         private string _resultsButtonText;
-        public string ResultsButtonText { set { if (_resultsButtonText != value) { _resultsButtonText = value; OnPropertyChanged(); } } }
+        public string ResultsButtonText { get => _resultsButtonText; set { if (_resultsButtonText != value) { _resultsButtonText = value; OnPropertyChanged(); } } }
 
         private bool _isResultsButtonEnabled;
-        public bool IsResultsButtonEnabled { set { if (_isResultsButtonEnabled != value) { _isResultsButtonEnabled = value; OnPropertyChanged(); } } }
+        public bool IsResultsButtonEnabled { get => _isResultsButtonEnabled; set { if (_isResultsButtonEnabled != value) { _isResultsButtonEnabled = value; OnPropertyChanged(); } } }
 
         protected bool IsClearAllEnabled => FiltersCount > 0;
 
@@ -148,14 +148,13 @@ namespace LORVINOR.Forms.DX.Perks.ViewModels.Filters
                 item.IsSelected = !item.IsSelected;
             }
 
-            // Selections are passed as non-null sequences, so with nothing selected both filters
-            // run and the result is empty.
+            // A group with nothing selected is passed as null, so it filters nothing.
             var options = new PerksFiltersOptions() 
             {
                 Source = _source,
                 Categories = _filterCategories.Where(x => x.IsSelected).Select(x => x.BffPerkCategory),
-                SelectedTypes = _filterTypes.Where(x => x.IsSelected).Select(x => x.FilterType),
-                SelectedCategoriesIds = _filterCategories.Where(x => x.IsSelected).Select(x => x.BffPerkCategory.Id),
+                SelectedTypes = _filterTypes.Any(x => x.IsSelected) ? _filterTypes.Where(x => x.IsSelected).Select(x => x.FilterType) : null,
+                SelectedCategoriesIds = _filterCategories.Any(x => x.IsSelected) ? _filterCategories.Where(x => x.IsSelected).Select(x => x.BffPerkCategory.Id) : null,
             };
 
             // Materialized here because the options hold lazy queries over the chip lists, whose

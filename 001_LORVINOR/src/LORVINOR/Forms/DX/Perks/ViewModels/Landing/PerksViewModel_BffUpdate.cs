@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Input;
-using FFImageLoading.Extensions;
 using Microsoft.Extensions.Logging;
 using LORVINOR.Client.Common.Analytics.Events.Perks;
 using LORVINOR.Client.Common.Analytics.Interfaces;
@@ -11,7 +10,6 @@ using LORVINOR.Forms.DX.Common;
 using LORVINOR.Forms.DX.Common.Analytics;
 using LORVINOR.Forms.DX.Common.Analytics.EventProperties;
 using LORVINOR.Forms.DX.Common.Analytics.Events;
-using LORVINOR.Forms.DX.Perks.Actions;
 using LORVINOR.Forms.DX.Perks.Models;
 using LORVINOR.Forms.DX.Perks.Pages;
 using LORVINOR.Forms.DX.Perks.Utils;
@@ -30,7 +28,7 @@ namespace LORVINOR.Forms.DX.Perks.ViewModels.Landing;
 /// <summary>
 /// Shared base for category tabs; identity fields are fixed at construction.
 /// </summary>
-public abstract class CategoryViewModelBase : NotifyPropertyChanged, IExtendedCommandAnalyticsPropertySource
+public abstract partial class CategoryViewModelBase : NotifyPropertyChanged, IExtendedCommandAnalyticsPropertySource
 {
     protected CategoryViewModelBase(string id, string name, string icon)
     {
@@ -70,7 +68,7 @@ public class CategoryViewModel : CategoryViewModelBase
 /// <summary>
 /// Carousel entry; IsCurrent marks the slide being shown.
 /// </summary>
-public class FeaturedPerkViewModel : FeaturedPerkTileViewModel
+public partial class FeaturedPerkViewModel : FeaturedPerkTileViewModel
 {
     private bool _isCurrent;
 
@@ -88,7 +86,7 @@ public class FeaturedPerkViewModel : FeaturedPerkTileViewModel
     }
 }
 
-public class PerksViewModel : ViewModelBase
+public partial class PerksViewModel : ViewModelBase
 {
     /// <summary>
     /// Reserved id of the "explore all" entry in the category tabs.
@@ -227,7 +225,7 @@ public class PerksViewModel : ViewModelBase
             SelectedCategoryPerks = _allPerks
                 .Select((x, i) =>
                 {
-                    var viewModel = new PerkTileViewModel(x, i);
+                    var viewModel = new PerkTileViewModel(x, i, i);
                     viewModel.CollectionPosition = i;
                     return viewModel;
                 })
@@ -240,7 +238,7 @@ public class PerksViewModel : ViewModelBase
                 .Where(x => x.Perk.Categories.ContainsBffCategory(category.Id))
                 .Select((x, i) =>
                 {
-                    var viewModel = new PerkTileViewModel(x, i);
+                    var viewModel = new PerkTileViewModel(x, i, i);
                     viewModel.CollectionPosition = i;
                     return viewModel;
                 })

@@ -1,0 +1,92 @@
+using LORVINOR.Forms.DX.Perks.Models;
+using LORVINOR.Forms.DX.Perks.Utils;
+using LORVINOR.Forms.DX.Perks.ViewModels.Filters;
+using LORVINOR.Models.DTO.PFX.MobileService;
+using LORVINOR.Models.Perks;
+
+namespace LORVINOR.Tests;
+
+/// <summary>
+/// Perks from the program's start: the member's perks page from the backend (featured, categories,
+/// the category's perks), filtering them, and a perk's details with its promo code.
+/// </summary>
+public class PerksTests
+{
+    static string[] SignIn(string email, string password) => ["tap Log in", $"type Email {email}", $"type Password {password}", "tap Log in"];
+
+    static readonly string[] Alex = SignIn("alex.morgan@example.com", "Summer2024");
+
+    [Fact]
+    public void A_member_opens_their_perks_from_the_home_and_picks_a_category()
+    {
+        using var run = new AppRun();
+
+        var output = run.Run([.. Alex, "tap My perks", "show", "tap Gear", "show"]);
+
+        var pages = output.Split("\n== ");
+        Assert.StartsWith("PerksPage", pages[^2]);
+        Assert.Contains("Featured perks\nFresh Press Juices\n25% off\nSummit Running Shoes", pages[^2]);
+        Assert.Contains("Food & drink\nGear\nTravel", pages[^2]);
+        // The page opens on the first category: its perks are listed below it.
+        Assert.DoesNotContain("Green Bowl Salads", pages[^2]);
+        Assert.Contains("[Filter]\nSummit Running Shoes", pages[^1]);
+        // A perk past its end is no longer offered.
+        Assert.DoesNotContain("Old Winter Sale", output);
+    }
+
+    [Fact]
+    public void A_perk_shows_its_promo_code_which_the_member_copies()
+    {
+        using var run = new AppRun();
+
+        var output = run.Run([.. Alex, "tap My perks", "tap Fresh Press Juices", "show", "tap Promo code: FRESH25"]);
+
+        Assert.Contains("== PerkDetailsPage: Fresh Press Juices", output);
+        Assert.Contains("Cold-pressed juices after your workout.", output);
+        Assert.Contains("Perks view details disclaimer One use per member.", output);
+        Assert.Contains("Perks copied", AppRun.LastPage(output));
+        Assert.Contains("PerkCodeCopiedPopupPageViewModel_Open", run.Log);
+    }
+
+    [Fact]
+    public void A_black_card_perk_gives_its_promo_code_to_a_black_card_member_only()
+    {
+        using var run = new AppRun();
+
+        var classic = AppRun.LastPage(run.Run([.. Alex, "tap My perks", "tap Summit Running Shoes", "show"]));
+        using var blackCardRun = new AppRun();
+        var blackCard = AppRun.LastPage(blackCardRun.Run([.. SignIn("jamie.chen@example.com", "Lift4Life"), "tap My perks", "tap Summit Running Shoes", "show"]));
+
+        Assert.DoesNotContain("Promo code", classic);
+        Assert.Contains("[Upgrade to BC]", classic);
+        Assert.Contains("Promo code: SUMMIT-BC", blackCard);
+    }
+
+    [Fact]
+    public void The_filter_page_shows_the_perks_of_the_chosen_category()
+    {
+        using var run = new AppRun();
+
+        var output = run.Run([.. Alex, "tap My perks", "tap Filter", "tap Food & drink", "tap View Results", "show"]);
+
+        var page = AppRun.LastPage(output);
+        Assert.StartsWith("\n== PerksPage", page);
+        Assert.Contains("[Filter]\nFresh Press Juices\n25% off\nGreen Bowl Salads", page);
+        Assert.DoesNotContain("Harbor Hotels", page);
+    }
+
+    static OrderedPerk Perk(string id, string type, params string[] categories) =>
+        new() { Perk = new Perk(new BffPerk { Id = id, Type = type, Categories = [.. categories] }) };
+
+    [Fact]
+    public void A_perk_passes_the_filters_when_it_matches_each_group_chosen_and_a_group_left_empty_filters_nothing()
+    {
+        List<OrderedPerk> perks = [Perk("juice", "Trending", "food"), Perk("salad", "New", "food"), Perk("hotel", "New", "travel")];
+
+        var both = PerksUtility.FilterPerks(new PerksFiltersOptions { Source = perks, SelectedTypes = [PerkFilterType.New], SelectedCategoriesIds = ["food"] });
+        var typeOnly = PerksUtility.FilterPerks(new PerksFiltersOptions { Source = perks, SelectedTypes = [PerkFilterType.New] });
+
+        Assert.Equal(["salad"], both.Select(p => p.Perk.Id));
+        Assert.Equal(["salad", "hotel"], typeOnly.Select(p => p.Perk.Id));
+    }
+}
