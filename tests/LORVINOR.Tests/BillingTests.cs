@@ -139,4 +139,19 @@ public class BillingTests
         Assert.Contains("Monthly dues\nFeb 17, 2025\n$24.99", dues.Replace("\r", ""));
         Assert.DoesNotContain("Wallet payment", dues);
     }
+
+    [Fact]
+    public void The_history_of_a_range_is_downloaded_as_a_file_and_a_range_ending_before_it_starts_is_refused()
+    {
+        using var run = NewRun();
+
+        var output = run.Run([.. Alex, "tap Payment history", "type Year 2025", "tap Download payment history", "type From 2025-01-01", "type To 2024-12-31",
+            "tap Download", "show", "type To 2025-01-31", "tap Membership payments only", "tap Download", "show"]);
+
+        Assert.Contains("The end of the range comes before its start.", output);
+        var file = output.Split('\n').Single(line => line.StartsWith("(system) share file ", StringComparison.Ordinal))["(system) share file ".Length..].Trim();
+        var csv = File.ReadAllText(file).Replace("\r", "");
+        Assert.Contains("2025-01-17,MonthlyDues,Monthly dues,24.99\n2025-01-17,Payment,Payment,24.99", csv);
+        Assert.DoesNotContain("Towel service", csv);
+    }
 }

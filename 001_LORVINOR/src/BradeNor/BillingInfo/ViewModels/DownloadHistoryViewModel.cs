@@ -3,11 +3,8 @@ using System.Windows.Input;
 using CommunityToolkit.Mvvm.Messaging.Messages;
 using LORVINOR.Core;
 using LORVINOR.Forms;
-using LORVINOR.Forms.Commands;
-using PF.Models.DTO.PFX.CdeService;
 using BradeNor.BillingInfo.Views;
 using BradeNor.Extensions;
-using BradeNor.Global;
 
 namespace BradeNor.BillingInfo.ViewModels
 {
@@ -15,7 +12,7 @@ namespace BradeNor.BillingInfo.ViewModels
     /// Form state for downloading payment history: a date range, plus a choice between all
     /// transactions and membership payments only.
     /// </summary>
-    public class DownloadHistoryViewModel : ViewModelBase
+    public partial class DownloadHistoryViewModel : ViewModelBase
     {
         private DateOnly _dateFrom;
         private DateOnly _dateTo;
@@ -24,21 +21,25 @@ namespace BradeNor.BillingInfo.ViewModels
 
         public DateOnly DateFrom
         {
+            get => _dateFrom;
             set { _dateFrom = value; }
         }
 
         public DateOnly DateTo
         {
+            get => _dateTo;
             set { _dateTo = value; }
         }
 
         public bool IsAllTransactionsSelected
         {
+            get => _isAllTransactionsSelected;
             set { _isAllTransactionsSelected = value; }
         }
 
         public bool IsMembershipPaymentsSelected
         {
+            get => _isMembershipPaymentsSelected;
             set { _isMembershipPaymentsSelected = value; }
         }
 

@@ -1,4 +1,5 @@
 using CommunityToolkit.Mvvm.Input;
+using CommunityToolkit.Maui.Views;
 using LORVINOR.Core;
 
 namespace BradeNor.BillingInfo.ViewModels;
@@ -10,6 +11,9 @@ public partial class PaymentHistoryViewModel
 		_pfx = pfx;
 		SelectYearCommand = new RelayCommand(SelectYearHandler);
 		ViewDetailsCommand = new RelayCommand<PaymentHistoryItemViewModel>(ViewDetailsHandler);
+		// The range starts as the selected year, up to today.
+		OpenDownloadHistoryCommand = new AsyncRelayCommand(() => Shell.Current.CurrentPage.ShowPopupAsync(new BradeNor.BillingInfo.Views.DownloadHistoryBottomPopup(
+			new DateOnly(int.Parse(SelectedYear), 1, 1), DateOnly.FromDateTime(new[] { new DateTime(int.Parse(SelectedYear), 12, 31), DateTime.Today }.Min()))));
 	}
 
 	/// <summary>

@@ -1,6 +1,5 @@
 using LORVINOR.Forms.DX.CustomControls;
 using BradeNor.BillingInfo.ViewModels;
-using BradeNor.DX.BillingInfo.Views;
 
 namespace BradeNor.BillingInfo.Views;
 

@@ -8,4 +8,6 @@ namespace LORVINOR.Forms.DX.CustomControls;
 public class BottomPopupBase : Popup
 {
     public void Close(object result = null) => _ = CloseAsync(result);
+
+    public System.Windows.Input.ICommand OnCloseCommand => new Command(() => Close());
 }
