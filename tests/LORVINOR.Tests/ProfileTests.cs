@@ -24,3 +24,22 @@ public class ProfileTests
         Assert.Contains("[Edit]\nAlexandra\nMorgan\n04/12/1988\nalex.morgan@example.com\n(212) 555-0199", read);
     }
 }
+
+/// <summary>
+/// The profile picture comes from the photo library through the native UI service.
+/// </summary>
+public class ProfilePictureTests
+{
+    [Fact]
+    public async Task Closing_the_library_without_a_photo_leaves_no_picture_to_crop()
+    {
+        var root = new UIKit.UIViewController();
+        new UIKit.UIWindow { RootViewController = root }.MakeKeyAndVisible();
+
+        var picking = ((BradeNor.INativeUIService)new LORVINOR.iOS.Services.NativeUIServiceiOS()).GetImageFromBrowser();
+        ((PhotosUI.PHPickerViewController)root.PresentedViewController).FinishPicking();
+
+        Assert.Null(await picking);
+        Assert.Null(root.PresentedViewController);
+    }
+}
