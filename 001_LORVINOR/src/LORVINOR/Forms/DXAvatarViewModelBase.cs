@@ -1,6 +1,6 @@
 namespace LORVINOR.Forms;
 
-public abstract class DXAvatarViewModelBase : ViewModelBase
+public abstract partial class DXAvatarViewModelBase : ViewModelBase
 {
     #region Properties
 

@@ -3,7 +3,6 @@ using System.Windows.Input;
 using LORVINOR.Core;
 using LORVINOR.Core.Services;
 using PF.Models;
-using PF.Services;
 
 namespace LORVINOR.Forms;
 

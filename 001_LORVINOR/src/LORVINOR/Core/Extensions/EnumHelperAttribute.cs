@@ -12,5 +12,10 @@ namespace LORVINOR.Core.Extensions
         public string DisplayName { get; set; }
 
         public string StringResourceId { get; set; }
+
+        /// <summary>
+        /// The image shown with the value.
+        /// </summary>
+        public string ImageName { get; set; }
     }
 }

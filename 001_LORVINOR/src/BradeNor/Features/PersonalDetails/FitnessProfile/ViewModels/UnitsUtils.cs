@@ -1,4 +1,5 @@
 using PF.Models;
+using LORVINOR.Models;
 
 namespace BradeNor.Features.PersonalDetails.FitnessProfile.ViewModels;
 

@@ -1,5 +1,4 @@
 using LORVINOR.Forms.DX.PersonalDetails.FitnessProfile.ViewModels;
-using BradeNor.Constants;
 
 namespace LORVINOR.Forms.DX.PersonalDetails.FitnessProfile.Views;
 
