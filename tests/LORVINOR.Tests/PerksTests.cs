@@ -63,6 +63,19 @@ public class PerksTests
     }
 
     [Fact]
+    public void A_search_suggests_the_perks_whose_name_matches_and_says_when_none_does()
+    {
+        using var run = new AppRun();
+
+        var output = run.Run([.. Alex, "tap My perks", "tap Perks search placeholder", "type Search zumba", "show", "type Search BOWL", "show", "tap Green Bowl Salads"]);
+
+        var pages = output.Split("\n== ");
+        Assert.Contains("No perks match your search.", pages.Last(p => p.Contains("<Perks search placeholder: zumba>")));
+        Assert.Contains("Green Bowl Salads", pages.Last(p => p.Contains("<Perks search placeholder: BOWL>")));
+        Assert.StartsWith("\n== PerkDetailsPage: Green Bowl Salads", AppRun.LastPage(output));
+    }
+
+    [Fact]
     public void The_filter_page_shows_the_perks_of_the_chosen_category()
     {
         using var run = new AppRun();

@@ -5,7 +5,7 @@ namespace BradeNor;
 /// <summary>
 /// The app's tracking of events and of errors on pages and links: each goes to the app's log.
 /// </summary>
-public static class Analytics
+public static partial class Analytics
 {
     public static void TrackWrongLink(string pageName, string rawData, string action, string actionName, string actionDomain,
         bool isPFLink, string methodName, string className) =>

@@ -6,7 +6,7 @@ namespace LORVINOR.Forms
     /// <summary>
     /// The app's analytics entry point.
     /// </summary>
-    public static class PFAnalytics
+    public static partial class PFAnalytics
     {
         public static PFAnalyticsServiceBase Instance { get; } = new();
 

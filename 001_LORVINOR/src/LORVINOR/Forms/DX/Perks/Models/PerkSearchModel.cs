@@ -5,7 +5,7 @@ namespace LORVINOR.Forms.DX.Perks.Models
     /// <summary>
     /// Pairs a perk with a precomputed company name to search against.
     /// </summary>
-    public class PerkSearchModel(string cleanedCompanyName, OrderedPerk perk)
+    public partial class PerkSearchModel(string cleanedCompanyName, OrderedPerk perk)
     {
         public string CleanedCompanyName => cleanedCompanyName;
 

@@ -17,4 +17,27 @@ public class PerkPageNavigation
             await DependencyContainer.Resolve<IDialogService>().ShowAlertAsync(null, new PerkCodeCopiedPopupPageViewModel().Message,
                 Strings.General_OkText, false, this);
     }
+
+    /// <summary>
+    /// Opens the page of the view model with the parameters: a perk's details by its id.
+    /// </summary>
+    public async Task GoToAsync<TViewModel>(IDictionary<string, object> parameters)
+    {
+        if (typeof(TViewModel) == typeof(ViewModels.PerkDetailsViewModel) && parameters.TryGetValue("PerkId", out var perkId))
+            await DependencyContainer.Resolve<IPerksService>().OpenPerkAsync((string)perkId);
+    }
+
+    /// <summary>
+    /// Opens the page of the view model (a perk's details, by its perk) and takes the current page
+    /// off the stack when it is to be replaced.
+    /// </summary>
+    public async Task ClearPageNavigationStackAndNavigateAsync<TViewModel>(IDictionary<string, object> parameters, NavigationOptions options)
+    {
+        var navigation = Shell.Current.Navigation;
+        var current = navigation.NavigationStack.LastOrDefault();
+        if (typeof(TViewModel) == typeof(ViewModels.PerkDetailsViewModel) && parameters.TryGetValue("Perk", out var perk)
+            && await DependencyContainer.Resolve<IPerksService>().OpenPerkAsync(((LORVINOR.Models.Perks.Perk)perk).Id)
+            && options.ReplaceCurrentPage && current is not null)
+            navigation.RemovePage(current);
+    }
 }

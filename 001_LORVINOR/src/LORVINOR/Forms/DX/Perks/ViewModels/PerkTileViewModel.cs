@@ -6,7 +6,7 @@ namespace LORVINOR.Forms.DX.Perks.ViewModels;
 /// A regular perk tile; its collection and perk positions feed the sort keys in the filter and sort
 /// screen.
 /// </summary>
-public class PerkTileViewModel : BasePerkTileViewModel
+public partial class PerkTileViewModel : BasePerkTileViewModel
 {
     private string _businessImage;
 

@@ -1,4 +1,6 @@
 using System.Diagnostics;
+using System.Windows.Input;
+using CommunityToolkit.Mvvm.Input;
 using LORVINOR.Forms.DX.Perks.Models;
 using LORVINOR.Forms.DX.Perks.Utils;
 using LORVINOR.Models.DTO.PFX.MobileService;
@@ -11,7 +13,7 @@ namespace LORVINOR.Forms.DX.Perks.ViewModels;
 /// Live search over the perk list: every query change cancels the previous search and starts a new
 /// one on a background thread.
 /// </summary>
-public class PerksSearchViewModel : ViewModelBase
+public partial class PerksSearchViewModel : ViewModelBase
 {
     /// <summary>
     /// Searching needs more than this many characters, so a query of 0 or 1 character only resets
@@ -32,7 +34,7 @@ public class PerksSearchViewModel : ViewModelBase
 
     public ICommand ShowResultsCommand => new AsyncRelayCommand(async () =>
     {
-        await _keyboardService.CloseKeyboard(CancellationToken.None);
+        await _keyboardService.HideKeyboardAsync();
         var results = new List<PerkSearchModel>();
         // Each result gets its category names; an unknown category id falls back to an empty
         // category.
@@ -60,10 +62,11 @@ public class PerksSearchViewModel : ViewModelBase
         OnSuggestionSelected(perk);
     });
 
-    public PerksSearchStates State { set => SetProperty(ref _state, value); }
+    public PerksSearchStates State { get => _state; set => SetProperty(ref _state, value); }
 
     public string Query
     {
+        get => _query;
         set
         {
             SetProperty(ref _query, value);
@@ -71,7 +74,7 @@ public class PerksSearchViewModel : ViewModelBase
         }
     }
 
-    public List<PerkTileViewModel> SearchSuggestions { set => SetProperty(ref _searchSuggestions, value); }
+    public List<PerkTileViewModel> SearchSuggestions { get => _searchSuggestions; set => SetProperty(ref _searchSuggestions, value); }
 
     public override void OnPageCleanup()
     {
@@ -129,7 +132,7 @@ public class PerksSearchViewModel : ViewModelBase
                             searchMatchingSubstring);
                     }
 
-                    _perksSearchModels.Add(new PerkSearchModel
+                    _perksSearchModels.Add(new PerkSearchModel(perk.Perk.DisplayName, perk)
                     {
                         PerkId = perk.Perk.Id,
                         PerkName = perk.Perk.DisplayName!,
@@ -158,12 +161,12 @@ public class PerksSearchViewModel : ViewModelBase
 
         if (query.Length > MinCharsToSearch && _perksSearchModels.Count == 0 && !cancellationToken.IsCancellationRequested)
         {
-            State = PerksSearchStates.NoResultsMatched;
+            State = PerksSearchStates.NoResults;
         }
 
         if (query.Length > MinCharsToSearch && _perksSearchModels.Count > 0 && !cancellationToken.IsCancellationRequested)
         {
-            State = !isSearchTextMatch ? PerksSearchStates.NoResultFilter : PerksSearchStates.Default;
+            State = !isSearchTextMatch ? PerksSearchStates.NoResults : PerksSearchStates.Suggestions;
         }
 
         if (query.Length <= MinCharsToSearch && !cancellationToken.IsCancellationRequested)

@@ -3,6 +3,7 @@ using LORVINOR.Client.Common.Analytics.Core;
 using LORVINOR.Core;
 using LORVINOR.Forms.DX.Perks.Views;
 using LORVINOR.Forms.DX.Perks.Views.FilterAndSort;
+using LORVINOR.Forms.DX.Perks.Views.Search;
 using LORVINOR.Forms.DX.Perks.ViewModels.Filters;
 using LORVINOR.Models.DTO.PFX.MobileService;
 using LORVINOR.Models.Perks;
@@ -34,6 +35,7 @@ public partial class PerksViewModel
         OpenCategoryPerkCommand = new AsyncCommand(perk => OpenPerkAsync((BasePerkTileViewModel)perk));
         SelectCategoryCommand = new Command<CategoryViewModelBase>(SelectCategoryHandler);
         SelectExploreAllCategoryCommand = new Command(() => SelectCategoryHandler(new ExploreAllCategoryViewModel()));
+        ToSearchCommand = new AsyncCommand(() => PushOnCurrentAsync(PerksSearchPage.Create(_allPerks, _categories)));
         OpenFilterCommand = new AsyncCommand(() => PushOnCurrentAsync(new PerksFiltersPage
         {
             BindingContext = new PerksFiltersViewModel(_allPerks, _categories, null, ShowFilteredPerksAsync)

@@ -1,6 +1,4 @@
 using System.ComponentModel;
-using LORVINOR.Forms.DX.Notifications.Helper;
-using LORVINOR.Forms.DX.Perks.Messages;
 using LORVINOR.Forms.DX.Perks.Models;
 using LORVINOR.Forms.DX.Perks.ViewModels;
 
@@ -32,16 +30,16 @@ public partial class PerksSearchPage
 		if ( BindingContext is not PerksSearchViewModel vm )
 			return;
 
-		if ( e.PropertyName == nameof(PerksSearchViewModel.CurrentState) )
+		if ( e.PropertyName == nameof(PerksSearchViewModel.State) )
 		{
 			// The first two cases only show their own view and hide nothing; only an unlisted
 			// state hides both views.
-			switch ( vm.CurrentState )
+			switch ( vm.State )
 			{
-				case PerksSearchStates.Default or PerksSearchStates.EmptyQuery:
+				case PerksSearchStates.Default:
 					DefaultView.IsVisible = true;
 					break;
-				case PerksSearchStates.QueryResults:
+				case PerksSearchStates.Suggestions:
 					SearchResultsView.IsVisible = true;
 					// Dismisses the keyboard once results arrive.
 					SearchField.Unfocus();
