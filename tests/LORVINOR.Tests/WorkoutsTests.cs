@@ -35,4 +35,49 @@ public class WorkoutsTests
         Assert.Contains("Dumbbell Upper Body", pages[^1]);
         Assert.Contains("1 Workouts result", pages[^1]);
     }
+
+    [Fact]
+    public void A_text_workout_shows_its_sections_and_exercises_and_a_video_workout_plays_full_screen()
+    {
+        using var run = new AppRun();
+
+        var text = AppRun.LastPage(run.Run([.. Workouts, "tap Core Crusher", "show"]));
+        var video = AppRun.LastPage(run.Run("tap Workouts", "tap HIIT Express", "tap Start workout", "show"));
+
+        Assert.Contains("Core circuit\n3x\n40 sec rest\nPlank\n40 sec\nMountain climber\n30 sec", text);
+        Assert.Contains("== FullscreenWorkoutPage: HIIT Express", video);
+        Assert.Contains("Playing: HIIT Express", video);
+    }
+
+    [Fact]
+    public void A_program_lists_its_workouts_and_starts_at_the_first_the_library_and_tutorials_open_theirs()
+    {
+        using var run = new AppRun();
+
+        var program = run.Run([.. Workouts, "tap Strength Foundations", "show", "tap Start program", "show"]);
+        var library = AppRun.LastPage(run.Run("tap Workouts", "tap Informational library", "tap Rest days", "show"));
+        var tutorials = AppRun.LastPage(run.Run("tap Workouts", "tap Tutorials", "type Search push", "show"));
+
+        Assert.Contains("Week 1\n1. Full Body Starter", program);
+        Assert.Contains("== WorkoutDetailsPage\nFull Body Starter", AppRun.LastPage(program));
+        Assert.Contains("== InformationalLibraryDetailPage: Rest days", library);
+        Assert.Contains("- Push-up", tutorials);
+        Assert.DoesNotContain("- Plank", tutorials);
+    }
+
+    [Fact]
+    public void A_completed_workout_is_saved_once_its_survey_email_is_valid_and_then_counts_among_the_members_own()
+    {
+        using var run = new AppRun();
+
+        var saving = run.Run([.. Workouts, "tap Core Crusher", "tap Complete workout", "tap End and save", "tap Yes",
+            "type EmailField nope", "tap Save workout", "show", "type EmailField alex@example.com", "tap Save workout", "show"]);
+        var own = AppRun.LastPage(run.Run("tap Workouts", "tap My workouts", "show"));
+
+        var pages = saving.Split("\n== ");
+        Assert.Contains("Enter a valid email address, or leave it empty.", pages[^2]);
+        Assert.StartsWith("WorkoutDetailsPage", pages[^1]);
+        Assert.Contains("1 Workouts result", own);
+        Assert.Contains("Core Crusher", own);
+    }
 }

@@ -68,13 +68,17 @@ namespace LORVINOR.Forms
         /// <summary>
         /// The workout of the program, knowing where it stands in the program.
         /// </summary>
-        public Task NavigateToWorkoutDetailsPageAsync(string workoutId, bool isPreviewing, MembershipManager membershipManager, string programName,
+        public async Task NavigateToWorkoutDetailsPageAsync(string workoutId, bool isPreviewing, MembershipManager membershipManager, string programName,
             string queryProgramTypeName, string queryProgramZTypeName, string programId, string programIdToResume, string queryCategoryId,
             List<ProgramTrainingViewModel> workouts, IMembershipUpgradeHandler membershipUpgradeHandler)
         {
             var index = workouts.FindIndex(w => w.Id == workoutId);
             var workout = (workouts.ElementAtOrDefault(index) as ProgramWorkoutViewModel)?.Workout;
-            return Navigation.PushAsync(new WorkoutDetailsPage(workoutId, programName, new ProgramWorkoutParameter(programId, programName, $"{index + 1}")
+            // The program lists its workouts in short: the details page takes the workout in full.
+            if (workout is { Workout: null })
+                workout.Workout = (await DependencyContainer.Resolve<BradeNor.Workouts.WorkoutDetails.IPfxWorkoutServicesClient>()
+                    .GetWorkoutAsync(workoutId, BradeNor.Workouts.WorkoutDetails.CachedPolicy.ReturnAndRefresh, false)).Value;
+            await Navigation.PushAsync(new WorkoutDetailsPage(workoutId, programName, new ProgramWorkoutParameter(programId, programName, $"{index + 1}")
             {
                 Workout = workout, IndexInProgram = index, TotalWorkoutsInProgram = workouts.Count
             }, flow: BradeNor.Workouts.WorkoutDetails.ViewModels.WorkoutCompleteFlow.Program));

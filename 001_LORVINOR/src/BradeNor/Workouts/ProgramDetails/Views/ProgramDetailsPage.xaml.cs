@@ -19,7 +19,7 @@ namespace BradeNor.Workouts.ProgramDetails.Views
             View.BackgroundImageSource = ViewModel.BackgroundImageSource;
             View.Title = ViewModel.Title;
             View.Subtitle = ViewModel.Subtitle;
-            View.List.ItemsSource = ViewModel.Workouts;
+            View.List.SetBinding(ItemsView.ItemsSourceProperty, nameof(ViewModel.Workouts));
 
             // One description value feeds both the main and the full description text.
             ViewModel.Description.AddBinding(nameof(ViewModel.Description.Value), v => View.FullDescription, (_, v) =>
