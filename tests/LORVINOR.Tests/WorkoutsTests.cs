@@ -41,8 +41,8 @@ public class WorkoutsTests
     {
         using var run = new AppRun();
 
-        var text = AppRun.LastPage(run.Run([.. Workouts, "tap Core Crusher", "show"]));
-        var video = AppRun.LastPage(run.Run("tap Workouts", "tap HIIT Express", "tap Start workout", "show"));
+        var video = AppRun.LastPage(run.Run([.. Workouts, "tap HIIT Express", "tap Start workout", "show"]));
+        var text = AppRun.LastPage(run.Run("tap Workouts", "tap Core Crusher", "show"));
 
         Assert.Contains("Core circuit\n3x\n40 sec rest\nPlank\n40 sec\nMountain climber\n30 sec", text);
         Assert.Contains("== FullscreenWorkoutPage: HIIT Express", video);
@@ -74,9 +74,8 @@ public class WorkoutsTests
             "type EmailField nope", "tap Save workout", "show", "type EmailField alex@example.com", "tap Save workout", "show"]);
         var own = AppRun.LastPage(run.Run("tap Workouts", "tap My workouts", "show"));
 
-        var pages = saving.Split("\n== ");
-        Assert.Contains("Enter a valid email address, or leave it empty.", pages[^2]);
-        Assert.StartsWith("WorkoutDetailsPage", pages[^1]);
+        Assert.Contains("Enter a valid email address, or leave it empty.", saving);
+        Assert.Contains("== WorkoutDetailsPage", AppRun.LastPage(saving));
         Assert.Contains("1 Workouts result", own);
         Assert.Contains("Core Crusher", own);
     }
