@@ -96,7 +96,7 @@ public class Clubs : IEndpoints
             c.Amenities,
             c.Announcements,
             OperationsInformation = new { c.Status, ClubOccupancy = new { CrowdHistoryLevel = c.Occupancy } },
-            CrowdHistory = c.Crowd.Select(day => new
+            CrowdMeter = new { CrowdHistory = c.Crowd.Select(day => new
             {
                 Data = new
                 {
@@ -107,16 +107,16 @@ public class Clubs : IEndpoints
                             StudyDayOfWeek = day.Key,
                             TimeRange = new { StartTime = open.Count == 0 ? 0 : open.Min(h => int.Parse(h.Open[..2])), EndTime = open.Count == 0 ? 24 : open.Max(h => int.Parse(h.Close[..2])) },
                             ClubStatus = new { c.Status },
-                            // Seven buckets over the day; a busy bucket carries a code.
-                            HourlyResults = day.Value.Select((level, i) => new
+                            // The day's levels spread over its 24 hours; a busy hour carries a code.
+                            HourlyResults = Enumerable.Range(0, 24).Select(hour => new
                             {
-                                HourBegin = $"2000-01-01T{i * 24 / day.Value.Length:00}:00:00",
-                                Code = level >= 50 ? "BUSY" : null
+                                HourBegin = $"2000-01-01T{hour:00}:00:00",
+                                Code = day.Value[hour * day.Value.Length / 24] >= 50 ? "BUSY" : null
                             })
                         }
                     }
                 }
-            })
+            }) }
         };
     }
 

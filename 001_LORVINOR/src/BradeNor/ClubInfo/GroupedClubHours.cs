@@ -14,16 +14,19 @@ public class GroupedClubHours
 
     public bool IsWeekDay
     {
+        get => _isWeekDay;
         set => _isWeekDay = value;
     }
 
     public string Hours
     {
+        get => _openHours;
         set => _openHours = value;
     }
 
     public ClubAvailabilityStatus Status
     {
+        get => _hoursStatus;
         set => _hoursStatus = value;
     }
 
@@ -32,6 +35,7 @@ public class GroupedClubHours
     /// </summary>
     public List<string> Days
     {
+        get => _daysList;
         set => _daysList = value;
     }
 }

@@ -69,5 +69,7 @@ namespace LORVINOR.Core
         public T Data => Response;
 
         public PFXServiceError Error { get; }
+
+        public T ResponseContent => Response;
     }
 }

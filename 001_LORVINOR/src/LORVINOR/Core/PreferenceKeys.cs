@@ -12,5 +12,10 @@ namespace LORVINOR.Core
             /// </summary>
             public const string RecommendedTrainings = "workouts_recommended_trainings";
         }
+
+        /// <summary>
+        /// The member's home club.
+        /// </summary>
+        public const string ME_PFX_CLUB_ID = "me_pfx_club_id";
     }
 }

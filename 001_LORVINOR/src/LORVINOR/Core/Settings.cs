@@ -108,6 +108,11 @@ namespace LORVINOR.Core
             DependencyService.Register<LORVINOR.Utilities.IQrCodeGenerator, LORVINOR.Utilities.QrCodeGenerator>();
 
             // clubs
+            services.AddSingleton<LORVINOR.Core.Interfaces.Services.IClubService, LORVINOR.Core.Services.ClubService>();
+            services.AddSingleton<IAmenitiesService, AmenitiesService>();
+            services.AddSingleton<IFeatureAvailability, FeatureAvailability>();
+            services.AddSingleton<IDeviceService, DeviceService>();
+            services.AddSingleton<IConfiguredLocalizationService, ConfiguredLocalizationService>();
 
             // membership and documents
             services.AddSingleton<IMobileService, MobileService>();

@@ -1,12 +1,8 @@
 using System.Runtime.CompilerServices;
 using LORVINOR.Core;
-using LORVINOR.Core.Controllers;
-using LORVINOR.Core.Exceptions;
 using LORVINOR.Models.Amenities;
 using LORVINOR.Models.DTO.PFX.MobileService;
-using LORVINOR.Models.ExchangeDTO;
 using LORVINOR.Utilities;
-using LORVINOR.Utilities.Logging;
 
 namespace LORVINOR.Forms;
 
@@ -83,7 +79,7 @@ public class AmenityFootnoteItem
     }
 }
 
-public class AmenitiesService : IAmenitiesService
+public partial class AmenitiesService : IAmenitiesService
 {
     /// <summary>
     /// Never assigned, so it stays null.

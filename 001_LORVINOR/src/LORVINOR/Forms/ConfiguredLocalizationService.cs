@@ -1,12 +1,10 @@
 using LORVINOR.Core;
 using LORVINOR.Models;
 using LORVINOR.Models.DTO.PFX.MobileService;
-using LORVINOR.Models.ExchangeDTO;
-using LORVINOR.Utilities.Logging;
 
 namespace LORVINOR.Forms;
 
-public class ConfiguredLocalizationService : IConfiguredLocalizationService
+public partial class ConfiguredLocalizationService : IConfiguredLocalizationService
 {
     private readonly ILocalizationResourceManager _localization;
     /// <summary>

@@ -1,3 +1,4 @@
+using System.Collections.ObjectModel;
 using LORVINOR.Core;
 using LORVINOR.Forms.DX.Upgrade.Models;
 using LORVINOR.Models.Amenities;

@@ -36,6 +36,8 @@ namespace LORVINOR.Utilities
             NotifyReset();
         }
 
+        public void Replace(IEnumerable<T> range) => Reset(range.ToList());
+
         void NotifyReset()
         {
             OnPropertyChanged(new PropertyChangedEventArgs(nameof(Count)));

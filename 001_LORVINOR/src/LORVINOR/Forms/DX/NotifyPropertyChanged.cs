@@ -3,7 +3,7 @@ using System.Runtime.CompilerServices;
 
 namespace LORVINOR.Forms.DX;
 
-public class NotifyPropertyChanged : INotifyPropertyChanged
+public partial class NotifyPropertyChanged : INotifyPropertyChanged
 {
     public event PropertyChangedEventHandler PropertyChanged;
     /// <summary>

@@ -2,7 +2,6 @@ using Microsoft.Maui.Controls;
 
 using LORVINOR.Forms;
 using LORVINOR.Forms.DX.ClubInfo.ViewModels;
-using BradeNor.Resources.Strings;
 
 namespace BradeNor.DX.ChooseClub.Views;
 
@@ -12,5 +11,5 @@ public partial class ClubDetailsPage : ContentPageBase
 	/// The view model is rebuilt on every inset change, so any state it holds is replaced each
 	/// time.
 	/// </summary>
-	protected override void OnWindowInsetsChanged(Thickness inset) => BindingContext = new DXClubDetailsViewModel(ClubDetailsFeature, inset, ViewModel.AnalyticsService, ViewModel.MenuService, ViewModel.PageService, ViewModel.Localize, ViewModel.ClubService, ViewModel.StorageService);
+	protected override void OnWindowInsetsChanged(Thickness inset) => BindingContext = new DXClubDetailsViewModel();
 }

@@ -5,7 +5,6 @@ using Microsoft.Maui.Controls;
 using LORVINOR.Forms;
 using LORVINOR.Forms.DX.ClubInfo.ViewModels;
 using BradeNor.DX.ChooseClub.ViewModels;
-using BradeNor.Resources.Strings;
 
 namespace BradeNor.DX.ChooseClub.Views;
 

@@ -1,5 +1,4 @@
 using LORVINOR.Forms.DX.ClubInfo.ViewModels;
-using BradeNor.Resources.Strings;
 
 namespace BradeNor.DX.ChooseClub.Views;
 

@@ -1,6 +1,7 @@
 using Microsoft.Maui.Graphics;
 using LORVINOR.Forms.DX.ClubInfo.ViewModels;
-using PF.Utilities.Extensions;
+using System.Globalization;
+using LORVINOR.Forms;
 
 
 namespace BradeNor.DX.ClubInfo.ViewModels
@@ -31,6 +32,15 @@ namespace BradeNor.DX.ClubInfo.ViewModels
         /// </summary>
         public HolidayHourViewModel(string date, ClubAvailabilityStatus status, string openingTime, string closingTime)
         {
+            var day = DateTime.TryParse(date, CultureInfo.InvariantCulture, DateTimeStyles.None, out var parsed) ? parsed.ToString("ddd, MMM d") : date;
+            // Shorter hours show with the date, so the row tells when the club opens.
+            _date = status == ClubAvailabilityStatus.ShortHours ? $"{day} ({ClubHoursViewModel.ToTimeText(openingTime)} - {ClubHoursViewModel.ToTimeText(closingTime)})" : day;
+            _status = status switch
+            {
+                ClubAvailabilityStatus.Open => PF.Models.DTO.PFX.MobileService.Status.Open,
+                ClubAvailabilityStatus.ShortHours => PF.Models.DTO.PFX.MobileService.Status.ShortHours,
+                _ => PF.Models.DTO.PFX.MobileService.Status.Closed,
+            };
         }
     }
 }

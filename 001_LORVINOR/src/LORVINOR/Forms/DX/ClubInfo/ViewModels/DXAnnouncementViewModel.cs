@@ -1,5 +1,3 @@
-using BradeNor.Mvvm.Core;
-using LORVINOR.Models.DTO.OneView;
 using System.Windows.Input;
 using BradeNor.DX.ChooseClub.Views;
 
@@ -18,6 +16,17 @@ namespace LORVINOR.Forms.DX.ClubInfo.ViewModels
         /// Declared but not exposed by any property here.
         /// </summary>
         private ICommand _changeClubCommand;
+
+        /// <summary>
+        /// The announcement of a club as the screen shows it; nothing is announced until it is set.
+        /// </summary>
+        public DXAnnouncementViewModel(ScreenToApply screen)
+        {
+            Screen = screen;
+            _announcementType = AnnouncementType.None;
+        }
+
+        public ScreenToApply Screen { get; }
 
         /// <summary>
         /// Gets or sets the name of the club.

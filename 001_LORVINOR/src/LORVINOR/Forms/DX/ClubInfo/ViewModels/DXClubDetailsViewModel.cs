@@ -1,10 +1,5 @@
-using LORVINOR.Forms.DX.MyJourney.Models;
 using Microsoft.Maui.Controls;
-using LORVINOR.Api;
-using LORVINOR.Api.JsonConverters;
-using LORVINOR.Assets.Fonts;
 using LORVINOR.Core;
-using LORVINOR.Models.DTO.JsonConverters;
 using LORVINOR.Utilities;
 using System.Threading.Tasks;
 using LORVINOR.Forms.DX.Upgrade.Models;
@@ -12,7 +7,7 @@ using Task = System.Threading.Tasks.Task;
 
 namespace LORVINOR.Forms.DX.ClubInfo.ViewModels
 {
-    public class DXClubDetailsViewModel : DXClubViewModelBase
+    public partial class DXClubDetailsViewModel : DXClubViewModelBase
     {
         private SmartObservableCollection<BenefitModel> _amenities;
 
@@ -27,6 +22,7 @@ namespace LORVINOR.Forms.DX.ClubInfo.ViewModels
         
         private void LoadAmenities()
         {
+            _ = LoadAmenitiesAsync();
         }
     }
 }

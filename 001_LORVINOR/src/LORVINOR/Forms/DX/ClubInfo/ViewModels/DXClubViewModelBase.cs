@@ -7,22 +7,14 @@ using System.Windows.Input;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Maui.Storage;
 using LORVINOR.Core;
-using LORVINOR.Core.Enums;
-using LORVINOR.Forms.AmenityExpansion.ViewModels;
-using LORVINOR.Forms.ClubInfo.ViewModels;
-using LORVINOR.Forms.Download;
-using LORVINOR.Forms.DX.Messaging;
-using LORVINOR.Forms.DX.Messaging.Models;
-using LORVINOR.Libraries.Maui.Apptentive;
 using LORVINOR.Models.DTO.PFX.MobileService;
 using LORVINOR.Utilities;
-using BradeNor.DX.ClubInfo.Models;
 using BradeNor.DX.ClubInfo.ViewModels;
 using Exception = System.Exception;
 
 namespace LORVINOR.Forms.DX.ClubInfo.ViewModels;
 
-public class DXClubViewModelBase : ViewModelBase
+public partial class DXClubViewModelBase : ViewModelBase
 {
     private readonly IFeatureAvailability _featureAvailability = IPFApp.Current.Services.GetRequiredService<IFeatureAvailability>();
     
@@ -156,7 +148,7 @@ public class DXClubViewModelBase : ViewModelBase
             new Dictionary<string, string>
             {
                 ["click_text"] = clickText,
-                ["page_name"] = nameof(DXLocationsViewModel),
+                ["page_name"] = "DXLocationsViewModel",
                 ["screen"] = "DXLocationsPage"
             });
     }
@@ -166,6 +158,7 @@ public class DXClubViewModelBase : ViewModelBase
     [MethodImpl(MethodImplOptions.NoInlining)]
     public override void PageAppearing()
     {
+        _ = RunSafeAsyncTask(LoadClubAsync);
     }
     #endregion
 

@@ -1,21 +1,17 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using LORVINOR.Forms.DX.Messaging;
-using LORVINOR.Forms.DX.Messaging.Models;
 using LORVINOR.Models;
 using BradeNor.DX.ClubInfo.ViewModels;
 using LORVINOR.Models.DTO.PFX.MobileService;
 using System.Runtime.CompilerServices;
 using System.Windows.Input;
-using LORVINOR.Forms.ClubInfo.ViewModels;
 using LORVINOR.Utilities;
-using BradeNor.Extensions;
 using DayOfWeek = LORVINOR.Models.DTO.PFX.MobileService.DayOfWeek;
 
 namespace LORVINOR.Forms.DX.ClubInfo.ViewModels;
 
-public class DXCrowdMeterViewModel : ViewModelBase
+public partial class DXCrowdMeterViewModel : ViewModelBase
 {
     private DayOfWeek? _selectedDay;
     private CrowdMeterModel _data;
@@ -23,8 +19,8 @@ public class DXCrowdMeterViewModel : ViewModelBase
     private List<DXHourColumnViewModel> _hourColumns;
     private bool _isCrowdHistoryAvailable = true;
     private ICommand _updateViewCommand;
-    public List<DXDayViewModel> Days { set => SetProperty(ref _days, value); }
-    public List<DXHourColumnViewModel> HourColumns { set => SetProperty(ref _hourColumns, value); }
+    public List<DXDayViewModel> Days { get => _days; set => SetProperty(ref _days, value); }
+    public List<DXHourColumnViewModel> HourColumns { get => _hourColumns; set => SetProperty(ref _hourColumns, value); }
 
     public bool IsCrowdHistoryAvailable
     {
@@ -39,7 +35,7 @@ public class DXCrowdMeterViewModel : ViewModelBase
         {
             // Assumes at least one crowd history entry with at least one club; the time range and
             // status below come from this first entry.
-            var club = _data.CrowdHistory.Club.First();
+            var club = _data.CrowdHistory.First().Data.Club.First();
             
             DXDayViewModel GetDayCircles(DayOfWeek day)
             {
@@ -56,7 +52,7 @@ public class DXCrowdMeterViewModel : ViewModelBase
                         : Enumerable.Repeat(true, 24)
                     )
                     {
-                        Selected = _selectedDay == day
+                        IsSelected = _selectedDay == day
                     }            
                 ;
             }

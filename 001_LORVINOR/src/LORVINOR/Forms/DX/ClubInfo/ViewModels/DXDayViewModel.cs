@@ -12,6 +12,7 @@ public class DXDayViewModel : NotifyPropertyChanged
 
 	public bool IsSelected
 	{
+		get => _isSelected;
 		set
 		{
 			SetProperty(ref _isSelected, value, "IsSelected");
@@ -20,6 +21,7 @@ public class DXDayViewModel : NotifyPropertyChanged
 
 	public string Text
 	{
+		get => _text;
 		set
 		{
 			SetProperty(ref _text, value, "Text");
@@ -28,6 +30,7 @@ public class DXDayViewModel : NotifyPropertyChanged
 
 	public global::LORVINOR.Models.DTO.PFX.MobileService.DayOfWeek WeekDay
 	{
+		get => _weekDay;
 		set
 		{
 			SetProperty(ref _weekDay, value, "WeekDay");
@@ -46,4 +49,14 @@ public class DXDayViewModel : NotifyPropertyChanged
 		// Views should read WeekDay, not the localized Text, to know the day.
 		WeekDay = day;
 	}
+
+	/// <summary>
+	/// With the day's circles: one per studied week, set where the club was not busy at this hour.
+	/// </summary>
+	public DXDayViewModel(global::LORVINOR.Models.DTO.PFX.MobileService.DayOfWeek day, IEnumerable<bool> circles) : this(day)
+	{
+		Circles = circles.ToList();
+	}
+
+	public List<bool> Circles { get; } = [];
 }

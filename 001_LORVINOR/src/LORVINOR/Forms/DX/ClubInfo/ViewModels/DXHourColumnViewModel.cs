@@ -47,4 +47,14 @@ public class DXHourColumnViewModel : NotifyPropertyChanged
 	public DXHourColumnViewModel()
 	{
 	}
+
+	/// <summary>
+	/// With the hour's circles: one per studied week, set where the club was not busy.
+	/// </summary>
+	public DXHourColumnViewModel(IEnumerable<bool> circles)
+	{
+		Circles = circles.ToList();
+	}
+
+	public List<bool> Circles { get; } = [];
 }

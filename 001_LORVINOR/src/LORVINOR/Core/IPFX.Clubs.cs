@@ -1,0 +1,20 @@
+using LORVINOR.Core.Interfaces.Services;
+using LORVINOR.Models.DTO.PFX.MobileService;
+
+namespace LORVINOR.Core
+{
+    public partial interface IPFX
+    {
+        IClubService ClubsService { get; }
+
+        /// <summary>
+        /// The member's home club with all its details.
+        /// </summary>
+        Task<PFXServicesResponse<BffExtendedClub>> GetHomeClub();
+
+        /// <summary>
+        /// Makes the club the member's home club.
+        /// </summary>
+        Task<PFXServicesResponse<BffExtendedClub>> SetHomeClub(string pfxClubId);
+    }
+}

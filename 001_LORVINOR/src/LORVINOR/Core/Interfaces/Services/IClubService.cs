@@ -1,0 +1,20 @@
+using LORVINOR.Models.DTO.PFX.MobileService;
+
+namespace LORVINOR.Core.Interfaces.Services
+{
+    /// <summary>
+    /// The clubs at the member backend.
+    /// </summary>
+    public interface IClubService
+    {
+        /// <summary>
+        /// Whether a check-in at a club is under way.
+        /// </summary>
+        bool IsCheckInProgress { get; set; }
+
+        /// <summary>
+        /// The club with all its details; null when the backend does not answer it.
+        /// </summary>
+        Task<BffExtendedClub> GetExtendedClubById(string pfxClubId);
+    }
+}

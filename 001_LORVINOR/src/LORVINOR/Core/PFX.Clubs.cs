@@ -1,0 +1,27 @@
+using LORVINOR.Core.Interfaces.Services;
+using LORVINOR.Models.DTO.PFX.MobileService;
+
+namespace LORVINOR.Core
+{
+    public partial class PFX
+    {
+        public IClubService ClubsService => IPFApp.Current.Services.GetRequiredService<IClubService>();
+
+        public Task<PFXServicesResponse<BffExtendedClub>> GetHomeClub() =>
+            KeepHomeClub(_api.GetAsync<BffExtendedClub>("members/me/home-club"));
+
+        public Task<PFXServicesResponse<BffExtendedClub>> SetHomeClub(string pfxClubId) =>
+            KeepHomeClub(_api.SendAsync<BffExtendedClub>(HttpMethod.Put, "members/me/home-club", new { clubId = pfxClubId }));
+
+        /// <summary>
+        /// The home club the backend answers is the member's club from then on.
+        /// </summary>
+        static async Task<PFXServicesResponse<BffExtendedClub>> KeepHomeClub(Task<PFXResponse<BffExtendedClub>> call)
+        {
+            var response = new PFXServicesResponse<BffExtendedClub>(await call);
+            if (response.HasValue)
+                Preferences.Set(PreferenceKeys.ME_PFX_CLUB_ID, response.ResponseContent.Id);
+            return response;
+        }
+    }
+}

@@ -1,0 +1,75 @@
+using System.Collections.ObjectModel;
+using System.Windows.Input;
+using LORVINOR.Models.DTO.PFX.MobileService;
+using BradeNor.DX.ChooseClub.Views;
+using BradeNor.DX.ClubInfo.ViewModels;
+
+namespace LORVINOR.Forms.DX.ClubInfo.ViewModels;
+
+public partial class DXClubViewModelBase
+{
+    public DXClubViewModelBase()
+    {
+        GroupedHolidayHours = new ObservableCollection<GroupHolidayHourViewModel>();
+        PhoneCallCommand = new Command(Handle_PhoneCallButton_Clicked);
+        DirectionsCommand = new Command(OpenDirections);
+        CrowdMeterExpandCommand = new Command(() => LogExpandCommand(BradeNor.Resources.Strings.CrowdHistoryText));
+        ClubInfoExpandCommand = new Command(() => LogExpandCommand(BradeNor.Resources.Strings.Club_Hours));
+        ClubAmenitiesExpandCommand = new Command(() => LogExpandCommand(nameof(AllAmenities)));
+    }
+
+    /// <summary>
+    /// Loads the club once: the one the preferences name, else the member's home club.
+    /// </summary>
+    async Task LoadClubAsync()
+    {
+        if (_dataLoaded)
+            return;
+
+        IsLoading = true;
+        var club = string.IsNullOrEmpty(PFXClubId)
+            ? (await PFXService.GetHomeClub()).ResponseContent
+            : await PFXService.ClubsService.GetExtendedClubById(PFXClubId);
+        IsLoading = false;
+        if (club is null)
+        {
+            await DialogService.ShowAlertAsync(BradeNor.Resources.Strings.General_ErrorOccurredTitle, BradeNor.Resources.Strings.General_ErrorOccurredDescription, BradeNor.Resources.Strings.General_OkText, false, null);
+            return;
+        }
+
+        _dataLoaded = true;
+        Club = club;
+        _location = club.Address;
+        Name = club.Name;
+        Address = club.Address is { } a ? $"{a.Line1}, {a.City}, {a.State} {a.PostalCode}" : null;
+        Phone = club.Phone;
+        Hours = new ClubHoursViewModel(club.Hours);
+        GroupedHolidayHours = new ObservableCollection<GroupHolidayHourViewModel>(club.HolidayHours.Select(h => new GroupHolidayHourViewModel(h.Name, h.Dates)));
+        ClubOccupancy = club.OperationsInformation?.ClubOccupancy?.CrowdHistoryLevel;
+        CrowdMeter = new DXCrowdMeterViewModel(club.CrowdMeter) { IsCrowdHistoryAvailable = _featureAvailability.IsCrowdHistoryAvailable() };
+
+        UpdateAnnouncement();
+        var announcement = club.Announcements.FirstOrDefault();
+        AnnouncementViewModel.AnnouncementType = Enum.TryParse<AnnouncementType>(announcement?.Type, out var type) ? type : AnnouncementType.None;
+        AnnouncementViewModel.ClubName = club.Name;
+        AnnouncementViewModel.Announcement = announcement?.Text;
+
+        await OnClubLoaded(club);
+    }
+
+    /// <summary>
+    /// Runs once the club is loaded, for what a screen adds to it.
+    /// </summary>
+    protected virtual Task OnClubLoaded(BffExtendedClub club) => Task.CompletedTask;
+
+    /// <summary>
+    /// Opens the maps app at the club.
+    /// </summary>
+    void OpenDirections()
+    {
+        if (Club is null)
+            return;
+        AnalyticsService.LogEvent(AnalyticsEvent.Tap, new Dictionary<string, string> { ["click_text"] = "Directions" });
+        _ = Launcher.OpenAsync(new Uri($"maps://?daddr={Club.Latitude.ToString(System.Globalization.CultureInfo.InvariantCulture)},{Club.Longitude.ToString(System.Globalization.CultureInfo.InvariantCulture)}"));
+    }
+}

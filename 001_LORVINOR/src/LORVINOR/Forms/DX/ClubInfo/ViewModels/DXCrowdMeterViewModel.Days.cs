@@ -1,0 +1,30 @@
+using LORVINOR.Models.DTO.PFX.MobileService;
+using DayOfWeek = LORVINOR.Models.DTO.PFX.MobileService.DayOfWeek;
+
+namespace LORVINOR.Forms.DX.ClubInfo.ViewModels;
+
+public partial class DXCrowdMeterViewModel
+{
+    /// <summary>
+    /// Shows today's crowd history; a tapped day shows that day's.
+    /// </summary>
+    public DXCrowdMeterViewModel(CrowdMeterModel data)
+    {
+        _data = data;
+        DayTappedCommand = new Command<DXDayViewModel>(day => SelectDay(day.WeekDay));
+        if (_data?.CrowdHistory.Count > 0)
+            SelectDay((DayOfWeek)DateTime.Today.DayOfWeek);
+        else
+            IsCrowdHistoryAvailable = false;
+    }
+
+    void SelectDay(DayOfWeek day)
+    {
+        _selectedDay = day;
+        SetDataForDay(day);
+        OnPropertyChanged(nameof(TimeText1));
+        OnPropertyChanged(nameof(TimeText2));
+        OnPropertyChanged(nameof(TimeText3));
+        OnPropertyChanged(nameof(TimeText4));
+    }
+}
