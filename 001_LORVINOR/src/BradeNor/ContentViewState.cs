@@ -14,5 +14,10 @@ namespace BradeNor
         AlternateC,
         Success,
         Empty,
+        ScreenReady,
+        NoConnection,
+        ConnectionError,
+        Collapsed,
+        Expanded,
     }
 }

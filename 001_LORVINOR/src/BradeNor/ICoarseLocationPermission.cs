@@ -11,5 +11,10 @@ namespace BradeNor
         Task<PermissionStatus> CheckStatusAsync();
 
         Task<PermissionStatus> RequestAsync();
+
+        /// <summary>
+        /// Whether the app should explain why it asks before asking again.
+        /// </summary>
+        bool ShouldShowRationale();
     }
 }

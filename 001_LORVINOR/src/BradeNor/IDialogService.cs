@@ -13,6 +13,11 @@ namespace BradeNor
         void HideTooltip();
 
         /// <summary>
+        /// Closes the alert that shows, if one does.
+        /// </summary>
+        void CloseCurrentPresentedAlertView();
+
+        /// <summary>
         /// caller identifies the origin of the popup, for example to scope or dismiss it.
         /// </summary>
         Task<DialogResult> ShowPopup(

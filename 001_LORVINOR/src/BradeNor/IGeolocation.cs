@@ -32,6 +32,11 @@ namespace BradeNor
             return location;
         }
 
+        /// <summary>
+        /// The device's position as the request asks for it; the caller has made sure the app may read it.
+        /// </summary>
+        public Task<Location> GetLocationAsync(GeolocationRequest request) => Geolocation.Default.GetLocationAsync(request);
+
         protected async Task<Location> GetLocationInternalAsync(GeolocationAccuracy accuracy)
         {
             return await Geolocation.Default.GetLocationAsync(new GeolocationRequest(accuracy));

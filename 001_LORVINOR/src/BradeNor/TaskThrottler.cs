@@ -14,6 +14,12 @@ namespace BradeNor
             _interval = interval;
         }
 
+        DateTime _nextStart = DateTime.MinValue;
+
+        public TaskThrottler(int milliseconds) : this(TimeSpan.FromMilliseconds(milliseconds))
+        {
+        }
+
         public static TaskThrottler Create(int milliseconds) => new(TimeSpan.FromMilliseconds(milliseconds));
 
         public void Invoke(Action action)
@@ -25,6 +31,33 @@ namespace BradeNor
                 if (!pending.IsCancellationRequested)
                     action();
             }), TaskContinuationOptions.OnlyOnRanToCompletion);
+        }
+
+        /// <summary>
+        /// Runs the work at once when none started within the interval, else at the interval's end; a
+        /// later call cancels the work of the one before.
+        /// </summary>
+        public async Task ExecuteAsync(Func<CancellationToken, Task> work)
+        {
+            var pending = new CancellationTokenSource();
+            Interlocked.Exchange(ref _pending, pending)?.Cancel();
+            TimeSpan wait;
+            lock (this)
+            {
+                var now = DateTime.UtcNow;
+                wait = _nextStart > now ? _nextStart - now : TimeSpan.Zero;
+                _nextStart = (wait > TimeSpan.Zero ? _nextStart : now) + _interval;
+            }
+
+            try
+            {
+                if (wait > TimeSpan.Zero)
+                    await Task.Delay(wait, pending.Token);
+                await work(pending.Token);
+            }
+            catch (OperationCanceledException) when (pending.IsCancellationRequested)
+            {
+            }
         }
 
         public void Stop() => Interlocked.Exchange(ref _pending, null)?.Cancel();

@@ -5,5 +5,7 @@ namespace LORVINOR
     public static class AppLogger
     {
         public static void Debug(string message) => Log.Debug(message);
+
+        public static void LogFatalError(Exception exception, LORVINOR.Models.Parameters parameters) => Log.Fatal(exception, "{@Parameters}", parameters);
     }
 }

@@ -24,7 +24,7 @@ public partial class Club
     public Dictionary<string, int[]> Crowd { get; set; } = [];
 }
 
-public record ClubAddress(string Line1, string City, string State, string PostalCode, string CountryCode);
+public record ClubAddress(string Line1, string City, string StateCode, string PostalCode, string CountryCode);
 
 public record DayHours(string Day, string Open, string Close, bool Closed);
 
@@ -34,7 +34,7 @@ public record HolidayDate(string Date, string Status, string Open, string Close)
 
 public record Announcement(string Type, string Text);
 
-public record Plan(string Id, string Name, string DigitalExperience, decimal MonthlyFee, decimal StartupFee, decimal AnnualFee,
+public record ClubPlan(string Id, string Name, string DigitalExperience, decimal MonthlyFee, decimal StartupFee, decimal AnnualFee,
     string Commitment, List<string> Amenities, bool BlackCardClubsOnly);
 
 public class FavoriteClubs
@@ -164,7 +164,7 @@ public class Clubs : IEndpoints
             {
                 if (store.Get<Club>("clubs").FirstOrDefault(c => c.Id == id) is not { } club)
                     return Results.NotFound();
-                return Results.Ok(store.Get<Plan>("plans").Where(p => !p.BlackCardClubsOnly || club.IsBlackCardClub));
+                return Results.Ok(store.Get<ClubPlan>("clubPlans").Where(p => !p.BlackCardClubsOnly || club.IsBlackCardClub));
             }
         });
 

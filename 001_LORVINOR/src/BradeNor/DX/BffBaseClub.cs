@@ -1,3 +1,4 @@
+using LORVINOR.Forms;
 using LORVINOR.Models.DTO.PFX.MobileService;
 
 namespace BradeNor.DX
@@ -18,7 +19,7 @@ namespace BradeNor.DX
 
         public double Longitude { get; set; }
 
-        public LORVINOR.Models.DTO.PFX.MobileService.Location Address { get; set; }
+        public ClubAddress Address { get; set; }
 
         public string Phone { get; set; }
 
@@ -33,8 +34,18 @@ namespace BradeNor.DX
         public double? DistanceInMeters { get; set; }
 
         /// <summary>
+        /// The club's front office; a labelled office shows its label with the club.
+        /// </summary>
+        public ClubOffice Office { get; set; } = new();
+
+        /// <summary>
         /// The club's latest announcement, if it has one.
         /// </summary>
         public string Announcement { get; set; }
+    }
+
+    public class ClubOffice
+    {
+        public string Label { get; set; }
     }
 }

@@ -40,5 +40,13 @@ namespace LORVINOR.Core
             HeaderData = new HeaderData { HasMessages = screen?.UnreadMessages > 0 };
             FeaturesUpdated?.Invoke(this, EventArgs.Empty);
         }
+
+        public bool IsCrowdHistoryAvailable() => (bool)LORVINOR.Forms.CheckFeatureFlagService.Get(LORVINOR.Forms.FeatureFlagKeys.IS_CROWD_HISTORY_AVAILABLE);
+
+        public string CancelMembershipErrorMessage() => BradeNor.Resources.Strings.General_ErrorOccurredDescription;
+
+        public bool PeakFreeMonth(string pfxClubId) => (bool)LORVINOR.Forms.CheckFeatureFlagService.Get(LORVINOR.Forms.FeatureFlagKeys.PEAK_FREE_MONTH);
+
+        public string CountryCode => IPFApp.Current?.Services.GetService<IUserManager>()?.CurrentUserDetails?.Country;
     }
 }

@@ -46,6 +46,26 @@ namespace LORVINOR.Core
         /// Whether a visitor may join a club from the app.
         /// </summary>
         FeatureStatus GetSignUpStatus();
+
+        /// <summary>
+        /// Whether clubs show their crowd history.
+        /// </summary>
+        bool IsCrowdHistoryAvailable();
+
+        /// <summary>
+        /// The message shown when a membership request fails.
+        /// </summary>
+        string CancelMembershipErrorMessage();
+
+        /// <summary>
+        /// Whether the club offers free months with its peak plans.
+        /// </summary>
+        bool PeakFreeMonth(string pfxClubId);
+
+        /// <summary>
+        /// The country of the member's account.
+        /// </summary>
+        string CountryCode { get; }
     }
 
     /// <summary>

@@ -8,12 +8,12 @@ namespace LORVINOR.Core
     {
         void SetValue(string key, object value);
 
-        void RemoveValue(string key);
-
         /// <summary>
         /// The value kept under the key; the type's default when there is none.
         /// </summary>
         T GetValue<T>(string key);
+
+        void RemoveValue(string key);
 
         void ClearOnLogout();
     }

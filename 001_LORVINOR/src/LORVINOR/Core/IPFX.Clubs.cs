@@ -16,5 +16,14 @@ namespace LORVINOR.Core
         /// Makes the club the member's home club.
         /// </summary>
         Task<PFXServicesResponse<BffExtendedClub>> SetHomeClub(string pfxClubId);
+
+        /// <summary>
+        /// A page of the member's favourite clubs, pages numbered from 1.
+        /// </summary>
+        Task<PFXServicesResponse<PageFavoriteClubWithOccupancy>> FetchFavoriteClubsWithOccupancy(int limit, int page = 1);
+
+        Task<PFXResponse> AddFavoriteClub(string pfxClubId);
+
+        Task<PFXResponse> RemoveFavoriteClub(string pfxClubId);
     }
 }

@@ -39,6 +39,11 @@ namespace LORVINOR.Core
 
         Task RefreshUserDetailsFromServer();
 
+        /// <summary>
+        /// Takes the next link that waits to be opened once the member is signed in.
+        /// </summary>
+        bool TryDequeueDeeplink(out string url);
+
         Task RefreshUserSettingDetails();
 
         /// <summary>

@@ -13,6 +13,15 @@ namespace LORVINOR.Core
         public Task<PFXServicesResponse<BffExtendedClub>> SetHomeClub(string pfxClubId) =>
             KeepHomeClub(_api.SendAsync<BffExtendedClub>(HttpMethod.Put, "members/me/home-club", new { clubId = pfxClubId }));
 
+        public async Task<PFXServicesResponse<PageFavoriteClubWithOccupancy>> FetchFavoriteClubsWithOccupancy(int limit, int page = 1) =>
+            new(await _api.GetAsync<PageFavoriteClubWithOccupancy>($"members/me/favorite-clubs?page={page}&limit={limit}"));
+
+        public async Task<PFXResponse> AddFavoriteClub(string pfxClubId) =>
+            await _api.PostAsync<object>("members/me/favorite-clubs", new { clubId = pfxClubId });
+
+        public async Task<PFXResponse> RemoveFavoriteClub(string pfxClubId) =>
+            await _api.DeleteAsync<object>($"members/me/favorite-clubs/{Uri.EscapeDataString(pfxClubId)}");
+
         /// <summary>
         /// The home club the backend answers is the member's club from then on.
         /// </summary>

@@ -110,9 +110,11 @@ namespace LORVINOR.Core
             // clubs
             services.AddSingleton<LORVINOR.Core.Interfaces.Services.IClubService, LORVINOR.Core.Services.ClubService>();
             services.AddSingleton<IAmenitiesService, AmenitiesService>();
-            services.AddSingleton<IFeatureAvailability, FeatureAvailability>();
             services.AddSingleton<IDeviceService, DeviceService>();
             services.AddSingleton<IConfiguredLocalizationService, ConfiguredLocalizationService>();
+            services.AddSingleton<IMapboxService, MapBoxService>();
+            services.AddSingleton<ISessionService, SessionService>();
+            services.AddTransient<LORVINOR.Forms.Services.IFavoriteClubsCacheService, LORVINOR.Forms.Services.FavoriteClubsCacheService>();
 
             // membership and documents
             services.AddSingleton<IMobileService, MobileService>();

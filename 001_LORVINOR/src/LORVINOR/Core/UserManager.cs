@@ -77,6 +77,10 @@ namespace LORVINOR.Core
                 CurrentUserInfo = response.Response;
         }
 
+        readonly System.Collections.Concurrent.ConcurrentQueue<string> _deeplinks = new();
+
+        public bool TryDequeueDeeplink(out string url) => _deeplinks.TryDequeue(out url);
+
         public Task RefreshUserSettingDetails() => RefreshUserDetailsFromServer();
 
         public event EventHandler<UserDetailsChangedEventArgs> UserDetailsChanged;

@@ -1,6 +1,7 @@
 using LORVINOR.Core;
 using BradeNor;
 using LORVINOR.Forms.DX.CustomControls;
+using LORVINOR.Features.NativeUI.Customs.DXPopups;
 
 namespace LORVINOR.Forms;
 
@@ -38,5 +39,12 @@ public partial class DialogService
     {
         if (Application.Current?.Windows.FirstOrDefault()?.Navigation.ModalStack.LastOrDefault() is ContentPage { Content: BottomPopupBase popup })
             await popup.CloseAsync();
+    }
+
+    public void CloseCurrentPresentedAlertView()
+    {
+        var navigation = Application.Current?.Windows.FirstOrDefault()?.Navigation;
+        if (navigation?.ModalStack.LastOrDefault() is DXPopupPage)
+            _ = navigation.PopModalAsync();
     }
 }

@@ -41,5 +41,10 @@ namespace LORVINOR.Forms
 		/// <param name="title">Service redirect popup title.</param>
 		/// <param name="description">Service Redirect popup description.</param>
 		void ShowSettingsRedirectPopup(string title, string description);
+
+		/// <summary>
+		/// Tells the member that finding clubs near them needs their location: why, or where to allow it.
+		/// </summary>
+		Task OnRequestLocationTrackingDenied(bool shouldShowRationale);
 	}
 }

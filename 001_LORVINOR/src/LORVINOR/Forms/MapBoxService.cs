@@ -3,7 +3,6 @@ using System.Runtime.CompilerServices;
 using LORVINOR.Core.ServiceRequests;
 using LORVINOR.DTO;
 using LORVINOR.Models;
-using LORVINOR.Utilities.Constants;
 using LORVINOR.Utilities.Http;
 using Newtonsoft.Json;
 
@@ -14,8 +13,8 @@ public partial class MapBoxService : IMapboxService
     private const string GeocodeCachePrefix = "LORVINOR.MapBox.Gecode";
     private const string AutofillCachePrefix = "LORVINOR.MapBox.Autofill";
     private const string ExpirationTimeKey = "MapBoxData";
-    private const string GeocodeBaseURL = "https://api.mapbox.com/geocoding/v5/mapbox.places/";
-    private const string AutofillBaseURL = "https://api.mapbox.com/autofill/v1/suggest/";
+    private static string GeocodeBaseURL => $"{MapboxApiBaseUri}geocoding/v5/mapbox.places/";
+    private static string AutofillBaseURL => $"{MapboxApiBaseUri}autofill/v1/suggest/";
 
 
     /// <summary>
@@ -35,7 +34,7 @@ public partial class MapBoxService : IMapboxService
         // Country codes are joined with commas, for example "US,CA".
         _supportedCountriesLazy =
             new Lazy<string>(() => string.Join(",",
-            ServiceContainer.Resolve<ISessionService>().CurrentSession.SupportedCountries.Select(s => s.CountryCode)));
+            BradeNor.DependencyContainer.Resolve<ISessionService>().CurrentSession.SupportedCountries.Select(s => s.CountryCode)));
     }
 
     // GET - https://api.mapbox.com/geocoding/v5/mapbox.places/{longitude},{latitude}.json?access_token=TOKEN

@@ -83,6 +83,9 @@ namespace LORVINOR.Forms
             return true;
         }
 
+        protected bool Set<T>(ref T field, T value, [CallerMemberName] string propertyName = "") =>
+            SetProperty(ref field, value, propertyName);
+
         protected bool SetField<T>(ref T field, T value, [CallerMemberName] string propertyName = "") =>
             SetProperty(ref field, value, propertyName);
 

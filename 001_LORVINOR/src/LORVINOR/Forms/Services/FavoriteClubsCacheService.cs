@@ -7,7 +7,7 @@ namespace LORVINOR.Forms.Services
 	/// <summary>
 	/// Records per user and per club whether the club dialogs have already been shown.
 	/// </summary>
-	public class FavoriteClubsCacheService : IFavoriteClubsCacheService
+	public partial class FavoriteClubsCacheService : IFavoriteClubsCacheService
     {
         private readonly IPFX _pfxService;
         private readonly IKVPStoreService _kvpStore;
@@ -35,20 +35,22 @@ namespace LORVINOR.Forms.Services
 
             // Keys are fixed at construction, so they keep the customer ID of the user signed in
             // then. With no user, the key ends in an empty suffix.
-            _newClubAddedDialogShownCacheKey = $"{nameof(NewClubAddedDialogShown)}_{userManager.CurrentUser?.SessionCustomerID}";
-            _defaultClubUpdatedDialogShownCacheKey = $"{nameof(DefaultClubUpdatedDialogShown)}_{userManager.CurrentUser?.SessionCustomerID}";
+            _newClubAddedDialogShownCacheKey = $"{nameof(NewClubAddedDialogShown)}_{userManager.CurrentUserDetails?.AccountHolderKey}";
+            _defaultClubUpdatedDialogShownCacheKey = $"{nameof(DefaultClubUpdatedDialogShown)}_{userManager.CurrentUserDetails?.AccountHolderKey}";
         }
 
         public bool NewClubAddedDialogShown
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            set => _= _kvpStore.SetNetworkValueForKey($"{NewClubAddedDialogShownCacheKeyPrefix}_{_pfxService?.PFXCurrentClubID}",value);
+            get => _kvpStore.GetValue<bool>($"{NewClubAddedDialogShownCacheKeyPrefix}_{_pfxService?.PFXCurrentClubID}");
+            set => _kvpStore.SetValue($"{NewClubAddedDialogShownCacheKeyPrefix}_{_pfxService?.PFXCurrentClubID}",value);
         }
 
         public bool DefaultClubUpdatedDialogShown
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            set => _ = _kvpStore.SetNetworkValueForKey($"{DefaultClubUpdatedDialogShownCacheKeyPrefix}_{_pfxService?.PFXCurrentClubID}", value);
+            get => _kvpStore.GetValue<bool>($"{DefaultClubUpdatedDialogShownCacheKeyPrefix}_{_pfxService?.PFXCurrentClubID}");
+            set => _kvpStore.SetValue($"{DefaultClubUpdatedDialogShownCacheKeyPrefix}_{_pfxService?.PFXCurrentClubID}", value);
         }
     }
 }

@@ -18,5 +18,12 @@ namespace LORVINOR.Forms.Services
         Task<bool> AddOrUpdateFavoriteClub(string pfxClubId, string clubName = null, int?clubOccupancy = null, ClubStatus?clubStatus = null, bool isDefault = false);
 
         Task<bool> RemoveFavoriteClub(string pfxClubId);
+
+        /// <summary>
+        /// Keeps the member's home club, for when the backend cannot be reached.
+        /// </summary>
+        Task UpdateBffHomeClubCache(BffExtendedClub homeClub);
+
+        Task<BffExtendedClub> GetBffCachedHomeClub();
     }
 }

@@ -1,3 +1,6 @@
+using LORVINOR.Core;
+using LORVINOR.Models.DTO.PFX.MobileService;
+
 namespace LORVINOR.Forms.Upgrade
 {
     /// <summary>
@@ -18,5 +21,12 @@ namespace LORVINOR.Forms.Upgrade
         /// Shows the member what a better plan would open to them (content their plan keeps locked).
         /// </summary>
         Task ShowMembershipBenefitsPageAsync(LORVINOR.Core.AnalyticsProperties trackingData);
+
+        /// <summary>
+        /// The home club an upgrade check fetched, for pages that show it; null until a check fetched it.
+        /// </summary>
+        PFXServicesResponse<BffExtendedClub> BffExtendedClubResp { get; }
+
+        bool IsUpdateAvailableAndCanShared { get; }
     }
 }

@@ -47,6 +47,10 @@ namespace LORVINOR.Forms.Upgrade
         {
         }
 
+        public PFXServicesResponse<BffExtendedClub> BffExtendedClubResp { get; private set; }
+
+        public bool IsUpdateAvailableAndCanShared => BffExtendedClubResp?.Ok == true;
+
         /// <summary>
         /// The upgrade offered to the member, entered from the locked content.
         /// </summary>

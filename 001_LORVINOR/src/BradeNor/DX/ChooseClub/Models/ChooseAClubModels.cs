@@ -1,3 +1,5 @@
+using BradeNor.DX.ChooseClub.ViewModels;
+
 namespace BradeNor.DX.ChooseClub.Models;
 
 

@@ -1,6 +1,5 @@
 using System.Runtime.CompilerServices;
 using System.Text.Json.Serialization;
-using BradeNor.DX.BillingInfo.Models;
 
 namespace BradeNor.DX.ChooseClub.Models
 {
@@ -9,7 +8,7 @@ namespace BradeNor.DX.ChooseClub.Models
 	/// change after construction, and it can only be set, which lets the same request be reused for
 	/// later pages.
 	/// </summary>
-	public class GetClubsRequest
+	public partial class GetClubsRequest
 	{
 		private readonly string _query;
 		private readonly double? _latitude;

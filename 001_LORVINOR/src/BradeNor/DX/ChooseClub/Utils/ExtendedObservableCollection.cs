@@ -1,3 +1,5 @@
+using LORVINOR.Utilities;
+
 namespace BradeNor.DX.ChooseClub.Utils;
 
 /// <summary>

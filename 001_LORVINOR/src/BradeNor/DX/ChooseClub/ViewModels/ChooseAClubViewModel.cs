@@ -1,10 +1,16 @@
+using System.ComponentModel;
+using CommunityToolkit.Mvvm.Messaging;
+using BradeNor.DX.ChooseClub.Models;
+using BradeNor.DX.ChooseClub.Utils;
+using LORVINOR.Forms;
+
 namespace BradeNor.DX.ChooseClub.ViewModels;
 
 /// <summary>
 /// View model for the club chooser; setters below push values into shared accessors and raise
 /// change notifications only when the value actually differs.
 /// </summary>
-public class ChooseAClubViewModel : ChooseAClubViewModelBase
+public partial class ChooseAClubViewModel : ChooseAClubViewModelBase
 {
     public event Action ClubsReset;
 
@@ -24,6 +30,7 @@ public class ChooseAClubViewModel : ChooseAClubViewModelBase
 
     public DXChooseAClubState State
     {
+        get => StateAccessor.State;
         set
         {
             // Early return keeps title, subtitle and suggestions from being recomputed when the
@@ -132,10 +139,10 @@ public class ChooseAClubViewModel : ChooseAClubViewModelBase
         // setter fires once with the merged value.
         var coordinate = MapCoordinate;
         if (latitude.HasValue)
-            coordinate.Latitude = latitude.Value;
+            coordinate = new LatLong(latitude.Value, coordinate.Longitude);
         
         if (longitude.HasValue)
-            coordinate.Longitude = longitude.Value;
+            coordinate = new LatLong(coordinate.Latitude, longitude.Value);
 
         if (zoomLevel.HasValue)
             MapZoomLevel = zoomLevel.Value;
@@ -190,13 +197,7 @@ public class ChooseAClubViewModel : ChooseAClubViewModelBase
         View.ClubSearchBarText = query;
         View.SearchStatus = SearchStatus.InProgress;
 
-        LoadClubs(new()
-        {
-            SearchQuery = query,
-            Query = query,
-            Latitude = latitude,
-            Longitude = longitude
-        }, false);
+        LoadClubs(new(query, latitude, longitude), false);
     }
 
     private void OnClubSelected(ClubCardViewModel viewModel) =>

@@ -1,11 +1,10 @@
 using System.Windows.Input;
 using Focus.PlanFinder.Constants;
-using LORVINOR.Core.DTO;
 using LORVINOR.Core.Exceptions;
 using LORVINOR.Core.Extensions;
 using LORVINOR.Core.Interfaces;
-using PF.DTO;
 using LORVINOR.Forms;
+using MvvmHelpers.Commands;
 
 namespace BradeNor.DX.ChooseClub.ViewModels;
 
@@ -37,7 +36,7 @@ public abstract class ChooseAClubViewModelBase : ViewModelBase
 
     private async Task OnFindClubsNearMe()
     {
-        var permissionStatus = await CoarseLocationPermission.GetStatus();
+        var permissionStatus = await CoarseLocationPermission.CheckStatusAsync();
 
         // Limited access counts as granted, since a coarse location is enough to find nearby
         // clubs.
@@ -55,7 +54,7 @@ public abstract class ChooseAClubViewModelBase : ViewModelBase
 
     private async Task RequestPermission()
     {
-        var permissionStatus = await CoarseLocationPermission.RequestAgain();
+        var permissionStatus = await CoarseLocationPermission.RequestAsync();
 
         if (permissionStatus is PermissionStatus.Granted or PermissionStatus.Limited)
         {
@@ -97,7 +96,7 @@ public abstract class ChooseAClubViewModelBase : ViewModelBase
         // High accuracy is requested within the default timeout.
         var curLocation = await Geolocation.GetLocationAsync(new GeolocationRequest
         {
-            Accuracy = GeolocationAccuracy.High,
+            DesiredAccuracy = GeolocationAccuracy.High,
             Timeout = TimeSpan.FromSeconds(Constants.GeolocationDefaultTimeoutSeconds),
         });
 

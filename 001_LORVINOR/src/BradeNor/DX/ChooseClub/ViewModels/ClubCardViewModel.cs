@@ -54,16 +54,19 @@ public partial class ClubCardViewModel : ViewModelBase, IClubItem
 
     public bool IsSelected
     {
+        get => _isSelected;
         set => Set(ref _isSelected, value);
     }
 
     public bool IsFavorite
     {
+        get => _isFavorite;
         set => Set(ref _isFavorite, value);
     }
 
     public bool IsFavoriteIconVisible
     {
+        get => _isFavoriteIconVisible;
         set => Set(ref _isFavoriteIconVisible, value);
     }
     

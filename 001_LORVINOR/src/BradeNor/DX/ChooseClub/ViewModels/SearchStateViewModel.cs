@@ -1,8 +1,7 @@
 using System.Windows.Input;
 using CommunityToolkit.Mvvm.Messaging;
-using PF.DTO;
 using LORVINOR.Forms;
-using PF.Utilities;
+using LORVINOR.Utilities;
 
 namespace BradeNor.DX.ChooseClub.ViewModels;
 
@@ -30,6 +29,7 @@ public partial class SearchStateViewModel : ViewModelBase
                 return;
 
             _selectedSuggestion = value;
+            OnPropertyChanged();
 
             if (value is not null)
                 SuggestionSelectedHandler(value);
@@ -44,6 +44,7 @@ public partial class SearchStateViewModel : ViewModelBase
 
     public bool IsSearchSuggestionsDisabled
     {
+        get => _isSearchSuggestionsDisabled;
         set => _isSearchSuggestionsDisabled = value;
     }
 

@@ -3,7 +3,7 @@ namespace BradeNor.DX.ChooseClub.ViewModels;
 /// <summary>
 /// An immutable value holder for one place-search result.
 /// </summary>
-public class SearchSuggestionViewModel(string searchQuery, string address, double latitude, double longitude)
+public partial class SearchSuggestionViewModel(string searchQuery, string address, double latitude, double longitude)
 {
     private readonly string _searchQuery = searchQuery;
     private readonly string _address = address;

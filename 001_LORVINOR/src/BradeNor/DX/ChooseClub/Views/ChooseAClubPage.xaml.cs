@@ -6,7 +6,6 @@ using LORVINOR.Core.Interfaces.Services;
 using LORVINOR.Forms;
 using BradeNor.DX.ChooseClub.Models;
 using BradeNor.DX.ChooseClub.ViewModels;
-using BradeNor.Resources.Strings;
 using Serilog;
 
 namespace BradeNor.DX.ChooseClub.Views;

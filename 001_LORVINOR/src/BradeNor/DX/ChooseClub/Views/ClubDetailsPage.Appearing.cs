@@ -1,3 +1,4 @@
+using LORVINOR.Forms;
 using LORVINOR.Forms.DX.ClubInfo.ViewModels;
 
 namespace BradeNor.DX.ChooseClub.Views;
@@ -10,12 +11,17 @@ public partial class ClubDetailsPage
 	public ClubDetailsPage()
 	{
 		InitializeComponent();
+		this.GoBackOnBackButton();
 		BindingContext = new DXClubDetailsViewModel();
 	}
 
-	protected override void OnAppearing()
+	/// <summary>
+	/// The details of another club than the member's.
+	/// </summary>
+	public ClubDetailsPage(string pfxClubId)
 	{
-		base.OnAppearing();
-		((DXClubDetailsViewModel)BindingContext).PageAppearing();
+		InitializeComponent();
+		this.GoBackOnBackButton();
+		BindingContext = new DXClubDetailsViewModel(pfxClubId);
 	}
 }

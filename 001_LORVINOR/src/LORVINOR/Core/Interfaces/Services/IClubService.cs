@@ -16,5 +16,11 @@ namespace LORVINOR.Core.Interfaces.Services
         /// The club with all its details; null when the backend does not answer it.
         /// </summary>
         Task<BffExtendedClub> GetExtendedClubById(string pfxClubId);
+
+        /// <summary>
+        /// Clubs near the position, or near the place the text names, nearest first; without either,
+        /// clubs whose name or address holds the text.
+        /// </summary>
+        Task<PFXResponse<ClubSearchResult>> FindClubs(string query, double? latitude, double? longitude, int offset = 0);
     }
 }

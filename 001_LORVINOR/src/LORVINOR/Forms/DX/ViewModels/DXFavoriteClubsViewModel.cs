@@ -11,7 +11,7 @@ using BradeNor;
 
 namespace LORVINOR.Forms.DX.ViewModels;
 
-public class DXFavoriteClubsViewModel : ViewModelBase
+public partial class DXFavoriteClubsViewModel : ViewModelBase
 {
     IPFX _pfx;
     readonly IUserManager _userManager;
@@ -92,7 +92,7 @@ public class DXFavoriteClubsViewModel : ViewModelBase
                 _homeClub = resp.ResponseContent;
                 await _favoriteClubsCacheService.UpdateBffHomeClubCache(resp.ResponseContent);
                 if (!string.IsNullOrEmpty(_homeClub?.Id))
-                    _userManager.UserInfo.HomeClubId = _homeClub.Id;
+                    Preferences.Set(PreferenceKeys.ME_PFX_CLUB_ID, _homeClub.Id);
             }
             else
             {
@@ -139,8 +139,8 @@ public class DXFavoriteClubsViewModel : ViewModelBase
 
     async void SetErrorState()
     {
-        var result = await _dialogService.ShowAlertView("Error" , _featureAvailability.CancelMembershipErrorMessage() , "Retry" , "Close");
-        if (result == DialogResult.Accepted)
+        var result = await _dialogService.ShowConfirmAsync("Error" , _featureAvailability.CancelMembershipErrorMessage() , "Retry" , "Close");
+        if (result)
         {
             // Retry reruns the full load, including clearing the list and the deep link check.
             PageAppearing();

@@ -1,7 +1,6 @@
 #nullable enable
 
 using LORVINOR.Core;
-using LORVINOR.Services;
 using BradeNor.DX.ChooseClub.ViewModels;
 
 namespace BradeNor.DX.ChooseClub.Views.Ancillary;

@@ -1,4 +1,3 @@
-using Focus.PlanFinder.ViewModels;
 
 namespace BradeNor.DX.ChooseClub.Views.List;
 

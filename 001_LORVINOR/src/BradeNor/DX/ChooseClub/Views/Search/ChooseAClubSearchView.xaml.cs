@@ -1,4 +1,3 @@
-using LORVINOR.Forms.Controls;
 
 using BradeNor.DX.ChooseClub.ViewModels;
 using BradeNor.DX.ChooseClub.Models;

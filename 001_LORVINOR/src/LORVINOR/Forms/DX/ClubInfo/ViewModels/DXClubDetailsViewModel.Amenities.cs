@@ -8,6 +8,14 @@ namespace LORVINOR.Forms.DX.ClubInfo.ViewModels
     {
         readonly IAmenitiesService _amenitiesService = LORVINOR.Core.IPFApp.Current.Services.GetRequiredService<IAmenitiesService>();
 
+        public DXClubDetailsViewModel()
+        {
+        }
+
+        public DXClubDetailsViewModel(string pfxClubId) : base(pfxClubId)
+        {
+        }
+
         protected override Task OnClubLoaded(BffExtendedClub club)
         {
             LoadAmenities();

@@ -8,6 +8,16 @@ namespace LORVINOR.Forms.DX.ClubInfo.ViewModels;
 
 public partial class DXClubViewModelBase
 {
+    /// <summary>
+    /// The club shown where it is not the one the preferences name.
+    /// </summary>
+    readonly string _shownClubId;
+
+    protected DXClubViewModelBase(string pfxClubId) : this()
+    {
+        _shownClubId = pfxClubId;
+    }
+
     public DXClubViewModelBase()
     {
         GroupedHolidayHours = new ObservableCollection<GroupHolidayHourViewModel>();
@@ -19,7 +29,7 @@ public partial class DXClubViewModelBase
     }
 
     /// <summary>
-    /// Loads the club once: the one the preferences name, else the member's home club.
+    /// Loads the club once: the one shown, else the one the preferences name, else the member's home club.
     /// </summary>
     async Task LoadClubAsync()
     {
@@ -27,9 +37,10 @@ public partial class DXClubViewModelBase
             return;
 
         IsLoading = true;
-        var club = string.IsNullOrEmpty(PFXClubId)
+        var clubId = _shownClubId ?? PFXClubId;
+        var club = string.IsNullOrEmpty(clubId)
             ? (await PFXService.GetHomeClub()).ResponseContent
-            : await PFXService.ClubsService.GetExtendedClubById(PFXClubId);
+            : await PFXService.ClubsService.GetExtendedClubById(clubId);
         IsLoading = false;
         if (club is null)
         {
@@ -39,14 +50,15 @@ public partial class DXClubViewModelBase
 
         _dataLoaded = true;
         Club = club;
-        _location = club.Address;
+        _location = new LORVINOR.Models.DTO.PFX.MobileService.Location { Latitude = club.Latitude, Longitude = club.Longitude };
         Name = club.Name;
-        Address = club.Address is { } a ? $"{a.Line1}, {a.City}, {a.State} {a.PostalCode}" : null;
+        Address = club.Address is null ? null : new LORVINOR.Forms.DX.ViewModels.DXClubAddress(club.Address).AddressString;
         Phone = club.Phone;
         Hours = new ClubHoursViewModel(club.Hours);
         GroupedHolidayHours = new ObservableCollection<GroupHolidayHourViewModel>(club.HolidayHours.Select(h => new GroupHolidayHourViewModel(h.Name, h.Dates)));
         ClubOccupancy = club.OperationsInformation?.ClubOccupancy?.CrowdHistoryLevel;
-        CrowdMeter = new DXCrowdMeterViewModel(club.CrowdMeter) { IsCrowdHistoryAvailable = _featureAvailability.IsCrowdHistoryAvailable() };
+        CrowdMeter = new DXCrowdMeterViewModel(club.CrowdMeter);
+        CrowdMeter.IsCrowdHistoryAvailable &= _featureAvailability.IsCrowdHistoryAvailable();
 
         UpdateAnnouncement();
         var announcement = club.Announcements.FirstOrDefault();

@@ -5,8 +5,6 @@ using Microsoft.Maui.Controls;
 using LORVINOR.Core;
 using LORVINOR.Forms.DX.ViewModels;
 using LORVINOR.Forms.DX.Views.App.Components;
-using BradeNor.Layouts;
-using BradeNor.ViewModels;
 
 namespace LORVINOR.Forms.DX.FavoriteClubs.Views;
 

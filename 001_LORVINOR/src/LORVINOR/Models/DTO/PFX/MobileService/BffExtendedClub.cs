@@ -31,19 +31,13 @@ namespace LORVINOR.Models.DTO.PFX.MobileService
     }
 
     /// <summary>
-    /// A club's street address.
+    /// Where a club is.
     /// </summary>
     public class Location
     {
-        public string Line1 { get; set; }
+        public double Latitude { get; set; }
 
-        public string City { get; set; }
-
-        public string State { get; set; }
-
-        public string PostalCode { get; set; }
-
-        public string CountryCode { get; set; }
+        public double Longitude { get; set; }
     }
 
     public enum ClubStatus
@@ -63,6 +57,23 @@ namespace LORVINOR.Models.DTO.PFX.MobileService
         public ClubStatus? RealtimeStatus { get; set; }
 
         public ClubOccupancy ClubOccupancy { get; set; }
+
+        /// <summary>
+        /// Whether the club's crowd level comes from members' answers rather than check-ins.
+        /// </summary>
+        public bool? OccupancySurveyBased { get; set; }
+
+        /// <summary>
+        /// The club's point of sale.
+        /// </summary>
+        public PointOfSale Pos { get; set; }
+    }
+
+    public class PointOfSale
+    {
+        public string Id { get; set; }
+
+        public string System { get; set; }
     }
 
     public class ClubOccupancy

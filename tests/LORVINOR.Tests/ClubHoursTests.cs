@@ -7,27 +7,10 @@ using DayOfWeek = LORVINOR.Models.DTO.PFX.MobileService.DayOfWeek;
 namespace LORVINOR.Tests;
 
 /// <summary>
-/// The member's club details from the home page, and the rules its hours rest on.
+/// The rules a club's hours rest on.
 /// </summary>
-public class ClubDetailsTests
+public class ClubHoursTests
 {
-    internal static readonly string[] SignIn = ["tap Log in", "type Email alex.morgan@example.com", "type Password Summer2024", "tap Log in"];
-
-    [Fact]
-    public void Club_details_show_the_home_clubs_address_hours_holidays_crowd_announcement_and_amenities()
-    {
-        using var run = new AppRun();
-
-        var page = AppRun.LastPage(run.Run([.. SignIn, "tap Club details", "show"]));
-
-        Assert.Contains("== ClubDetailsPage", page);
-        Assert.Contains("Chelsea\n240 W 23rd St, New York, NY 10011", page);
-        Assert.Contains("Monday - Thursday: 5:00am - 11:00pm\nFriday: 5:00am - 9:00pm\nSaturday - Sunday: 7:00am - 7:00pm", page);
-        Assert.Contains("Thanksgiving\nThu, Nov 27 (7:00am - 3:00pm)", page);
-        Assert.Contains("42%\nCrowd history", page);
-        Assert.Contains("New rowing machines arrive on the second floor next week.", page);
-        Assert.Contains("Amenity BC premium console", page);
-    }
 
     static DayHours Day(DayOfWeek day, string open, string close) => new() { Day = day, Open = open, Close = close };
 

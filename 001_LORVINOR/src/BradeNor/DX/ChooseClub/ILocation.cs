@@ -1,0 +1,12 @@
+namespace BradeNor.DX.ChooseClub
+{
+    /// <summary>
+    /// A position clubs are searched around.
+    /// </summary>
+    public interface ILocation
+    {
+        double Latitude { get; }
+
+        double Longitude { get; }
+    }
+}
