@@ -1,17 +1,13 @@
-using System.Net.Http.Headers;
-using System.Net.Http.Json;
-using System.Text.Json.Nodes;
-
 namespace LORVINOR.Tests;
 
 /// <summary>
-/// The member's clubs from the signed-in home: choosing a club by a searched place or the current
+/// The member's clubs from the side menu of the signed-in home: finding a club by a searched place or the current
 /// location, on the list or the map, what the search remembers; favourite clubs; club details.
 /// </summary>
 public class ClubsTests
 {
     static readonly string[] SignIn = ["tap Log in", "type Email alex.morgan@example.com", "type Password Summer2024", "tap Log in"];
-    static readonly string[] FindAClub = [.. SignIn, "tap Find a club"];
+    static readonly string[] FindAClub = [.. SignIn, "tap Menu", "tap Find a club"];
 
     static void InOrder(string page, params string[] texts)
     {
@@ -20,26 +16,18 @@ public class ClubsTests
         Assert.Equal(at.Order(), at);
     }
 
-    static async Task<string> HomeClubAtTheBackend(AppRun run)
-    {
-        var login = await run.Http.PostAsJsonAsync("/auth/login", new { email = "alex.morgan@example.com", password = "Summer2024" });
-        var token = JsonNode.Parse(await login.Content.ReadAsStringAsync())!["accessToken"]!.ToString();
-        using var request = new HttpRequestMessage(HttpMethod.Get, "/members/me/home-club") { Headers = { Authorization = new AuthenticationHeaderValue("Bearer", token) } };
-        using var response = await run.Http.SendAsync(request);
-        return JsonNode.Parse(await response.Content.ReadAsStringAsync())!["name"]!.ToString();
-    }
-
     [Fact]
-    public async Task A_suggested_place_lists_its_clubs_nearest_first_and_the_chosen_one_becomes_the_home_club()
+    public void A_suggested_place_lists_its_clubs_nearest_first_and_the_chosen_one_opens_its_details()
     {
         using var run = new AppRun();
 
-        var output = run.Run([.. FindAClub, "type Search New", "tap New York, New York", "show", "tap Select club", "tap General ok"]);
+        var output = run.Run([.. FindAClub, "type Search New", "tap New York, New York", "show", "tap View club details", "show"]);
 
         var results = output[output.LastIndexOf("== ChooseAClubPage", StringComparison.Ordinal)..];
-        InOrder(results, "New York, New York", "Brooklyn Heights\n130 Court St", "Jersey City\n30 Montgomery St", "Chelsea\n240 W 23rd St");
-        Assert.Contains("== SignedInPage", AppRun.LastPage(output));
-        Assert.Equal("Brooklyn Heights", await HomeClubAtTheBackend(run));
+        InOrder(results, "New York, New York", "Brooklyn Heights\n1.3 Distance unit mi", "Jersey City\n2.0 Distance unit mi", "Chelsea\n2.4 Distance unit mi");
+        var details = AppRun.LastPage(output);
+        Assert.Contains("== ClubDetailsPage", details);
+        Assert.Contains("Brooklyn Heights\n130 Court St", details);
     }
 
     [Fact]
@@ -63,19 +51,19 @@ public class ClubsTests
         var output = run.Run([.. FindAClub, "tap Use my current location", "show", "tap ConCheckIn::showMap", "tap Marker: Cambridge", "show"]);
 
         var list = output[output.IndexOf("Somerville", StringComparison.Ordinal)..];
-        InOrder(list, "Somerville\n200 Highland Ave", "Cambridge\n1 Massachusetts Ave");
+        InOrder(list, "Somerville\n0.5 Distance unit mi\n200 Highland Ave", "Cambridge\n0.7 Distance unit mi\n1 Massachusetts Ave");
         var map = AppRun.LastPage(output);
-        InOrder(map, "42.3876, -71.0995", "Marker: Somerville", "Marker: Cambridge", "Cambridge\n1 Massachusetts Ave");
+        InOrder(map, "42.3876, -71.0995", "Marker: Somerville", "Marker: Cambridge", "Cambridge\n0.7 Distance unit mi\n1 Massachusetts Ave");
     }
 
     [Fact]
     public void Places_searched_before_are_offered_most_recent_first_once_and_not_twice()
     {
         using var run = new AppRun();
-        run.Run([.. FindAClub, "type Search Chicago", "tap Chicago, Illinois", "back", "tap Find a club", "type Search Boston", "tap Boston, Massachusetts", "back",
+        run.Run([.. FindAClub, "type Search Chicago", "tap Chicago, Illinois", "back", "tap Menu", "tap Find a club", "type Search Boston", "tap Boston, Massachusetts", "back",
             "tap Find a club", "type Search Chicago", "tap Chicago, Illinois"]);
 
-        var page = AppRun.LastPage(run.Run("tap Find a club", "type Search", "show"));
+        var page = AppRun.LastPage(run.Run("tap Menu", "tap Find a club", "type Search", "show"));
 
         InOrder(page, "<Find a club search bar placeholder: >", "Chicago, Illinois", "Boston, Massachusetts");
         Assert.Single(System.Text.RegularExpressions.Regex.Matches(page, "Chicago, Illinois"));
@@ -86,7 +74,7 @@ public class ClubsTests
     {
         using var run = new AppRun();
 
-        var output = run.Run([.. SignIn, "tap Favorite clubs", "tap Add favorite clubs", "type Search Chicago", "tap Search",
+        var output = run.Run([.. SignIn, "tap Menu", "tap Club capacity", "tap Add favorite clubs", "type Search Chicago", "tap Search",
             "tap Add favorite clubs", "back", "show", "tap Remove from favorite", "show"]);
 
         var added = output[output.LastIndexOf("== DXFavoriteClubsPage", output.LastIndexOf("== DXFavoriteClubsPage", StringComparison.Ordinal) - 1, StringComparison.Ordinal)..];
@@ -101,7 +89,7 @@ public class ClubsTests
     {
         using var run = new AppRun();
 
-        var page = AppRun.LastPage(run.Run([.. SignIn, "tap Club details", "show"]));
+        var page = AppRun.LastPage(run.Run([.. SignIn, "tap Menu", "tap Club details", "show"]));
 
         Assert.Contains("== ClubDetailsPage", page);
         Assert.Contains("Chelsea\n240 W 23rd St, New York , NY", page);

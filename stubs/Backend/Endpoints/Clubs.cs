@@ -13,7 +13,6 @@ public partial class Club
     public double Latitude { get; set; }
     public double Longitude { get; set; }
     public string Status { get; set; }
-    public int? Occupancy { get; set; }
     public bool IsBlackCardClub { get; set; }
     public ClubAddress Address { get; set; }
     public string Phone { get; set; }

@@ -110,7 +110,6 @@ namespace LORVINOR.Core
             // clubs
             services.AddSingleton<LORVINOR.Core.Interfaces.Services.IClubService, LORVINOR.Core.Services.ClubService>();
             services.AddSingleton<IAmenitiesService, AmenitiesService>();
-            services.AddSingleton<IDeviceService, DeviceService>();
             services.AddSingleton<IConfiguredLocalizationService, ConfiguredLocalizationService>();
             services.AddSingleton<IMapboxService, MapBoxService>();
             services.AddSingleton<ISessionService, SessionService>();

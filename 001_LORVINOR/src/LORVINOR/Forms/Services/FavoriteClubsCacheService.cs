@@ -14,7 +14,7 @@ namespace LORVINOR.Forms.Services
         private string _newClubAddedDialogShownCacheKey;
         private string _defaultClubUpdatedDialogShownCacheKey;
 
-        public event System.EventHandler<UserPinnedClubChangedEventArgs> UserPinnedClubChanged;
+        public event System.EventHandler<UserPinnedClubChangedEventArgs> UserClubPinnedChanged;
 
         private string NewClubAddedDialogShownCacheKeyPrefix
         {

@@ -7,8 +7,4 @@ namespace LORVINOR.Forms.Services
         /// </summary>
         event EventHandler<UserPinnedClubChangedEventArgs> UserClubPinnedChanged;
     }
-
-    public partial class UserPinnedClubChangedEventArgs : EventArgs
-    {
-    }
 }

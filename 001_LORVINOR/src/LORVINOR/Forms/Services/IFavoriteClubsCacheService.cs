@@ -6,7 +6,7 @@ namespace LORVINOR.Forms.Services
     /// <summary>
     /// The DialogShown flags keep each dialog from being shown more than once.
     /// </summary>
-    public interface IFavoriteClubsCacheService
+    public partial interface IFavoriteClubsCacheService
     {
         bool NewClubAddedDialogShown { get; set; }
 

@@ -31,7 +31,7 @@ public abstract class ChooseAClubViewModelBase : ViewModelBase
         _geolocationAvailability = geolocationAvailability;
         _geolocation = geolocation;
         _permissionService = permissionService;
-        FindClubsNearMeCommand = new AsyncCommand(OnFindClubsNearMe);
+        FindClubsNearMeCommand = new MvvmHelpers.Commands.AsyncCommand(OnFindClubsNearMe);
     }
 
     private async Task OnFindClubsNearMe()

@@ -92,7 +92,8 @@ namespace LORVINOR.Forms.DX.LeftSideMenu.ViewModels
         };
 
         /// <summary>
-        /// My membership, check-in history, the club's classes and haircuts open their pages; the legal
+        /// My membership, check-in history, the club's classes, haircuts, finding a club, the home club's
+        /// details and the capacity of the member's clubs (their favourites) open their pages; the legal
         /// entries open their web pages (addresses from the app's content pages); FAQ offers
         /// the upgrade. Entries whose pages are not in the app yet have no handler.
         /// </summary>
@@ -115,6 +116,9 @@ namespace LORVINOR.Forms.DX.LeftSideMenu.ViewModels
             {
                 ViewModel = ActivatorUtilities.CreateInstance<DX.MembershipBenefits.ViewModels.ZNScheduleACutViewModel>(services)
             });
+            handlers[MenuItemViewModel.LinkAction.FindAClub] = new OpenPageItemHandler(navigationService, () => new BradeNor.DX.ChooseClub.Views.ChooseAClubPage(ChooserMode.FindAClub));
+            handlers[MenuItemViewModel.LinkAction.ClubDetails] = new OpenPageItemHandler(navigationService, () => new BradeNor.DX.ChooseClub.Views.ClubDetailsPage());
+            handlers[MenuItemViewModel.LinkAction.ClubCapacity] = new OpenPageItemHandler(navigationService, () => new DX.Views.DXFavoriteClubsPage());
             if (services.GetService<IMembershipUpgradeHandler>() is not null)
                 handlers[MenuItemViewModel.LinkAction.Faq] = new OpenFaqItemHandler(navigationService);
             return handlers;

@@ -27,7 +27,7 @@ namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels
         /// <summary>
         /// A tap on the locked guest pass offers the upgrade.
         /// </summary>
-        public ICommand LockedCommand { get; } = new AsyncCommand(() => Upgrade.PlanUpgrade.OfferAsync(nameof(DXBenefitsSectionViewModel)));
+        public ICommand LockedCommand { get; } = new AsyncCommand(() => LORVINOR.Forms.Upgrade.PlanUpgrade.OfferAsync(nameof(DXBenefitsSectionViewModel)));
     }
 
     public partial class DXTheLatestSectionViewModel
