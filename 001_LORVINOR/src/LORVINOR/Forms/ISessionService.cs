@@ -7,10 +7,10 @@ namespace LORVINOR.Forms
     /// </summary>
     public interface ISessionService
     {
-        Session CurrentSession { get; }
+        AppSession CurrentSession { get; }
     }
 
-    public class Session(IReadOnlyList<SupportedCountry> supportedCountries)
+    public class AppSession(IReadOnlyList<SupportedCountry> supportedCountries)
     {
         public IReadOnlyList<SupportedCountry> SupportedCountries { get; } = supportedCountries;
     }
@@ -20,8 +20,8 @@ namespace LORVINOR.Forms
     /// </summary>
     public class SessionService(IPFX pfx) : ISessionService
     {
-        readonly Lazy<Session> _session = new(() => new Session(Task.Run(pfx.GetSupportedCountries).GetAwaiter().GetResult().Response ?? []));
+        readonly Lazy<AppSession> _session = new(() => new AppSession(Task.Run(pfx.GetSupportedCountries).GetAwaiter().GetResult().Response ?? []));
 
-        public Session CurrentSession => _session.Value;
+        public AppSession CurrentSession => _session.Value;
     }
 }
