@@ -79,4 +79,16 @@ public class WorkoutsTests
         Assert.Contains("1 Workouts result", own);
         Assert.Contains("Core Crusher", own);
     }
+
+    [Fact]
+    public void The_homes_virtual_tour_plays_full_screen_and_closes_back_to_the_home_counted_as_a_tour()
+    {
+        using var run = new AppRun();
+
+        var output = run.Run([.. SignInTests.SignIn, "tap Discover PF button", "show", "tap Close"]);
+
+        Assert.Contains("== FullscreenVirtualTourPage: Virtual tour\nPlaying: Virtual tour", output);
+        Assert.Contains("== HomePage", AppRun.LastPage(output));
+        Assert.Contains("\"action\":\"close\",\"type\":\"virtual_tour\"", run.Log);
+    }
 }

@@ -75,14 +75,16 @@ namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels
     public partial class DXVirtualTourViewModelBase
     {
         /// <summary>
-        /// The virtual tour of the member's club; discovering it opens the tour.
+        /// The virtual tour of the member's club; discovering it plays the tour.
         /// </summary>
         public DXVirtualTourViewModelBase(INavigationService navigationService, PageData pageData)
         {
             var tour = pageData?.Screen?.Result?.VirtualTour;
             ImageSource = tour?.Image;
             TourUrl = tour?.Url;
-            DiscoverButtonCommand = new AsyncCommand(() => Browser.Default.OpenAsync(TourUrl));
+            // The tour plays full screen, as a workout video does.
+            DiscoverButtonCommand = new AsyncCommand(() => navigationService.PushOnCurrent(new FullscreenVirtualTourPage(new FSWorkoutViewModel(
+                new WorkoutVideoItem { ID = TourUrl, Name = BradeNor.Resources.Strings.VirtualTour, VideoUrl = TourUrl, TrackingScreenName = Constant.TrackingScreenHome }, null))));
             _trackingScreenName = Constant.TrackingScreenHome;
         }
 
