@@ -154,4 +154,35 @@ public class BillingTests
         Assert.Contains("2025-01-17,MonthlyDues,Monthly dues,24.99\n2025-01-17,Payment,Payment,24.99", csv);
         Assert.DoesNotContain("Towel service", csv);
     }
+
+    static readonly string[] Card = ["type FirstName Alex", "type LastName Morgan", "type ExpireDate 11/30", "type SecurityCode 123", "type PostalCode 02139"];
+
+    [Fact]
+    public void A_payment_is_charged_the_success_page_shows_its_amount_and_the_balance_drops()
+    {
+        using var run = NewRun();
+
+        var output = run.Run([.. Alex, "tap Total balance", "tap Make a payment", "type Amount 10", .. Card, "type CardNumber 4242424242424242", "tap I agree to the payment terms",
+            "tap Submit payment", "show", "tap Close", "show"]);
+
+        var success = output[output.LastIndexOf("== BssSuccessPage", StringComparison.Ordinal)..];
+        Assert.Contains("Your payment of $10.00 was submitted.", success);
+        Assert.Contains("$49.98", AppRun.LastPage(output));
+    }
+
+    [Fact]
+    public void An_empty_amount_and_unapproved_terms_show_their_errors_and_a_declined_card_the_backends()
+    {
+        using var run = NewRun();
+
+        var output = run.Run([.. Alex, "tap Total balance", "tap Make a payment", "tap Submit payment", "show", "type Amount 10", .. Card, "type CardNumber 4000000000000002",
+            "tap I agree to the payment terms", "tap Submit payment", "show"]);
+
+        var empty = output[output.IndexOf("== MakeAPaymentPage", StringComparison.Ordinal)..output.LastIndexOf("== MakeAPaymentPage", StringComparison.Ordinal)];
+        Assert.Contains("Enter the amount you want to pay.", empty);
+        Assert.Contains("Please agree to the payment terms.", empty);
+        var declined = AppRun.LastPage(output);
+        Assert.Contains("Your card was declined. Please use another card.", declined);
+        Assert.DoesNotContain("Enter the amount you want to pay.", declined);
+    }
 }

@@ -260,5 +260,65 @@ namespace BradeNor.Resources {
                 return ResourceManager.GetString("Billing_HistoryNoEntries", resourceCulture);
             }
         }
+        internal static string Billing_Amount {
+            get {
+                return ResourceManager.GetString("Billing_Amount", resourceCulture);
+            }
+        }
+        internal static string Billing_EnterAmount {
+            get {
+                return ResourceManager.GetString("Billing_EnterAmount", resourceCulture);
+            }
+        }
+        internal static string Billing_AmountOverBalance {
+            get {
+                return ResourceManager.GetString("Billing_AmountOverBalance", resourceCulture);
+            }
+        }
+        internal static string Billing_TermsApproval {
+            get {
+                return ResourceManager.GetString("Billing_TermsApproval", resourceCulture);
+            }
+        }
+        internal static string Billing_AgreeToTerms {
+            get {
+                return ResourceManager.GetString("Billing_AgreeToTerms", resourceCulture);
+            }
+        }
+        internal static string Billing_CardTypeNotAccepted {
+            get {
+                return ResourceManager.GetString("Billing_CardTypeNotAccepted", resourceCulture);
+            }
+        }
+        internal static string Billing_SubmitPayment {
+            get {
+                return ResourceManager.GetString("Billing_SubmitPayment", resourceCulture);
+            }
+        }
+        internal static string Billing_PaymentSuccessTitle {
+            get {
+                return ResourceManager.GetString("Billing_PaymentSuccessTitle", resourceCulture);
+            }
+        }
+        internal static string Billing_PaymentSubmitted {
+            get {
+                return ResourceManager.GetString("Billing_PaymentSubmitted", resourceCulture);
+            }
+        }
+        internal static string Billing_PaymentSubmittedRecurring {
+            get {
+                return ResourceManager.GetString("Billing_PaymentSubmittedRecurring", resourceCulture);
+            }
+        }
+        internal static string Billing_ExpireDate {
+            get {
+                return ResourceManager.GetString("Billing_ExpireDate", resourceCulture);
+            }
+        }
+        internal static string Billing_SetCardAsRecurring {
+            get {
+                return ResourceManager.GetString("Billing_SetCardAsRecurring", resourceCulture);
+            }
+        }
     }
 }

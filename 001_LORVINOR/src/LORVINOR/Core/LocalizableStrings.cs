@@ -5,6 +5,12 @@ namespace LORVINOR.Core
     /// </summary>
     public static partial class LocalizableStrings
     {
+        public static class Payments
+        {
+            public const string PaymentSubmitted_TXT = "Billing_PaymentSubmitted";
+            public const string PaymentSubmittedRecurring_TXT = "Billing_PaymentSubmittedRecurring";
+        }
+
         public static class BillingInfo
         {
             public const string PaymentSummaryMonthlyFee_Label = "Billing_PaymentSummaryMonthlyFee";

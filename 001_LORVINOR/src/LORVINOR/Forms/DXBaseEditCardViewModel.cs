@@ -4,9 +4,7 @@ using System.Text.RegularExpressions;
 using CommunityToolkit.Mvvm.Input;
 using Microsoft.Maui.Controls;
 using LORVINOR.Core;
-using LORVINOR.Core.Preferences;
 using LORVINOR.Models.DTO.PFX.CdeService;
-using LORVINOR.Resources.Strings;
 using Newtonsoft.Json;
 using Serilog;
 
@@ -16,7 +14,7 @@ namespace LORVINOR.Forms
     /// Base view model for the card form built from entry-with-error view models, each field
     /// carrying its own value and error state.
     /// </summary>
-    public abstract class DXBaseEditCardViewModel : ViewModelBase
+    public abstract partial class DXBaseEditCardViewModel : ViewModelBase
     {
         protected readonly IPFX PfxService;
         private readonly IEssentialsService _essentialsService;
@@ -34,17 +32,17 @@ namespace LORVINOR.Forms
 
         protected abstract void PaymentInit();
 
-        public DXEntryWithErrorViewModel<string> FirstNameCard { set => _firstNameCard = value; }
+        public DXEntryWithErrorViewModel<string> FirstNameCard { get => _firstNameCard; set => _firstNameCard = value; }
 
-        public DXEntryWithErrorViewModel<string> LastNameCard { set => _lastNameCard = value; }
+        public DXEntryWithErrorViewModel<string> LastNameCard { get => _lastNameCard; set => _lastNameCard = value; }
 
-        public DXEntryWithErrorViewModel<string> NumberCard { set => _numberCard = value; }
+        public DXEntryWithErrorViewModel<string> NumberCard { get => _numberCard; set => _numberCard = value; }
 
-        public DXEntryWithErrorViewModel<string> ExpireDate { set => _expireDate = value; }
+        public DXEntryWithErrorViewModel<string> ExpireDate { get => _expireDate; set => _expireDate = value; }
 
-        public DXEntryWithErrorViewModel<string> CardSecurityCode { set => _cardSecurityCode = value; }
+        public DXEntryWithErrorViewModel<string> CardSecurityCode { get => _cardSecurityCode; set => _cardSecurityCode = value; }
 
-        public DXEntryWithErrorViewModel<string> CardPostalCode { set => _cardPostalCode = value; }
+        public DXEntryWithErrorViewModel<string> CardPostalCode { get => _cardPostalCode; set => _cardPostalCode = value; }
 
         protected int Month { get; }
         protected int Year { get; }

@@ -5,7 +5,7 @@ namespace LORVINOR.Forms;
 /// <summary>
 /// Wraps a Document for display.
 /// </summary>
-public class DXDocumentViewModel
+public partial class DXDocumentViewModel
 {
     #region Properties
 

@@ -8,7 +8,13 @@ public abstract partial class DXEntryWithErrorViewModel
     /// Whether the entry shows its error; a form turns it on once it checks its fields.
     /// </summary>
     public bool IsCheckable { get; set; }
+
+    /// <summary>
+    /// Checks the value by the entry's rules; a failed check shows its error.
+    /// </summary>
+    public abstract bool ValidateForm();
 }
+
 
 public partial class DXEntryWithErrorViewModel<T>
 {
@@ -34,10 +40,15 @@ public partial class DXEntryWithErrorViewModel<T>
     /// <summary>
     /// Checks the value from now on showing the error; answers whether it passes.
     /// </summary>
+    public override bool ValidateForm() => Validate();
+
     public bool Validate()
     {
         IsCheckable = true;
-        var isValid = _isValid?.Invoke(_value) ?? true;
+        if (_validatableObject is not null)
+            _validatableObject.Value = _value;
+        var isValid = _isValid?.Invoke(_value) ?? _validatableObject?.Validate() ?? true;
+        Error = isValid ? null : _validatableObject?.ValidationErrors.FirstOrDefault() ?? Error;
         HasError = !isValid;
         if (!isValid)
             _invalidValueEntered?.Invoke(_value);

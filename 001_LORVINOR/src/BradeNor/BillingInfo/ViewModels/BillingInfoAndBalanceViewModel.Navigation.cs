@@ -27,6 +27,8 @@ public partial class BillingInfoAndBalanceViewModel
         AddPrepaidPaymentCommand = new AsyncRelayCommand(() => PushAsync(new AddCreditCardPage(PaymentSlot.Prepaid, Reload)));
         OpenRecurringPaymentCommand = OpenBackupPaymentCommand = OpenPrepaidPaymentCommand =
             new AsyncRelayCommand<PaymentMethodItemViewModel>(item => PushAsync(new PaymentMethodPage(item, Reload)));
+        MakePaymentCommand = new AsyncRelayCommand(() => PushAsync(new MakeAPaymentPage(
+            new MakeAPaymentViewModel(_pfxService, _featureAvailability, _dialogService, _overdueBalanceManager, _recurringPaymentMethod, OnPaid))));
         OpenPaymentHistoryCommand = new AsyncRelayCommand(() => PushAsync(new PaymentHistoryPage()));
         BillingSummaryCommand = new AsyncRelayCommand(() => PushAsync(new BillingSummaryPage(_recurringPaymentMethod, IsPrepay)));
     }
@@ -50,6 +52,15 @@ public partial class BillingInfoAndBalanceViewModel
         _isFirstAppearing = true;
         PageAppearing();
     }
+
+    /// <summary>
+    /// The payment page gives way to the success page, whose closing loads the page again.
+    /// </summary>
+    void OnPaid(string successMessage, bool isRecurring) => MainThread.BeginInvokeOnMainThread(async () =>
+    {
+        await Shell.Current.Navigation.PopAsync();
+        await PushAsync(new BradeNor.Features.BillingInfo.Views.BssSuccessPage(Strings.Billing_PaymentSuccessTitle, successMessage, Reload));
+    });
 
     void ShowErrorMessage(string errorMessage) =>
         _ = _dialogService.ShowAlertAsync(Strings.MyBillingInfoAndBalance, errorMessage, Strings.OK, false, this);

@@ -2,8 +2,6 @@ using System;
 using System.Windows.Input;
 using LORVINOR.Forms;
 using LORVINOR.Forms.Commands;
-using PF.Models.DTO.Analytics;
-using BradeNor.EventManagement;
 
 namespace BradeNor.BillingInfo.ViewModels
 {
@@ -11,7 +9,7 @@ namespace BradeNor.BillingInfo.ViewModels
     /// Holds the title and text shown after a billing update succeeds, and a command that closes
     /// the page.
     /// </summary>
-    public class BssSuccessPageViewModel : ViewModelBase
+    public partial class BssSuccessPageViewModel : ViewModelBase
     {
         private Action _onUpdateBilling;
         private readonly INavigationService _navigationService;
@@ -23,11 +21,13 @@ namespace BradeNor.BillingInfo.ViewModels
 
         public string SuccessTitle
         {
+            get => _successTitle;
             set => _successTitle = value;
         }
 
         public string SuccessText
         {
+            get => _successText;
             set => _successText = value;
         }
     }

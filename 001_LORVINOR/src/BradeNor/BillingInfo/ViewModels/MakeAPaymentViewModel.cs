@@ -4,18 +4,13 @@ using System.Linq;
 using System.Windows.Input;
 using Microsoft.Maui.Controls;
 using LORVINOR.Core;
-using PF.DXMobile;
 using LORVINOR.Forms;
 using LORVINOR.Forms.Commands;
 using LORVINOR.Forms.DX;
-using PF.Models.DTO.PFX.CdeService;
-using PF.Models.DTO.PFX.MobileService;
+using LORVINOR.Models.DTO.PFX.CdeService;
 using BradeNor.BillingInfo.Models;
 using BradeNor.DX.BillingInfo.Models;
-using BradeNor.DX.BillingInfo.Views;
-using BradeNor.EventManagement;
 using BradeNor.Extensions;
-using BradeNor.Global;
 using BradeNor.GraphQL.Services;
 
 namespace BradeNor.BillingInfo.ViewModels
@@ -24,7 +19,7 @@ namespace BradeNor.BillingInfo.ViewModels
     /// Pays open invoices with a card, can set that card as the recurring payment method, and
     /// records the outcome for analytics.
     /// </summary>
-    public class MakeAPaymentViewModel : DXBaseEditCardViewModel
+    public partial class MakeAPaymentViewModel : DXBaseEditCardViewModel
     {
         /// <summary>
         /// The cast assumes the document's payment sleeve is a MakeAPaymentPaymentViewModel; any
@@ -41,7 +36,7 @@ namespace BradeNor.BillingInfo.ViewModels
         private readonly IOverdueBalanceManager _overdueBalanceManager;
         private readonly Action _switchToBillingInfoAction;
         private readonly Action<string, bool> _onPaidSuccessfully;
-        private readonly PaymentMethod _recurringPaymentMethod;
+        private readonly PfxPaymentMethod _recurringPaymentMethod;
         private string _recurringCheckBoxText;
         private PaymentSlot _paymentSlot;
         private DXDocumentViewModel _documentViewModel;
@@ -73,12 +68,14 @@ namespace BradeNor.BillingInfo.ViewModels
 
         public bool IsTermsApproved
         {
-            set => _isTermsApproved = value;
+            get => _isTermsApproved;
+            set => SetPropertyChanged(ref _isTermsApproved, value);
         }
 
         public bool TermsApprovementError
         {
-            set => _termsApprovementError = value;
+            get => _termsApprovementError;
+            set => SetPropertyChanged(ref _termsApprovementError, value);
         }
 
         public string RecurringCheckBoxText
@@ -94,22 +91,26 @@ namespace BradeNor.BillingInfo.ViewModels
 
         public bool IsBottomLabelErrorVisible
         {
-            set => _isBottomLabelErrorVisible = value;
+            get => _isBottomLabelErrorVisible;
+            set => SetPropertyChanged(ref _isBottomLabelErrorVisible, value);
         }
 
         public string BottomLabelErrorText
         {
-            set => _bottomLabelErrorText = value;
+            get => _bottomLabelErrorText;
+            set => SetPropertyChanged(ref _bottomLabelErrorText, value);
         }
 
         public bool IsMainErrorVisible
         {
-            set => _isMainErrorVisible = value;
+            get => _isMainErrorVisible;
+            set => SetPropertyChanged(ref _isMainErrorVisible, value);
         }
 
         public string MainErrorText
         {
-            set => _mainErrorText = value;
+            get => _mainErrorText;
+            set => SetPropertyChanged(ref _mainErrorText, value);
         }
 
         protected override void PaymentInit()

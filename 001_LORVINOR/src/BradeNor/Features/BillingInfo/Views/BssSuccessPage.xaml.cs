@@ -3,7 +3,11 @@ namespace BradeNor.Features.BillingInfo.Views;
 using BradeNor.BillingInfo.ViewModels;
 using LORVINOR.Forms;
 
-[XamlFilePath("Features/BillingInfo/Views/BssSuccessPage.xaml")]
 public partial class BssSuccessPage : ContentPageBase
 {
+    public BssSuccessPage(string successTitle, string successText, Action onUpdateBilling)
+    {
+        InitializeComponent();
+        BindingContext = new BssSuccessPageViewModel(successTitle, successText, onUpdateBilling);
+    }
 }

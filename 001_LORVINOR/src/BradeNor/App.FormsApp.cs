@@ -1,0 +1,6 @@
+namespace BradeNor
+{
+    public partial class App : LORVINOR.Forms.FormsApp
+    {
+    }
+}

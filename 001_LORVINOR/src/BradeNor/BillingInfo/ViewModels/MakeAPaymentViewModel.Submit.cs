@@ -1,0 +1,93 @@
+using System.Globalization;
+using CommunityToolkit.Mvvm.Input;
+using LORVINOR.Core;
+using LORVINOR.Forms;
+using LORVINOR.Models.DTO.PFX.CdeService;
+using Strings = BradeNor.Resources.Strings;
+
+namespace BradeNor.BillingInfo.ViewModels
+{
+    public partial class MakeAPaymentViewModel
+    {
+        public MakeAPaymentViewModel(IPFX pfxService, IFeatureAvailability featureAvailability, IDialogService dialogService, IOverdueBalanceManager overdueBalanceManager,
+            PfxPaymentMethod recurringPaymentMethod, Action<string, bool> onPaidSuccessfully) : base(pfxService)
+        {
+            _featureAvailability = featureAvailability;
+            _dialogService = dialogService;
+            _overdueBalanceManager = overdueBalanceManager;
+            _recurringPaymentMethod = recurringPaymentMethod;
+            _onPaidSuccessfully = onPaidSuccessfully;
+            _paymentSlot = PaymentSlot.Recurring;
+            Amount.Entry.Placeholder = Strings.Billing_Amount;
+            Amount.Entry.Keyboard = Keyboard.Numeric;
+            SubmitCommand = new AsyncRelayCommand(SubmitAsync);
+            SetAsRecurringPaymentMethodCommand = new RelayCommand(SetAsRecurringPaymentMethodHandler);
+        }
+
+        public DXEntryWithErrorViewModel<decimal?> Amount { get; private set; }
+
+        public DXEntryWithErrorViewModel<string> CardType { get; private set; }
+
+        DXDocumentViewModel DocumentViewModel => _documentViewModel;
+
+        /// <summary>
+        /// The amount, the card and the terms are checked; what fails shows its error. Then the
+        /// backend charges the card, and says why when it refuses.
+        /// </summary>
+        async Task SubmitAsync()
+        {
+            ResetErrors();
+            Amount.Value = decimal.TryParse(Amount.Entry.Value, NumberStyles.Number, CultureInfo.InvariantCulture, out var amount) ? amount : null;
+            CardType.Value = NumberCard.Value;
+            TermsApprovementError = !_isTermsApproved;
+            var isFormValid = RequiredFields.Aggregate(Amount.ValidateForm() & CardType.ValidateForm(), (valid, field) => field.ValidateForm() & valid);
+            if (!isFormValid || TermsApprovementError || DocumentViewModel is null)
+                return;
+
+            PrepareForPayment();
+            if (HasTotalPaymentError)
+            {
+                SetErrorText(Strings.Billing_AmountOverBalance);
+                return;
+            }
+
+            var result = await PfxService.MakePaymentAsync(amount, CardPayload());
+            TrackPaymentResult(result);
+            if (!result.IsSuccess)
+            {
+                SetErrorText(result.Error?.Message);
+                return;
+            }
+
+            OnPaidHandle(result.Data);
+        }
+
+        void RecordPaymentResult(AnalyticsProperties analyticsProperties) =>
+            Analytics.TrackEvent("payment_result", analyticsProperties);
+    }
+
+    /// <summary>
+    /// An amount to pay: more than nothing.
+    /// </summary>
+    public class PaymentAmountValidator : ValidatableObject<decimal?>
+    {
+        public PaymentAmountValidator() =>
+            AddRule(new PaymentAmountRule { ValidationMessage = Strings.Billing_EnterAmount });
+
+        class PaymentAmountRule : IValidationRule<decimal?>
+        {
+            public string ValidationMessage { get; set; }
+
+            public bool Check(decimal? value) => value > 0;
+        }
+    }
+
+    /// <summary>
+    /// A card of a type the club takes.
+    /// </summary>
+    public class CardTypeValidator : ValidatableObject<string>
+    {
+        public CardTypeValidator() =>
+            AddRule(new CreditCardTypeRule(false) { ValidationMessage = Strings.Billing_CardTypeNotAccepted });
+    }
+}
