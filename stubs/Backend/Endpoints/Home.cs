@@ -40,7 +40,7 @@ public class Tutorial
     public string Url { get; set; }
 }
 
-public class Message
+public partial class Message
 {
     public string Id { get; set; }
     public string MemberId { get; set; }

@@ -1,7 +1,15 @@
-// Part of the backend stand-in: refer a friend. The referral programme the home screen brings, each
+// Part of the backend stand-in: the inbox and refer a friend. The member's inbox messages (newest
+// first), read or deleted by the member; the referral programme the home screen brings, each
 // member's referral code and the link a friend joins with, the friends who joined with it, and the free
 // months they earned under the current promotion.
 namespace Backend.Endpoints;
+
+public partial class Message
+{
+    public string Subject { get; set; }
+    public string Url { get; set; }
+    public DateTime SentAt { get; set; }
+}
 
 public class ReferralProgram
 {
@@ -32,6 +40,18 @@ public class More : IEndpoints
 
     public void Map(WebApplication app)
     {
+        app.MapGet("/inbox/messages", (HttpContext context, Store store) =>
+        {
+            if (Auth.Member(context) is not { } m)
+                return Results.Unauthorized();
+            lock (store)
+                return Results.Ok(store.Get<Message>("messages").Where(x => x.MemberId == m.Id).OrderByDescending(x => x.SentAt).ToList());
+        });
+
+        app.MapPost("/inbox/messages/{id}/read", (string id, HttpContext context, Store store) => WithMessage(id, context, store, (messages, message) => message.Read = true));
+
+        app.MapDelete("/inbox/messages/{id}", (string id, HttpContext context, Store store) => WithMessage(id, context, store, (messages, message) => messages.Remove(message)));
+
         app.MapGet("/referrals", (HttpContext context, Store store) =>
         {
             if (Auth.Member(context) is not { } m)
@@ -50,5 +70,19 @@ public class More : IEndpoints
                 });
             }
         });
+    }
+
+    static IResult WithMessage(string id, HttpContext context, Store store, Action<List<Message>, Message> change)
+    {
+        if (Auth.Member(context) is not { } m)
+            return Results.Unauthorized();
+        lock (store)
+        {
+            var messages = store.Get<Message>("messages");
+            if (messages.FirstOrDefault(x => x.Id == id && x.MemberId == m.Id) is not { } message)
+                return Results.NotFound();
+            change(messages, message);
+            return Results.Ok(new { });
+        }
     }
 }

@@ -10,12 +10,33 @@ namespace LORVINOR.Core
     {
         public string Name => nameof(AppInboxService);
 
+        public event EventHandler<AppInboxStateChangedEventArgs> InboxStateChanged;
+
+        public IReadOnlyList<Salesforce.InboxMessage> AppMessages { get; private set; } = [];
+
+        public async Task UpdateMessagesListAsync() =>
+            AppMessages = (await api.GetAsync<List<Salesforce.InboxMessage>>("inbox/messages")).Response ?? [];
+
+        public async Task MarkMessageReadAsync(string messageId)
+        {
+            await api.PostAsync<object>($"inbox/messages/{Uri.EscapeDataString(messageId)}/read", new { });
+            await GetUnreadMessageCountAsync();
+        }
+
+        public async Task DeleteMessageAsync(string messageId)
+        {
+            await api.DeleteAsync<object>($"inbox/messages/{Uri.EscapeDataString(messageId)}");
+            await GetUnreadMessageCountAsync();
+        }
+
         public async Task<int?> GetUnreadMessageCountAsync()
         {
             var response = await api.GetAsync<UnreadCount>("inbox/unread-count");
             if (!response.HasValue)
                 return null;
-            MessagingCenter.Send<IAppInboxService, AppInboxStateChangedEventArgs>(this, Name, new AppInboxStateChangedEventArgs(response.Response.Count > 0));
+            var args = new AppInboxStateChangedEventArgs(response.Response.Count > 0);
+            MessagingCenter.Send<IAppInboxService, AppInboxStateChangedEventArgs>(this, Name, args);
+            InboxStateChanged?.Invoke(this, args);
             return response.Response.Count;
         }
 

@@ -22,6 +22,8 @@ namespace LORVINOR.Core
 
         public abstract void CancelNotification(string notificationTag);
 
+        public void ResetReminderStatus() => LORVINOR.Utilities.Helpers.PreferenceHelper.RemovePreference("PushNotificationsRequestCounter");
+
         public abstract void RegisterRemoteNotifications();
 
         public abstract void UnregisterRemoteNotifications();

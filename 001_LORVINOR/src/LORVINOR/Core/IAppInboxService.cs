@@ -8,6 +8,22 @@ namespace LORVINOR.Core
         string Name { get; }
 
         Task<int?> GetUnreadMessageCountAsync();
+
+        /// <summary>
+        /// Raised when messages are read, deleted or come.
+        /// </summary>
+        event EventHandler<AppInboxStateChangedEventArgs> InboxStateChanged;
+
+        /// <summary>
+        /// The messages as the inbox last read them, newest first.
+        /// </summary>
+        IReadOnlyList<Salesforce.InboxMessage> AppMessages { get; }
+
+        Task UpdateMessagesListAsync();
+
+        Task MarkMessageReadAsync(string messageId);
+
+        Task DeleteMessageAsync(string messageId);
     }
 
     public class AppInboxStateChangedEventArgs(bool unread) : EventArgs

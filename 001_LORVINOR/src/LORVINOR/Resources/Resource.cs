@@ -3,7 +3,7 @@ using BradeNor.Resources;
 namespace LORVINOR.Resources
 {
     /// <summary>
-    /// The referral pages' texts, in the member's language.
+    /// The texts of the referral and inbox pages, in the member's language.
     /// </summary>
     public static class Resource
     {
@@ -18,6 +18,8 @@ namespace LORVINOR.Resources
         public static string FreeMonth => Strings.ResourceManager.GetString(nameof(FreeMonth));
 
         public static string NA => Strings.ResourceManager.GetString(nameof(NA));
+
+        public static string InboxEmptyText => Strings.ResourceManager.GetString(nameof(InboxEmptyText));
 
         public static string ForEveryFriendYouReferItWillBeExtended => Strings.ResourceManager.GetString(nameof(ForEveryFriendYouReferItWillBeExtended));
     }

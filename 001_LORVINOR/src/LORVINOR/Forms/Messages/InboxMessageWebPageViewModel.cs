@@ -2,14 +2,12 @@ using CommunityToolkit.Mvvm.ComponentModel;
 using LORVINOR.Core;
 using LORVINOR.Core.Interfaces;
 using LORVINOR.Core.Salesforce;
-using LORVINOR.Forms.Dialogs;
 using LORVINOR.Models;
-using LORVINOR.Models.MobileService;
 using System.Windows.Input;
 
 namespace LORVINOR.Forms.Messages
 {
-    public class InboxMessageWebPageViewModel : ViewModelBase
+    public partial class InboxMessageWebPageViewModel : ViewModelBase
     {
 
         readonly InboxMessage _message;
@@ -19,6 +17,7 @@ namespace LORVINOR.Forms.Messages
 
         public UrlWebViewSource UrlSource
         {
+            get => uRLWebViewSource;
             set
             {
                 if (uRLWebViewSource != value)
@@ -31,6 +30,7 @@ namespace LORVINOR.Forms.Messages
 
         public bool IsLoading
         {
+            get => isLoading;
             set
             {
                 if (isLoading != value)

@@ -1,9 +1,5 @@
-using LORVINOR.Core.Services.Analytics;
 using Microsoft.Extensions.DependencyInjection;
-using LORVINOR.Core.Managers;
 using BradeNor.DX.Messages.Models;
-using BradeNor.MAUI;
-using CommunityToolkit.Maui.Core.Extensions;
 
 namespace LORVINOR.Forms.Messages
 {

@@ -5,13 +5,12 @@ using LORVINOR.Core.Interfaces;
 using LORVINOR.Core.Salesforce;
 using LORVINOR.Forms;
 using LORVINOR.Forms.DX;
-using LORVINOR.Forms.DX.Utils.Actions;
-using PF.Utilities;
+using LORVINOR.Utilities;
 using System.Windows.Input;
 
 namespace BradeNor.DX.Messages.Models;
 
-public class InboxMessagesViewModel : ViewModelBase
+public partial class InboxMessagesViewModel : ViewModelBase
 {
     private const string KeyPushAlowed = "PushNotificationsAlowed";
     private const string KeyPushRequestCounter = "PushNotificationsRequestCounter";
@@ -26,11 +25,13 @@ public class InboxMessagesViewModel : ViewModelBase
 
     public SmartObservableCollection<InboxMessage> Messages
     {
+        get => _messages;
         set => SetField(ref _messages, value);
     }
 
     public InboxPageState InboxPageState
     {
+        get => _inboxPageState;
         set => SetField(ref _inboxPageState, value);
     }
 
@@ -69,7 +70,7 @@ public class InboxMessagesViewModel : ViewModelBase
     private void NotNowHandler()
     {
         // Records the decline so the prompt can treat notifications as refused.
-        _kvpStoreService.AddValue(KeyPushAlowed, false);
+        _kvpStoreService.SetValue(KeyPushAlowed, false);
         _notificationService.ResetReminderStatus();
 
         // Disposes after saving the choice; the saved values remain in the store.

@@ -1,4 +1,3 @@
-using LORVINOR.Forms.DX.Messages.Models;
 using LORVINOR.Utilities;
 using BradeNor.CustomControls;
 using BradeNor.DX.Messages.Models;

@@ -65,6 +65,7 @@ namespace LORVINOR.Forms.DX.LeftSideMenu.ViewModels
             new MenuItem(Strings.MyPersonalDetails, MenuItemViewModel.LinkAction.DXPersonalDetails),
             new MenuItem(Strings.MyBillingInfoAndBalance, MenuItemViewModel.LinkAction.BillingInfoAndBalance),
             new MenuItem(Strings.CheckInHistoryText, MenuItemViewModel.LinkAction.CheckInHistory),
+            new MenuItem(Strings.InboxText, MenuItemViewModel.LinkAction.OpenMessagesCenter, notificationsAmount: () => IsInboxEnabled ? 1 : 0),
             new MenuItem(Strings.DeleteAppAccount, MenuItemViewModel.LinkAction.OpenAccountDetails),
         };
 
@@ -109,6 +110,10 @@ namespace LORVINOR.Forms.DX.LeftSideMenu.ViewModels
                         services.GetRequiredService<ILocalizationResourceManager>(), services.GetRequiredService<INativeUIService>());
             handlers[MenuItemViewModel.LinkAction.MyMembership] = new OpenPageItemHandler(navigationService, () => new DXMembershipPage());
             handlers[MenuItemViewModel.LinkAction.DXPersonalDetails] = new OpenPageItemHandler(navigationService, () => new BradeNor.DX.PersonalDetails.Details.PersonalDetailsPage());
+            handlers[MenuItemViewModel.LinkAction.OpenMessagesCenter] = new OpenPageItemHandler(navigationService, () => new Messages.InboxMessagesPage
+            {
+                BindingContext = ActivatorUtilities.CreateInstance<BradeNor.DX.Messages.Models.InboxMessagesViewModel>(services)
+            });
             handlers[MenuItemViewModel.LinkAction.CheckInHistory] = new OpenPageItemHandler(navigationService, () => new DX.CheckInHistory.Views.DXCheckInHistoryPage());
             handlers[MenuItemViewModel.LinkAction.BillingInfoAndBalance] = new OpenPageItemHandler(navigationService, () => new BradeNor.BillingInfo.Views.BillingInfoAndBalancePage());
             handlers[MenuItemViewModel.LinkAction.PFClasses] = new OpenBookASessionItemHandler(navigationService, UserManager);

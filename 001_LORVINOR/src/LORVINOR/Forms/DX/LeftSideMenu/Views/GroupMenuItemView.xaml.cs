@@ -60,7 +60,7 @@ public partial class GroupMenuItemView : ContentView
                 Text = item.Text,
                 Command = item.IsLocked ? View.InnerCommand : item.Command ?? View.Command,
                 CommandParameter = item.Action,
-                MarkerView = item.IsLocked ? new LockedView { Command = View.InnerCommand } : null
+                MarkerView = item.IsLocked ? new LockedView { Command = View.InnerCommand } : item.NotificationsAmount > 0 ? new Label { Text = $"{item.NotificationsAmount}" } : null
             });
         }
     }

@@ -1,0 +1,10 @@
+namespace LORVINOR.Forms.Messages
+{
+    public partial class InboxMessageWebPage
+    {
+        public InboxMessageWebPage()
+        {
+            InitializeComponent();
+        }
+    }
+}

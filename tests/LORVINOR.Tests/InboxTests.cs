@@ -1,0 +1,33 @@
+namespace LORVINOR.Tests;
+
+/// <summary>
+/// The inbox from the side menu: its unread badge, a message read on its page, and an empty inbox.
+/// </summary>
+public class InboxTests
+{
+    static string[] SignIn(string email, string password) => ["tap Log in", $"type Email {email}", $"type Password {password}", "tap Log in"];
+
+    [Fact]
+    public void A_message_read_on_its_page_no_longer_shows_the_unread_badge_at_the_next_start()
+    {
+        using var run = new AppRun();
+
+        var output = run.Run([.. SignIn("alex.morgan@example.com", "Summer2024"), "tap Menu", "tap Inbox", "tap Your free month is waiting"]);
+        var nextStart = run.Run("tap Menu");
+
+        Assert.Contains("Inbox\n1\n", output);
+        Assert.Contains("== InboxMessagesPage: Inbox\nYour free month is waiting\nDec 01, 2026\nWelcome to the app\n", output);
+        Assert.Contains("== InboxMessageWebPage: Your free month is waiting", AppRun.LastPage(output));
+        Assert.Contains("Inbox\nDelete app account", nextStart);
+    }
+
+    [Fact]
+    public void A_member_without_messages_is_told_the_inbox_is_empty()
+    {
+        using var run = new AppRun();
+
+        var page = AppRun.LastPage(run.Run([.. SignIn("sam.taylor@example.com", "Cardio123"), "tap Menu", "tap Inbox"]));
+
+        Assert.Contains("== InboxMessagesPage: Inbox\nYou have no messages", page);
+    }
+}
