@@ -24,6 +24,17 @@ public class WorkoutsTests
     }
 
     [Fact]
+    public void A_member_without_a_fitness_profile_has_no_workouts_picked_so_their_landing_leaves_that_row_out()
+    {
+        using var run = new AppRun();
+
+        var landing = AppRun.LastPage(run.Run("tap Log in", "type Email jamie.chen@example.com", "type Password Lift4Life", "tap Log in", "tap Workouts", "show"));
+
+        Assert.Contains("Popular workouts\n[See all]", landing);
+        Assert.DoesNotContain("Workouts for you", landing);
+    }
+
+    [Fact]
     public void The_filter_counts_what_the_picked_chips_let_through_and_shows_its_empty_state_when_nothing_matches()
     {
         using var run = new AppRun();
