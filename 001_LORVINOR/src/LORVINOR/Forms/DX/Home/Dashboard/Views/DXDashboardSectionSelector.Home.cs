@@ -20,16 +20,6 @@ public partial class DXDashboardSectionSelector
     });
 
     /// <summary>
-    /// The day pass section: its button opens the day pass.
-    /// </summary>
-    static readonly DataTemplate DayPass = new(() =>
-    {
-        var open = new Button { Text = BradeNor.Resources.Strings.DayPassSectionTitle };
-        open.SetBinding(Button.CommandProperty, nameof(DXDayPassSectionViewModelBase.OpenDayPassCommand));
-        return open;
-    });
-
-    /// <summary>
     /// Each section shows in its template; a section without one (of a part of the app not in it
     /// yet) shows nothing.
     /// </summary>
@@ -42,7 +32,7 @@ public partial class DXDashboardSectionSelector
         DXJustForYouSectionViewModelBase => _dxJustForYouSectionView,
         DXMembershipPlansSectionViewModel => _dxMembershipPlansSectionView,
         FeaturedPerksSectionViewModel => _featurePerksSectionView,
-        DXDayPassSectionViewModelBase => _dxDayPassSectionView ?? DayPass,
+        DXDayPassSectionViewModelBase => _dxDayPassSectionView,
         DXCtaCardViewModel => CallToActionCard,
         _ => null
     } ?? Empty;

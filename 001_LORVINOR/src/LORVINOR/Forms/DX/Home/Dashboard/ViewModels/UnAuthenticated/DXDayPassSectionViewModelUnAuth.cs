@@ -1,11 +1,7 @@
 using LORVINOR.Core;
-using LORVINOR.Core.Logging;
 using LORVINOR.Forms.DX.Home.Dashboard.ViewModels;
-using LORVINOR.Logos;
 using LORVINOR.Models.DTO.PFX.MobileService;
 using BradeNor;
-using BradeNor.Client;
-using static LORVINOR.Core.ApplicationConstants.Values.AnalyticValues.Events.Labels;
 
 namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels.UnAuthenticated;
 
