@@ -12,11 +12,12 @@ public partial class DXClubCapacitySectionViewModelBase
     private string _progressText;
 
     /// <summary>
-    /// A member checks in at their club with their keytag.
+    /// A member checks in at their club with their keytag; the club's name opens its details.
     /// </summary>
     protected DXClubCapacitySectionViewModelBase()
     {
         KeyTagCommand = new AsyncCommand(() => Shell.Current.Navigation.PushAsync(new DXKeytagPage()));
+        OpenClubCommand = new AsyncCommand(() => Shell.Current.Navigation.PushAsync(new BradeNor.DX.ChooseClub.Views.ClubDetailsPage()));
     }
 
     /// <summary>
