@@ -171,16 +171,17 @@ public class BillingTests
     }
 
     [Fact]
-    public void An_empty_amount_and_unapproved_terms_show_their_errors_and_a_declined_card_the_backends()
+    public void An_empty_amount_unapproved_terms_and_an_amount_over_the_balance_show_their_errors_and_a_declined_card_the_backends()
     {
         using var run = NewRun();
 
-        var output = run.Run([.. Alex, "tap Total balance", "tap Make a payment", "tap Submit payment", "show", "type Amount 10", .. Card, "type CardNumber 4000000000000002",
-            "tap I agree to the payment terms", "tap Submit payment", "show"]);
+        var output = run.Run([.. Alex, "tap Total balance", "tap Make a payment", "tap Submit payment", "show", "type Amount 100", .. Card, "type CardNumber 4000000000000002",
+            "tap I agree to the payment terms", "tap Submit payment", "show", "type Amount 10", "tap Submit payment", "show"]);
 
-        var empty = output[output.IndexOf("== MakeAPaymentPage", StringComparison.Ordinal)..output.LastIndexOf("== MakeAPaymentPage", StringComparison.Ordinal)];
-        Assert.Contains("Enter the amount you want to pay.", empty);
-        Assert.Contains("Please agree to the payment terms.", empty);
+        var pages = output.Split("== MakeAPaymentPage");
+        Assert.Contains("Enter the amount you want to pay.", pages[^3]);
+        Assert.Contains("Please agree to the payment terms.", pages[^3]);
+        Assert.Contains("The amount is more than your balance.", pages[^2]);
         var declined = AppRun.LastPage(output);
         Assert.Contains("Your card was declined. Please use another card.", declined);
         Assert.DoesNotContain("Enter the amount you want to pay.", declined);
