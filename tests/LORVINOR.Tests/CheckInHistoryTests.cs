@@ -9,7 +9,7 @@ namespace LORVINOR.Tests;
 public class CheckInHistoryTests
 {
     [Fact]
-    public void A_check_in_the_front_desk_records_shows_in_this_months_history_only()
+    public void A_check_in_the_front_desk_records_shows_in_this_months_history_only_and_is_shared_from_there()
     {
         using var run = new AppRun();
         run.Http.PostAsJsonAsync("checkins", new { keytag = "1000 001", clubId = "c2" }).Result.EnsureSuccessStatusCode();
@@ -17,12 +17,13 @@ public class CheckInHistoryTests
         var lastMonth = DateTime.Today.AddMonths(-1).ToString("MMMM, yyyy").ToUpper();
 
         var output = run.Run("tap Log in", "type Email alex.morgan@example.com", "type Password Summer2024", "tap Log in",
-            "tap Menu", "tap Check in history", "show", "tap PreviousMonth", "show");
+            "tap Menu", "tap Check in history", "show", "tap Download check in report", "tap PreviousMonth", "show");
 
         var pages = output.Split("\n== ").Where(p => p.StartsWith("DXCheckInHistoryPage")).ToList();
         Assert.Contains(thisMonth, pages[^2]);
         Assert.Contains($"{DateTime.Today:ddd d MMM}, ", pages[^2]);
         Assert.Contains("Cambridge", pages[^2]);
+        Assert.Contains($"(system) share Check ins {DateTime.Today:ddd d MMM}, ", output);
         Assert.Contains(lastMonth, pages[^1]);
         Assert.DoesNotContain($"{DateTime.Today:ddd d MMM}, ", pages[^1]);
     }
