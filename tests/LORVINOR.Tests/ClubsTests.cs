@@ -57,6 +57,17 @@ public class ClubsTests
     }
 
     [Fact]
+    public void A_member_in_Canada_sees_the_distances_in_kilometres()
+    {
+        using var run = new AppRun();
+
+        var page = AppRun.LastPage(run.Run("tap Log in", "type Email sam.taylor@example.com", "type Password Cardio123", "tap Log in",
+            "tap Menu", "tap Find a club", "type Search Toronto", "tap Search", "show"));
+
+        Assert.Contains("Toronto Downtown\n0.5 Distance unit km", page);
+    }
+
+    [Fact]
     public void Places_searched_before_are_offered_most_recent_first_once_and_not_twice()
     {
         using var run = new AppRun();
