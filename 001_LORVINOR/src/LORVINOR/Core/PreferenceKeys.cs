@@ -17,5 +17,10 @@ namespace LORVINOR.Core
         /// The member's home club.
         /// </summary>
         public const string ME_PFX_CLUB_ID = "me_pfx_club_id";
+
+        /// <summary>
+        /// Which of the debug page's addresses the HTTP connection check asks next.
+        /// </summary>
+        public const string NEXT_URL_TO_GET_CONNECTION_INFO = "next_url_to_get_connection_info";
     }
 }

@@ -371,7 +371,7 @@ namespace LORVINOR.Forms
                     if (isAndroid && isNotShared)
                     {
                         var errorMessage = string.Format(LocalStrings.ShareGuestPassAddError, LocalStrings.ShareFlow, LocalStrings.GuestPassType);
-                        Debug.WriteLine($"addGuestPass (Share Link): {errorMessage}");
+                        System.Diagnostics.Debug.WriteLine($"addGuestPass (Share Link): {errorMessage}");
 
                         PFAnalytics.TrackEvent(ApptentiveEvent.guest_pass_invite_error.ToString(), new Dictionary<string, string>() { { ApptentiveKeys.ErrorKey, errorMessage } });
                         TrackApptentiveCloseShareForPlatform(platform);
@@ -383,7 +383,7 @@ namespace LORVINOR.Forms
 
                     var resultText = $"{LocalStrings.ShareGuestPassAddResult} {shareResult.ShareTextResult.ToString().UppercaseFirst()}";
 
-                    Debug.WriteLine($"addGuestPass (Share Link): {resultText}");
+                    System.Diagnostics.Debug.WriteLine($"addGuestPass (Share Link): {resultText}");
 
                     PFAnalytics.TrackEvent($"{ApptentiveEvent.guest_pass_invite_success}_{shareResult.ShareTextResult}");
 

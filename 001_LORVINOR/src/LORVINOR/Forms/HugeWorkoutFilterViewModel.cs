@@ -176,7 +176,7 @@ public partial class HugeWorkoutFilterViewModel : ViewModelBase
         }
         catch (Exception ex)
         {
-            Debug.WriteLineIf(Settings.IsInternalBuild, "Exception in ApplyHandler: " + ex);
+            System.Diagnostics.Debug.WriteLineIf(Settings.IsInternalBuild, "Exception in ApplyHandler: " + ex);
         }
     }
 

@@ -431,7 +431,7 @@ public abstract class LeftSideMenuBase : ViewModelBase
             catch (Exception ex)
             {
                 Analytics.LogEvent(AnalyticsEventName.ExpandMenuSectionFailure, ex);
-                Debug.WriteLine($"GroupedMenuItemViewModel expandedMenuIndex : {ex}");
+                System.Diagnostics.Debug.WriteLine($"GroupedMenuItemViewModel expandedMenuIndex : {ex}");
             }
 
             if (expandedMenuIndex != null)

@@ -59,7 +59,7 @@ public static partial class MauiProgram
 		}
 		catch (Exception ex)
 		{
-            Debug.WriteLineIf(Settings.IsInternalBuild, ex);
+            System.Diagnostics.Debug.WriteLineIf(Settings.IsInternalBuild, ex);
             Settings.Log(message: $"Exception building mauiApp: {ex}");
             mauiApp = null!;
 		}

@@ -1,4 +1,9 @@
+using System.Net;
+using System.Runtime.CompilerServices;
+using System.Text;
 using System.Windows.Input;
+using LORVINOR.Utilities;
+using LORVINOR.Core;
 using LORVINOR.Core.Constants;
 
 namespace LORVINOR.Forms.Debug;
@@ -14,21 +19,23 @@ public class HttpConnectionInfoViewModel : ViewModelBase
 
     public string ConnectionInfo
     {
+        get => _connectionInfo;
         [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
             _connectionInfo = value;
-            NotifyPropertyChanged(nameof(ConnectionInfo));
+            OnPropertyChanged(nameof(ConnectionInfo));
         }
     }
 
     public string UrlText
     {
+        get => _urlText;
         [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
             _urlText = value;
-            NotifyPropertyChanged(nameof(UrlText));
+            OnPropertyChanged(nameof(UrlText));
         }
     }
 
@@ -38,7 +45,7 @@ public class HttpConnectionInfoViewModel : ViewModelBase
         set
         {
             _progressValue = value;
-            NotifyPropertyChanged(nameof(ProgressValue));
+            OnPropertyChanged(nameof(ProgressValue));
         }
     }
 
@@ -48,11 +55,20 @@ public class HttpConnectionInfoViewModel : ViewModelBase
         set
         {
             _isLoading = value;
-            NotifyPropertyChanged(nameof(IsLoading));
+            OnPropertyChanged(nameof(IsLoading));
         }
     }
 
     public ICommand CheckCommand { [MethodImpl(MethodImplOptions.NoInlining)] get; }
+
+    /// <summary>
+    /// Check asks the member backend (the ApiServerBaseUri setting) for its connection details.
+    /// </summary>
+    public HttpConnectionInfoViewModel()
+    {
+        urls = new[] { PFConfigurationManager.GetAppSetting("ApiServerBaseUri") };
+        CheckCommand = new Command(CheckUrls);
+    }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public override void PageAppearing()

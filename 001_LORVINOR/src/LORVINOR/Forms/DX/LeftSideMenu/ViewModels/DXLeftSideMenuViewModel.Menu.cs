@@ -81,10 +81,19 @@ namespace LORVINOR.Forms.DX.LeftSideMenu.ViewModels
             new MenuItem(Strings.Amenity_BCFreeHairCuts_Text, MenuItemViewModel.LinkAction.PFCuts, () => FeatureAvailability.IsIncluded(nameof(MenuItemViewModel.LinkAction.PFCuts))),
         };
 
-        MenuGroup CreateHelpGroup() => new(Strings.ClubAndMemberSupportText, MenuGroupType.Help, null)
+        /// <summary>
+        /// An internal build (the IsInternalBuild setting) offers its debug pages here too.
+        /// </summary>
+        MenuGroup CreateHelpGroup()
         {
-            new MenuItem(Strings.FAQText, MenuItemViewModel.LinkAction.Faq),
-        };
+            var group = new MenuGroup(Strings.ClubAndMemberSupportText, MenuGroupType.Help, null)
+            {
+                new MenuItem(Strings.FAQText, MenuItemViewModel.LinkAction.Faq),
+            };
+            if (Settings.IsInternalBuild)
+                group.Add(new MenuItem(nameof(MenuItemViewModel.LinkAction.Debug), MenuItemViewModel.LinkAction.Debug));
+            return group;
+        }
 
         MenuGroup CreateLegalGroup() => new(Strings.LegalText, MenuGroupType.Legal, null)
         {
@@ -124,6 +133,8 @@ namespace LORVINOR.Forms.DX.LeftSideMenu.ViewModels
             handlers[MenuItemViewModel.LinkAction.FindAClub] = new OpenPageItemHandler(navigationService, () => new BradeNor.DX.ChooseClub.Views.ChooseAClubPage(ChooserMode.FindAClub));
             handlers[MenuItemViewModel.LinkAction.ClubDetails] = new OpenPageItemHandler(navigationService, () => new BradeNor.DX.ChooseClub.Views.ClubDetailsPage());
             handlers[MenuItemViewModel.LinkAction.ClubCapacity] = new OpenPageItemHandler(navigationService, () => new DX.Views.DXFavoriteClubsPage());
+            if (Settings.IsInternalBuild)
+                handlers[MenuItemViewModel.LinkAction.Debug] = new OpenPageItemHandler(navigationService, () => new Debug.HttpConnectionInfoPage());
             if (services.GetService<IMembershipUpgradeHandler>() is not null)
                 handlers[MenuItemViewModel.LinkAction.Faq] = new OpenFaqItemHandler(navigationService);
             return handlers;

@@ -1,0 +1,33 @@
+namespace LORVINOR.Tests;
+
+/// <summary>
+/// The debug pages that an internal build (the IsInternalBuild setting) offers in the side menu of the signed-in home.
+/// </summary>
+public class DebugTests
+{
+    static readonly string[] Menu = ["tap Log in", "type Email alex.morgan@example.com", "type Password Summer2024", "tap Log in", "tap Menu"];
+
+    static AppRun InternalBuild()
+    {
+        var run = new AppRun();
+        run.Environment["LORVINOR_IsInternalBuild"] = "true";
+        return run;
+    }
+
+    [Fact]
+    public void Only_an_internal_build_offers_the_debug_pages()
+    {
+        using var run = new AppRun();
+        Assert.DoesNotContain("Debug", AppRun.LastPage(run.Run([.. Menu, "show"])));
+    }
+
+    [Fact]
+    public void Http_connection_info_shows_what_the_backend_answered()
+    {
+        using var run = InternalBuild();
+        var page = AppRun.LastPage(run.Run([.. Menu, "tap Debug", "tap Check", "show"]));
+        Assert.Contains("HTTP connection info", page);
+        Assert.Contains("code: ", page);
+        Assert.Contains("httpv: 1.1", page);
+    }
+}
