@@ -4,7 +4,6 @@ using LORVINOR.Forms.DX.ClubInfo.ViewModels;
 
 namespace LORVINOR.Forms.DX.Membership;
 
-[XamlFilePath("Features/Membership/Views/DXMembershipPlanButtons.xaml")]
 public partial class DXMembershipPlanButtons : Grid
 {
     /// <summary>

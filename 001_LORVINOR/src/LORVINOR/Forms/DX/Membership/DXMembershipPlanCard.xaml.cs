@@ -4,7 +4,6 @@ using LORVINOR.Forms.DX.ClubInfo.ViewModels;
 
 namespace LORVINOR.Forms.DX.Membership;
 
-[XamlFilePath("Features/Membership/Views/DXMembershipPlanCard.xaml")]
 public partial class DXMembershipPlanCard : ContentView
 {
     /// <summary>

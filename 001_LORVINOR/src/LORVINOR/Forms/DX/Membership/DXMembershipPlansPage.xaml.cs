@@ -9,7 +9,6 @@ using AmenityFootnoteItem = LORVINOR.Forms.AmenityFootnoteItem;
 
 namespace LORVINOR.Forms.DX.Membership;
 
-[XamlFilePath("Features/Membership/DXMembershipPlansPage.xaml")]
 public partial class DXMembershipPlansPage : ContentPageBase
 {
     private void FixScrollViewHandler(ICommand? command, object? param)

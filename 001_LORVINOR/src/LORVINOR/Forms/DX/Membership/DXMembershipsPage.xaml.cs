@@ -4,4 +4,8 @@ namespace LORVINOR.Forms.DX.Membership;
 
 public partial class DXMembershipsPage
 {
+    public DXMembershipsPage()
+    {
+        InitializeComponent();
+    }
 }

@@ -2,4 +2,8 @@ namespace LORVINOR.Forms.DX.Membership;
 
 public partial class DXPreRegistrationSuccessPage
 {
+    public DXPreRegistrationSuccessPage()
+    {
+        InitializeComponent();
+    }
 }
