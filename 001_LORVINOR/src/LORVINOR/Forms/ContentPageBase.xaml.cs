@@ -20,6 +20,7 @@ public partial class ContentPageBase : ContentPage, ICleanupable, IFlowControlle
         {
             Command = new Command(BackHandler)
         };
+        this.GoBackOnBackButton();
         // Offline mode clears toolbar items by default; a subclass can set this to false to keep
         // them.
         HideToolbarItemsInOfflineMode = true;
