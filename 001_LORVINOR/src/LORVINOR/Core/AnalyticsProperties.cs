@@ -9,6 +9,11 @@ namespace LORVINOR.Core
         {
         }
 
+        public AnalyticsProperties(BradeNor.Models.Analytics.EventCategory category)
+        {
+            this["category"] = category.ToString();
+        }
+
         public AnalyticsProperties(IEnumerable<(string Name, object Value)> properties)
         {
             foreach (var (name, value) in properties)

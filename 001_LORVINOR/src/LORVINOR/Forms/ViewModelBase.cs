@@ -97,6 +97,7 @@ namespace LORVINOR.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual async void PageAppearing()
         {
+            IsPageAppeared = true;
             //Initialize a view model when the page is shown initially
             if (!_initialized)
             {
@@ -108,7 +109,13 @@ namespace LORVINOR.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual void PageDisappearing()
         {
+            IsPageAppeared = false;
         }
+
+        /// <summary>
+        /// Whether the page is on screen: from its appearing until it disappears.
+        /// </summary>
+        protected bool IsPageAppeared { get; private set; }
 
         public virtual bool CheckConnection { get; }
 

@@ -3,6 +3,7 @@ using LORVINOR.Core;
 using LORVINOR.Core.Interfaces;
 using LORVINOR.Forms;
 using LORVINOR.Forms.DX.Home.Dashboard.ViewModels;
+using LORVINOR.Forms.DX.MyJourney;
 using LORVINOR.Forms.DX.LeftSideMenu.ViewModels;
 using LORVINOR.Forms.DX.LeftSideMenu.Views;
 using Microsoft.Extensions.DependencyInjection;
@@ -32,6 +33,8 @@ public partial class HomeViewModel
             [HomeTabs.Home] = new DashboardTabViewModel(dashboard),
             [HomeTabs.Workouts] = new WorkoutsTabViewModel(WorkoutsTabViewModel),
         };
+        if (!authenticated)
+            _tabs[HomeTabs.MyJourney] = new MyJourneyTabViewModel(MyJourneyTabViewModel = new DXMyJourneyMainViewModelUnAuth());
         TabChangedCommand = new Command<HomeTabs>(TabChangedHandler);
         TrackingScreenName = Constant.TrackingScreenHome;
         OpenMenuCommand = HomeTabViewModel.HeroViewModel?.OpenLeftSideMenuCommand ?? new AsyncCommand(() =>

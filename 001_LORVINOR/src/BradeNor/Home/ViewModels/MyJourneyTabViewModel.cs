@@ -1,5 +1,4 @@
 using LORVINOR.Forms.DX.MyJourney;
-using LORVINOR.ModuleSettings;
 
 namespace BradeNor.Home.ViewModels;
 
@@ -8,8 +7,22 @@ namespace BradeNor.Home.ViewModels;
 /// </summary>
 public class MyJourneyTabViewModel : ProxyTabViewModel<DXMyJourneyMainViewModelBase>
 {
+    public MyJourneyTabViewModel(DXMyJourneyMainViewModelBase contentViewModel) : base(contentViewModel)
+    {
+    }
+
+    /// <summary>
+    /// The journey loads when its tab is picked, as a page does when it appears.
+    /// </summary>
     public override void OnTabSelected()
     {
         base.OnTabSelected();        
+        PageAppearing();
+    }
+
+    public override void OnTabUnselected()
+    {
+        base.OnTabUnselected();
+        PageDisappearing();
     }
 }

@@ -21,6 +21,7 @@ public partial class HomePage
             // The workouts landing loads as its tab shows.
             if (viewModel.CurrentTab == HomeTabs.Workouts)
                 viewModel.Tabs[HomeTabs.Workouts].PageAppearing();
+            MyJourneyTabView.IsVisible = viewModel.CurrentTab == HomeTabs.MyJourney;
         };
     }
 

@@ -1,7 +1,5 @@
 using LORVINOR.Forms.DX.MyJourney;
-using LORVINOR.Core.ClientModules.MyJourney;
 using CommunityToolkit.Mvvm.Messaging;
-using LORVINOR.Forms.DXViewModels;
 using LORVINOR.Forms;
 
 namespace BradeNor.Home.Views;

@@ -1,5 +1,3 @@
-using LORVINOR.Forms.DX.ClubInfo.ViewModels;
-
 namespace LORVINOR.Forms.DX.MyJourney
 {
     /// <summary>

@@ -1,4 +1,3 @@
-using LORVINOR.Client.Common;
 using BradeNor;
 using System.Diagnostics.CodeAnalysis;
 

@@ -1,4 +1,3 @@
-using LORVINOR.Forms.Common.Resources;
 using System.Windows.Input;
 
 namespace LORVINOR.Forms.DX.MyJourney
@@ -6,10 +5,10 @@ namespace LORVINOR.Forms.DX.MyJourney
     /// <summary>
     /// Connection state for the fitness tracker card; setting the same value raises no change.
     /// </summary>
-    public class DXFitnessTrackerViewModelBase : ViewModelBase
+    public partial class DXFitnessTrackerViewModelBase : ViewModelBase
     {
         private bool _isConnected;
-        public bool IsConnected { set { if (_isConnected != value) { _isConnected = value; OnPropertyChanged(); } } }
+        public bool IsConnected { get => _isConnected; set { if (_isConnected != value) { _isConnected = value; OnPropertyChanged(); } } }
 
         public ICommand Command { get; }
     }

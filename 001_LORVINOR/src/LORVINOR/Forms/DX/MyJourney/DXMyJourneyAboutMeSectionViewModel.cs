@@ -1,4 +1,4 @@
-using LORVINOR.Client.Common;
+using LORVINOR.Core;
 using LORVINOR.Core.Services;
 using LORVINOR.Forms.DX.MyJourney;
 using LORVINOR.Models;

@@ -6,7 +6,7 @@ namespace LORVINOR.Forms.DX.MyJourney
  /// Values for the motivation, target and profile rows; each setter raises PropertyChanged only
  /// when the value differs.
  /// </summary>
- public class DXMyJourneyAboutMeSectionViewModelBase : ViewModelBase
+ public partial class DXMyJourneyAboutMeSectionViewModelBase : ViewModelBase
     {
         private string _motivationValue;
         private string _targetValue;

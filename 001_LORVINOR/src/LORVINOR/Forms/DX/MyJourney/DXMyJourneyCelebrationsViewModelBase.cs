@@ -1,9 +1,7 @@
 using System;
-using LORVINOR.Client.Common;
 using LORVINOR.Core;
 using LORVINOR.Core.Services;
 using LORVINOR.Models;
-using BradeNor.Attributes;
 using BradeNor.Extensions;
 using Serilog;
 
@@ -13,7 +11,7 @@ namespace LORVINOR.Forms.DX.MyJourney;
 /// Base for the check-in celebration card. Derived classes pick the card type and fill
 /// CardViewModel with title and message resources.
 /// </summary>
-public abstract class DXMyJourneyCelebrationsViewModelBase : ViewModelBase
+public abstract partial class DXMyJourneyCelebrationsViewModelBase : ViewModelBase
 {
     public JourneyCelebrationCardViewModel CardViewModel { set; get; }
 
@@ -30,6 +28,7 @@ public abstract class DXMyJourneyCelebrationsViewModelBase : ViewModelBase
     public int TotalCheckInCount
     {
         set => SetProperty(ref _totalCheckInCount, value);
+        get => _totalCheckInCount;
     }
     
     private int _activityCount;

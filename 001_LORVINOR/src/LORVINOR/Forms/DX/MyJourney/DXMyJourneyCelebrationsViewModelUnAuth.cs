@@ -1,4 +1,3 @@
-using LORVINOR.Client.Common;
 using LORVINOR.Core;
 using LORVINOR.Core.Services;
 using LORVINOR.Models;

@@ -1,18 +1,15 @@
-using LORVINOR.Client.Common;
 using LORVINOR.Core;
 using LORVINOR.Core.Services;
 using LORVINOR.Models;
 using BradeNor;
-using BradeNor.Managers;
 using BradeNor.Services;
-using BradeNor.Services.Contracts;
 
 namespace LORVINOR.Forms.DX.MyJourney;
 
 /// <summary>
 /// Shared parent for the check-in area. It holds the child dashboard and celebration view models.
 /// </summary>
-public abstract class DXMyJourneyCheckInViewModelBase : ViewModelBase
+public abstract partial class DXMyJourneyCheckInViewModelBase : ViewModelBase
 {
     private ContentViewState _viewState;
 
@@ -28,16 +25,19 @@ public abstract class DXMyJourneyCheckInViewModelBase : ViewModelBase
 
     public ContentViewState ViewState
     {
+        get => _viewState;
         set => SetProperty(ref _viewState, value);
     }
 
     public DXMyJourneyActivityDashboardViewModelBase? ActivityDashboard
     {
+        get => _activityDashboard;
         set => SetProperty(ref _activityDashboard, value);
     }
 
     public DXMyJourneyCelebrationsViewModelBase? Celebrations
     {
+        get => _celebrations;
         set => SetProperty(ref _celebrations, value);
     }
 }

@@ -1,11 +1,9 @@
-using LORVINOR.Client.Common;
 using LORVINOR.Forms.DX.MyJourney;
 using LORVINOR.Core;
 using LORVINOR.Core.Services;
 using LORVINOR.Models;
 using BradeNor;
 using BradeNor.Services;
-using BradeNor.Services.Contracts;
 
 namespace LORVINOR.Forms.DX.MyJourney;
 

@@ -6,13 +6,11 @@ using LORVINOR.Core;
 using LORVINOR.Core.Services;
 using LORVINOR.Models;
 using BradeNor;
-using BradeNor.Attributes;
-using BradeNor.Managers;
 
 
 namespace LORVINOR.Forms.DX.MyJourney;
 
-public abstract class DXMyJourneyMainViewModelBase : ViewModelBase
+public abstract partial class DXMyJourneyMainViewModelBase : ViewModelBase
 {
     private bool _firstAppearance = true;
 

@@ -1,8 +1,6 @@
 using System.Diagnostics.CodeAnalysis;
-using LORVINOR.Client.Common;
 using LORVINOR.Forms.DX.MyJourney;
 using BradeNor;
-using BradeNor.Attributes;
 using LORVINOR.Core;
 using LORVINOR.Core.Services;
 
@@ -10,6 +8,8 @@ namespace LORVINOR.Forms.DX.MyJourney;
 
 public class DXMyJourneyMainViewModelUnAuth : DXMyJourneyMainViewModelBase
 {
+    public DXMyJourneyMainViewModelUnAuth() => InitViewModels();
+
     /// <summary>
     /// Guests always see the Get Started action.
     /// </summary>

@@ -5,7 +5,7 @@ namespace LORVINOR.Forms.DX.MyJourney
     /// <summary>
     /// A celebration card; its command is supplied by the creator at construction.
     /// </summary>
-    public class JourneyCelebrationCardViewModel : NotifyPropertyChanged
+    public partial class JourneyCelebrationCardViewModel : NotifyPropertyChanged
     {
         private string _title;
         private string _message;
@@ -16,9 +16,9 @@ namespace LORVINOR.Forms.DX.MyJourney
             Command = command;
         }
 
-        public string Title { set { if (_title != value) { _title = value; OnPropertyChanged(); } } }
+        public string TitleText { get => GetLocalizedString(_title); set { if (_title != value) { _title = value; OnPropertyChanged(); } } }
 
-        public string Message { set { if (_message != value) { _message = value; OnPropertyChanged(); } } }
+        public string MessageText { get => GetLocalizedString(_message); set { if (_message != value) { _message = value; OnPropertyChanged(); } } }
 
         /// <summary>
         /// Raises a notification only on an actual change, so setting the same value twice does not

@@ -1,0 +1,17 @@
+using LORVINOR.Models;
+
+namespace LORVINOR.Core
+{
+    public partial interface IUserManager
+    {
+        /// <summary>
+        /// The member's choices for their journey (a daily activity goal made for them or not).
+        /// </summary>
+        UserPreference GetUserPreference();
+
+        /// <summary>
+        /// The member's fitness profile as last read; null before it is read.
+        /// </summary>
+        MemberProfile GetMemberProfileDetails();
+    }
+}

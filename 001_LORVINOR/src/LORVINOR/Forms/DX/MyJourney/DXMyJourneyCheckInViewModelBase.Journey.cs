@@ -1,0 +1,25 @@
+using BradeNor;
+
+namespace LORVINOR.Forms.DX.MyJourney;
+
+public abstract partial class DXMyJourneyCheckInViewModelBase
+{
+    /// <summary>
+    /// Loads the check-in section; it shows loading until its data is in, and the error state when
+    /// the load fails.
+    /// </summary>
+    public async Task InitView()
+    {
+        ViewState = ContentViewState.Loading;
+        try
+        {
+            await Init();
+            ViewState = ContentViewState.Default;
+        }
+        catch (Exception)
+        {
+            ViewState = ContentViewState.Error;
+            throw;
+        }
+    }
+}
