@@ -1,3 +1,5 @@
+using System.Net.Http.Json;
+
 namespace LORVINOR.Tests;
 
 /// <summary>
@@ -16,5 +18,34 @@ public class JourneyTests
         Assert.Contains("Default motivation card non club message", pages[^2]);
         Assert.DoesNotContain("Club capacity", pages[^2]);
         Assert.DoesNotContain("Default motivation card non club message", pages[^1]);
+    }
+
+    [Fact]
+    public void A_members_journey_shows_the_card_of_their_check_ins_so_far_and_their_activity_this_month()
+    {
+        using var run = new AppRun();
+
+        var journey = AppRun.LastPage(run.Run("tap Log in", "type Email alex.morgan@example.com", "type Password Summer2024", "tap Log in", "show",
+            "tap My journey", "show"));
+
+        // Two check-ins, both last month: past the first milestone, none of them this month.
+        Assert.Contains("Motivation card 1 message", journey);
+        Assert.Contains("0 check-ins this month", journey);
+        Assert.Contains("0:00\nTotal workout time", journey);
+    }
+
+    [Fact]
+    public async Task The_card_follows_the_highest_check_in_milestone_the_member_reached()
+    {
+        using var run = new AppRun();
+        for (var i = 0; i < 3; i++)
+            (await run.Http.PostAsJsonAsync("checkins", new { keytag = "1000001", clubId = "c1" })).EnsureSuccessStatusCode();
+
+        var journey = AppRun.LastPage(run.Run("tap Log in", "type Email alex.morgan@example.com", "type Password Summer2024", "tap Log in", "show",
+            "tap My journey", "show"));
+
+        // Five check-ins in all: the fifth is a milestone, so the card is the one for five to nine.
+        Assert.Contains("Motivation card 5 message", journey);
+        Assert.Contains("3 check-ins this month", journey);
     }
 }

@@ -45,6 +45,12 @@ namespace LORVINOR.Core
 
         public T Result => Response;
 
+        public bool Success => Ok;
+
+        public bool succeeded => Ok;
+
+        public T content => Response;
+
         /// <summary>
         /// How the call ended, as the pages tell it: the backend's refusal reads as a bad request.
         /// </summary>

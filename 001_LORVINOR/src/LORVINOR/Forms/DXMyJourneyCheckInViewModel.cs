@@ -7,7 +7,7 @@ using LORVINOR.Forms.DX.MyJourney;
 
 namespace LORVINOR.Forms;
 
-public class DXMyJourneyCheckInViewModel : DXMyJourneyCheckInViewModelBase
+public partial class DXMyJourneyCheckInViewModel : DXMyJourneyCheckInViewModelBase
 {
     #region checkin fetch from api
 
@@ -161,8 +161,8 @@ public class DXMyJourneyCheckInViewModel : DXMyJourneyCheckInViewModelBase
                 totalTimeSpentArray[0] == "1" ? "hr" : "hrs", " ",
                 string.Format("{0:0.0}", totalTimeSpentArray[1]), "mins");
 
-            var wt = LocalizationManagerProxy.Current.GetString("WkTab_TotalWorkoutTime_Text");
-            var tt = LocalizationManagerProxy.Current.GetString("WkTab_TotalTime_Text");
+            var wt = BradeNor.Resources.LocalizationResourceManager.Instance.GetString("WkTab_TotalWorkoutTime_Text");
+            var tt = BradeNor.Resources.LocalizationResourceManager.Instance.GetString("WkTab_TotalTime_Text");
             (TotalWorkoutTimeString,TotalWorkoutTimeUnit) = DXMyJourneyHelper.SplitSuffix(wt,FormatDisplayTime(new Time(totalMinutes, "", TimeUnit.Minute)));
             (TotalTimeSpentString,TotalTimeUnit) = DXMyJourneyHelper.SplitSuffix(tt,workoutTotalTime);
 

@@ -2,7 +2,7 @@ using LORVINOR.Forms.DX.MyJourney;
 
 namespace LORVINOR.Forms;
 
-public class DXMyJourneyMainViewModel : DXMyJourneyMainViewModelBase
+public partial class DXMyJourneyMainViewModel : DXMyJourneyMainViewModelBase
 {
     void InitViewModels()
     {

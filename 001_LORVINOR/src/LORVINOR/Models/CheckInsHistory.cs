@@ -22,6 +22,14 @@ namespace LORVINOR.Models
         public int MonthBonus { get; set; }
 
         public List<CheckInModel> CheckIns { get; set; } = new();
+
+        /// <summary>
+        /// For the journey's celebrations: all the member's check-ins and activities, with the
+        /// check-in milestones reached (CheckIns).
+        /// </summary>
+        public int TotalCount { get; set; }
+
+        public int NumberOfActivities { get; set; }
     }
 }
 
@@ -41,6 +49,16 @@ namespace BradeNor
         public string Amount { get; set; }
 
         public bool IsSalaryChange { get; set; }
+
+        /// <summary>
+        /// A milestone of the journey: the number of check-ins reached, when it was reached and when
+        /// the member first saw it (null: never).
+        /// </summary>
+        public int CheckIn { get; set; }
+
+        public string EventDate { get; set; }
+
+        public DateTime? FirstDisplayedAt { get; set; }
 
         /// <summary>
         /// What the history shows of it: the day and time with the club, or the salary row.

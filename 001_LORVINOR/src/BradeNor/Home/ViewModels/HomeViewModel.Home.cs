@@ -33,8 +33,8 @@ public partial class HomeViewModel
             [HomeTabs.Home] = new DashboardTabViewModel(dashboard),
             [HomeTabs.Workouts] = new WorkoutsTabViewModel(WorkoutsTabViewModel),
         };
-        if (!authenticated)
-            _tabs[HomeTabs.MyJourney] = new MyJourneyTabViewModel(MyJourneyTabViewModel = new DXMyJourneyMainViewModelUnAuth());
+        MyJourneyTabViewModel = authenticated ? new DXMyJourneyMainViewModel() : new DXMyJourneyMainViewModelUnAuth();
+        _tabs[HomeTabs.MyJourney] = new MyJourneyTabViewModel(MyJourneyTabViewModel);
         TabChangedCommand = new Command<HomeTabs>(TabChangedHandler);
         TrackingScreenName = Constant.TrackingScreenHome;
         OpenMenuCommand = HomeTabViewModel.HeroViewModel?.OpenLeftSideMenuCommand ?? new AsyncCommand(() =>

@@ -7,6 +7,7 @@ namespace LORVINOR.Forms.DX.MyJourney
     {
         Motivation,
         Celebration,
-        DefaultInClub
+        DefaultInClub,
+        Reactivation
     }
 }

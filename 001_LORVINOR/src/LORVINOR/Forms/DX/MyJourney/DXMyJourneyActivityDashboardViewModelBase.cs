@@ -12,7 +12,7 @@ namespace LORVINOR.Forms.DX.MyJourney
         private int _activityCount;
         private int _avgWorkoutMins;
 
-        public int CheckInCount { set { if (_checkInCount != value) { _checkInCount = value; OnPropertyChanged(); } } }
+        public int CheckInCount { get => _checkInCount; set { if (_checkInCount != value) { _checkInCount = value; OnPropertyChanged(); } } }
         public int ActivityCount { set { if (_activityCount != value) { _activityCount = value; OnPropertyChanged(); } } }
         public int AvgWorkoutMins { set { if (_avgWorkoutMins != value) { _avgWorkoutMins = value; OnPropertyChanged(); } } }
 

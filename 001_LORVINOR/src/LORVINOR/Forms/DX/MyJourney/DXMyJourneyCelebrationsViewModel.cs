@@ -1,4 +1,3 @@
-using LORVINOR.Client.Common;
 using LORVINOR.Forms.DX.MyJourney;
 using LORVINOR.Core;
 using LORVINOR.Core.Services;
@@ -7,7 +6,7 @@ using BradeNor;
 
 namespace LORVINOR.Forms.DX.MyJourney;
 
-public class DXMyJourneyCelebrationsViewModel : DXMyJourneyCelebrationsViewModelBase
+public partial class DXMyJourneyCelebrationsViewModel : DXMyJourneyCelebrationsViewModelBase
 {
     private readonly IUserManager _userManager;
     private readonly ILocalizationResourceManager _localizationResourceManager;

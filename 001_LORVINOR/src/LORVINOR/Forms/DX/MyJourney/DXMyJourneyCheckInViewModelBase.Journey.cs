@@ -1,4 +1,5 @@
 using BradeNor;
+using LORVINOR.Core;
 
 namespace LORVINOR.Forms.DX.MyJourney;
 
@@ -21,5 +22,15 @@ public abstract partial class DXMyJourneyCheckInViewModelBase
             ViewState = ContentViewState.Error;
             throw;
         }
+    }
+
+    /// <summary>
+    /// This month's check-ins, counted on the activity dashboard.
+    /// </summary>
+    protected Task AssignCheckInListAsync(PFXServicesResponse<LORVINOR.Models.CheckInsHistory> checkIns)
+    {
+        if (checkIns.Ok)
+            ActivityDashboard = new DXMyJourneyActivityDashboardViewModelBase { CheckInCount = checkIns.Result.CheckIns.Count };
+        return Task.CompletedTask;
     }
 }

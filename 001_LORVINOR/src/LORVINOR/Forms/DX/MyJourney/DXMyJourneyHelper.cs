@@ -4,15 +4,11 @@ using LORVINOR.Core.Services;
 using LORVINOR.Models;
 using BradeNor;
 using BradeNor.Extensions;
-using LORVINOR.Client.Common;
 using LORVINOR.Forms.DX.MyJourney;
-using BradeNor.Managers;
-using BradeNor.Pages;
-using BradeNor.Pages.GymModePages;
 
 namespace LORVINOR.Forms.DX.MyJourney;
 
-public static class DXMyJourneyHelper
+public static partial class DXMyJourneyHelper
 {
     /// <summary>
     /// Sends the same check-in history request as the celebration card. The response goes to

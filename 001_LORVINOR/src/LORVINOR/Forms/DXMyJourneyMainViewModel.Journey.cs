@@ -1,0 +1,17 @@
+namespace LORVINOR.Forms;
+
+public partial class DXMyJourneyMainViewModel
+{
+    private DXMyJourneyCheckInViewModel myJourneyCheckInViewModel;
+
+    public DXMyJourneyMainViewModel()
+    {
+        InitViewModels();
+        DXMyJourneyCheckInViewModel = myJourneyCheckInViewModel;
+    }
+
+    /// <summary>
+    /// Which part of the member's journey is picked (0: their check-ins).
+    /// </summary>
+    public int SelectedFragmentIndex { get; set; }
+}
