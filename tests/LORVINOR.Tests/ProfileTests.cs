@@ -23,6 +23,18 @@ public class ProfileTests
         Assert.Contains("<Last name: M>\nLast name length rule error", pages[3]);
         Assert.Contains("[Edit]\nAlexandra\nMorgan\n04/12/1988\nalex.morgan@example.com\n(212) 555-0199", read);
     }
+
+    [Fact]
+    public void An_account_without_a_gym_membership_is_told_its_details_were_updated_and_the_page_closes()
+    {
+        using var run = new AppRun();
+
+        var output = run.Run("tap Log in", "type Email sam.taylor@example.com", "type Password Cardio123", "tap Log in", "tap Menu",
+            "tap My personal details", "tap Edit", "type PhoneNumber (416) 555-0100", "tap Update", "show", "tap General ok", "show");
+
+        Assert.Contains("== DXPopupPage: Personal Details\nPersonal Details\nYour personal details have been updated.", output);
+        Assert.StartsWith("\n== DXLeftSideMenuPage", AppRun.LastPage(output));
+    }
 }
 
 /// <summary>
