@@ -133,7 +133,7 @@ public class BillingTests
         var year = output[output.LastIndexOf("== PaymentHistoryPage", StringComparison.Ordinal)..output.IndexOf("== PaymentHistoryDetailsPage", StringComparison.Ordinal)];
         Assert.True(year.IndexOf("February", StringComparison.Ordinal) is var february and >= 0 && february < year.IndexOf("January", StringComparison.Ordinal));
         var payments = output[output.IndexOf("== PaymentHistoryDetailsPage", StringComparison.Ordinal)..output.LastIndexOf("== PaymentHistoryDetailsPage", StringComparison.Ordinal)];
-        Assert.Contains("Wallet payment\nFeb 17, 2025\n$24.99", payments.Replace("\r", ""));
+        Assert.Contains("Wallet payment\nFeb 17, 2025\n$24.99\n(...4242)", payments.Replace("\r", ""));
         Assert.DoesNotContain("Monthly dues\n", payments.Replace("\r", ""));
         var dues = AppRun.LastPage(output);
         Assert.Contains("Monthly dues\nFeb 17, 2025\n$24.99", dues.Replace("\r", ""));
