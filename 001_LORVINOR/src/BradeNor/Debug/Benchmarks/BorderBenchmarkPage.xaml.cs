@@ -2,9 +2,7 @@ using LORVINOR.Forms;
 using Microsoft.Maui;
 using Microsoft.Maui.Controls;
 
-using BradeNor.BaseClasses.Views;
 using BradeNor.CustomControls;
-using BradeNor.Helpers;
 using System.Diagnostics;
 using System.Runtime.CompilerServices;
 using System.Windows.Input;

@@ -3,10 +3,7 @@ using LORVINOR.Forms;
 using Microsoft.Maui;
 using Microsoft.Maui.Controls;
 
-using BradeNor.BaseClasses.Views;
-using BradeNor.Helpers;
 using BradeNor.CustomControls;
-using BradeNor.BaseClasses;
 
 
 

@@ -2,10 +2,7 @@ using LORVINOR.Forms;
 using Microsoft.Maui;
 using Microsoft.Maui.Controls;
 
-using BradeNor.BaseClasses;
-using BradeNor.BaseClasses.Views;
 using BradeNor.CustomControls;
-using BradeNor.Helpers;
 
 
 

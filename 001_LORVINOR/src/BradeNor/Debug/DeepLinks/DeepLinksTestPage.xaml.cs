@@ -3,9 +3,7 @@ using LORVINOR.Forms;
 using Microsoft.Maui;
 using Microsoft.Maui.Controls;
 
-using BradeNor.BaseClasses.Views;
 using BradeNor.CustomControls;
-using BradeNor.Helpers;
 
 namespace BradeNor.Debug.DeepLinks;
 

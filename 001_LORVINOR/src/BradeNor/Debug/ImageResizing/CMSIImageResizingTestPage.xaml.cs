@@ -10,10 +10,7 @@ using Microsoft.Maui.Controls;
 
 using LORVINOR.Forms;
 
-using BradeNor.BaseClasses;
-using BradeNor.BaseClasses.Views;
 using BradeNor.CustomControls;
-using BradeNor.Helpers;
 
 namespace BradeNor.Debug.ImageResizing;
 

@@ -1,6 +1,5 @@
 using LORVINOR.Forms;
 using BradeNor.CustomControls;
-using BradeNor.Helpers;
 using System.Diagnostics;
 using Microsoft.Maui;
 

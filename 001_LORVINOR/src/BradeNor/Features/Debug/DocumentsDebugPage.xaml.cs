@@ -10,7 +10,6 @@ using BradeNor.Services.FileViewer.IOS;
 using LORVINOR.Utilities.Serialization;
 using UIKit;
 using BradeNor.Features.BillingInfo.ViewModels;
-using BradeNor.Helpers;
 
 namespace BradeNor.Features.Debug
 {

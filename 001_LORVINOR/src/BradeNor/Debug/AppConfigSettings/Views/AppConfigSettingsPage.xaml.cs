@@ -2,10 +2,8 @@ using Microsoft.Maui;
 using Microsoft.Maui.Controls;
 using LORVINOR.Forms;
 
-using BradeNor.BaseClasses.Views;
 using BradeNor.CustomControls;
 using BradeNor.Debug.AppConfigSettings.ViewModels;
-using BradeNor.Helpers;
 
 namespace BradeNor.Debug.AppConfigSettings.Views;
 

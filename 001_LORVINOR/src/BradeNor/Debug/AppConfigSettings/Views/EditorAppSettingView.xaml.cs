@@ -4,7 +4,6 @@ using LORVINOR.Forms;
 
 using BradeNor.Debug.AppConfigSettings.ViewModels;
 using BradeNor.Debug.AppConfigSettings.ViewModels.Ancillary;
-using BradeNor.Helpers;
 using System.Diagnostics;
 
 namespace BradeNor.Debug.AppConfigSettings.Views;

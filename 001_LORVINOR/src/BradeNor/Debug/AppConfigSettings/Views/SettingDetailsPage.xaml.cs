@@ -2,13 +2,10 @@ using Microsoft.Maui;
 using Microsoft.Maui.Controls;
 using LORVINOR.Forms;
 
-using BradeNor.BaseClasses.Views;
 using BradeNor.CustomControls;
 using BradeNor.Debug.AppConfigSettings.Models;
 using BradeNor.Debug.AppConfigSettings.ViewModels;
-using BradeNor.Helpers;
 
-using BradeNor.BaseClasses;
 
 namespace BradeNor.Debug.AppConfigSettings.Views;
 

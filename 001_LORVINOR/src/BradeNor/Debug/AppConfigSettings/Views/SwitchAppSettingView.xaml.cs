@@ -2,7 +2,6 @@ using Microsoft.Maui;
 using Microsoft.Maui.Controls;
 using LORVINOR.Forms;
 
-using BradeNor.Helpers;
 
 using BradeNor.Debug.AppConfigSettings.ViewModels;
 using BradeNor.Debug.AppConfigSettings.ViewModels.Ancillary;
