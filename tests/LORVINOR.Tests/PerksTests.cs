@@ -35,6 +35,20 @@ public class PerksTests
     }
 
     [Fact]
+    public void A_visitor_sees_the_perks_from_their_home_and_joins_from_them()
+    {
+        using var run = new AppRun();
+
+        var output = run.Run("tap Explore the app", "tap Explore PF perks", "show", "tap Join today");
+
+        var pages = output.Split("\n== ");
+        Assert.StartsWith("PerksUnAuthPage", pages[^2]);
+        Assert.Contains("[Join today]\nFresh Press Juices", pages[^2]);
+        Assert.Contains("Green Bowl Salads", pages[^2]);
+        Assert.StartsWith("FormsLogin", pages[^1]);
+    }
+
+    [Fact]
     public void A_perk_shows_its_promo_code_which_the_member_copies()
     {
         using var run = new AppRun();

@@ -3,7 +3,7 @@ namespace LORVINOR.Forms
     /// <summary>
     /// Routes a visitor into the flow that signs them up or links their membership.
     /// </summary>
-    public interface IOnboardRouter
+    public partial interface IOnboardRouter
     {
     }
 }

@@ -4,7 +4,7 @@ using BradeNor;
 
 namespace LORVINOR.Forms
 {
-    public class OnboardRouter : IOnboardRouter
+    public partial class OnboardRouter : IOnboardRouter
     {
         /// <summary>
         /// Both fields are only ever written through the setters below; nothing shown reads them

@@ -1,3 +1,5 @@
+using System.Windows.Input;
+using CommunityToolkit.Mvvm.Input;
 using BradeNor;
 
 namespace LORVINOR.Forms.DX.Perks.ViewModels;
@@ -6,7 +8,7 @@ namespace LORVINOR.Forms.DX.Perks.ViewModels;
 /// Shown to non-members; its single command records the membership call to action, then starts
 /// joining from the perks tab.
 /// </summary>
-public class PerksUnAuthViewModel : ViewModelBase
+public partial class PerksUnAuthViewModel : ViewModelBase
 {
     public ICommand JoinTodayCommand => new AsyncRelayCommand(async () =>
     {

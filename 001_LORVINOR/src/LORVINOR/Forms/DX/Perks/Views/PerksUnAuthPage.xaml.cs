@@ -1,4 +1,3 @@
-using LORVINOR.Forms.DX.Notifications.Helper;
 using LORVINOR.Forms.DX.Perks.ViewModels;
 using Microsoft.Maui.Controls.Shapes;
 
@@ -12,5 +11,6 @@ public partial class PerksUnAuthPage
 	public PerksUnAuthPage( )
 	{
 		InitializeComponent();
+		BindingContext = new PerksUnAuthViewModel();
 	}
 }

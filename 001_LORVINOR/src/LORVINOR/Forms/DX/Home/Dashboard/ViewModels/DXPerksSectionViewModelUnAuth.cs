@@ -10,7 +10,7 @@ namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels
     /// <summary>
     /// Perks teaser for signed-out visitors.
     /// </summary>
-    public class DXPerksSectionViewModelUnAuth : BaseSectionViewModel
+    public partial class DXPerksSectionViewModelUnAuth : BaseSectionViewModel
     {
         private readonly IFeatureAvailability _featureAvailability;
 
@@ -19,8 +19,8 @@ namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels
         public ICommand ShowPerksUnauthCommand { get; }
 
         /// <summary>
-        /// Always hidden, whatever its command and feature check hold.
+        /// Shown while perks are on.
         /// </summary>
-        public override bool IsVisible => false;
+        public override bool IsVisible => LORVINOR.Utilities.RemoteConfigService.NewBenefitsTabConfig.PerksEnabled();
     }
 }

@@ -8,7 +8,7 @@ public partial class DXDashboardViewModelUnAuth
 {
     /// <summary>
     /// The visitor's dashboard: the club section asks them to log in, the latest shows the cards
-    /// recommended to visitors, and the virtual tour.
+    /// recommended to visitors, the perks and the virtual tour.
     /// </summary>
     public DXDashboardViewModelUnAuth(INavigationService navigationService, IAppConfiguration appConfiguration, IUserManager userManager,
         IOnboardRouter onboardRouter, IFeatureAvailability featureAvailability, ApiClient api, IDeeplinkService deeplinkService,
@@ -25,7 +25,7 @@ public partial class DXDashboardViewModelUnAuth
         {
             virtualTourViewModel = virtualTour
         };
-        DashboardSectionViewModels = [theLatest, virtualTour];
+        DashboardSectionViewModels = [theLatest, new DXPerksSectionViewModelUnAuth(featureAvailability), virtualTour];
         CheckInSectionViewModel = new DXClubCapacitySectionViewModelUnauth(onboardRouter);
         CheckInSectionViewModel.RefreshData();
         InitViewModels();
