@@ -8,6 +8,9 @@ namespace LORVINOR.Core
         None,
         AuthMemberIdlink,
         UnAuthIduLink,
-        SelfServiceLinkingForm
+        SelfServiceLinkingForm,
+        DxPersonalDetails,
+        InboxMessages,
+        PaymentInformation
     }
 }

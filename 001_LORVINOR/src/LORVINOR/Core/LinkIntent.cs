@@ -13,6 +13,11 @@ namespace LORVINOR.Core
 
         public string RawData { get; }
 
+        /// <summary>
+        /// What the link asks the app to open.
+        /// </summary>
+        public IntentTypes Type { get; init; }
+
         public LinkOptions Options { get; }
     }
 

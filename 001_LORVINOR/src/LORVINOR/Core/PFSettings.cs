@@ -22,5 +22,10 @@ namespace LORVINOR.Core
         public static string CountryCode => Preferences.Get(CountryCodeKey, string.Empty);
 
         public static void SetCountryCode(string countryCode) => Preferences.Set(CountryCodeKey, countryCode);
+
+        /// <summary>
+        /// What tells the app that the member's region changed; null until one is set.
+        /// </summary>
+        public static ChangeLocationProvider ChangeLocationProvider { get; set; }
     }
 }

@@ -1,7 +1,5 @@
 using LORVINOR.Core;
 using LORVINOR.Core.Interfaces;
-using BradeNor.Helpers;
-using BradeNor.Interfaces;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 
@@ -11,13 +9,13 @@ namespace LORVINOR.Forms
 	/// Base for one handler per IntentTypes value. OnHandleLink returns true when the link was
 	/// claimed, either by navigating or by deferring it, and false to let it pass.
 	/// </summary>
-	public abstract class BaseLinkHandler
+	public abstract partial class BaseLinkHandler
 	{
 		readonly INavigationService _navigationService;
 		readonly IAuthService _authService;
 		public abstract IntentTypes Type { [MethodImpl(MethodImplOptions.NoInlining)] get; }
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		protected abstract Task<bool> OnHandleLink(LinkIntent data);
+		protected virtual Task<bool> OnHandleLink(LinkIntent data) => OpenPage();
 
 		protected INavigationService NavigationService { [MethodImpl(MethodImplOptions.NoInlining)] get => _navigationService; }
 		protected IAuthService AuthService { [MethodImpl(MethodImplOptions.NoInlining)] get => _authService; }

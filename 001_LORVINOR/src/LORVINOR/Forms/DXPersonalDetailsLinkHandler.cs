@@ -1,5 +1,4 @@
 using LORVINOR.Core;
-using BradeNor.ViewModels;
 using System.Runtime.CompilerServices;
 
 namespace LORVINOR.Forms

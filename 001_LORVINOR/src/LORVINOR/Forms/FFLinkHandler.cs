@@ -2,7 +2,6 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using LORVINOR.Core;
-using BradeNor.Interfaces;
 
 namespace LORVINOR.Forms
 {
@@ -18,9 +17,11 @@ namespace LORVINOR.Forms
 		public IFeatureAvailability FeatureAvailability { [MethodImpl(MethodImplOptions.NoInlining)] get => _featureAvailability; }
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		protected abstract Task<bool> OnHandleLinkFlagTrue(LinkIntent data);
+		protected virtual Task<bool> OnHandleLinkFlagTrue(LinkIntent data) => base.OnHandleLink(data);
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		protected abstract Task<bool> OnHandleLinkFlagFalse(LinkIntent data);
+		protected virtual Task<bool> OnHandleLinkFlagFalse(LinkIntent data) => Task.FromResult(false);
+
+		protected override Task<bool> OnHandleLink(LinkIntent data) => Flag ? OnHandleLinkFlagTrue(data) : OnHandleLinkFlagFalse(data);
 	}
 }

@@ -1,8 +1,6 @@
 using LORVINOR.Core;
 using LORVINOR.Core.Services;
 using BradeNor.Extensions;
-using BradeNor.Interfaces;
-using BradeNor.ViewModels;
 using System.Runtime.CompilerServices;
 
 namespace LORVINOR.Forms

@@ -173,6 +173,11 @@ public partial class AppDelegate : MauiUIApplicationDelegate
 
     BranchIOService BranchService => MauiUIApplicationDelegate.Current.Services.GetService<BranchIOService>();
 
+    /// <summary>
+    /// A link the system opens the app with goes to the link SDK's session.
+    /// </summary>
+    public override bool OpenUrl(UIApplication application, NSUrl url, NSDictionary options) => BranchService.OpenUrl(url);
+
     void InitDefaultNavBarTitle()
     {
         if(OperatingSystem.IsIOSVersionAtLeast(16, 0))

@@ -48,6 +48,8 @@ namespace LORVINOR.iOS.Services
             Branch.GetInstance(BranchIOkey).ContinueUserActivity(userActivity);
         }
 
+        public bool OpenUrl(NSUrl url) => Branch.GetInstance(BranchIOkey).OpenUrl(url);
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void ReceivedRemoteNotification(NSDictionary userInfo)
         {

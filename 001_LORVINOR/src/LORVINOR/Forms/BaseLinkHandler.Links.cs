@@ -1,0 +1,29 @@
+using LORVINOR.Core;
+using Microsoft.Extensions.DependencyInjection;
+
+namespace LORVINOR.Forms
+{
+	public abstract partial class BaseLinkHandler
+	{
+		/// <summary>
+		/// A handler that only declares its intent type takes the app's navigation and sign-in.
+		/// </summary>
+		protected BaseLinkHandler()
+			: this(MauiProgram.Services.GetRequiredService<INavigationService>(), MauiProgram.Services.GetService<IAuthService>(), null)
+		{
+		}
+
+		public Task<bool> HandleLink(LinkIntent data) => OnHandleLink(data);
+
+		/// <summary>
+		/// Opens the page of the handler's intent type over the one shown; false when the app has none.
+		/// </summary>
+		Task<bool> OpenPage()
+		{
+			if (!DeeplinkService.Pages.TryGetValue(Type, out var createPage))
+				return Task.FromResult(false);
+			MainThread.BeginInvokeOnMainThread(() => _ = NavigationService.PushOnCurrent(createPage()));
+			return Task.FromResult(true);
+		}
+	}
+}

@@ -1,0 +1,44 @@
+using LORVINOR.Core;
+using Microsoft.Extensions.DependencyInjection;
+using Serilog;
+
+namespace LORVINOR.Forms;
+
+public partial class DeeplinkService
+{
+    /// <summary>
+    /// The page each intent type opens, for handlers that only declare their type.
+    /// </summary>
+    internal static readonly Dictionary<IntentTypes, Func<Page>> Pages = new()
+    {
+        { IntentTypes.DxPersonalDetails, () => new BradeNor.DX.PersonalDetails.Details.PersonalDetailsPage() },
+        { IntentTypes.InboxMessages, () => new Messages.InboxMessagesPage
+            {
+                BindingContext = ActivatorUtilities.CreateInstance<BradeNor.DX.Messages.Models.InboxMessagesViewModel>(MauiProgram.Services)
+            } },
+        { IntentTypes.PaymentInformation, () => new BradeNor.BillingInfo.Views.BillingInfoAndBalancePage() },
+    };
+
+    readonly List<BaseLinkHandler> _handlers = [new DXPersonalDetailsLinkHandler(), new InboxMessagesLinkHandler(), new PaymentInformationLinkHandler()];
+
+    /// <summary>
+    /// Links the app is opened with (through the link SDK's session) come here.
+    /// </summary>
+    public DeeplinkService() => CoreServices.IntentManager.SetHandler(HandleLinkAsync);
+
+    /// <summary>
+    /// The link's deeplink path (else its own path) names the intent type; a link of no type, or of a type
+    /// no handler takes, is logged and ignored.
+    /// </summary>
+    async Task HandleLinkAsync(IReadOnlyDictionary<string, string> parameters)
+    {
+        parameters.TryGetValue("~referring_link", out var url);
+        if (!parameters.TryGetValue(BaseBranchIOService.BranchProperty.DeeplinkPath, out var path))
+            path = Uri.TryCreate(url, UriKind.Absolute, out var uri) ? uri.AbsolutePath : null;
+        var name = path?.TrimEnd('/').Split('/')[^1].Replace("-", "").Replace("_", "");
+        var type = Enum.TryParse<IntentTypes>(name, true, out var parsed) ? parsed : IntentTypes.None;
+        var handler = _handlers.FirstOrDefault(h => h.Type == type);
+        if (type == IntentTypes.None || handler is null || !await handler.HandleLink(new LinkIntent(url, null) { Type = type }))
+            Log.Information("Deeplink not handled: {Url}", url);
+    }
+}
