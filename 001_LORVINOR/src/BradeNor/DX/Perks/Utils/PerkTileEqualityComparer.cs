@@ -6,6 +6,6 @@ namespace BradeNor.DX.Perks.Utils;
 /// <summary>
 /// Compares perk tile view models for collection operations such as Distinct or diffing.
 /// </summary>
-public class PerkTileEqualityComparer : IEqualityComparer<BasePerkTileViewModel>
+public partial class PerkTileEqualityComparer : IEqualityComparer<BasePerkTileViewModel>
 {
 }

@@ -7,7 +7,7 @@ namespace LORVINOR.Forms.DX.Perks.Views.Landing;
 /// Holds the two perk category templates set from XAML; this class shows no rule for choosing
 /// between them.
 /// </summary>
-public class CategoryTemplateSelector : DataTemplateSelector
+public partial class CategoryTemplateSelector : DataTemplateSelector
 {
     public DataTemplate CategoryDataTemplate
     {
