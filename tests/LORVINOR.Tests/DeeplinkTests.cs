@@ -19,6 +19,16 @@ public class DeeplinkTests
     }
 
     [Fact]
+    public void A_refer_a_friend_link_opens_the_members_referral_page()
+    {
+        using var run = new AppRun();
+
+        var page = AppRun.LastPage(run.Run([.. SignIn, "open https://app.example.com/refer-a-friend", "show"]));
+
+        Assert.StartsWith("\n== DXReferFriendPage: Refer a friend", page);
+    }
+
+    [Fact]
     public void A_link_no_handler_knows_is_ignored()
     {
         using var run = new AppRun();

@@ -11,6 +11,7 @@ namespace LORVINOR.Core
         SelfServiceLinkingForm,
         DxPersonalDetails,
         InboxMessages,
-        PaymentInformation
+        PaymentInformation,
+        ReferAFriend
     }
 }

@@ -17,9 +17,14 @@ public partial class DeeplinkService
                 BindingContext = ActivatorUtilities.CreateInstance<BradeNor.DX.Messages.Models.InboxMessagesViewModel>(MauiProgram.Services)
             } },
         { IntentTypes.PaymentInformation, () => new BradeNor.BillingInfo.Views.BillingInfoAndBalancePage() },
+        { IntentTypes.ReferAFriend, () => new DX.ReferFriend.Views.DXReferFriendPage
+            {
+                BindingContext = ActivatorUtilities.CreateInstance<DX.ReferFriend.ViewModels.DXReferFriendViewModel>(MauiProgram.Services, "deeplink")
+            } },
     };
 
-    readonly List<BaseLinkHandler> _handlers = [new DXPersonalDetailsLinkHandler(), new InboxMessagesLinkHandler(), new PaymentInformationLinkHandler()];
+    readonly List<BaseLinkHandler> _handlers = [new DXPersonalDetailsLinkHandler(), new InboxMessagesLinkHandler(), new PaymentInformationLinkHandler(),
+        new ReferAFriendLinkHandler()];
 
     /// <summary>
     /// Links the app is opened with (through the link SDK's session) come here.
