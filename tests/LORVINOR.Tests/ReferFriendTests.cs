@@ -12,16 +12,18 @@ public class ReferFriendTests
     static string[] SignIn(string email, string password) => ["tap Log in", $"type Email {email}", $"type Password {password}", "tap Log in"];
 
     [Fact]
-    public void A_member_shares_their_code_and_sees_the_friends_who_joined_with_it()
+    public void A_member_shares_their_code_and_sees_the_friends_who_joined_with_it_now_and_at_the_next_start()
     {
         using var run = new AppRun();
 
         var output = run.Run([.. SignIn("alex.morgan@example.com", "Summer2024"), "tap Refer a friend", "tap Refer a friend share code title", "tap View my referrals"]);
+        var nextStart = run.Run("tap Refer a friend");
 
         Assert.Contains($"(system) share Refer a friend ALEXM1 {run.BackendUri}join?referral=ALEXM1", output);
         var referrals = AppRun.LastPage(output);
         Assert.Contains("== DXMyReferralsPage", referrals);
         Assert.Matches(@"Diaz\nNov 15, 2026\nOn hold\nCasey\nOct 02, 2026\nFree month earned\nRobin\nJun 20, 2025\nN/A", referrals);
+        Assert.Contains("[Refer a friend share code title]", AppRun.LastPage(nextStart));
     }
 
     [Fact]

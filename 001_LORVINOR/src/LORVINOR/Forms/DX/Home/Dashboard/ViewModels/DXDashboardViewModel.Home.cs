@@ -64,7 +64,8 @@ namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels
         private bool Loading { get; set; }
 
         /// <summary>
-        /// Reads the member's home screen and member info, keeps the member's club with how full it
+        /// Reads the member's home screen and member info (and their details, at a start that signed in
+        /// before), keeps the member's club with how full it
         /// is, and builds the sections; the hero and the club capacity refresh from the new data.
         /// </summary>
         private async Task LoadHomeScreenAsync()
@@ -72,6 +73,8 @@ namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels
             Loading = true;
             var response = await _pfxService.GetHomeScreen();
             await _userManager.RefreshUserInfo();
+            if (_userManager.CurrentUserDetails is null)
+                await _userManager.RefreshUserDetailsFromServer();
             if (response.HasValue)
             {
                 var screen = response.Response;
