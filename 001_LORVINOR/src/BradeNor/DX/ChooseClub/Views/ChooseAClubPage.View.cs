@@ -15,7 +15,6 @@ public partial class ChooseAClubPage : IChooseAClubView
 	public ChooseAClubPage(ChooserMode mode)
 	{
 		InitializeComponent();
-		this.GoBackOnBackButton();
 		BindingContext = new ChooseAClubViewModel(mode, this, MauiProgram.Services);
 		SearchBar.ItemsSource = ViewModel.SearchVM;
 		ListView.FavoriteClubs = FavoriteClubs;

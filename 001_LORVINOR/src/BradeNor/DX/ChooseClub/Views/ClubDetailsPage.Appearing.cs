@@ -11,7 +11,6 @@ public partial class ClubDetailsPage
 	public ClubDetailsPage()
 	{
 		InitializeComponent();
-		this.GoBackOnBackButton();
 		BindingContext = new DXClubDetailsViewModel();
 	}
 
@@ -21,7 +20,6 @@ public partial class ClubDetailsPage
 	public ClubDetailsPage(string pfxClubId)
 	{
 		InitializeComponent();
-		this.GoBackOnBackButton();
 		BindingContext = new DXClubDetailsViewModel(pfxClubId);
 	}
 }

@@ -10,7 +10,6 @@ public partial class DXFavoriteClubsPage
     public DXFavoriteClubsPage()
     {
         InitializeComponent();
-        this.GoBackOnBackButton();
         var viewModel = ActivatorUtilities.CreateInstance<DXFavoriteClubsViewModel>(MauiProgram.Services);
         BindingContext = viewModel;
         viewModel.FavoriteClubsItems.CollectionChanged += (_, _) => OnItemsSourceChanged(viewModel, viewModel.FavoriteClubsItems);
