@@ -1,12 +1,13 @@
 namespace LORVINOR.Tests;
 
 /// <summary>
-/// A non-member claims a day pass: info, their age, the guest waiver, then the day pass on their keytag.
+/// A non-member claims a day pass: info, the club that offers it, their age, the guest waiver, then the day pass
+/// on their keytag.
 /// </summary>
 public class DayPassTests
 {
     static readonly string[] ToConfirmAge = ["tap Log in", "type Email sam.taylor@example.com", "type Password Cardio123", "tap Log in",
-        "tap Day pass section title", "tap Day pass info page button"];
+        "tap Day pass section title", "tap Day pass info page button", "tap Continue"];
 
     [Fact]
     public void An_adult_who_accepts_the_waiver_gets_a_day_pass_on_their_keytag()
@@ -14,8 +15,10 @@ public class DayPassTests
         using var run = new AppRun();
         var eighteenToday = DateTime.Today.AddYears(-18).ToString("yyyy-MM-dd");
 
-        var keytag = AppRun.LastPage(run.Run([.. ToConfirmAge, $"type Birthday {eighteenToday}", "tap Next", "tap Accept", "tap Continue"]));
+        var output = run.Run([.. ToConfirmAge, $"type Birthday {eighteenToday}", "tap Next", "tap Accept", "tap Continue"]);
+        var keytag = AppRun.LastPage(output);
 
+        Assert.Contains("== DayPassClubDetailsPage: Club details\nDay pass warning message\n[Continue]\nThe pool area is closed for maintenance today.\nToronto Downtown", output);
         Assert.Contains("== DXKeytagPage", keytag);
         Assert.Contains("[View my day pass keytag]", keytag);
         Assert.Matches(@"\nD\d{3} \d{4}\n", keytag);

@@ -20,6 +20,11 @@ namespace LORVINOR.Core
         string HsspKeytag { get; }
 
         /// <summary>
+        /// The club the member's screens show, as analytics names it: their home club.
+        /// </summary>
+        string LocationPreview { get; }
+
+        /// <summary>
         /// The marketing programmes of the member's club, as the backend offers them to this member.
         /// </summary>
         List<MarketingProgramSettingObject> MarketingProgramSettingObjects { get; }

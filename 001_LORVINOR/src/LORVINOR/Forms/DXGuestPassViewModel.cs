@@ -1,8 +1,6 @@
-using LORVINOR.Analytics;
 using LORVINOR.Core;
 using LORVINOR.Core.Services;
 using LORVINOR.Core.Models;
-using LORVINOR.Core.Localization;
 using LORVINOR.Forms.Upgrade;
 using LORVINOR.Resources;
 using DialogResult = LORVINOR.Core.DialogResult;

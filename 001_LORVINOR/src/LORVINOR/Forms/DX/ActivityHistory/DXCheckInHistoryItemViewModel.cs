@@ -10,7 +10,7 @@ public class DXCheckInHistoryItemViewModel : DxMyJourneyHistoryItemViewModel
     #region Overrides
 
     public DateTime Date { get; private set; }
-    public override DXActivityType ActivityType => DXActivityType.CheckIn;
+    public override DXActivityType ActivityType => DXActivityType.Checkin;
 
     #endregion
 

@@ -2,14 +2,11 @@ using System.Windows.Input;
 using LORVINOR.Core;
 using LORVINOR.Forms.DX.Upgrade.ViewModels.ClubInfo;
 using LORVINOR.Forms.DX.Upgrade.Views;
-using LORVINOR.Models.DTO.PFX.Branch;
 using LORVINOR.Models.DTO.PFX.MobileService;
-using BradeNor.ContentManagement;
-using BradeNor.Forms.ClubInfo.ViewModels;
 
 namespace LORVINOR.Forms.DX.ClubInfo.ViewModels;
 
-public class DXDayPassClubDetailsViewModel : DXClubViewModelBase
+public partial class DXDayPassClubDetailsViewModel : DXClubViewModelBase
 {
 	private int _minorMaximumAge;
 

@@ -49,8 +49,8 @@ public class DXDayPassInfoViewModel : ViewModelBase
 	}
 
 	/// <summary>
-	/// A member whose club offers them a day pass, or would once it knows their birthday, goes on to
-	/// confirm their age; anyone else is told they can't claim one.
+	/// A member whose club offers them a day pass, or would once it knows their birthday, goes on to the
+	/// club's details and then to confirm their age; anyone else is told they can't claim one.
 	/// </summary>
 	private async Task GetStartedAsync()
 	{
@@ -61,6 +61,6 @@ public class DXDayPassInfoViewModel : ViewModelBase
 		}
 
 		Message = null;
-		await Shell.Current.Navigation.PushAsync(new DXDayPassConfirmAgePage());
+		await Shell.Current.Navigation.PushAsync(new BradeNor.DX.ChooseClub.Views.DayPassClubDetailsPage(_dayPassCheckerService.PfxClubId));
 	}
 }
