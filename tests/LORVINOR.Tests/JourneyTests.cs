@@ -48,4 +48,20 @@ public class JourneyTests
         Assert.Contains("Motivation card 5 message", journey);
         Assert.Contains("3 check-ins this month", journey);
     }
+
+    [Fact]
+    public void A_members_activities_show_their_dashboard_and_their_recent_activities_by_month()
+    {
+        using var run = new AppRun();
+
+        var activity = AppRun.LastPage(run.Run("tap Log in", "type Email alex.morgan@example.com", "type Password Summer2024", "tap Log in",
+            "tap My journey", "tap All activities", "show"));
+
+        // Two activities logged 40 days ago: in an earlier month, so none this week.
+        var month = DateTime.Today.AddDays(-40);
+        Assert.Contains("My activities", activity);
+        Assert.Contains("0 activities", activity);
+        Assert.Contains($"{month:MMMM yyyy}\n2 Activities · 75 min · 500 kcal\nCycling\nCardio", activity);
+        Assert.Contains("Yoga\nRecovery", activity);
+    }
 }

@@ -14,5 +14,30 @@ namespace LORVINOR.Core
         /// The member's activity today and this month.
         /// </summary>
         Task<PFXServicesResponse<ActivitySummary>> GetActivitySummary();
+
+        /// <summary>
+        /// The member's activity today, this month and since the given day.
+        /// </summary>
+        Task<PFXServicesResponse<ActivitySummary>> GetActivitySummary(DateTime since);
+
+        /// <summary>
+        /// The member's activities of the last monthCount months, by month.
+        /// </summary>
+        Task<PFXServicesResponse<List<LORVINOR.Forms.DX.ActivityHistory.BffBaseHistory>>> GetHistoryAsync(string accountSecret, int monthCount);
+
+        /// <summary>
+        /// A month's activity in all.
+        /// </summary>
+        PFXServicesResponse<PF.Models.DTO.PFX.MobileService.BffHistorySummary> GetMonthJourneyReport(string accountSecret, int month, int year);
+
+        /// <summary>
+        /// An activity that a connected service recorded, with its details.
+        /// </summary>
+        PFXServicesResponse<PF.Models.DTO.PFX.MobileService.BffJourneysCellItem> GetBffActivityHistory(string accountSecret, string id);
+
+        /// <summary>
+        /// The categories of the member's activities; none when they can't be read.
+        /// </summary>
+        List<PF.Models.DTO.PFX.MobileService.BffUserCategory> GetUserCategories();
     }
 }

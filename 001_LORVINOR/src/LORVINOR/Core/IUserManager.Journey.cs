@@ -13,5 +13,10 @@ namespace LORVINOR.Core
         /// The member's fitness profile as last read; null before it is read.
         /// </summary>
         MemberProfile GetMemberProfileDetails();
+
+        /// <summary>
+        /// The signed-in member's access token, which the journey's service calls name them by.
+        /// </summary>
+        string AccountSecret { get; }
     }
 }

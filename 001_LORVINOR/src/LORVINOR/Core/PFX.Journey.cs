@@ -1,5 +1,7 @@
 using LORVINOR.Models;
 using Serilog;
+using LORVINOR.Forms.DX.ActivityHistory;
+using PF.Models.DTO.PFX.MobileService;
 
 namespace LORVINOR.Core
 {
@@ -17,5 +19,20 @@ namespace LORVINOR.Core
 
         public async Task<PFXServicesResponse<ActivitySummary>> GetActivitySummary() =>
             new(await _api.GetAsync<ActivitySummary>("journey/activity-summary"));
+
+        public async Task<PFXServicesResponse<ActivitySummary>> GetActivitySummary(DateTime since) =>
+            new(await _api.GetAsync<ActivitySummary>($"journey/activity-summary?since={since:yyyy-MM-dd}"));
+
+        public async Task<PFXServicesResponse<List<BffBaseHistory>>> GetHistoryAsync(string accountSecret, int monthCount) =>
+            new(await _api.GetAsync<List<BffBaseHistory>>($"journey/history?months={monthCount}"));
+
+        public PFXServicesResponse<BffHistorySummary> GetMonthJourneyReport(string accountSecret, int month, int year) =>
+            new(_api.GetAsync<BffHistorySummary>($"journey/history/{year}/{month}").GetAwaiter().GetResult());
+
+        public PFXServicesResponse<BffJourneysCellItem> GetBffActivityHistory(string accountSecret, string id) =>
+            new(_api.GetAsync<BffJourneysCellItem>($"journey/activities/{id}").GetAwaiter().GetResult());
+
+        public List<BffUserCategory> GetUserCategories() =>
+            _api.GetAsync<List<BffUserCategory>>("journey/categories").GetAwaiter().GetResult().Response ?? new();
     }
 }

@@ -10,5 +10,7 @@ namespace LORVINOR.Core
         public UserPreference GetUserPreference() => _userPreference;
 
         public MemberProfile GetMemberProfileDetails() => _memberProfile;
+
+        public string AccountSecret => CredsManager.LoadAccessToken();
     }
 }

@@ -11,6 +11,11 @@ namespace LORVINOR.Models
 
         public ActivityTotals monthly { get; set; }
 
+        /// <summary>
+        /// Since the day asked for (the dashboard's week, month or year); null when none was asked.
+        /// </summary>
+        public ActivityTotals period { get; set; }
+
         public List<SportSummary> bySport { get; set; }
     }
 

@@ -10,22 +10,16 @@ using LORVINOR.Core.Services;
 using LORVINOR.Forms;
 using LORVINOR.Forms.DX.ActivityHistory;
 using LORVINOR.Forms.Services;
-using LORVINOR.Core.PFXModels.Models.DTO.PFX.MobileService;
 using BradeNor.Resources;
-using LORVINOR.Core.PFXModels.Constants;
 
 namespace BradeNor.DX.Activity.ViewModels;
 
-using LORVINOR.MobileApp.Constants;
 using LORVINOR.Models;
-using LORVINOR.Framework.Mobile.UI.HybridScreenLayout.Sections;
-using static LORVINOR.Forms.DX.Utils.ContentViewHelper;
-using LORVINOR.Framework.Contracts.Services;
 
 /// <summary>
 /// State for one dashboard tab: header, period start, four count tiles and the load state.
 /// </summary>
-public class ActivityDashboardModel : LORVINOR.Forms.DX.NotifyPropertyChanged
+public partial class ActivityDashboardModel : LORVINOR.Forms.DX.NotifyPropertyChanged
 {
 	#region Private instance members
 
@@ -55,6 +49,10 @@ public class ActivityDashboardModel : LORVINOR.Forms.DX.NotifyPropertyChanged
 		DateTime                   startDate,
 		bool                       isActive = false)
 	{
+		Tab = tab;
+		HeaderTitle = headerTitle;
+		StartDate = startDate;
+		TabControl = new ActivityDashboardTabItem { Text = headerTitle, IsActive = isActive };
 	}
 
 	#endregion
@@ -104,33 +102,41 @@ public class ActivityDashboardModel : LORVINOR.Forms.DX.NotifyPropertyChanged
 
 	public ActivityTileModel CheckIns
 	{
+		get => _checkInsCount;
 		set
 		{
 			_checkInsCount = value;
+			OnPropertyChanged();
 		}
 	}
 
 	public ActivityTileModel Calories
 	{
+		get => _caloriesCount;
 		set
 		{
 			_caloriesCount = value;
+			OnPropertyChanged();
 		}
 	}
 
 	public ActivityTileModel Activities
 	{
+		get => _activitiesCount;
 		set
 		{
 			_activitiesCount = value;
+			OnPropertyChanged();
 		}
 	}
 
 	public ActivityTileModel AvgMinutes
 	{
+		get => _minutesCount;
 		set
 		{
 			_minutesCount = value;
+			OnPropertyChanged();
 		}
 	}
 
@@ -149,9 +155,11 @@ public class ActivityDashboardModel : LORVINOR.Forms.DX.NotifyPropertyChanged
 
 	public ContentViewState ViewState
 	{
+		get => _viewState;
 		set
 		{
 			_viewState = value;
+			OnPropertyChanged();
 		}
 	}
 
@@ -170,7 +178,17 @@ public class ActivityDashboardModel : LORVINOR.Forms.DX.NotifyPropertyChanged
 
 	private void ActivitySummaryFetchCompleted(PFXServicesResponse<ActivitySummary> activitySummary)
 	{
+		if (!activitySummary.Ok || activitySummary.Result.period is not { } period)
+		{
+			ViewState = ContentViewState.Error;
+			return;
+		}
 
+		var workouts = (int)(period.workouts ?? 0);
+		Calories = new ActivityTileModel { CountValue = (int)(period.calories ?? 0), Title = Strings.CaloriesBurnedText };
+		Activities = new ActivityTileModel { CountValue = workouts, Title = Strings.Activities };
+		AvgMinutes = new ActivityTileModel { CountValue = workouts == 0 ? 0 : (int)((period.minutes ?? 0) / workouts), Title = Strings.WorkoutMinutesText };
+		ViewState = ContentViewState.Default;
 	}
 
 	#endregion
@@ -183,6 +201,7 @@ public class ActivityDashboardTabItem : LORVINOR.Forms.DX.NotifyPropertyChanged
 
 	public string Text
 	{
+		get => _text;
 		set
 		{
 			_text = value;
@@ -191,9 +210,11 @@ public class ActivityDashboardTabItem : LORVINOR.Forms.DX.NotifyPropertyChanged
 
 	public bool IsActive
 	{
+		get => _isActive;
 		set
 		{
 			_isActive = value;
+			OnPropertyChanged();
 		}
 	}
 }
@@ -219,6 +240,7 @@ public class ActivityTileModel : LORVINOR.Forms.DX.NotifyPropertyChanged
 
 	public int CountValue
 	{
+		get => _countValue;
 		set
 		{
 			_countValue = value;
@@ -229,6 +251,7 @@ public class ActivityTileModel : LORVINOR.Forms.DX.NotifyPropertyChanged
 
 	public string Title
 	{
+		get => _title;
 		set
 		{
 			_title = value;

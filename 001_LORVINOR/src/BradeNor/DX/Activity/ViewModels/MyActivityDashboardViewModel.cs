@@ -1,8 +1,5 @@
 using LORVINOR.Core.Extensions;
 using LORVINOR.Core.Interfaces;
-using LORVINOR.Core.Interfaces.NativeStorage;
-using LORVINOR.Core.ServiceCalls.NonPFX;
-using PF.Utilities;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
@@ -21,11 +18,11 @@ namespace BradeNor.DX.Activity.ViewModels
 		#region Enums
 		public enum MyActivitiesTab
 		{
-			[EnumHelper(StringResourceId = nameof(PF.Resources.AppResources.WeekText))]
+			[EnumHelper(StringResourceId = nameof(AppResources.WeekText))]
 			Week = 0,
-			[EnumHelper(StringResourceId = nameof(PF.Resources.AppResources.MonthText))]
+			[EnumHelper(StringResourceId = nameof(AppResources.MonthText))]
 			Month,
-			[EnumHelper(StringResourceId = nameof(PF.Resources.AppResources.YearText))]
+			[EnumHelper(StringResourceId = nameof(AppResources.YearText))]
 			Year
 		}
 		#endregion Enums
@@ -33,7 +30,7 @@ namespace BradeNor.DX.Activity.ViewModels
 		#region Properties
 		private ActivityDashboardModel _currentDashboardModel;
 
-		private readonly Dictionary<MyActivitiesTab, string> _headers;
+		private readonly Dictionary<MyActivitiesTab, string> _headers = new();
 
 		private List<ActivityDashboardModel> _periodicalDataList;
 		public List<ActivityDashboardModel> DashboardModels

@@ -1,7 +1,5 @@
 using LORVINOR.Core.Extensions;
 using LORVINOR.Core.Interfaces;
-using LORVINOR.Core.ServiceCalls.NonPFX;
-using PF.Utilities;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -10,14 +8,14 @@ using System.Windows.Input;
 using LORVINOR.Forms;
 using LORVINOR.Forms.DX.ActivityHistory;
 using PF.Models.DTO.PFX.MobileService;
+using LORVINOR.Utilities;
 using HistoryOrDashboard = PF.Models.DTO.PFX.MobileService.BffJourneysCellItem.HistoryOrDashboard;
-using PF.Resources;
 using CommunityToolkit.Mvvm.Input;
 using LORVINOR.Core;
 
 namespace BradeNor.DX.Activity.ViewModels
 {
-	public class MyActivityHistoryViewModel : ViewModelBase
+	public partial class MyActivityHistoryViewModel : ViewModelBase
 	{
 		private readonly IPFX _pfxService;
 		private readonly IUserManager _userManager;

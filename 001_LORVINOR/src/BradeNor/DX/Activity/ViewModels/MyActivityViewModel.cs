@@ -7,7 +7,7 @@ using LORVINOR.Core;
 
 namespace BradeNor.DX.Activity.ViewModels
 {
-	public class MyActivityViewModel : ViewModelBase
+	public partial class MyActivityViewModel : ViewModelBase
 	{
 		#region Properties
 		private MyActivityDashboardViewModel _myActivityDashboard;

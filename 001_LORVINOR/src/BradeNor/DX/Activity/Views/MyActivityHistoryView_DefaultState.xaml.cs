@@ -1,4 +1,3 @@
-using GymBulletinsModel = LORVINOR.Forms.Models.GymBulletinsModel;
 using Microsoft.Maui.Controls.Xaml;
 using BradeNor.DX.Activity.ViewModels;
 using LORVINOR.Utilities;

@@ -5,7 +5,7 @@ namespace LORVINOR.Forms.DX.ActivityHistory;
 /// <summary>
 /// Root of every history row; each row has a date, and the title may be null.
 /// </summary>
-public abstract class DXMyJourneyHistoryItemBase : NotifyPropertyChanged, IExtendedCommandAnalyticsPropertySource
+public abstract partial class DXMyJourneyHistoryItemBase : NotifyPropertyChanged, IExtendedCommandAnalyticsPropertySource
 {
     private string _title;
 

@@ -6,7 +6,7 @@ namespace LORVINOR.Forms.DX.MyJourney
     /// Check-in, activity and average-minutes counters; a notification fires only on an actual
     /// change.
     /// </summary>
-    public class DXMyJourneyActivityDashboardViewModelBase : ViewModelBase
+    public partial class DXMyJourneyActivityDashboardViewModelBase : ViewModelBase
     {
         private int _checkInCount;
         private int _activityCount;

@@ -1,0 +1,14 @@
+using LORVINOR.Core;
+using LORVINOR.Forms;
+using Microsoft.Extensions.DependencyInjection;
+
+namespace BradeNor.DX.Activity.ViewModels;
+
+public partial class MyActivityHistoryViewModel
+{
+	public MyActivityHistoryViewModel()
+	{
+		_pfxService = MauiProgram.Services.GetRequiredService<IPFX>();
+		_userManager = MauiProgram.Services.GetRequiredService<IUserManager>();
+	}
+}

@@ -1,0 +1,10 @@
+namespace BradeNor.Resources;
+
+internal partial class Strings {
+    
+    internal static string Recovery {
+        get {
+            return ResourceManager.GetString("Recovery", resourceCulture);
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace LORVINOR.Forms
+{
+    public static partial class AppResources
+    {
+        public static string WeekText => BradeNor.Resources.Strings.WeekText;
+        public static string MonthText => BradeNor.Resources.Strings.MonthText;
+        public static string YearText => BradeNor.Resources.Strings.YearText;
+        public static string Recovery => BradeNor.Resources.Strings.Recovery;
+    }
+}
