@@ -27,6 +27,20 @@ public class HomeTests
     }
 
     [Fact]
+    public void A_members_just_for_you_tiles_come_from_their_plan_and_the_backends_card_and_open_it()
+    {
+        using var run = new AppRun();
+
+        var output = run.Run([.. SignIn("alex.morgan@example.com", "Summer2024"), "tap Your first month's training plan"]);
+
+        var home = AppRun.LastPage(output);
+        Assert.Contains("Just for you", home);
+        Assert.Contains("Refer a friend\n", home);
+        Assert.Contains("Tutorials home learn how to use equipment", home);
+        Assert.Contains("(system) open https://www.example.com/training-plan", output);
+    }
+
+    [Fact]
     public void A_visitor_who_explores_the_app_gets_the_visitors_home_now_and_at_the_next_start()
     {
         using var run = new AppRun();

@@ -1,6 +1,6 @@
 // Part of the backend stand-in: the member's home. The home screen of the signed-in member (what
 // their plan includes (a day pass for a member without a membership), their home club and how busy it is, their benefits, tutorials and the club's
-// virtual tour), the call-to-action cards offered to the member and to visitors, the member's unread
+// virtual tour), the call-to-action cards offered to the member and to visitors, the member's just-for-you card, the member's unread
 // messages and their day pass (upgrade) link.
 namespace Backend.Endpoints;
 
@@ -101,6 +101,18 @@ public class Home : IEndpoints
             {
                 var plan = MembershipOf(store, m).Plan;
                 return Results.Ok(new { Ctas = store.Get<Cta>("ctas").Where(c => c.Audience == "member" && (c.Plan is null || c.Plan == plan?.Name)) });
+            }
+        });
+
+        app.MapGet("/home/just-for-you", (HttpContext context, Store store) =>
+        {
+            if (Auth.Member(context) is not { } m)
+                return Results.Unauthorized();
+            lock (store)
+            {
+                var plan = MembershipOf(store, m).Plan;
+                var card = store.Get<Cta>("ctas").FirstOrDefault(c => c.Audience == "justForYou" && (c.Plan is null || c.Plan == plan?.Name));
+                return card is null ? Results.NotFound() : Results.Ok(new { card.Title, card.Deeplink });
             }
         });
 

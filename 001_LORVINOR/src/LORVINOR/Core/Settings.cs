@@ -92,6 +92,9 @@ namespace LORVINOR.Core
             services.AddSingleton<IDeviceService>(sp => sp.GetRequiredService<DeviceService>());
             services.AddSingleton<IEssentialsService>(sp => sp.GetRequiredService<DeviceService>());
             services.AddSingleton<LORVINOR.Forms.DX.LeftSideMenu.ViewModels.ISignUpDataAccessLayer, LORVINOR.Forms.DX.LeftSideMenu.ViewModels.SignUpDataAccessLayer>();
+            services.AddTransient<LORVINOR.Forms.DX.Home.Dashboard.ViewModels.ITutorialCardService, LORVINOR.Forms.DX.Home.Dashboard.ViewModels.TutorialCardService>();
+            services.AddTransient<LORVINOR.Forms.DX.Home.Dashboard.ViewModels.IJustForYouService, LORVINOR.Forms.DX.Home.Dashboard.ViewModels.JustForYouService>();
+            services.AddTransient<LORVINOR.Forms.DX.Home.Dashboard.ViewModels.IFFPerkService, LORVINOR.Forms.DX.Home.Dashboard.ViewModels.FFPerkService>();
 
             // keytag
             services.AddSingleton<IShareCheckinHelper, ShareCheckinHelper>();

@@ -67,6 +67,16 @@ namespace LORVINOR.Models.DTO.PFX.MobileService
         public int GuestPasses { get; set; }
     }
 
+    /// <summary>
+    /// The card the backend picks for the member's just-for-you section, and the link it opens.
+    /// </summary>
+    public class HomeJustForYouCard
+    {
+        public string Title { get; set; }
+
+        public string Deeplink { get; set; }
+    }
+
     public class HomeTutorial
     {
         public string Title { get; set; }

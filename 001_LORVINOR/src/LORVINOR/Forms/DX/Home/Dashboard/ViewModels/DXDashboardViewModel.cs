@@ -175,11 +175,13 @@ namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels
             if (FeatureAvailability.TutorialsFeatureEnabled)
                 _sectionOrder.Add(DashboardSection.Tutorials);
             
+            _sectionOrder.Add(DashboardSection.JustForYou);
+
             if (FeatureAvailability.VirtualTourFeatureEnabled)
                 _sectionOrder.Add(DashboardSection.VirtualTour);
             
-            // CTACarousel and MembershipPlans are always added last. JustForYou and DayPass are
-            // never added here, so their section view models are not created from this list.
+            // CTACarousel and MembershipPlans are always added last. DayPass is never added here,
+            // so its section view model is not created from this list.
             _sectionOrder.Add(DashboardSection.CTACarousel);
             _sectionOrder.Add(DashboardSection.MembershipPlans);
 
@@ -236,6 +238,7 @@ namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels
                 .AddCTASection(x => x.IsCTAType2Available(out var ctx2) ? _userManager.CurrentUserInfo?.NewCTA(ctx2) : null)
                 .AddSection(() => true, () => 2)
                 .AddSection(() => true, () => 3)
+                .AddSection(() => true, () => 4)
                 .AddNoWifiSection()
                 
                 .BuildLayout(),

@@ -7,12 +7,13 @@ using LORVINOR.Core;
 using LORVINOR.Core.Constants;
 using LORVINOR.Models.DTO.PFX.MobileService;
 using LORVINOR.Forms.Services;
+using LORVINOR.Forms.DX.ReferFriend;
 using BradeNor;
 using Microsoft.Maui.Controls;
 
 namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels
 {
-    public class DXJustForYouSectionViewModel : DXJustForYouSectionViewModelBase, IHomeSection
+    public partial class DXJustForYouSectionViewModel : DXJustForYouSectionViewModelBase, IHomeSection
     {
         private List<JustForYouSectionItemViewModel> _items;
         
@@ -69,7 +70,7 @@ namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels
             // depends on it.
             _items = new()
             {
-                new JustForYouSectionItemViewModel { ReferAFriend = new JustForYouReferAFriendFeaturedPopularHomeService(new ReferAFriendCheckerService(UserManager.Instance), new ReferAFriendService(), ImageService.Instance, new FeaturedPopularService(), new PlatformUtils(), FeatureAvailability, UserManager.Instance, new NavigationService(MasterDetailPageInstance.Current))},
+                new JustForYouSectionItemViewModel { ReferAFriend = new JustForYouReferAFriendFeaturedPopularHomeService(new ReferAFriendCheckerService(UserManager.Instance, FeatureAvailability), new ReferAFriendService(), ImageService.Instance, new FeaturedPopularService(), new PlatformUtils(), FeatureAvailability, UserManager.Instance, new NavigationService())},
                 new JustForYouSectionItemViewModel { TutorialCard = ModuleManager.Container.Resolve<ITutorialCardService>()},
                 new JustForYouSectionItemViewModel { CTA = ModuleManager.Container.Resolve<IJustForYouService>()},
                 new JustForYouSectionItemViewModel { FFPerk = ModuleManager.Container.Resolve<IFFPerkService>()},

@@ -260,6 +260,13 @@ namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels
 
         public static void SetContentWithEmptyView(IUserManager userManager, Func<bool> offerMembershipPlans, Action goToMembershipPlans) =>
             EmptyContentRequested?.Invoke(userManager.CurrentUserDetails is not null && offerMembershipPlans() ? goToMembershipPlans : null);
+
+        /// <summary>
+        /// Whether a view laid out at the given place shows within the width: a view not yet measured
+        /// counts as shown when it is visible.
+        /// </summary>
+        public static bool CalculateIsViewVisible(Rect rect, View view, bool notMeasured, double width) =>
+            view?.IsVisible == true && (notMeasured || rect.Width > 0 && rect.Right > 0 && rect.Left < width);
     }
 
     /// <summary>

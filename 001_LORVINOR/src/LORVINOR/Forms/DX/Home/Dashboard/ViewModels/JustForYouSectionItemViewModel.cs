@@ -5,10 +5,10 @@ using BradeNor;
 namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels;
 
 /// <summary>
-/// Base for the tiles in the Just For You list. Subclasses supply visibility, title, icon and the
-/// work their command does.
+/// A tile in the Just For You list. Subclasses supply visibility, title, icon and the work their
+/// command does; a tile built with a service takes them from it.
 /// </summary>
-public abstract class JustForYouSectionItemViewModel :
+public partial class JustForYouSectionItemViewModel :
     NotifyPropertyChanged
 {
     private IExecutionDelegate _parent;
@@ -22,17 +22,17 @@ public abstract class JustForYouSectionItemViewModel :
     /// </summary>
     public int Index => _index;
 
-    public abstract bool IsVisible { get; }
+    public virtual bool IsVisible => ShowTile;
 
-    public abstract string Title { get; }
+    public virtual string Title => Tile.Title;
 
-    public abstract string LeftIcon { get; }
+    public virtual string LeftIcon => Tile.Icon;
 
     public ICommand Command { get; }
 
     public virtual string BackgroundImage { get; }
 
-    protected abstract Task CommandHandler();
+    protected virtual Task CommandHandler() => Tile.OpenAsync();
 
     protected JustForYouSectionItemViewModel(
         IExecutionDelegate parent,

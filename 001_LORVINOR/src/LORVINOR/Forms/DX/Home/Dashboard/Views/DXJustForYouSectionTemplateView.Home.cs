@@ -1,0 +1,26 @@
+using LORVINOR.Forms.DX.Home.Dashboard.ViewModels;
+
+namespace LORVINOR.Forms.DX.Home.Dashboard.Views;
+
+public partial class DXJustForYouSectionTemplateView
+{
+    /// <summary>
+    /// The image the tile shows while it has no background of its own.
+    /// </summary>
+    ImageSource DefaultImageSource { get; set; }
+
+    /// <summary>
+    /// The tile shows its item: icon, text, background and the command a tap runs.
+    /// </summary>
+    protected override void OnBindingContextChanged()
+    {
+        base.OnBindingContextChanged();
+        if (BindingContext is not JustForYouSectionItemViewModel tile)
+            return;
+        LeftIcon = tile.LeftIcon;
+        Text = tile.Title;
+        Command = tile.Command;
+        if (tile.BackgroundImage is { } image)
+            BackgroundImage = image;
+    }
+}
