@@ -12,6 +12,12 @@ namespace LORVINOR.Core
         DxPersonalDetails,
         InboxMessages,
         PaymentInformation,
-        ReferAFriend
+        ReferAFriend,
+        UpgradePerk,
+        BlackcardGuest,
+        DayPass,
+        FindAClub,
+        Url,
+        MyJourney
     }
 }

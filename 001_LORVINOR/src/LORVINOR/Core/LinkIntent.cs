@@ -19,6 +19,23 @@ namespace LORVINOR.Core
         public IntentTypes Type { get; init; }
 
         public LinkOptions Options { get; }
+
+        public string Url => RawData;
+
+        /// <summary>
+        /// Whether the link came with a push notification.
+        /// </summary>
+        public bool IsFromPush { get; init; }
+
+        public bool IsFindAClubIntent => Type == IntentTypes.FindAClub;
+
+        /// <summary>
+        /// The link's query parameters, by name.
+        /// </summary>
+        public Dictionary<string, string> ParamCollection =>
+            Uri.TryCreate(RawData, UriKind.Absolute, out var uri) && System.Web.HttpUtility.ParseQueryString(uri.Query) is var query
+                ? query.AllKeys.Where(k => k != null).ToDictionary(k => k, k => query[k])
+                : new();
     }
 
     /// <summary>

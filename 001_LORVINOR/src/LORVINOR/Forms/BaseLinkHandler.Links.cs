@@ -16,6 +16,22 @@ namespace LORVINOR.Forms
 		public Task<bool> HandleLink(LinkIntent data) => OnHandleLink(data);
 
 		/// <summary>
+		/// The query parameter that names the address a link opens.
+		/// </summary>
+		public const string URL_PARAM = "url";
+
+		/// <summary>
+		/// A handler that only declares its intent type opens its page.
+		/// </summary>
+		public virtual Task<bool> Execute(IConnectionService service, LinkIntent data) => OpenPage();
+
+		/// <summary>
+		/// True when no member is signed in, so the link is not for them.
+		/// </summary>
+		protected static Task<bool> OnlyIfLoggedIn(INavigationService navigationService) =>
+			Task.FromResult(MauiProgram.Services.GetService<IUserManager>()?.IsLoggedIn != true);
+
+		/// <summary>
 		/// Opens the page of the handler's intent type over the one shown; false when the app has none.
 		/// </summary>
 		Task<bool> OpenPage()

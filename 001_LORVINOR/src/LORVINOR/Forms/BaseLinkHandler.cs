@@ -15,7 +15,7 @@ namespace LORVINOR.Forms
 		readonly IAuthService _authService;
 		public abstract IntentTypes Type { [MethodImpl(MethodImplOptions.NoInlining)] get; }
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		protected virtual Task<bool> OnHandleLink(LinkIntent data) => OpenPage();
+		protected virtual Task<bool> OnHandleLink(LinkIntent data) => Execute(new ConnectionService(), data);
 
 		protected INavigationService NavigationService { [MethodImpl(MethodImplOptions.NoInlining)] get => _navigationService; }
 		protected IAuthService AuthService { [MethodImpl(MethodImplOptions.NoInlining)] get => _authService; }

@@ -5,5 +5,8 @@ namespace LORVINOR.Forms
     /// </summary>
     public class BlackcardGuestLinkHandler : FFLinkHandler
     {
+        public override bool Flag => true;
+
+        public override LORVINOR.Core.IntentTypes Type => LORVINOR.Core.IntentTypes.BlackcardGuest;
     }
 }

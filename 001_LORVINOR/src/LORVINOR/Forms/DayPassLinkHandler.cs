@@ -1,8 +1,3 @@
-using LORVINOR.Forms.DayPass;
-using LORVINOR.Features.Account;
-using LORVINOR.Features.DayPass;
-using LORVINOR.Core.Services.Backend;
-
 namespace LORVINOR.Forms
 {
     /// <summary>
@@ -10,5 +5,8 @@ namespace LORVINOR.Forms
     /// </summary>
     public class DayPassLinkHandler : FFLinkHandler
     {
+        public override bool Flag => true;
+
+        public override LORVINOR.Core.IntentTypes Type => LORVINOR.Core.IntentTypes.DayPass;
     }
 }

@@ -17,6 +17,9 @@ public partial class DeeplinkService
                 BindingContext = ActivatorUtilities.CreateInstance<BradeNor.DX.Messages.Models.InboxMessagesViewModel>(MauiProgram.Services)
             } },
         { IntentTypes.PaymentInformation, () => new BradeNor.BillingInfo.Views.BillingInfoAndBalancePage() },
+        { IntentTypes.UpgradePerk, () => new DX.Perks.Views.Landing.PerksPage() },
+        { IntentTypes.BlackcardGuest, () => new DXBlackCardGuestPassListPage() },
+        { IntentTypes.DayPass, () => new DX.DayPass.Views.DXDayPassInfoPage() },
         { IntentTypes.ReferAFriend, () => new DX.ReferFriend.Views.DXReferFriendPage
             {
                 BindingContext = ActivatorUtilities.CreateInstance<DX.ReferFriend.ViewModels.DXReferFriendViewModel>(MauiProgram.Services, "deeplink")
@@ -24,7 +27,8 @@ public partial class DeeplinkService
     };
 
     readonly List<BaseLinkHandler> _handlers = [new DXPersonalDetailsLinkHandler(), new InboxMessagesLinkHandler(), new PaymentInformationLinkHandler(),
-        new ReferAFriendLinkHandler()];
+        new ReferAFriendLinkHandler(), new HomePerksLinkHandler(), new BlackcardGuestLinkHandler(), new DayPassLinkHandler(),
+        new FindAClubLinkHandler(), new UrlLinkHandler(), new MyJourneyLinkHandler()];
 
     /// <summary>
     /// Links the app is opened with (through the link SDK's session) come here.

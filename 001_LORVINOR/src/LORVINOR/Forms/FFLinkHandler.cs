@@ -2,6 +2,7 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using LORVINOR.Core;
+using Microsoft.Extensions.DependencyInjection;
 
 namespace LORVINOR.Forms
 {
@@ -12,6 +13,8 @@ namespace LORVINOR.Forms
 	public abstract class FFLinkHandler : BaseLinkHandler
 	{
 		readonly IFeatureAvailability _featureAvailability;
+		protected FFLinkHandler() => _featureAvailability = MauiProgram.Services.GetService<IFeatureAvailability>();
+
 		public abstract bool Flag { [MethodImpl(MethodImplOptions.NoInlining)] get; }
 		public abstract override IntentTypes Type { [MethodImpl(MethodImplOptions.NoInlining)] get; }
 		public IFeatureAvailability FeatureAvailability { [MethodImpl(MethodImplOptions.NoInlining)] get => _featureAvailability; }

@@ -1,13 +1,11 @@
 using LORVINOR.Core;
 using LORVINOR.Core.Interfaces;
 using BradeNor;
-using BradeNor.Interfaces;
 using System;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using BradeNor.Extensions;
 using LORVINOR.Core.Services;
-using LORVINOR.Forms.Onboarding;
 
 namespace LORVINOR.Forms
 {
@@ -18,6 +16,8 @@ namespace LORVINOR.Forms
 	{
 		IOnboardRouter _onboardRouter;
 		IUserManager _userManager;
+
+		public FindAClubLinkHandler() => (_onboardRouter, _userManager) = (DependencyContainer.Resolve<IOnboardRouter>(), DependencyContainer.Resolve<IUserManager>());
 
 		public override IntentTypes Type { [MethodImpl(MethodImplOptions.NoInlining)] get => IntentTypes.FindAClub; }
 

@@ -16,7 +16,7 @@ public class MyJourneyLinkHandler : BaseLinkHandler {
 			return false;
 		}
 
-		navigationService.GoTo<MyJourneyVM>();
+		navigationService.GoTo<BradeNor.Home.ViewModels.MyJourneyTabViewModel>();
 		return true;
 	}
 }
