@@ -110,4 +110,18 @@ public class ClubsTests
         Assert.Contains("New rowing machines arrive on the second floor next week.", page);
         Assert.Contains("Amenity BC premium console", page);
     }
+
+    [Fact]
+    public void A_clubs_support_page_offers_its_contacts_and_changing_the_club_makes_the_chosen_one_the_home_club()
+    {
+        using var run = new AppRun();
+
+        var output = run.Run([.. FindAClub, "type Search New", "tap New York, New York", "tap Contact club", "show", "tap Change club",
+            "type Search Chicago", "tap Search", "tap Select club", "tap General ok", "back", "back", "tap Menu", "tap Club details", "show"]);
+
+        var support = output[output.IndexOf("== DXClubSupportPage", StringComparison.Ordinal)..];
+        InOrder(support, "Brooklyn Heights\n130 Court St", "[Call]", "[Change club]", "[Submit a request form]", "== ChooseAClubPage: Select a club");
+        Assert.Contains("Home club\nChicago Loop", output);
+        Assert.Contains("Chicago Loop\n55 W Monroe St", AppRun.LastPage(output));
+    }
 }

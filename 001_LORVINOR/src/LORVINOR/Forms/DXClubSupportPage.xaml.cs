@@ -2,4 +2,8 @@ namespace LORVINOR.Forms;
 
 public partial class DXClubSupportPage : ContentPageBase
 {
+    public DXClubSupportPage()
+    {
+        InitializeComponent();
+    }
 }

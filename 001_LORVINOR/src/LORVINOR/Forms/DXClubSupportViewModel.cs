@@ -6,6 +6,8 @@ using System.Windows.Input;
 using Microsoft.Maui.Controls;
 using LORVINOR.Core;
 using LORVINOR.Core.Extensions;
+using LORVINOR.Core.Interfaces;
+using BradeNor.DX;
 
 namespace LORVINOR.Forms;
 
@@ -30,6 +32,7 @@ public class DXClubSupportViewModel : ViewModelBase
 
     public string Title
     {
+        get => _title;
         set => SetProperty(ref _title, value);
     }
 
@@ -40,22 +43,45 @@ public class DXClubSupportViewModel : ViewModelBase
 
     public bool IsRequestFormButtonVisible
     {
+        get => _isRequestFormButtonVisible;
         set => SetProperty(ref _isRequestFormButtonVisible, value);
     }
 
     public string ClubName
     {
+        get => _clubName;
         set => SetProperty(ref _clubName, value);
     }
 
     public string ClubAddress
     {
+        get => _clubAddress;
         set => SetProperty(ref _clubAddress, value);
     }
 
     public string ClubPhoneNumber
     {
+        get => _clubPhoneNumber;
         set => SetProperty(ref _clubPhoneNumber, value);
+    }
+
+    /// <summary>
+    /// The club's support details; choosing a club opens the chooser in the given mode, the request
+    /// form opens the club support form's address, where the app has one.
+    /// </summary>
+    public DXClubSupportViewModel(BffBaseClub club, ChooserMode mode)
+    {
+        _deviceService = MauiProgram.Services.GetRequiredService<IDeviceService>();
+        _mode = mode;
+        Title = BradeNor.Resources.Strings.ContactClub;
+        ClubName = club.Name;
+        ClubAddress = club.Address is null ? null : new DX.ViewModels.DXClubAddress(club.Address).AddressString;
+        ClubPhoneNumber = club.Phone;
+        MauiProgram.Services.GetRequiredService<ICacheService>().Pages.TryGetValue(BradeNor.Resources.Links.ClubSupportFormKey, out var requestForm);
+        IsRequestFormButtonVisible = requestForm is not null;
+        CallCommand = new Command(Call);
+        ChooseAClubCommand = new Command(() => Shell.Current.Navigation.PushAsync(new BradeNor.DX.ChooseClub.Views.ChooseAClubPage(_mode)));
+        RequestFormCommand = new Command(() => Launcher.OpenAsync(new Uri(requestForm)));
     }
 
     public ICommand CallCommand { [MethodImpl(MethodImplOptions.NoInlining)] get; }
@@ -82,7 +108,7 @@ public class DXClubSupportViewModel : ViewModelBase
         }
         catch (Exception e)
         {
-            Debug.WriteLine(e);
+            System.Diagnostics.Debug.WriteLine(e);
             // everything done on main thread to elimiate 
             // other apps stacked on top on pickaclub form
             Device.InvokeOnMainThreadAsync(async () =>

@@ -56,6 +56,7 @@ public partial class ClubCardViewModel
         PhoneCommand = new RelayCommand(() => PhoneHandler(Texts.CallText));
         FavoriteIconTappedCommand = new RelayCommand(FavoriteIconTappedHandler);
         OpenClubDetailsCommand = new AsyncRelayCommand(() => Shell.Current.Navigation.PushAsync(new ClubDetailsPage(Id)));
+        ContactClubCommand = new AsyncRelayCommand(() => Shell.Current.Navigation.PushAsync(new DXClubSupportPage { BindingContext = new DXClubSupportViewModel(club, ChooserMode.ChangeClub) }));
 
         UpdateDistanceText();
         UpdateClubLabel();
