@@ -90,6 +90,21 @@ public class PerksTests
     }
 
     [Fact]
+    public void All_perks_list_newest_first_and_sort_by_the_date_they_were_added_and_filter_in_that_order()
+    {
+        using var run = new AppRun();
+
+        var output = run.Run([.. Alex, "tap My perks", "tap All perks", "tap Sort", "tap Perks sort type oldest", "tap Apply",
+            "tap Filter", "tap Food & drink", "tap View Results"]);
+
+        var pages = output.Split("\n== ").Where(p => p.StartsWith("PerksFilterAndSortPage")).ToList();
+        Assert.Contains("[Sort]\nPerks sort type newest \nGreen Bowl Salads\nHarbor Hotels\n15% off\nSummit Running Shoes", pages[0]);
+        Assert.Contains("[Clear all]\nPerks sort type oldest \nHarbor Hotels\n15% off\nFresh Press Juices\n25% off\nSummit Running Shoes\n25% off\nPerks black card exclusive\nGreen Bowl Salads", pages[^2]);
+        // Filtering lists the perks of the chosen category; Clear all shows for the filter too.
+        Assert.Contains("[Clear all]\nPerks sort type oldest \nFresh Press Juices\n25% off\nGreen Bowl Salads\n--", pages[^1]);
+    }
+
+    [Fact]
     public void The_filter_page_shows_the_perks_of_the_chosen_category()
     {
         using var run = new AppRun();

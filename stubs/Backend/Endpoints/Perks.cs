@@ -30,6 +30,11 @@ public class Perk
     public string PromoCode { get; set; }
     public string RedemptionUrl { get; set; }
     public string LegalDisclaimer { get; set; }
+    public int Popularity { get; set; }
+    public List<string> LifeStage { get; set; } = new();
+    public List<string> Size { get; set; } = new();
+    public bool IsPartnerPerk { get; set; }
+    public bool IsCurrentDog { get; set; }
 }
 
 public class Perks : IEndpoints
@@ -47,6 +52,7 @@ public class Perks : IEndpoints
         {
             p.Id, p.Title, p.Description, p.Image, p.BusinessImage, p.Categories, p.IsBlackCard, p.IsFeatured, p.Type, p.AddedAt,
             p.ExpiresAt, p.Amount, p.StrikethroughAmount, p.DiscountPercent, p.LegalDisclaimer, Order = order,
+            p.Popularity, p.LifeStage, p.Size, p.IsPartnerPerk, p.IsCurrentDog,
             IsNew = DateTime.UtcNow - p.AddedAt < TimeSpan.FromDays(14),
             Inactive = !active,
             PromoCode = active ? p.PromoCode : null,

@@ -1,5 +1,5 @@
 namespace BradeNor.Resources {
-    // The keytag's, check-in history's and guest passes' strings, over Strings.resx.
+    // The keytag's, check-in history's, guest passes' and the perks' sort's strings, over Strings.resx.
     internal partial class Strings {
 
         internal static string DXKeytag_Guest_textGreeting => ResourceManager.GetString("DXKeytag_Guest_textGreeting", resourceCulture);
@@ -33,5 +33,7 @@ namespace BradeNor.Resources {
         internal static string ShowGuestBarcode => ResourceManager.GetString("ShowGuestBarcode", resourceCulture);
 
         internal static string NoKeytagYet => ResourceManager.GetString("NoKeytagYet", resourceCulture);
+
+        internal static string ApplyCommandText => ResourceManager.GetString("ApplyCommandText", resourceCulture);
     }
 }

@@ -26,6 +26,20 @@ namespace LORVINOR.Forms.DX.Perks.Models
         A_Z,
 
         [EnumHelper(StringResourceId = "Perks_SortTypeZA")]
-        Z_A
+        Z_A,
+
+        [EnumHelper(StringResourceId = "Perks_SortTypeNewest")]
+        ByDateDescending,
+
+        [EnumHelper(StringResourceId = "Perks_SortTypeOldest")]
+        ByDateAscending,
+
+        [EnumHelper(StringResourceId = "Perks_SortTypeMostPopular")]
+        ByPopularityDescending,
+
+        [EnumHelper(StringResourceId = "Perks_SortTypeLeastPopular")]
+        ByPopularityAscending,
+
+        Random
     }
 }

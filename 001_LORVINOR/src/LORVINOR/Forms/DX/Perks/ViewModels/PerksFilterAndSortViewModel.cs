@@ -1,3 +1,6 @@
+using System.Windows.Input;
+using CommunityToolkit.Mvvm.Input;
+using CommunityToolkit.Mvvm.Messaging;
 using LORVINOR.Forms.DX.Perks.Models;
 using LORVINOR.Forms.DX.Perks.Popups;
 using LORVINOR.Forms.DX.Perks.Utils;
@@ -9,7 +12,7 @@ namespace LORVINOR.Forms.DX.Perks.ViewModels;
 /// Filters and sorts a fixed source list of perk tiles into Collection, tracks the filter count and
 /// shows Clear All whenever filters or a non-default sort are active.
 /// </summary>
-public class PerksFilterAndSortViewModel : ViewModelBase
+public partial class PerksFilterAndSortViewModel : ViewModelBase
 {
     private readonly string? _searchQuery;
     private readonly FilterAndSortMode _mode;
@@ -42,9 +45,9 @@ public class PerksFilterAndSortViewModel : ViewModelBase
 
     public ICommand FilterCommand => new AsyncRelayCommand(async () =>
     {
-        await NavigationService.ShowPopupAsync<PerksFilterPageViewModel>(new Dictionary<string, object>
+        await NavigationService.ShowPopupAsync<PerksFiltersViewModel>(new Dictionary<string, object>
         {
-            { nameof(PerksFilterPageViewModel.FiltersOptions), _filtersOptions }
+            { nameof(PerksFiltersViewModel.FiltersOptions), _filtersOptions }
         }).ConfigureAwait(false);
         
         // The filter popup returns nothing directly; the chosen filters are fetched afterwards by
@@ -56,7 +59,7 @@ public class PerksFilterAndSortViewModel : ViewModelBase
     {
         // Android and other platforms use different popup sizes; a null result means the popup was
         // dismissed and the sort stays unchanged.
-        var sortOption = await NavigationService.ShowDynamicPopupAsync<PerksSortPageViewModel, PerksSortOptions>(
+        var sortOption = await NavigationService.ShowDynamicPopupAsync<SortOptionsPopupViewModel, PerksSortOptions>(
             width: DeviceInfo.Platform == DevicePlatform.Android ? 320 : 276,
             height: DeviceInfo.Platform == DevicePlatform.Android ? 329 : 306,
             edgePosition: AbsoluteEdgePosition.TopRight,
@@ -128,8 +131,8 @@ public class PerksFilterAndSortViewModel : ViewModelBase
                     : x.PerkPosition)
                 .ToList();
 
-        ResetPerksCollection(perks);
         FiltersCount = result.TotalFilters;
+        ResetPerksCollection(perks);
 
         // Only in search mode is the result count shown in a popup.
         if (_mode == FilterAndSortMode.Search)

@@ -49,6 +49,11 @@ public partial class PerksSearchViewModel
 
     PerkPageNavigation NavigationService { get; } = new();
 
+    /// <summary>
+    /// The key of the perks a search opened from the filter and sort page searches.
+    /// </summary>
+    public const string SourceQuery = nameof(SourceQuery);
+
     public bool IsNoResults => _state == PerksSearchStates.NoResults;
 
     protected override void OnPropertyChanged(string propertyName = null)

@@ -16,7 +16,7 @@ namespace LORVINOR.Forms.DX.Perks.ViewModels;
 /// One row in the sort popup; Name comes from the option's description and is fixed at
 /// construction, so changing SortOption later does not update Name.
 /// </summary>
-public class SortOptionItemModel(PerksSortOptions sortOption) : NotifyPropertyChanged, IExtendedCommandAnalyticsPropertySource
+public partial class SortOptionItemModel(PerksSortOptions sortOption) : NotifyPropertyChanged, IExtendedCommandAnalyticsPropertySource
 {
     private bool _selected;
     private PerksSortOptions _sortOption = sortOption;
@@ -48,7 +48,7 @@ public class SortOptionItemModel(PerksSortOptions sortOption) : NotifyPropertyCh
     }
 }
 
-public class SortOptionsPopupViewModel : ViewModelBase
+public partial class SortOptionsPopupViewModel : ViewModelBase
 {
     private readonly INativeUIService _nativeService;
     private readonly TaskCompletionSource<PerksSortOptions> _tcsResult;
@@ -102,7 +102,7 @@ public class SortOptionsPopupViewModel : ViewModelBase
         }
         catch (Exception ex)
         {
-            Resolver.Resolve<ILogger>()?.LogError(ex, "An error occured during processing sort options");
+            MauiProgram.Services.GetService<ILogger>()?.LogError(ex, "An error occured during processing sort options");
         }
     }
 

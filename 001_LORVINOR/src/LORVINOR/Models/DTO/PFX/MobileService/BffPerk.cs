@@ -54,6 +54,23 @@ namespace LORVINOR.Models.DTO.PFX.MobileService
         /// The perk's place in the partners' order.
         /// </summary>
         public int Order { get; set; }
+
+        /// <summary>
+        /// How many members redeemed the perk.
+        /// </summary>
+        public int Popularity { get; set; }
+
+        /// <summary>
+        /// The groups the filter and sort page filters perks by: the life stages and sizes the perk
+        /// is for, whether a partner offers it and whether it is current.
+        /// </summary>
+        public List<string> LifeStage { get; set; } = new();
+
+        public List<string> Size { get; set; } = new();
+
+        public bool IsPartnerPerk { get; set; }
+
+        public bool IsCurrentDog { get; set; }
     }
 
     /// <summary>

@@ -33,6 +33,11 @@ public partial interface IPerkFilterItem
 /// </summary>
 public partial class PerksFiltersViewModel
 {
+    /// <summary>
+    /// The options the filter and sort page opened the filters with.
+    /// </summary>
+    public PerksFiltersOptions FiltersOptions { get; set; }
+
     public PerksFiltersViewModel(IEnumerable<OrderedPerk> source, IEnumerable<BffPerkCategory> categories,
         Func<PerksFilterResult, Task> prependCallback, Func<PerksFilterResult, Task> appendCallback)
     {
@@ -76,5 +81,14 @@ public partial class PerksFiltersViewModel
         await Shell.Current.Navigation.PopAsync();
         if (_appendCallback is not null)
             await _appendCallback(result);
+    }
+}
+
+public partial class PerksFiltersOptions
+{
+    public void ClearFiltersValues()
+    {
+        SelectedCategoriesIds = null;
+        SelectedTypes = null;
     }
 }

@@ -11,7 +11,7 @@ namespace LORVINOR.Forms.DX.Perks.ViewModels.Filters
     /// Inputs handed to PerksUtility.FilterPerks; a null SelectedTypes or SelectedCategoriesIds
     /// skips that filter, while an empty one matches no perks.
     /// </summary>
-    public class PerksFiltersOptions
+    public partial class PerksFiltersOptions
     {
         public IEnumerable<OrderedPerk> Source { get; set; }
 

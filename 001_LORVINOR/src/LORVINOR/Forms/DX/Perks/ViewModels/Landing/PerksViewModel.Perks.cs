@@ -1,6 +1,7 @@
 using LORVINOR.Client.Common.Analytics.Events.Perks;
 using LORVINOR.Client.Common.Analytics.Core;
 using LORVINOR.Core;
+using LORVINOR.Forms.DX.Perks.Models;
 using LORVINOR.Forms.DX.Perks.Views;
 using LORVINOR.Forms.DX.Perks.Views.FilterAndSort;
 using LORVINOR.Forms.DX.Perks.Views.Search;
@@ -23,7 +24,7 @@ public class ExploreAllCategoryViewModel() : CategoryViewModelBase(PerkCategoryI
 
 /// <summary>
 /// The perks page: the featured perks, the category tabs and the perks of the chosen category,
-/// from the backend.
+/// from the backend; all perks open in a list of their own to filter and sort.
 /// </summary>
 public partial class PerksViewModel
 {
@@ -39,6 +40,11 @@ public partial class PerksViewModel
         OpenFilterCommand = new AsyncCommand(() => PushOnCurrentAsync(new PerksFiltersPage
         {
             BindingContext = new PerksFiltersViewModel(_allPerks, _categories, null, ShowFilteredPerksAsync)
+        }));
+        OpenAllPerksCommand = new AsyncCommand(() => PushOnCurrentAsync(new PerksFilterAndSortPage
+        {
+            BindingContext = new PerksFilterAndSortViewModel(FilterAndSortMode.AllPerks,
+                _allPerks.Select((x, i) => new PerkTileViewModel(x, 0, i)).ToList(), _categories)
         }));
     }
 

@@ -1,15 +1,8 @@
 using CommunityToolkit.Mvvm.Messaging;
 using LORVINOR.Forms.DX.CustomControls;
-using LORVINOR.Forms.DX.CustomControls.TextualInputs;
-using LORVINOR.Forms.DX.Extensions.Resources.Fonts;
-using LORVINOR.Forms.DX.Extensions.Resources.Styles;
-using LORVINOR.Forms.DX.Features.ATHRewards;
-using LORVINOR.Forms.DX.Features.ATHRewards.Messages;
-using LORVINOR.Forms.DX.Features.ATHRewards.Pages;
 using LORVINOR.Forms.DX.Perks.Models;
 using LORVINOR.Forms.DX.Perks.Pages;
 using LORVINOR.Forms.DX.Perks.ViewModels;
-using BradeNor.DataServices.Data;
 
 namespace LORVINOR.Forms.DX.Perks.Views.FilterAndSort;
 

@@ -1,9 +1,6 @@
 using LORVINOR.Forms.DX.CustomControls;
-using LORVINOR.Forms.DX.Extensions.Resources.Fonts;
 using LORVINOR.Forms.DX.Perks.Models;
 using LORVINOR.Forms.DX.Perks.ViewModels;
-using BradeNor.Popup.Presenters;
-using CommunityToolkit.Maui.Layouts;
 
 namespace LORVINOR.Forms.DX.Perks.Views.FilterAndSort;
 
