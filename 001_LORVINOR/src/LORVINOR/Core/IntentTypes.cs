@@ -18,6 +18,7 @@ namespace LORVINOR.Core
         DayPass,
         FindAClub,
         Url,
-        MyJourney
+        MyJourney,
+        InformationalLibrary
     }
 }

@@ -1,5 +1,6 @@
 using BradeNor;
 using BradeNor.Home.ViewModels;
+using BradeNor.Home.Views;
 using LORVINOR.Core;
 
 namespace LORVINOR.Forms
@@ -31,9 +32,61 @@ namespace LORVINOR.Forms
             });
 
         /// <summary>
+        /// Whether the member sees the informational library.
+        /// </summary>
+        public static bool IsOnInformationalLibrary(this INavigationService navigationService) =>
+            Shell.Current?.CurrentPage is BradeNor.Workouts.InformationalLibrary.InformationalLibraryPage;
+
+        /// <summary>
+        /// Reloads the home's shown tab when the member sees the home.
+        /// </summary>
+        public static void RefreshTabIfOnHome(this INavigationService navigationService)
+        {
+            if (Shell.Current?.CurrentPage?.BindingContext is HomeViewModel home)
+                home.Tabs[home.CurrentTab].PageAppearing();
+        }
+
+        extension(INavigationService navigationService)
+        {
+            /// <summary>
+            /// The navigation of the shell that hosts the app's pages.
+            /// </summary>
+            public Task<INavigation> CurrentNavigation => Task.FromResult(Shell.Current?.Navigation);
+        }
+
+        /// <summary>
+        /// The home with its tabs at the root of the navigation, when the app has one.
+        /// </summary>
+        public static HomePage GetRootTabPage(this INavigation navigation) => RootContent(Shell.Current);
+
+        public static HomePage GetRootTabPage(this Page page) => RootContent(page as Shell);
+
+        static HomePage RootContent(Shell shell) => (shell?.CurrentItem?.CurrentItem?.CurrentItem as ShellContent)?.Content as HomePage;
+
+        /// <summary>
+        /// Opens the informational library over the home.
+        /// </summary>
+        public static Task DisplayInformationalLibrary(this HomePage homePage) =>
+            MainThread.InvokeOnMainThreadAsync(BradeNor.Workouts.WorkoutsNavigation.OpenInformationalLibraryAsync);
+
+        /// <summary>
         /// The system opens the address.
         /// </summary>
         public static Task<bool> LaunchUri(this IDeviceService deviceService, string uri) => Launcher.Default.OpenAsync(new Uri(uri));
+    }
+
+    /// <summary>
+    /// Links kept for the app to open once it can.
+    /// </summary>
+    public static class xUrl
+    {
+        public static List<LinkIntent> DeferredLinks { get; } = [];
+
+        public static void SendToDeferredLinkPipleline(LinkIntent link)
+        {
+            Serilog.Log.Information("Deeplink deferred: {Url}", link.Url);
+            DeferredLinks.Add(link);
+        }
     }
 
     /// <summary>

@@ -1,6 +1,5 @@
 using LORVINOR.Core;
-using BradeNor.Interfaces;
-using BradeNor.ViewModels;
+using BradeNor;
 using System;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
