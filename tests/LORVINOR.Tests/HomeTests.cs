@@ -71,6 +71,16 @@ public class HomeTests
     }
 
     [Fact]
+    public void A_visitor_finds_a_club_from_the_side_menu()
+    {
+        using var run = new AppRun();
+
+        var output = run.Run("tap Explore the app", "tap Menu", "tap Find a club");
+
+        Assert.Contains("== ChooseAClubPage: Find a club", AppRun.LastPage(output));
+    }
+
+    [Fact]
     public void A_member_whose_plan_includes_classes_opens_them_from_the_menu()
     {
         using var run = new AppRun();

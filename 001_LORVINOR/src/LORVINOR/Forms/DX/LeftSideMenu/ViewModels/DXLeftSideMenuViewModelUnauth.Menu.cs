@@ -32,7 +32,6 @@ namespace LORVINOR.Forms.DX.LeftSideMenu.ViewModels
         protected override MenuGroup CreateClubGroup() => new(Strings.MyClubText, MenuGroupType.MyClub, null)
         {
             new MenuItem(Strings.FindAClubText, MenuItemViewModel.LinkAction.FindAClub),
-            new MenuItem(Strings.Club_Details, MenuItemViewModel.LinkAction.ClubDetails),
         };
 
         MenuGroup CreateLegalGroup() => new(Strings.LegalText, MenuGroupType.Legal, null)
@@ -42,7 +41,8 @@ namespace LORVINOR.Forms.DX.LeftSideMenu.ViewModels
         };
 
         /// <summary>
-        /// The legal entries open their web pages (addresses from the app's content pages).
+        /// The legal entries open their web pages (addresses from the app's content pages); finding a
+        /// club opens its page.
         /// </summary>
         protected override Dictionary<MenuItemViewModel.LinkAction, MenuItemHandler> CreateMenuItemsHandlers()
         {
@@ -53,6 +53,7 @@ namespace LORVINOR.Forms.DX.LeftSideMenu.ViewModels
                 if (pages.TryGetValue(action.ToString(), out var url))
                     handlers[action] = new OpenLinkItemHandler(services.GetRequiredService<INavigationService>(), url, services.GetRequiredService<IDeviceService>(),
                         services.GetRequiredService<ILocalizationResourceManager>(), services.GetRequiredService<INativeUIService>());
+            handlers[MenuItemViewModel.LinkAction.FindAClub] = new OpenPageItemHandler(services.GetRequiredService<INavigationService>(), () => new BradeNor.DX.ChooseClub.Views.ChooseAClubPage(ChooserMode.FindAClub));
             return handlers;
         }
     }
