@@ -28,10 +28,38 @@ public class WorkoutsTests
     {
         using var run = new AppRun();
 
-        var landing = AppRun.LastPage(run.Run("tap Log in", "type Email jamie.chen@example.com", "type Password Lift4Life", "tap Log in", "tap Workouts", "show"));
+        var landing = AppRun.LastPage(run.Run("tap Log in", "type Email jamie.chen@example.com", "type Password Lift4Life", "tap Log in", "tap Workouts", "tap Close", "show"));
 
         Assert.Contains("Popular workouts\n[See all]", landing);
         Assert.DoesNotContain("Workouts for you", landing);
+    }
+
+    static readonly string[] JamiesWorkouts = ["tap Log in", "type Email jamie.chen@example.com", "type Password Lift4Life", "tap Log in", "tap Workouts"];
+
+    [Fact]
+    public void A_member_who_personalizes_their_experience_with_a_goal_gets_workouts_picked_for_them()
+    {
+        using var run = new AppRun();
+
+        var output = run.Run([.. JamiesWorkouts, "tap Get started", "tap Upper body", "tap Complete profile", "show", "tap Explore workouts", "show"]);
+
+        Assert.Contains("== DXWorkoutsForYouPage: Workouts for you", output);
+        // The goal brings in a workout of the next level up, after those of the member's level.
+        Assert.Contains("Workouts for you\n[See all]\n[Core Crusher]\n[Full Body Starter]\n[Mindful Stretch]\n[Dumbbell Upper Body]\n", AppRun.LastPage(output));
+    }
+
+    [Fact]
+    public void The_profile_builder_reminder_follows_the_personalize_experience_and_once_put_off_stays_away_a_day()
+    {
+        using var run = new AppRun();
+
+        var personalize = run.Run([.. JamiesWorkouts, "tap Close", "show"]);
+        var reminder = run.Run("tap Workouts", "tap Remind me later", "show");
+        var later = run.Run("tap Workouts", "show");
+
+        Assert.Contains("== DXPersonalizeExperiencePage", personalize);
+        Assert.Contains("== PopupPage: DXProfileBuilderBottomPopup", reminder);
+        Assert.DoesNotContain("DXProfileBuilderBottomPopup", later);
     }
 
     [Fact]

@@ -75,6 +75,16 @@ namespace BradeNor
         /// Opens the club's booking on the web, where the club offers one.
         /// </summary>
         void InvokeProgressiveWeb();
+
+        /// <summary>
+        /// Closes what shows modally on top: the popup, else the modal page.
+        /// </summary>
+        Task PopModalAsync();
+
+        /// <summary>
+        /// Goes through the route's pages (names joined by '/'), handing them the parameters.
+        /// </summary>
+        Task NavigateAsync(string route, Dictionary<string, object> parameters);
     }
 
     /// <summary>

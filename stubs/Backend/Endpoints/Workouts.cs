@@ -290,7 +290,9 @@ public class Workouts : IEndpoints
                 return Results.Unauthorized();
             lock (store)
             {
-                m.FitnessLevel = profile.Level;
+                // The profile builder sends the goal alone: the member keeps their level, a beginner's
+                // when they had none.
+                m.FitnessLevel = profile.Level ?? m.FitnessLevel ?? "Beginner";
                 m.FitnessGoal = profile.Goal;
                 return Results.Ok(profile);
             }

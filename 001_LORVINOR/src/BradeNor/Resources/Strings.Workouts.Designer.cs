@@ -18,6 +18,8 @@ namespace BradeNor.Resources {
 
         internal static string WorkoutSurveyEmailInvalid => ResourceManager.GetString("WorkoutSurveyEmailInvalid", resourceCulture);
 
+        internal static string ProfileBuilderCompleteProfile => ResourceManager.GetString("ProfileBuilderCompleteProfile", resourceCulture);
+
         internal static string WorkoutCompletionInvalid => ResourceManager.GetString("WorkoutCompletionInvalid", resourceCulture);
 
         internal static string WorkoutCompletedTitle => ResourceManager.GetString("WorkoutCompletedTitle", resourceCulture);

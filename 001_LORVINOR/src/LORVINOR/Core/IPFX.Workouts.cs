@@ -61,5 +61,11 @@ namespace LORVINOR.Core
         /// </summary>
         Task<PFXResponse<PF.Models.DTO.PFX.MobileService.TrackedActivity>> CompleteWorkout(string workoutId, int minutes, int calories,
             IEnumerable<(string Question, bool? ThumbUp)> survey, string email);
+
+        /// <summary>
+        /// Keeps the goal the member picked in the profile builder; the workouts picked for them
+        /// follow it.
+        /// </summary>
+        Task<PFXResponse<object>> SaveFitnessGoal(string goal);
     }
 }

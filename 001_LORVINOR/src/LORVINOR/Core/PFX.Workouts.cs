@@ -32,5 +32,7 @@ namespace LORVINOR.Core
             IEnumerable<(string Question, bool? ThumbUp)> survey, string email) =>
             _api.PostAsync<PF.Models.DTO.PFX.MobileService.TrackedActivity>($"workouts/{Uri.EscapeDataString(workoutId)}/complete",
                 new { minutes, calories, survey = survey.Select(a => new { question = a.Question, thumbUp = a.ThumbUp }), email });
+
+        public Task<PFXResponse<object>> SaveFitnessGoal(string goal) => _api.PutAsync<object>("workouts/fitness-profile", new { goal });
     }
 }

@@ -142,6 +142,11 @@ namespace LORVINOR.Core
             services.AddSingleton<BradeNor.Workouts.WorkoutDetails.IProgramWorkoutCompleteJobScheduler, BradeNor.Workouts.WorkoutDetails.ProgramWorkoutCompleteJobScheduler>();
             services.AddSingleton<BradeNor.Workouts.WorkoutDetails.TrackWorkoutSavedUseCase>();
             services.AddSingleton<BradeNor.Workouts.IQRCodeDeepLinkService, BradeNor.Workouts.QRCodeDeepLinkService>();
+            // the profile builder's pages, by the routes it goes to
+            Routing.RegisterRoute(nameof(LORVINOR.Forms.DX.PersonalDetails.FitnessProfileBuilder.Views.FitnessProfileBuilderPage),
+                typeof(LORVINOR.Forms.DX.PersonalDetails.FitnessProfileBuilder.Views.FitnessProfileBuilderPage));
+            Routing.RegisterRoute(nameof(LORVINOR.Forms.DX.PersonalDetails.FitnessProfileBuilder.Views.SelectGoalPage),
+                typeof(LORVINOR.Forms.DX.PersonalDetails.FitnessProfileBuilder.Views.SelectGoalPage));
 
             // sessions
             services.AddSingleton<INotificationService>(sp => sp.GetRequiredService<LORVINOR.iOS.Services.Notifications.NotificationServiceiOS>());

@@ -42,6 +42,11 @@ namespace LORVINOR.Forms
         void RegisterCommand(string name, Action<object[]> command);
 
         void ExecuteCommand(string name, params object[] values);
+
+        /// <summary>
+        /// Closes the modal page on top.
+        /// </summary>
+        Task PopModalAsync();
     }
 
     /// <summary>

@@ -5,7 +5,7 @@ namespace LORVINOR.Forms
     /// <summary>
     /// The pages' texts, in the member's language.
     /// </summary>
-    public static class Texts
+    public static partial class Texts
     {
         public static string DXKeytag_Guest_textGreeting => Strings.DXKeytag_Guest_textGreeting;
 

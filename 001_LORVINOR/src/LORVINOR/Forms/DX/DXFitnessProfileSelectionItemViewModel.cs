@@ -1,7 +1,6 @@
 using System.Windows.Input;
 using LORVINOR.Core;
 using LORVINOR.Models;
-using LORVINOR.Models.Analytics;
 using BradeNor.Extensions;
 
 namespace LORVINOR.Forms.DX;

@@ -9,6 +9,8 @@ namespace LORVINOR.Forms.DX
         Changed,
         Error,
         Valid,
-        Invalid
+        Invalid,
+        Ok,
+        Empty
     }
 }

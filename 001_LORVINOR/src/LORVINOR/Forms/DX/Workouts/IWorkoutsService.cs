@@ -12,4 +12,9 @@ public partial interface IWorkoutsService
     /// Settable from outside so screens can record whether the reminder is open.
     /// </summary>
     bool ProfileBuilderReminderIsInOpenState { get; set; }
+
+    /// <summary>
+    /// Keeps the member's goal from the profile builder; false when the backend did not take it.
+    /// </summary>
+    Task<bool> SaveFitnessGoal(string goal);
 }

@@ -76,6 +76,22 @@ public partial class WorkoutsService
         return !checkLastShownAt || lastShownAt is null || DateTime.UtcNow - lastShownAt >= TimeSpan.FromDays(1);
     }
 
+    /// <summary>
+    /// Keeps the goal picked in the profile builder at the backend, then asks again for the workouts
+    /// picked for the member, so the screens showing them hear of the new ones.
+    /// </summary>
+    public async Task<bool> SaveFitnessGoal(string goal)
+    {
+        var response = await _pfxService.SaveFitnessGoal(goal);
+        if (!response.HasValue)
+        {
+            Log.Warning("The fitness goal could not be saved: {Error}", response.ExtendedData);
+            return false;
+        }
+        await CheckIfWorkoutsChanged();
+        return true;
+    }
+
     public string GetNewLabelText(TrainingType type, WorkoutCollectionDisplayType displayType = WorkoutCollectionDisplayType.TrainingType) =>
         type == TrainingType.Nutrition ? "New recipe" : "New";
 }

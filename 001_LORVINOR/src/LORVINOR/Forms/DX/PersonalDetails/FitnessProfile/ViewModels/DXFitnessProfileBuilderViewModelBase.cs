@@ -2,10 +2,7 @@ using System.Windows.Input;
 using LORVINOR.Core;
 using LORVINOR.Forms.DX;
 using BradeNor;
-using BradeNor.Attributes;
 using BradeNor.Services;
-using BradeNor.Texts;
-using ILogger = LORVINOR.Core.ILogger;
 
 namespace LORVINOR.Forms.DX.PersonalDetails.FitnessProfile.ViewModels;
 
@@ -24,6 +21,13 @@ public abstract class DXFitnessProfileBuilderViewModelBase : ViewModelBase
 
     public ICommand SkipCommand { get; }
     public ICommand SaveCommand { get; }
+
+    protected DXFitnessProfileBuilderViewModelBase()
+    {
+        _dialogService = ServiceLocator.GetService<IDialogService>();
+        SkipCommand = new DelegateCommand(async () => await SkipHandler(ResetHandler));
+        SaveCommand = new DelegateCommand(async () => await SaveHandler());
+    }
 
     /// <summary>
     /// Resets data when profile has not been completed

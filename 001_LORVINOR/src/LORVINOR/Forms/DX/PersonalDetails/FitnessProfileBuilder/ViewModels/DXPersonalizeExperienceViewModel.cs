@@ -2,8 +2,6 @@ using System.Windows.Input;
 using LORVINOR.Core;
 using LORVINOR.Services;
 using BradeNor;
-using BradeNor.Attributes;
-using BradeNor.Texts;
 using BradeNor.Utils;
 
 namespace LORVINOR.Forms.DX.PersonalDetails.FitnessProfileBuilder.ViewModels;

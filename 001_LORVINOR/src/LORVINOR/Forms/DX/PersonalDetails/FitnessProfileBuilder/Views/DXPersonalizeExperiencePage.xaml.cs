@@ -1,13 +1,14 @@
-using CommunityToolkit.Maui.Core.Platform;
 using Microsoft.Maui.Controls.Shapes;
-using North.UI.Forms.Forms.Onboarding.Personalization;
-using North.UI.Forms.Helpers;
-using North.UI.Helpers;
 
 namespace LORVINOR.Forms.DX.PersonalDetails.FitnessProfileBuilder.Views;
 
 public partial class DXPersonalizeExperiencePage : LORVINOR.Forms.ContentPageBase
 {
+    public DXPersonalizeExperiencePage()
+    {
+        InitializeComponent();
+    }
+
     /// <summary>
     /// Forwards the flag to the main grid; there is no getter.
     /// </summary>

@@ -1,5 +1,3 @@
-using North.UI.Forms.Forms.Onboarding.PersonalInfoCollection.DateOfBirth;
-
 namespace LORVINOR.Forms.DX.PersonalDetails.FitnessProfileBuilder.Views;
 
 public partial class DXProfileBuilderBottomPopup : LORVINOR.Forms.DX.CustomControls.BottomPopupBase
@@ -10,6 +8,7 @@ public partial class DXProfileBuilderBottomPopup : LORVINOR.Forms.DX.CustomContr
     /// </summary>
     public DXProfileBuilderBottomPopup(ContentPageBase page)
     {
+        InitializeComponent();
         ParentPage = page;
         ParentPage.SizeChanged += OnPageSizeChanged;
     }

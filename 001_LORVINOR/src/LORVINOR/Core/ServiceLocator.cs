@@ -1,0 +1,10 @@
+namespace LORVINOR.Core
+{
+    /// <summary>
+    /// The app's registered services, for the view models that find their own.
+    /// </summary>
+    public static class ServiceLocator
+    {
+        public static T GetService<T>() => BradeNor.DependencyContainer.Resolve<T>();
+    }
+}
