@@ -1,4 +1,4 @@
-// Part of the backend stand-in: the inbox and refer a friend. The member's inbox messages (newest
+// Part of the backend stand-in: the inbox, refer a friend and the member's language. The member's inbox messages (newest
 // first), read or deleted by the member; the referral programme the home screen brings, each
 // member's referral code and the link a friend joins with, the friends who joined with it, and the free
 // months they earned under the current promotion.
@@ -10,6 +10,14 @@ public partial class Message
     public string Url { get; set; }
     public DateTime SentAt { get; set; }
 }
+
+/// <summary>The language the member reads the app in.</summary>
+public partial class Member
+{
+    public string Language { get; set; }
+}
+
+public record LanguageChange(string Language, bool Notify);
 
 public class ReferralProgram
 {
@@ -51,6 +59,15 @@ public class More : IEndpoints
         app.MapPost("/inbox/messages/{id}/read", (string id, HttpContext context, Store store) => WithMessage(id, context, store, (messages, message) => message.Read = true));
 
         app.MapDelete("/inbox/messages/{id}", (string id, HttpContext context, Store store) => WithMessage(id, context, store, (messages, message) => messages.Remove(message)));
+
+        app.MapPost("/members/me/language", (LanguageChange change, HttpContext context, Store store) =>
+        {
+            if (Auth.Member(context) is not { } m)
+                return Results.Unauthorized();
+            lock (store)
+                m.Language = change.Language;
+            return Results.Ok(new { });
+        });
 
         app.MapGet("/referrals", (HttpContext context, Store store) =>
         {

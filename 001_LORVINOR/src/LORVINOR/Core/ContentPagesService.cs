@@ -37,13 +37,15 @@ namespace LORVINOR.Core
         }
 
         /// <summary>
-        /// The account page is the member's app account; any other content page opens its address.
+        /// The account page is the member's app account, the change-password page the app's settings; any other content page opens its address.
         /// </summary>
         public async Task SetCurrentPageAsync(string pageName)
         {
             var page = GetPageBy(pageName);
             if (page?.Type == PageType.Account)
                 await Shell.Current.Navigation.PushModalAsync(new LORVINOR.Forms.DX.AccountDeletion.Views.DXYourAppAccountPage());
+            else if (page?.Type == PageType.ChangePassword)
+                await Shell.Current.Navigation.PushAsync(LORVINOR.Forms.DX.Settings.Views.DXSettingsPage.Create());
             else if (page?.Url is { } url)
                 await Browser.Default.OpenAsync(new Uri(url), BrowserLaunchMode.SystemPreferred);
             else

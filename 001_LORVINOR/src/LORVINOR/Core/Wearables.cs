@@ -34,6 +34,34 @@ namespace LORVINOR.Core
         /// Reads what the source recorded since it was last read.
         /// </summary>
         Task<WearableActivity> Sync();
+
+        /// <summary>
+        /// Whether the member turned the source on in the app.
+        /// </summary>
+        bool IsEnabled { get; }
+
+        event EventHandler<WearableSourceState> IsEnabledChanged;
+
+        Task DisconnectWearableSource(DisableWearableSource reason);
+
+        /// <summary>
+        /// Turns the source on at the member's request.
+        /// </summary>
+        void ManualConnect();
+
+        /// <summary>
+        /// The system's screen where the member lets the app read the source.
+        /// </summary>
+        void OpenPrivacyScreen();
+    }
+
+    /// <summary>
+    /// Why a source is disconnected: to connect it again, or for nothing more.
+    /// </summary>
+    public enum DisableWearableSource
+    {
+        None,
+        Connect
     }
 
     /// <summary>

@@ -13,6 +13,13 @@ public class DXRegionItemModel : NotifyPropertyChanged
     private SupportedCountry _region;
 
     public string Name { get => _region.Name; }
+
+    /// <summary>
+    /// Whether the region lets its members share their lab data; none where it has no say.
+    /// </summary>
+    public ConsentStatus? PreviousScreeningDateShareStatus { get; set; }
+
+    public string SupportedCountry => _region.CountryCode;
     public SupportedCountry Region
     {
         get => _region;

@@ -90,7 +90,7 @@ namespace LORVINOR.Forms.DX.LeftSideMenu.ViewModels
             {
                 new MenuItem(Strings.FAQText, MenuItemViewModel.LinkAction.Faq),
             };
-            if (Settings.IsInternalBuild)
+            if (Core.Settings.IsInternalBuild)
                 group.Add(new MenuItem(nameof(MenuItemViewModel.LinkAction.Debug), MenuItemViewModel.LinkAction.Debug));
             return group;
         }
@@ -133,7 +133,7 @@ namespace LORVINOR.Forms.DX.LeftSideMenu.ViewModels
             handlers[MenuItemViewModel.LinkAction.FindAClub] = new OpenPageItemHandler(navigationService, () => new BradeNor.DX.ChooseClub.Views.ChooseAClubPage(ChooserMode.FindAClub));
             handlers[MenuItemViewModel.LinkAction.ClubDetails] = new OpenPageItemHandler(navigationService, () => new BradeNor.DX.ChooseClub.Views.ClubDetailsPage());
             handlers[MenuItemViewModel.LinkAction.ClubCapacity] = new OpenPageItemHandler(navigationService, () => new DX.Views.DXFavoriteClubsPage());
-            if (Settings.IsInternalBuild)
+            if (Core.Settings.IsInternalBuild)
                 handlers[MenuItemViewModel.LinkAction.Debug] = new OpenPageItemHandler(navigationService, () => new Debug.HttpConnectionInfoPage());
             if (services.GetService<IMembershipUpgradeHandler>() is not null)
                 handlers[MenuItemViewModel.LinkAction.Faq] = new OpenFaqItemHandler(navigationService);

@@ -1,22 +1,14 @@
-using LORVINOR.Forms.DX.Settings.Views.PopupViews;
-using LORVINOR.Forms.DX.Share.Components;
 using LORVINOR.Forms.DX.Settings.Views;
 using Plugin.Maui.Apptentive;
-using LORVINOR.Core.Interfaces.Requests;
-using LORVINOR.Forms.DX.Cards.ViewModels;
-using BradeNor.DataAccess.Clients;
 using CommunityToolkit.Maui.Core.Extensions;
 using CommunityToolkit.Maui.Core;
 using FFImageLoading.Maui;
 using LORVINOR.Core.Constants;
-using LORVINOR.Forms.DX.Comms;
-using LORVINOR.Forms.DX.Comms.Views;
-using LORVINOR.Forms.DX.Comms.ViewModels;
 using LORVINOR.Core.Interfaces.Services;
 
 namespace LORVINOR.Forms.DX.Settings.ViewModels;
 
-public class DXSettingsViewModel: SettingsViewModelBase
+public partial class DXSettingsViewModel: SettingsViewModelBase
 {
     public override void PageAppearing()
     {
@@ -40,7 +32,7 @@ public class DXSettingsViewModel: SettingsViewModelBase
         }
 
         //Apply Region Changes
-        if (IsRegionChanged && SelectedRegion!.SupportedCountry == App.Current.UserManager.DeviceRegistrationInfo.Country)
+        if (IsRegionChanged && SelectedRegion!.SupportedCountry == BradeNor.App.Current.UserManager.DeviceRegistrationInfo.Country)
         {
             IsRegionChanged = false;
             foreach (var preferredLanguage in PreferredLanguages)

@@ -5,7 +5,7 @@ namespace LORVINOR.Forms.DX.Settings.ViewModels;
 /// <summary>
 /// Base for one wearable integration switch row in settings.
 /// </summary>
-public abstract class DXSwitchViewModelBase : ViewModelBase
+public abstract partial class DXSwitchViewModelBase : ViewModelBase
 {
     public abstract string Name { get; }
     public abstract bool IsAvailable { get; set; }

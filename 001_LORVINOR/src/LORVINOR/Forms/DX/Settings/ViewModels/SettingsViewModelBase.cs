@@ -1,24 +1,11 @@
 using System.Windows.Input;
 using Newtonsoft.Json;
 using LORVINOR.Core;
-using LORVINOR.Forms.Fidelity.CheckIn.Models;
-using LORVINOR.Forms.Fidelity.Settings.Models;
-using LORVINOR.Forms.Fidelity.Settings.Views;
-using LORVINOR.Forms.Rewards.Models;
-using LORVINOR.Forms.Rewards.Views;
-using LORVINOR.IDP;
-using LORVINOR.LanguageSelector.ViewModels;
-using LORVINOR.Models.DTO.Api;
 using LORVINOR.Models.DTO.PFX.MobileService;
 using LORVINOR.Resources;
 using LORVINOR.Utilities;
-using LORVINOR.Utilities.CrossPromoteVC;
-using LORVINOR.Utilities.Exceptions;
 using BradeNor;
-using BradeNor.Resources.i18n;
-using Wibci.LogicCommand;
-using ApplePfView = LORVINOR.Core.Purchase.ApplePFView;
-using SQLiteModels = LORVINOR.Models.DTO.PFX.Database.Models;
+using BradeNor.Resources;
 using UIKit;
 using LORVINOR.Forms.DX.RegionDetection;
 
@@ -27,7 +14,7 @@ namespace LORVINOR.Forms.DX.Settings.ViewModels;
 /// <summary>
 /// Settings screen state for language, country, wearables and account deletion.
 /// </summary>
-public abstract class SettingsViewModelBase : ViewModelBase
+public abstract partial class SettingsViewModelBase : ViewModelBase
 {
     private readonly IUserManager _userManager;
     private readonly ICMSImageService _imageService;
@@ -155,6 +142,7 @@ public abstract class SettingsViewModelBase : ViewModelBase
 
     public DXRegionItemModel CurrentRegion
     {
+        get => _currentRegion;
         set => Set(ref _currentRegion, value);
     }
 

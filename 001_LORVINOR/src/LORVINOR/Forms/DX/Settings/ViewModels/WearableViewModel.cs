@@ -19,6 +19,7 @@ public partial class WearableViewModel : DXSwitchViewModelBase
     
     public override bool IsAvailable
     {
+        get => _isAvailable;
         set
         {
             _isAvailable = value;
@@ -185,7 +186,7 @@ public partial class WearableViewModel : DXSwitchViewModelBase
 
                         // Dismissing the alert or choosing the left button turns sharing off and
                         // skips the privacy screen.
-                        if (result is DialogResult.None or DialogResult.Left)
+                        if (result == DialogResult.None() || result == DialogResult.Left)
                         {
                             TrackAppleHealthClick(false);
                             SetAvailableCheckBox(false);

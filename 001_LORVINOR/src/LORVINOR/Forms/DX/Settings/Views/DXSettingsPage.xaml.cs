@@ -1,10 +1,6 @@
-using LORVINOR.Forms.DX.Cards.Views;
 using LORVINOR.Forms.DX.Cards.ViewModels;
 using LORVINOR.Forms.DX.RegionDetection;
 using LORVINOR.Forms.DX.Settings.ViewModels;
-using LORVINOR.Forms.DX.Settings.Views.PopupViews;
-using BradeNor.DataAccess.Clients;
-using BradeNor.DataAccess.Services.Notifications.Local;
 
 namespace LORVINOR.Forms.DX.Settings.Views;
 

@@ -1,0 +1,7 @@
+namespace LORVINOR.Core
+{
+    public partial class UserManager
+    {
+        public DeviceRegistrationInfo DeviceRegistrationInfo => new(CurrentUserDetails?.Country);
+    }
+}

@@ -1,0 +1,32 @@
+namespace LORVINOR.Forms.DX.Settings.ViewModels;
+
+public abstract partial class DXSwitchViewModelBase
+{
+    private bool _isChecked;
+    private bool _isSwitchEnabled = true;
+
+    /// <summary>
+    /// Whether the switch shows on.
+    /// </summary>
+    public bool IsChecked
+    {
+        get => _isChecked;
+        set => Set(ref _isChecked, value);
+    }
+
+    /// <summary>
+    /// Whether the member can tap the switch; off while its state is checked.
+    /// </summary>
+    public bool IsSwitchEnabled
+    {
+        get => _isSwitchEnabled;
+        private set => Set(ref _isSwitchEnabled, value);
+    }
+
+    protected Task SetEnabledState(bool enabled) =>
+        MainThread.InvokeOnMainThreadAsync(() => IsSwitchEnabled = enabled);
+
+    private void BasePageAppearing() => base.PageAppearing();
+
+    private void BasePageDisappearing() => base.PageDisappearing();
+}

@@ -1,0 +1,51 @@
+using BradeNor;
+using LORVINOR.Core;
+
+namespace LORVINOR.Forms.DX.Settings.ViewModels;
+
+/// <summary>
+/// One wearable source's switch: its source, the dialogs it asks with, and whom it tells when it is set.
+/// </summary>
+public partial class WearableViewModel
+{
+    private const string _appleHealthPath = "settings_apple_health";
+
+    public WearableViewModel(IWearableSource source, IDialogService dialogService, Action<WearableViewModel> onSetAvailable)
+    {
+        _source = source;
+        _dialogService = dialogService;
+        _onSetAvailable = onSetAvailable;
+        SubscribeAppleHealthStateChanged();
+    }
+
+    /// <summary>
+    /// Whether the member has the source turned on.
+    /// </summary>
+    public bool Enable => _source.IsEnabled;
+
+    /// <summary>
+    /// How the source's data is read; none while it is off.
+    /// </summary>
+    public string CurrentSyncMethod { get; set; }
+
+    public new Task Initialize()
+    {
+        IsChecked = _source.IsEnabled;
+        return Task.CompletedTask;
+    }
+
+    private string GetName() => _source.NameKey.ToString();
+
+    private string GetHint() => null;
+
+    private string GetAutomationId() => _source.NameKey.ToString();
+
+    /// <summary>
+    /// The source's privacy screen; the switch checks the source's access again when the member comes back.
+    /// </summary>
+    private void openPrivacyScreen()
+    {
+        _accessScreenOpenFlag = true;
+        _source.OpenPrivacyScreen();
+    }
+}

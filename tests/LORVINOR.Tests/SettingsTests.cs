@@ -1,0 +1,32 @@
+namespace LORVINOR.Tests;
+
+/// <summary>
+/// The app's settings from the side menu: the member's lab data sharing switch, kept on the device; a visitor's settings.
+/// </summary>
+public class SettingsTests
+{
+    static string[] SignIn(string email, string password) => ["tap Log in", $"type Email {email}", $"type Password {password}", "tap Log in"];
+
+    [Fact]
+    public void The_lab_data_sharing_a_member_turns_on_is_still_on_at_the_next_start()
+    {
+        using var run = new AppRun();
+
+        var output = run.Run([.. SignIn("alex.morgan@example.com", "Summer2024"), "tap Menu", "tap App settings", "tap ShareLabData", "show"]);
+        var nextStart = AppRun.LastPage(run.Run("tap Menu", "tap App settings"));
+
+        Assert.Contains("== DXSettingsPage: App settings\nLanguage\nEnglish\nShare my lab data\n(ShareLabData: off)\nYour lab data is not shared", output);
+        Assert.Contains("(ShareLabData: on)\nYour lab data is shared", AppRun.LastPage(output));
+        Assert.Contains("(ShareLabData: on)\nYour lab data is shared", nextStart);
+    }
+
+    [Fact]
+    public void A_visitor_has_no_lab_data_to_share()
+    {
+        using var run = new AppRun();
+
+        var page = AppRun.LastPage(run.Run("tap Explore the app", "tap Menu", "tap App settings"));
+
+        Assert.Contains("== DXSettingsPage: App settings\nLanguage\nEnglish\n--", page);
+    }
+}
