@@ -7,6 +7,14 @@ namespace LORVINOR.Forms.DX.ActivityHistory;
 /// </summary>
 public class DXCheckInHistoryItemViewModel : DxMyJourneyHistoryItemViewModel
 {
+    /// <summary>
+    /// A check-in on that day.
+    /// </summary>
+    public DXCheckInHistoryItemViewModel(DateTime date) : base(date)
+    {
+        Date = date;
+    }
+
     #region Overrides
 
     public DateTime Date { get; private set; }

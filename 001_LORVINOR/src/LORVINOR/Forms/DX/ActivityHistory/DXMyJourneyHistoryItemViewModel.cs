@@ -18,6 +18,10 @@ public abstract class DxMyJourneyHistoryItemViewModel : DXMyJourneyHistoryItemBa
     private string _description;
     private BffBaseHistory _bffItem;
 
+    protected DxMyJourneyHistoryItemViewModel(DateTime date, string title = null) : base(date, title)
+    {
+    }
+
     public virtual DXActivityType ActivityType { get; }
 
     public string Description { get; protected set; }

@@ -2,8 +2,6 @@ using System.Threading.Tasks;
 using System.Windows.Input;
 using Microsoft.Maui.Controls;
 using LORVINOR.Core.Interfaces;
-using LORVINOR.Core.Services.Perks;
-using LORVINOR.Forms.DX.Perks.CarouselOrGridPerks;
 using LORVINOR.Forms.DX.Perks.ViewModels;
 using LORVINOR.Utilities;
 
