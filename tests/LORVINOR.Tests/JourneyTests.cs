@@ -64,4 +64,30 @@ public class JourneyTests
         Assert.Contains($"{month:MMMM yyyy}\n2 Activities · 75 min · 500 kcal\nCycling\nCardio", activity);
         Assert.Contains("Yoga\nRecovery", activity);
     }
+
+    [Fact]
+    public void An_activity_the_member_logs_shows_in_their_activities()
+    {
+        using var run = new AppRun();
+
+        var activity = AppRun.LastPage(run.Run("tap Log in", "type Email alex.morgan@example.com", "type Password Summer2024", "tap Log in",
+            "tap My journey", "tap All activities", "tap Track activity", "type ActivityName Rowing", "type Duration 45", "type Calories 300", "tap Save", "show"));
+
+        Assert.Contains("My activities", activity);
+        Assert.Contains("1 activities\n45 min on average\n300 kcal", activity);
+        Assert.Contains($"Rowing\nRecovery · {DateTime.Now:d MMM} · 300 kcal", activity);
+    }
+
+    [Fact]
+    public void An_activity_whose_duration_is_not_a_number_is_not_saved()
+    {
+        using var run = new AppRun();
+
+        var form = AppRun.LastPage(run.Run("tap Log in", "type Email alex.morgan@example.com", "type Password Summer2024", "tap Log in",
+            "tap My journey", "tap Track activity", "type Duration an hour", "tap Save", "show"));
+        var activity = AppRun.LastPage(run.Run("tap My journey", "tap All activities", "show"));
+
+        Assert.Contains("Activity log duration regex message error", form);
+        Assert.Contains("0 activities", activity);
+    }
 }

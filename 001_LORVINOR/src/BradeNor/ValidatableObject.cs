@@ -2,7 +2,7 @@ using System.Runtime.CompilerServices;
 
 namespace BradeNor;
 
-public class ValidatableObject<T> : ExtendedBindableObject
+public partial class ValidatableObject<T> : ExtendedBindableObject
 {
     /// <summary>
     /// Starts with the default value of T and an empty error list, so ValidationErrors is never

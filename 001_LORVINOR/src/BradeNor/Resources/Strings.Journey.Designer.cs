@@ -7,4 +7,22 @@ internal partial class Strings {
             return ResourceManager.GetString("Recovery", resourceCulture);
         }
     }
+    
+    internal static string CyclingText {
+        get {
+            return ResourceManager.GetString("CyclingText", resourceCulture);
+        }
+    }
+    
+    internal static string ActivitiesDurationRequiredMessage {
+        get {
+            return ResourceManager.GetString("ActivitiesDurationRequiredMessage", resourceCulture);
+        }
+    }
+    
+    internal static string ActivitiesCaloriesRequiredMessage {
+        get {
+            return ResourceManager.GetString("ActivitiesCaloriesRequiredMessage", resourceCulture);
+        }
+    }
 }

@@ -23,5 +23,7 @@ namespace LORVINOR.Core
         public bool ShouldTrackSalesforceMarketingCloud => configuration.GetValue<bool>(nameof(ShouldTrackSalesforceMarketingCloud));
 
         public string ReferralProgramGroup => configuration[nameof(ReferralProgramGroup)] ?? string.Empty;
+
+        public bool FormatLocalizationDataFromWeightService => configuration.GetValue(nameof(FormatLocalizationDataFromWeightService), true);
     }
 }

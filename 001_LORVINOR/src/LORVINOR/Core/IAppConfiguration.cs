@@ -35,6 +35,11 @@ namespace LORVINOR.Core
         /// The member's group in the referral offer's trial (Experiment, Control, or none).
         /// </summary>
         string ReferralProgramGroup { get; }
+
+        /// <summary>
+        /// Whether an activity's duration is given in minutes (else in hours).
+        /// </summary>
+        bool FormatLocalizationDataFromWeightService { get; }
     }
 
     public static class AppSettings

@@ -39,5 +39,15 @@ namespace LORVINOR.Core
         /// The categories of the member's activities; none when they can't be read.
         /// </summary>
         List<PF.Models.DTO.PFX.MobileService.BffUserCategory> GetUserCategories();
+
+        /// <summary>
+        /// The sports an activity can be logged as.
+        /// </summary>
+        PFXServicesResponse<List<Sport>> GetSports();
+
+        /// <summary>
+        /// Logs the member's activity; the backend answers it as the history shows it.
+        /// </summary>
+        Task<PFXServicesResponse<PF.Models.DTO.PFX.MobileService.BffJourneysCellItem>> SaveActivityAsync(PF.Models.DTO.PFX.MobileService.TrackedActivity activity);
     }
 }

@@ -34,5 +34,15 @@ namespace LORVINOR.Core
 
         public List<BffUserCategory> GetUserCategories() =>
             _api.GetAsync<List<BffUserCategory>>("journey/categories").GetAwaiter().GetResult().Response ?? new();
+
+        public PFXServicesResponse<List<Sport>> GetSports() =>
+            new(_api.GetAsync<List<Sport>>("journey/sports").GetAwaiter().GetResult());
+
+        public async Task<PFXServicesResponse<BffJourneysCellItem>> SaveActivityAsync(TrackedActivity activity) =>
+            new(await _api.PostAsync<BffJourneysCellItem>("journey/activities", new
+            {
+                name = activity.Description, categoryId = activity.CategoryId, date = activity.CompletedAt,
+                minutes = activity.Minutes, calories = activity.Calories, notes = activity.Notes
+            }));
     }
 }

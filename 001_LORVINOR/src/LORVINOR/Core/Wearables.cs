@@ -4,7 +4,11 @@ namespace LORVINOR.Core
 {
     public enum WearableKey
     {
-        HealthKit
+        HealthKit,
+        Peloton,
+        Apple,
+        GoogleFit,
+        FreeFormActivity
     }
 
     public enum WearableSourceState

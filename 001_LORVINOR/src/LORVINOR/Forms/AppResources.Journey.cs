@@ -6,5 +6,8 @@ namespace LORVINOR.Forms
         public static string MonthText => BradeNor.Resources.Strings.MonthText;
         public static string YearText => BradeNor.Resources.Strings.YearText;
         public static string Recovery => BradeNor.Resources.Strings.Recovery;
+        public static string Save => BradeNor.Resources.Strings.SaveText;
+        public static string SaveText => BradeNor.Resources.Strings.SaveText;
+        public static string Saving => BradeNor.Resources.Strings.SavingText;
     }
 }

@@ -11,5 +11,7 @@ public enum EntryState
 	Default,
 	Focused,
 	Error,
-	Success
+	Success,
+	Normal,
+	Completed
 }

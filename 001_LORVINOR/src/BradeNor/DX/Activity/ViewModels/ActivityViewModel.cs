@@ -8,11 +8,8 @@ using LORVINOR.Core.Interfaces;
 using LORVINOR.Forms;
 using Microsoft.Maui.Controls;
 using LORVINOR.Core;
-using LORVINOR.Core.ServiceCalls.NonPFX;
-using LORVINOR.Forms.Pages;
 using PF.Models;
-using PF.Resources;
-using PF.Utilities.Extensions;
+using PF.Models.DTO.PFX.MobileService;
 using System.ComponentModel;
 
 namespace BradeNor.DX.Activity.ViewModels
@@ -65,8 +62,8 @@ namespace BradeNor.DX.Activity.ViewModels
 
 		private ImageSource _activityIcon;
 		private double _weightInKilosForCalories;
-		public string CaloriesError => ValidatableCalories.Errors.FirstOrDefault();
-		public string DurationError => ValidatableDuration.Errors.FirstOrDefault();
+		public string CaloriesError => ValidatableCalories.ValidationErrors.FirstOrDefault();
+		public string DurationError => ValidatableDuration.ValidationErrors.FirstOrDefault();
 		public EntryState CaloriesState
 		{
 			get => _caloriesState;

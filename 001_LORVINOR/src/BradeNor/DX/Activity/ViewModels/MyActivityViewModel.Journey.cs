@@ -6,5 +6,6 @@ public partial class MyActivityViewModel
 	{
 		MyActivityDashboard = new MyActivityDashboardViewModel();
 		MyActivityHistory = new MyActivityHistoryViewModel();
+		TrackActivityCommand = new Command(async () => await PushAsync<Views.ActivityPage>(new ActivityViewModel()));
 	}
 }

@@ -8,5 +8,6 @@ public partial class DXMyJourneyActivityDashboardViewModelBase
     public DXMyJourneyActivityDashboardViewModelBase()
     {
         ShowAllCommand = new Command(async () => await PushAsync<MyActivityPage>(new MyActivityViewModel()));
+        TrackActivityCommand = new Command(async () => await PushAsync<ActivityPage>(new ActivityViewModel()));
     }
 }

@@ -8,7 +8,7 @@ namespace PF.Models.DTO.PFX.MobileService
     /// <summary>
     /// A workout the member completed, as the backend recorded it in their activity.
     /// </summary>
-    public class TrackedActivity
+    public partial class TrackedActivity
     {
         public string Id { get; set; }
         public string WorkoutId { get; set; }
