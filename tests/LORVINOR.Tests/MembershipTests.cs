@@ -77,4 +77,21 @@ public class MembershipTests
 
         Assert.StartsWith("\n== ZNScheduleACutPage", AppRun.LastPage(output));
     }
+
+    [Fact]
+    public void A_visitor_pre_registers_at_a_club_not_open_yet_once_every_field_is_filled_in()
+    {
+        using var run = new AppRun();
+
+        var output = run.Run([.. SignIn("sam.taylor@example.com", "Cardio123"), "tap Menu", "tap Find a club", "type Search Chicago", "tap Search",
+            "tap Pre register", "tap Pre register", "show", "type FirstName Sam", "type LastName Taylor", "type Email sam.taylor@example.com",
+            "tap Pre register", "show", "tap View club details", "show"]);
+
+        var empty = output[output.LastIndexOf("== DXClubPreRegistrationPage", StringComparison.Ordinal)..];
+        Assert.Contains("Evanston\nOpening soon", empty);
+        Assert.Contains("Required field first name", empty);
+        Assert.Contains("Required field email", empty);
+        Assert.Contains("== DXPreRegistrationSuccessPage", output);
+        Assert.Contains("Evanston\n1600 Sherman Ave", AppRun.LastPage(output));
+    }
 }

@@ -50,6 +50,8 @@ public record HomeClubRequest(string ClubId);
 
 public record FavoriteClubRequest(string ClubId);
 
+public record PreRegistration(string ClubId, string FirstName, string LastName, string Email);
+
 public class Clubs : IEndpoints
 {
     /// <summary>How far from the searched position a club is still found.</summary>
@@ -173,6 +175,23 @@ public class Clubs : IEndpoints
                 return Results.Unauthorized();
             lock (store)
                 return HomeClubs(store, m).FirstOrDefault() is { } club ? Results.Ok(ExtendedView(club)) : Results.NotFound();
+        });
+
+        // A visitor pre-registers at a club before it opens, once per email.
+        app.MapPost("/clubs/{id}/pre-registrations", (string id, PreRegistration r, Store store) =>
+        {
+            lock (store)
+            {
+                if (store.Get<Club>("clubs").FirstOrDefault(c => c.Id == id) is not { } club)
+                    return Results.NotFound();
+                if (club.Status != "PreOpen")
+                    return Results.Conflict(new { message = "This club is open already: join it instead." });
+                var registrations = store.Get<PreRegistration>("preRegistrations");
+                if (registrations.Any(p => p.ClubId == id && string.Equals(p.Email, r.Email, StringComparison.OrdinalIgnoreCase)))
+                    return Results.Conflict(new { message = "This email is pre-registered at the club already." });
+                registrations.Add(r with { ClubId = id });
+                return Results.NoContent();
+            }
         });
 
         // Choosing a club makes it the home club of the member's memberships.

@@ -7,11 +7,13 @@ namespace BradeNor.DX
     /// A club as a club search answers it: where it is, how to reach it, and how far it is from the
     /// searched position.
     /// </summary>
-    public class BffBaseClub
+    public class BffBaseClub : IBffClub
     {
         public string Id { get; set; }
 
         public string Name { get; set; }
+
+        string IBffClub.ClubName => Name;
 
         public string Slug { get; set; }
 

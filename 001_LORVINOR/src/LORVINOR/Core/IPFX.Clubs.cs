@@ -25,5 +25,10 @@ namespace LORVINOR.Core
         Task<PFXResponse> AddFavoriteClub(string pfxClubId);
 
         Task<PFXResponse> RemoveFavoriteClub(string pfxClubId);
+
+        /// <summary>
+        /// Pre-registers the visitor at a club that is not open yet.
+        /// </summary>
+        Task<PFXResponse> PreRegister(string pfxClubId, string firstName, string lastName, string email);
     }
 }

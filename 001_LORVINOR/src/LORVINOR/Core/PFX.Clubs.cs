@@ -22,6 +22,9 @@ namespace LORVINOR.Core
         public async Task<PFXResponse> RemoveFavoriteClub(string pfxClubId) =>
             await _api.DeleteAsync<object>($"members/me/favorite-clubs/{Uri.EscapeDataString(pfxClubId)}");
 
+        public async Task<PFXResponse> PreRegister(string pfxClubId, string firstName, string lastName, string email) =>
+            await _api.PostAsync<object>($"clubs/{Uri.EscapeDataString(pfxClubId)}/pre-registrations", new { firstName, lastName, email });
+
         /// <summary>
         /// The home club the backend answers is the member's club from then on.
         /// </summary>

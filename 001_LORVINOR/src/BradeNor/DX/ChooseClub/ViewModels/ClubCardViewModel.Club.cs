@@ -56,6 +56,7 @@ public partial class ClubCardViewModel
         PhoneCommand = new RelayCommand(() => PhoneHandler(Texts.CallText));
         FavoriteIconTappedCommand = new RelayCommand(FavoriteIconTappedHandler);
         OpenClubDetailsCommand = new AsyncRelayCommand(() => Shell.Current.Navigation.PushAsync(new ClubDetailsPage(Id)));
+        PreRegisterCommand = new AsyncRelayCommand(() => Shell.Current.Navigation.PushAsync(new LORVINOR.Forms.DX.Membership.DXClubPreRegistrationPage { BindingContext = new LORVINOR.Forms.DX.ClubInfo.ViewModels.DXClubPreRegistrationViewModel(club) }));
         ContactClubCommand = new AsyncRelayCommand(() => Shell.Current.Navigation.PushAsync(new DXClubSupportPage { BindingContext = new DXClubSupportViewModel(club, ChooserMode.ChangeClub) }));
 
         UpdateDistanceText();

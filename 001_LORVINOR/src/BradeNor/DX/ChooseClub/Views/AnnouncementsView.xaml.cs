@@ -24,5 +24,6 @@ public enum AnnouncementType
 	Upcoming,
 	Happening,
 	Previous,
-	None
+	None,
+	PreAuthenticationView
 }

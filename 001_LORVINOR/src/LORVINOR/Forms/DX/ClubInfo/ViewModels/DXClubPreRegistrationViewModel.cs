@@ -1,29 +1,11 @@
 using System.Windows.Input;
-using LORVINOR.LocalizationResources;
 using LORVINOR.Core;
-using LORVINOR.Core.Constants.HttpFactories;
-using LORVINOR.Core.Constants.PreLogin;
-using LORVINOR.Core.Services.Http;
 using BradeNor;
-using BradeNor.Mvvm.Core;
-using LORVINOR.Core.Constants.Properties;
-using LORVINOR.Core.Constants.Settings;
-using LORVINOR.Core.ExtensionServices.Logging;
 using LORVINOR.Core.Extensions;
-using LORVINOR.Core.ExtensionServices.Serialization;
-using LORVINOR.Forms.DX.CreateAccount.Services;
 using LORVINOR.Models.DTO;
-using LORVINOR.Models.DTO.Body;
-using LORVINOR.Models.DTO.Extensions;
-using LORVINOR.Models.DTO.HttpResponse;
 using LORVINOR.Models.DTO.PFX.MobileService;
-using BradeNor.Services.LoginService;
-using BradeNor.ViewModels;
 using BradeNor.DX.ChooseClub.Views;
-using LORVINOR.Core.ExtensionServices.Threading;
 using LORVINOR.Core.Constants;
-using LORVINOR.Core.Constants.Enums.LogData;
-using LORVINOR.Core.ExtensionServices.LogData;
 
 namespace LORVINOR.Forms.DX.ClubInfo.ViewModels
 {
@@ -31,7 +13,7 @@ namespace LORVINOR.Forms.DX.ClubInfo.ViewModels
     /// ClubRegistrationViewModel.
     /// </summary>
     /// <seealso cref="BradeNor.Mvvm.Core.ViewModelBase" />
-    public class DXClubPreRegistrationViewModel : ViewModelBase
+    public partial class DXClubPreRegistrationViewModel : ViewModelBase
     {
         private readonly LORVINOR.Models.DTO.PFX.MobileService.IBffClub _club;
         private readonly IPFX _pfxServices;

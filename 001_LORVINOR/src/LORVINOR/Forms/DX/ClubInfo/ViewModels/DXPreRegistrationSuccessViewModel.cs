@@ -1,3 +1,4 @@
+using System.Windows.Input;
 using CommunityToolkit.Mvvm.Messaging;
 
 namespace LORVINOR.Forms.DX.ClubInfo.ViewModels;
@@ -5,7 +6,7 @@ namespace LORVINOR.Forms.DX.ClubInfo.ViewModels;
 /// <summary>
 /// Picks the club id by offer kind: the DX club id for promo offers, the standard id otherwise.
 /// </summary>
-public class DXPreRegistrationSuccessViewModel(bool isPromoOffer) : ViewModelBase
+public partial class DXPreRegistrationSuccessViewModel(bool isPromoOffer) : ViewModelBase
 {
     #region Private Fields
 
