@@ -22,12 +22,14 @@ public class DebugTests
     }
 
     [Fact]
-    public void Http_connection_info_shows_what_the_backend_answered()
+    public void The_debug_hub_opens_its_pages_http_connection_info_shows_what_the_backend_answered()
     {
         using var run = InternalBuild();
-        var page = AppRun.LastPage(run.Run([.. Menu, "tap Debug", "tap Check", "show"]));
-        Assert.Contains("HTTP connection info", page);
-        Assert.Contains("code: ", page);
-        Assert.Contains("httpv: 1.1", page);
+        var pages = run.Run([.. Menu, "tap Debug", "type screen Common CTA debug", "show", "back",
+            "type screen HTTP connection info", "tap Check", "show"]).Split("\n== ");
+        Assert.Contains(pages, p => p.StartsWith("CommonCtaDebugPage\n[Hero]\n[CTA template]"));
+        Assert.Contains("HTTP connection info", pages[^1]);
+        Assert.Contains("code: ", pages[^1]);
+        Assert.Contains("httpv: 1.1", pages[^1]);
     }
 }

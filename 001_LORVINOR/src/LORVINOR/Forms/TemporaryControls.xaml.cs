@@ -16,7 +16,7 @@ using System.Windows.Input;
 
 namespace LORVINOR.Forms
 {
-    public class TemporaryControlsViewModel : ViewModelBase
+    public partial class TemporaryControlsViewModel : ViewModelBase
     {
         private readonly IKVPStoreService _kvpStoreService;
         private string _languageButtonText;

@@ -134,7 +134,7 @@ namespace LORVINOR.Forms.DX.LeftSideMenu.ViewModels
             handlers[MenuItemViewModel.LinkAction.ClubDetails] = new OpenPageItemHandler(navigationService, () => new BradeNor.DX.ChooseClub.Views.ClubDetailsPage());
             handlers[MenuItemViewModel.LinkAction.ClubCapacity] = new OpenPageItemHandler(navigationService, () => new DX.Views.DXFavoriteClubsPage());
             if (Core.Settings.IsInternalBuild)
-                handlers[MenuItemViewModel.LinkAction.Debug] = new OpenPageItemHandler(navigationService, () => new Debug.HttpConnectionInfoPage());
+                handlers[MenuItemViewModel.LinkAction.Debug] = new OpenPageItemHandler(navigationService, () => new TemporaryControlsPage());
             if (services.GetService<IMembershipUpgradeHandler>() is not null)
                 handlers[MenuItemViewModel.LinkAction.Faq] = new OpenFaqItemHandler(navigationService);
             return handlers;

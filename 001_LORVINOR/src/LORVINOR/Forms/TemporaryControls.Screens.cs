@@ -1,0 +1,21 @@
+using System.Windows.Input;
+
+namespace LORVINOR.Forms
+{
+    public partial class TemporaryControlsViewModel : ViewModelBase
+    {
+        /// <summary>
+        /// A debug page the picker offers, by its title.
+        /// </summary>
+        public record Screen(string Title, Func<Page> CreatePage);
+
+        public List<Screen> Screens { get; } =
+        [
+            new("HTTP connection info", () => new Debug.HttpConnectionInfoPage()),
+            new("Common CTA debug", () => new CommonCtaDebugPage()),
+        ];
+
+        public ICommand SelectedScreenCommand { get; } =
+            new Command<Screen>(async screen => await Shell.Current.Navigation.PushAsync(screen.CreatePage()));
+    }
+}
