@@ -1,7 +1,3 @@
-using LORVINOR.Core.Interfaces.DX.ContentGateway;
-using LORVINOR.Forms.ContentGateway.ConcreteViewModels;
-using LORVINOR.Core.ServiceLocator;
-
 namespace LORVINOR.Forms.Workouts.CallToAction.CTATemplates
 {
     public partial class DXCTAWithButton : ContentView
