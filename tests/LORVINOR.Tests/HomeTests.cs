@@ -34,9 +34,10 @@ public class HomeTests
         var output = run.Run([.. SignIn("alex.morgan@example.com", "Summer2024"), "tap Your first month's training plan"]);
 
         var home = AppRun.LastPage(output);
-        Assert.Contains("Just for you", home);
-        Assert.Contains("Refer a friend\n", home);
-        Assert.Contains("Tutorials home learn how to use equipment", home);
+        // The tiles keep their order, whichever of them is read first.
+        var tiles = new[] { "Just for you", "Refer a friend\n", "Tutorials home learn how to use equipment", "Your first month's training plan" }.Select(t => home.IndexOf(t)).ToArray();
+        Assert.DoesNotContain(-1, tiles);
+        Assert.Equal(tiles.Order(), tiles);
         Assert.Contains("(system) open https://www.example.com/training-plan", output);
     }
 

@@ -8,7 +8,7 @@ public class DXJustForYouSectionViewModelBase : ViewModelBase
     public SmartObservableCollection<JustForYouSectionItemViewModel> Items => _items;
 
     /// <summary>
-    /// This is evaluated on each read; no change notification is raised when Items changes.
+    /// This is evaluated on each read.
     /// </summary>
     public bool IsVisible => _items.Any();
 

@@ -45,6 +45,7 @@ namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels
     {
         public DXJustForYouSectionViewModel(INavigationService navigationService, PageData pageData)
         {
+            Items.CollectionChanged += (_, _) => OnPropertyChanged(nameof(IsVisible));
             Init();
         }
     }
