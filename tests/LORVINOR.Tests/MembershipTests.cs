@@ -94,4 +94,16 @@ public class MembershipTests
         Assert.Contains("== DXPreRegistrationSuccessPage", output);
         Assert.Contains("Evanston\n1600 Sherman Ave", AppRun.LastPage(output));
     }
+
+    [Fact]
+    public void A_second_pre_registration_with_the_same_email_is_refused_with_the_backends_message()
+    {
+        using var run = new AppRun();
+        string[] preRegister = ["tap Menu", "tap Find a club", "type Search Chicago", "tap Search", "tap Pre register",
+            "type FirstName Sam", "type LastName Taylor", "type Email sam.taylor@example.com", "tap Pre register"];
+
+        var output = run.Run([.. SignIn("sam.taylor@example.com", "Cardio123"), .. preRegister, "tap Go home screen", .. preRegister, "show"]);
+
+        Assert.Contains("This email is pre-registered at the club already.", AppRun.LastPage(output));
+    }
 }
