@@ -88,6 +88,12 @@ public class Journey : IEndpoints
                 return Results.Ok(store.Get<ActivityCategory>("activityCategories"));
         });
 
+        app.MapGet("/journey/sports", (Store store) =>
+        {
+            lock (store)
+                return Results.Ok(store.Get<Sport>("sports"));
+        });
+
         // Logs an activity the member did; it lasts at least a minute and at most 100 days.
         app.MapPost("/journey/activities", (LoggedActivity activity, HttpContext context, Store store) =>
         {
@@ -139,3 +145,5 @@ public class LoggedActivity
 }
 
 public record ActivityCategory(string Id, string Description, string Color);
+
+public record Sport(string Id, string Name, string CategoryId, double CaloriesPerMinute, List<string> Intensities);

@@ -8,6 +8,12 @@ public class DXActivityHistoryItemViewModel : DxMyJourneyHistoryItemViewModel
 {
     private readonly string _source;
 
+    public DXActivityHistoryItemViewModel(DateTime date, string title, DXActivityType activityType, string source) : base(date, title)
+    {
+        ActivityType = activityType;
+        _source = source;
+    }
+
     public override DXActivityType ActivityType { get; }
 
     public override string Source => _source;

@@ -17,6 +17,8 @@ namespace LORVINOR.Forms.DX.ActivityHistory
         AppleHealth,
 
         [EnumHelper(ImageName = "Svg/ic_dx_pin_check.svg")]
-        Checkin
+        Checkin,
+
+        Strength
     }
 }

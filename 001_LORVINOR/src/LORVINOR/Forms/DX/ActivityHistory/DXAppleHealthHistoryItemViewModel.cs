@@ -5,5 +5,9 @@ namespace LORVINOR.Forms.DX.ActivityHistory;
 /// </summary>
 public class DXAppleHealthHistoryItemViewModel : DxMyJourneyHistoryItemViewModel
 {
+    public DXAppleHealthHistoryItemViewModel(DateTime date, string title = null) : base(date, title)
+    {
+    }
+
     public override DXActivityType ActivityType => DXActivityType.AppleHealth;
 }

@@ -7,5 +7,9 @@ namespace LORVINOR.Forms.DX.ActivityHistory;
 /// </summary>
 public class DXRoutineHistoryItemViewModel : DxMyJourneyHistoryItemViewModel
 {
+    public DXRoutineHistoryItemViewModel(DateTime date, string title = null) : base(date, title)
+    {
+    }
+
     public override DXActivityType ActivityType => DXActivityType.Strength;
 }

@@ -1,5 +1,6 @@
 using BradeNor.CustomControls;
 using BradeNor.Utilities;
+using LORVINOR.Utilities;
 
 namespace LORVINOR.Forms.DX.MyJourney;
 
