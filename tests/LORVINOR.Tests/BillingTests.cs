@@ -62,6 +62,21 @@ public class BillingTests
     }
 
     [Fact]
+    public void The_expired_recurring_card_is_entered_anew_on_its_edit_page_which_refuses_a_past_expiry()
+    {
+        using var run = NewRun();
+
+        var output = run.Run([.. Jamie, "tap Recurring payment method", "tap Update billing info", "type FirstName Jamie", "type LastName Chen",
+            "type CardNumber 4242424242424242", "type SecurityCode 123", "type PostalCode 02139", "type ExpirationMonth 11", "type ExpirationYear 2020",
+            "tap Save", "show", "type ExpirationYear 2030", "tap Save", "show"]);
+
+        var typed = output.IndexOf("<Year (YYYY): 2020>", StringComparison.Ordinal);
+        Assert.Contains("MasterCard ending in 4444, expires 01/24", output[output.IndexOf("== DXEditBillingInfoPage", StringComparison.Ordinal)..typed]);
+        Assert.Contains("This card has expired.", output[typed..output.IndexOf("== BillingInfoAndBalancePage", typed, StringComparison.Ordinal)]);
+        Assert.Contains("Recurring payment method\nCharged for your membership each month\nVisa ending in 4242, expires 11/30", AppRun.LastPage(output).Replace("\r", ""));
+    }
+
+    [Fact]
     public void A_bank_account_with_a_wrong_routing_number_is_refused_and_one_with_a_right_number_kept()
     {
         using var run = NewRun();

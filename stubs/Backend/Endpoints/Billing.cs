@@ -55,6 +55,9 @@ public class BillingAccount
     public int AnnualFeeMonth { get; set; } = 1;
     public DateTime MemberSince { get; set; }
 
+    /// <summary>How the member's club takes payments: DejavooGpu (cards) or DejavooBio (bank drafts).</summary>
+    public string TransactionAdapter { get; set; } = "DejavooGpu";
+
     /// <summary>The next time the monthly fee is billed: the billing day of this month, or of the next once it has passed.</summary>
     public DateTime NextBillDate => Next(DateTime.Today.Month, BillingDay, 1);
 
@@ -76,6 +79,14 @@ public class DeclinedCard
 
 public record PaymentMethodRequest(string Slot, string Type, string CardNumber, string ExpirationMonth, string ExpirationYear,
     string FirstName, string LastName, string RoutingNumber, string AccountNumber);
+
+public record CustomerPayment(string FirstName, string LastName, string CardNumber, string CardExpiryDate, string RoutingNumber, string AccountNumber);
+
+public record CustomerBillingInformation(string FirstName, string LastName, string PostalCode);
+
+public record CustomerPaymentMethods(int PaymentMethod, CustomerBillingInformation BillingInformation, CustomerPayment BankPayment, CustomerPayment CardPayment);
+
+public record CustomerPaymentRequest(CustomerPaymentMethods PaymentMethods);
 
 public record PaymentRequest(decimal Amount, string CardNumber, string ExpirationMonth, string ExpirationYear, bool SetAsRecurring);
 
@@ -120,6 +131,36 @@ public class Billing : IEndpoints
         CreditCard = p.Type == "Card" ? new { p.CardType, LastFour = p.CardNumber[^4..], p.ExpirationMonth, p.ExpirationYear } : null,
         BankAccount = p.Type == "Bank" ? new { p.FirstName, p.LastName, p.RoutingNumber, AccountNumberTail = p.AccountNumber[^4..] } : null
     };
+
+    /// <summary>The method the request puts on file, or the problem that keeps it out.</summary>
+    static (StoredPaymentMethod Method, string Problem) NewMethod(Member member, PaymentMethodRequest request)
+    {
+        var method = new StoredPaymentMethod
+        {
+            Id = Guid.NewGuid().ToString("N")[..8], MemberId = member.Id, Slot = request.Slot, Type = request.Type,
+            FirstName = request.FirstName, LastName = request.LastName, Status = "Active"
+        };
+        if (request.Type == "Card")
+        {
+            var number = new string((request.CardNumber ?? "").Where(char.IsDigit).ToArray());
+            if (CheckCard(number, request.ExpirationMonth, request.ExpirationYear) is { } problem)
+                return (null, problem);
+            (method.CardNumber, method.CardType, method.ExpirationMonth, method.ExpirationYear) = (number, CardType(number), request.ExpirationMonth, request.ExpirationYear);
+        }
+        else if (request.Type == "Bank")
+        {
+            var routing = request.RoutingNumber ?? "";
+            int[] weights = [3, 7, 1];
+            if (routing.Length != 9 || !routing.All(char.IsDigit) || routing.Select((c, i) => (c - '0') * weights[i % 3]).Sum() % 10 != 0)
+                return (null, "The routing number is not valid.");
+            if (string.IsNullOrEmpty(request.AccountNumber) || request.AccountNumber.Length < 4 || !request.AccountNumber.All(char.IsDigit))
+                return (null, "The account number is not valid.");
+            (method.RoutingNumber, method.AccountNumber) = (routing, request.AccountNumber);
+        }
+        else
+            return (null, "Choose a card or a bank account.");
+        return (method, null);
+    }
 
     static BillingAccount Account(Store store, Member member) =>
         store.Get<BillingAccount>("billingAccounts").FirstOrDefault(a => a.Id == member.Id) ?? new BillingAccount { Id = member.Id, MemberSince = DateTime.Today };
@@ -210,35 +251,55 @@ public class Billing : IEndpoints
                 return Error(400, "Choose where the payment method goes.");
             if (string.IsNullOrWhiteSpace(request.FirstName) || string.IsNullOrWhiteSpace(request.LastName))
                 return Error(400, "Enter the first and last name.");
-            var method = new StoredPaymentMethod
-            {
-                Id = Guid.NewGuid().ToString("N")[..8], MemberId = member.Id, Slot = request.Slot, Type = request.Type,
-                FirstName = request.FirstName, LastName = request.LastName, Status = "Active"
-            };
-            if (request.Type == "Card")
-            {
-                var number = new string((request.CardNumber ?? "").Where(char.IsDigit).ToArray());
-                if (CheckCard(number, request.ExpirationMonth, request.ExpirationYear) is { } problem)
-                    return Error(400, problem);
-                (method.CardNumber, method.CardType, method.ExpirationMonth, method.ExpirationYear) = (number, CardType(number), request.ExpirationMonth, request.ExpirationYear);
-            }
-            else if (request.Type == "Bank")
-            {
-                var routing = request.RoutingNumber ?? "";
-                int[] weights = [3, 7, 1];
-                if (routing.Length != 9 || !routing.All(char.IsDigit) || routing.Select((c, i) => (c - '0') * weights[i % 3]).Sum() % 10 != 0)
-                    return Error(400, "The routing number is not valid.");
-                if (string.IsNullOrEmpty(request.AccountNumber) || request.AccountNumber.Length < 4 || !request.AccountNumber.All(char.IsDigit))
-                    return Error(400, "The account number is not valid.");
-                (method.RoutingNumber, method.AccountNumber) = (routing, request.AccountNumber);
-            }
-            else
-                return Error(400, "Choose a card or a bank account.");
+            var (method, problem) = NewMethod(member, request);
+            if (problem is not null)
+                return Error(400, problem);
             lock (store)
             {
                 var methods = store.Get<StoredPaymentMethod>("paymentMethods");
                 methods.RemoveAll(p => p.MemberId == member.Id && p.Slot == request.Slot);
                 methods.Add(method);
+            }
+            return Results.Ok(Method(method));
+        });
+
+        // The member's billing at the billing service: the ways their club takes payments (a card
+        // terminal or a bank draft) and the contact details billed.
+        app.MapGet("/billing/customer", (HttpContext context, Store store) =>
+        {
+            if (Auth.Member(context) is not { } member)
+                return Error(401, "Please sign in.");
+            var adapter = Account(store, member).TransactionAdapter;
+            return Results.Ok(new
+            {
+                AvailablePaymentMethods = new[] { new { TransactionAdapter = adapter, PaymentMethod = adapter == "DejavooBio" ? "BankAccount" : "Card" } },
+                BillingData = new { member.FirstName, member.LastName, member.Email }
+            });
+        });
+
+        // The customer's payment (the recurring method) entered anew; the customer is the member. Payment method 1 is a bank account, 2 a card (expiry as MMYY).
+        app.MapPost("/billing/customers/{customerId}/payment", (HttpContext context, Store store, string customerId, CustomerPaymentRequest request) =>
+        {
+            if (Auth.Member(context) is not { } member)
+                return Error(401, "Please sign in.");
+            if (customerId != member.Id)
+                return Error(404, "That customer is not on file.");
+            var methods = request.PaymentMethods;
+            var info = methods?.BillingInformation;
+            var card = methods?.CardPayment;
+            var bank = methods?.BankPayment;
+            var expiry = card?.CardExpiryDate ?? "";
+            var (method, problem) = NewMethod(member, methods?.PaymentMethod == 1
+                ? new PaymentMethodRequest("Recurring", "Bank", null, null, null, bank?.FirstName, bank?.LastName, bank?.RoutingNumber, bank?.AccountNumber)
+                : new PaymentMethodRequest("Recurring", "Card", card?.CardNumber, expiry.Length == 4 ? expiry[..2] : null, expiry.Length == 4 ? expiry[2..] : null,
+                    info?.FirstName, info?.LastName, null, null));
+            if (problem is not null)
+                return Error(400, problem);
+            lock (store)
+            {
+                var stored = store.Get<StoredPaymentMethod>("paymentMethods");
+                stored.RemoveAll(p => p.MemberId == member.Id && p.Slot == "Recurring");
+                stored.Add(method);
             }
             return Results.Ok(Method(method));
         });

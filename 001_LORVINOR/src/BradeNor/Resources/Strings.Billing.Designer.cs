@@ -1,5 +1,15 @@
 namespace BradeNor.Resources {
     internal partial class Strings {
+        internal static string Title_FormError {
+            get {
+                return ResourceManager.GetString("Title_FormError", resourceCulture);
+            }
+        }
+        internal static string Message_RequiredFormFields {
+            get {
+                return ResourceManager.GetString("Message_RequiredFormFields", resourceCulture);
+            }
+        }
         internal static string Billing_RecurringPaymentMethod {
             get {
                 return ResourceManager.GetString("Billing_RecurringPaymentMethod", resourceCulture);

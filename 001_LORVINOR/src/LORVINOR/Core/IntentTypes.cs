@@ -19,6 +19,8 @@ namespace LORVINOR.Core
         FindAClub,
         Url,
         MyJourney,
-        InformationalLibrary
+        InformationalLibrary,
+        EditCurrentOrder,
+        EditHistoryOrder
     }
 }

@@ -128,6 +128,8 @@ namespace LORVINOR.Core
             DependencyService.Register<IInAppBrowserService, InAppBrowserService>();
 
             // billing and payments
+            services.AddSingleton<IPFPreferences, PFPreferences>();
+            services.AddSingleton<LORVINOR.Forms.IKeyboardHelperService, LORVINOR.Forms.PageKeyboardHelperService>();
 
             // journey
 

@@ -16,5 +16,8 @@ namespace LORVINOR.Forms
         public static string ErrorPromptForSecurityCode => BradeNor.Resources.Strings.ErrorPromptForSecurityCode;
         public static string ErrorInvalidSecurityCode => BradeNor.Resources.Strings.ErrorInvalidSecurityCode;
         public static string ErrorPromptForCardPostalCode => BradeNor.Resources.Strings.ErrorPromptForCardPostalCode;
+        public static string Title_FormError => BradeNor.Resources.Strings.Title_FormError;
+        public static string Message_RequiredFormFields => BradeNor.Resources.Strings.Message_RequiredFormFields;
+        public static string Ok => BradeNor.Resources.Strings.OK;
     }
 }

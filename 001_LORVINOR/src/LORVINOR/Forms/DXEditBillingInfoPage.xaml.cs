@@ -3,8 +3,16 @@ using LORVINOR.Core;
 
 namespace LORVINOR.Forms;
 
-public partial class DXEditBillingInfoPage
+public partial class DXEditBillingInfoPage : ContentPageBase
 {
+    public DXEditBillingInfoPage(DXEditBillingInfoViewModel viewModel)
+    {
+        InitializeComponent();
+        BindingContext = viewModel;
+    }
+
+    DXEditBillingInfoViewModel ViewModel => (DXEditBillingInfoViewModel)BindingContext;
+
     /// <summary>
     /// Left and right insets go on Root while top and bottom are zeroed, so the bars can draw under
     /// the status bar and home indicator.
@@ -33,8 +41,8 @@ public partial class DXEditBillingInfoPage
     
     private void ViewModelOnPropertyChanged(object? sender, PropertyChangedEventArgs e)
     {
-        if (e.PropertyName == nameof(ViewModel.IsCreditCardSelected) || 
-            e.PropertyName == nameof(ViewModel.IsBankAccountSelected))
+        if (e.PropertyName == nameof(ViewModel.IsCardPaymentSelected) || 
+            e.PropertyName == nameof(ViewModel.IsBankPaymentSelected))
             UpdatePaymentMethodAutomationIds();
     }
     
@@ -44,7 +52,7 @@ public partial class DXEditBillingInfoPage
     /// </summary>
     private void UpdatePaymentMethodAutomationIds()
     {
-        AutomationProperties.SetIsInAccessibleTree(CreditCardLayout, ViewModel.IsCreditCardSelected);
-        AutomationProperties.SetIsInAccessibleTree(BankLayout, ViewModel.IsBankAccountSelected);
+        AutomationProperties.SetIsInAccessibleTree(CreditCardLayout, ViewModel.IsCardPaymentSelected);
+        AutomationProperties.SetIsInAccessibleTree(BankLayout, ViewModel.IsBankPaymentSelected);
     }
 }

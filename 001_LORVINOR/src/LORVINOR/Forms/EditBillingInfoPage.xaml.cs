@@ -4,12 +4,9 @@ using System.Linq;
 using System.Windows.Input;
 using LORVINOR;
 using LORVINOR.Core;
-using BradeNor.Helpers;
-using BradeNor.Resources.Strings;
 using LORVINOR.Models.DTO.PFX.CdeService;
 using Serilog;
 using LORVINOR.Forms;
-using LORVINOR.Resources.Strings;
 using LORVINOR.Tools;
 using Microsoft.Maui.Controls;
 using CommunityToolkit.Mvvm.Input;
@@ -31,7 +28,7 @@ namespace LORVINOR.Forms
             LORVINOR.Core.IntentTypes.None
         };
 
-        private readonly BradeNor.IKeyboardHelperService _keyboardHelperService;
+        private readonly IKeyboardHelperService _keyboardHelperService;
         private readonly IPFX _pfxService;
         private readonly BradeNor.IDialogService _dialogService;
 
@@ -76,7 +73,7 @@ namespace LORVINOR.Forms
         /// </summary>
         public bool IsCardPaymentSelected => _currentPaymentMethod == PaymentMethod.Card;
 
-        public bool IsBankPaymentSelected => _currentPaymentMethod == PaymentMethod.Bank;
+        public bool IsBankPaymentSelected => _currentPaymentMethod == PaymentMethod.BankAccount;
 
         public bool IsVisibleBankLayout
         {
@@ -228,9 +225,9 @@ namespace LORVINOR.Forms
 
             // Set default selected tab (Bank or Card)
             CurrentPaymentMethod =
-                preferences.PaymentMethod == PaymentMethod.Bank &&
-                paymentMethods.Any(x => x.PaymentMethod == PaymentMethod.Bank)
-                    ? PaymentMethod.Bank
+                preferences.PaymentMethod == PaymentMethod.BankAccount &&
+                paymentMethods.Any(x => x.PaymentMethod == PaymentMethod.BankAccount)
+                    ? PaymentMethod.BankAccount
                     : PaymentMethod.Card;
 
             #endregion
@@ -247,11 +244,11 @@ namespace LORVINOR.Forms
             // Idle tracking is turned off for intents that edit an order or carry no intent.
             ActivityTracker.IsIdleActivated = !IntentsBlackList.Any(x => x == CurrentIntentType);
 
-            Analytics.EventTopic = Analytics.Events.Topics.Settings.PROFILE;
-            Analytics.TrackPage();
+            BradeNor.Analytics.EventTopic = BradeNor.Analytics.Events.Topics.Settings.PROFILE;
+            BradeNor.Analytics.TrackPage();
             // The topic is cleared right after tracking the page so later events are not tagged
             // with it.
-            Analytics.EventTopic = "";   // clear it
+            BradeNor.Analytics.EventTopic = "";   // clear it
             CrashReporting.LogPage(GetType().Name);
 
             // Card and bank lists are loaded one after the other, not at the same time.
@@ -300,7 +297,7 @@ namespace LORVINOR.Forms
         private async void SaveBillingHandle()
         {
             // Check all entries not empty and entry values are valid
-            if (_isVisibleBankLayout && _currentPaymentMethod == PaymentMethod.Bank)
+            if (_isVisibleBankLayout && _currentPaymentMethod == PaymentMethod.BankAccount)
                 if (string.IsNullOrEmpty(_firstNameBank) || _firstNameBankError != string.Empty ||
                     string.IsNullOrEmpty(_lastNameBank) || _lastNameBankError != string.Empty ||
                     string.IsNullOrEmpty(_accountType) ||
@@ -310,13 +307,13 @@ namespace LORVINOR.Forms
                 {
                     await GetViewModel().DialogService.ShowConfirmAsync(AppResources.Title_FormError,
                         AppResources.Message_RequiredFormFields,
-                        AppResources.Ok);
+                        AppResources.Ok, null);
                     return;
                 }
 
             // The keyboard is hidden only after the form has passed, so it stays open while the
             // error dialog is shown.
-            _keyboardHelperService.HideKeyboard();
+            _keyboardHelperService.HideKeyboardAsync();
 
             // Name and postal code start from the card fields and are kept on the bank path too;
             // email and phone are taken from the current billing data.
@@ -338,7 +335,7 @@ namespace LORVINOR.Forms
                     PaymentMethod = PaymentMethod.Card
                 } : new Payment()
                 {
-                    PaymentMethod = PaymentMethod.Bank,
+                    PaymentMethod = PaymentMethod.BankAccount,
                     FirstName = _firstNameBank,
                     LastName = _lastNameBank,
                     AccountType = _pfxService.GetMappingValue(AccountTypeSource, _accountType),
@@ -364,7 +361,7 @@ namespace LORVINOR.Forms
             }
             else
             {
-                payment.PaymentMethod = PaymentMethod.Bank;
+                payment.PaymentMethod = PaymentMethod.BankAccount;
                 payment.FirstName = _firstNameBank;
                 payment.LastName = _lastNameBank;
                 payment.AccountType = _pfxService.GetMappingValue(AccountTypeSource, _accountType);
@@ -377,7 +374,8 @@ namespace LORVINOR.Forms
 
             // Exactly one of BankPayment and CardPayment is set, matching the method of the
             // payment being sent; the other stays null.
-            await _pfxService.BffRepository.AddCustomerPayment(HomePageViewModel.CustomerGuid, new BffPaymentInformation() { PaymentMethods = new BffPaymentMethods() { PaymentMethod = payment.PaymentMethod, BillingInformation = billingInfo.BillingData, BankPayment = payment.PaymentMethod == PaymentMethod.Bank ? payment : null, CardPayment = payment.PaymentMethod == PaymentMethod.Card ? payment : null } });
+            if ((await _pfxService.BffRepository.AddCustomerPayment(HomePageViewModel.CustomerGuid, new BffPaymentInformation() { PaymentMethods = new BffPaymentMethods() { PaymentMethod = payment.PaymentMethod, BillingInformation = billingInfo.BillingData, BankPayment = payment.PaymentMethod == PaymentMethod.BankAccount ? payment : null, CardPayment = payment.PaymentMethod == PaymentMethod.Card ? payment : null } })).IsSuccess)
+                NotifySaveCommand();
         }
 
         #endregion // --- SaveBilling command (any additional handle BEFORE SaveCommand event) ---

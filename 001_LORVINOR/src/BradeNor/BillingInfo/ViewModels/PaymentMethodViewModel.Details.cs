@@ -1,6 +1,7 @@
 using System.Windows.Input;
 using CommunityToolkit.Mvvm.Input;
 using LORVINOR.Core;
+using LORVINOR.Forms;
 using LORVINOR.Models.DTO.PFX.CdeService;
 using BradeNor.BillingInfo.Views;
 using BradeNor.Resources;
@@ -35,9 +36,7 @@ public partial class PaymentMethodViewModel
 			CreditCardInfo(_paymentMethodInfo?.CreditCard);
 		SetAlertText(paymentMethod);
 
-		UpdateCommand = new AsyncRelayCommand(() => Shell.Current.Navigation.PushAsync(IsBankInfo
-			? new AddBankAccountPage(_paymentSlot, OnPaymentMethodChanged)
-			: new AddCreditCardPage(_paymentSlot, OnPaymentMethodChanged)));
+		UpdateCommand = new AsyncRelayCommand(UpdateAsync);
 		SetAsRecurringCommand = new AsyncRelayCommand(SetAsRecurringAsync);
 	}
 
@@ -52,6 +51,29 @@ public partial class PaymentMethodViewModel
 	{
 		get => _errorText;
 		private set => SetProperty(ref _errorText, value);
+	}
+
+	/// <summary>
+	/// The recurring method is the member's payment at the billing service, entered anew on its edit
+	/// page in the way the club takes payments; a backup or prepaid method is replaced in its slot.
+	/// </summary>
+	async Task UpdateAsync()
+	{
+		if (_paymentSlot != PaymentSlot.Recurring)
+		{
+			await Shell.Current.Navigation.PushAsync(IsBankInfo
+				? new AddBankAccountPage(_paymentSlot, OnPaymentMethodChanged)
+				: new AddCreditCardPage(_paymentSlot, OnPaymentMethodChanged));
+			return;
+		}
+		var billing = await _pfx.LoadBffBillingAsync();
+		if (!billing.Ok)
+		{
+			ErrorText = billing.Error?.Message;
+			return;
+		}
+		await Shell.Current.Navigation.PushAsync(new DXEditBillingInfoPage(new DXEditBillingInfoViewModel(_pfx,
+			DependencyContainer.Resolve<IDialogService>(), DependencyContainer.Resolve<IKeyboardHelperService>(), OnPaymentMethodChanged)));
 	}
 
 	async Task SetAsRecurringAsync()
