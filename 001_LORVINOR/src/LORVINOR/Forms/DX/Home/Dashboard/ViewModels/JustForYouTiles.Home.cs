@@ -54,6 +54,7 @@ namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels
     public partial class JustForYouSectionItemViewModel
     {
         bool _showTile;
+        object _view;
 
         public JustForYouSectionItemViewModel()
         {
@@ -88,9 +89,18 @@ namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels
         public bool Cached { get; private set; }
 
         /// <summary>
-        /// The view that shows the tile.
+        /// The view that shows the tile; the tile tells where it is laid out each time it resizes.
         /// </summary>
-        public object BindingContext { get; set; }
+        public object BindingContext
+        {
+            get => _view;
+            set
+            {
+                _view = value;
+                if (value is View view)
+                    view.SizeChanged += (_, _) => RectChanged?.Invoke(this, view.Bounds);
+            }
+        }
 
         public event EventHandler VisibilityChanged;
 

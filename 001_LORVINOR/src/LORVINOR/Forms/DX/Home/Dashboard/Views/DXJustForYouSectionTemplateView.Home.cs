@@ -10,13 +10,15 @@ public partial class DXJustForYouSectionTemplateView
     ImageSource DefaultImageSource { get; set; }
 
     /// <summary>
-    /// The tile shows its item: icon, text, background and the command a tap runs.
+    /// The tile shows its item: icon, text, background and the command a tap runs; the item gets
+    /// this view as the one that shows it.
     /// </summary>
     protected override void OnBindingContextChanged()
     {
         base.OnBindingContextChanged();
         if (BindingContext is not JustForYouSectionItemViewModel tile)
             return;
+        tile.BindingContext = this;
         LeftIcon = tile.LeftIcon;
         Text = tile.Title;
         Command = tile.Command;
