@@ -29,7 +29,7 @@ public class DeeplinkTests
     }
 
     [Fact]
-    public void Links_of_the_members_benefits_home_and_library_open_their_pages()
+    public void Links_of_the_members_benefits_home_journey_and_library_open_their_pages()
     {
         using var run = new AppRun();
         run.Environment["IOS_HOST_QUIET_MS"] = "1500";
@@ -37,16 +37,28 @@ public class DeeplinkTests
         var output = run.Run("tap Log in", "type Email jamie.chen@example.com", "type Password Lift4Life", "tap Log in",
             "open https://app.example.com/upgrade-perk", "open https://app.example.com/blackcard-guest", "open https://app.example.com/day-pass",
             "open https://app.example.com/url?url=https://example.org/page", "open https://app.example.com/my-journey", "show",
-            "open https://app.example.com/find-a-club", "show", "open https://app.example.com/informationallibrary", "show");
+            "open https://app.example.com/track-activity", "show", "open https://app.example.com/find-a-club", "show", "open https://app.example.com/informationallibrary", "show");
         var pages = output.Split("\n== ");
 
         Assert.Contains(pages, p => p.StartsWith("PerksPage"));
         Assert.Contains(pages, p => p.StartsWith("DXBlackCardGuestPassListPage"));
         Assert.Contains(pages, p => p.StartsWith("DXDayPassInfoPage"));
+        Assert.Contains(pages, p => p.StartsWith("ActivityPage"));
         Assert.Contains(pages, p => p.StartsWith("ChooseAClubPage: Find a club"));
         Assert.StartsWith("InformationalLibraryPage", pages[^1]);
         Assert.Contains("(system) open https://example.org/page", output);
         Assert.Contains(pages, p => p.StartsWith("HomePage") && p.Contains("check-ins this month"));
+    }
+
+    [Fact]
+    public void A_members_link_leaves_a_visitor_where_they_are()
+    {
+        using var run = new AppRun();
+
+        var output = run.Run("tap Explore the app", "open https://app.example.com/track-activity", "show");
+
+        Assert.DoesNotContain("== ActivityPage", output);
+        Assert.StartsWith("\n== HomePage: Home", AppRun.LastPage(output));
     }
 
     [Fact]

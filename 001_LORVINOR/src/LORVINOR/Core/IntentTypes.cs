@@ -21,6 +21,7 @@ namespace LORVINOR.Core
         MyJourney,
         InformationalLibrary,
         EditCurrentOrder,
-        EditHistoryOrder
+        EditHistoryOrder,
+        TrackActivity
     }
 }

@@ -21,14 +21,28 @@ namespace LORVINOR.Forms
         }
 
         /// <summary>
-        /// Shows the home tab of that view model, over which the member's pages close.
+        /// The pages shown over the app for their view models.
         /// </summary>
-        public static Task GoTo<TTab>(this INavigationService navigationService) where TTab : TabViewModel =>
+        static readonly Dictionary<Type, Func<Page>> ModalPages = new()
+        {
+            [typeof(BradeNor.DX.Activity.ViewModels.ActivityViewModel)] = () => new BradeNor.DX.Activity.Views.ActivityPage { BindingContext = new BradeNor.DX.Activity.ViewModels.ActivityViewModel() },
+        };
+
+        /// <summary>
+        /// Shows the page of that view model over the app; a home tab's view model shows its tab, over which the
+        /// member's pages close.
+        /// </summary>
+        public static Task GoTo<TViewModel>(this INavigationService navigationService) where TViewModel : ViewModelBase =>
             MainThread.InvokeOnMainThreadAsync(async () =>
             {
+                if (ModalPages.TryGetValue(typeof(TViewModel), out var createPage))
+                {
+                    await Shell.Current.Navigation.PushModalAsync(createPage());
+                    return;
+                }
                 await Shell.Current.Navigation.PopToRootAsync(false);
                 if (Shell.Current.CurrentPage?.BindingContext is HomeViewModel home)
-                    home.CurrentTab = home.Tabs.First(tab => tab.Value is TTab).Key;
+                    home.CurrentTab = home.Tabs.First(tab => tab.Value is TViewModel).Key;
             });
 
         /// <summary>

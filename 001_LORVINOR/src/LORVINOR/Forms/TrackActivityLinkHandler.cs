@@ -17,7 +17,7 @@ namespace LORVINOR.Forms
         return false;
       }
       // Navigation is not awaited; true means navigation was requested.
-      navigationService.GoTo<TrackActivityVM>();
+      navigationService.GoTo<BradeNor.DX.Activity.ViewModels.ActivityViewModel>();
       return true;
     }
   }
