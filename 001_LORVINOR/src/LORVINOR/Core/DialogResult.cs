@@ -27,6 +27,8 @@ namespace LORVINOR.Core
 
         public static DialogResult Positive { get; } = new(GenericDialogResult.Positive);
 
+        public static DialogResult Accepted => Affirmative;
+
         /// <summary>
         /// The left button of a snackbar: its first one.
         /// </summary>

@@ -52,6 +52,7 @@ namespace LORVINOR.Core
             services.AddTransient<BradeNor.ICMSImageService>(sp => sp.GetRequiredService<LORVINOR.Forms.CMSImageService>());
             services.AddSingleton<ILocalizationResourceManager>(BradeNor.Resources.LocalizationResourceManager.Instance);
             services.AddSingleton<IKVPStoreService, LORVINOR.Forms.KVPStoreService>();
+            services.AddSingleton<IPermissionService, PermissionService>();
 
             // ios
             services.AddSingleton<BradeNor.INativeUIService, LORVINOR.iOS.Services.NativeUIServiceiOS>();

@@ -19,5 +19,8 @@ namespace LORVINOR.Forms
         public static string Title_FormError => BradeNor.Resources.Strings.Title_FormError;
         public static string Message_RequiredFormFields => BradeNor.Resources.Strings.Message_RequiredFormFields;
         public static string Ok => BradeNor.Resources.Strings.OK;
+        public static string SettingsCapital => BradeNor.Resources.Strings.General_GoToSettingsText;
+        public static string NotNow => BradeNor.Resources.Strings.NotNow;
+        public static string OK => BradeNor.Resources.Strings.OK;
     }
 }

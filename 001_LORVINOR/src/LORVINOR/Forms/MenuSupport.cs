@@ -23,6 +23,12 @@ namespace LORVINOR.Forms
                 HasNegativeButton = true,
                 HideCloseButton = !hasCloseButton
             });
+
+        /// <summary>
+        /// An alert with the parameters' confirm and cancel buttons; answers the one tapped.
+        /// </summary>
+        public static Task<DialogResult> GetResultFor(this IDialogService dialogService, DialogParameters parameters) =>
+            dialogService.ShowAlert(parameters.Title, parameters.Message, parameters.ConfirmText, parameters.CancelText);
     }
 
     public enum NotificationStatus

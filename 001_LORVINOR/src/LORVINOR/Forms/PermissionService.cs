@@ -9,8 +9,6 @@ using Microsoft.Maui.Platform;
 using System.Threading.Tasks;
 using UIKit;
 using LORVINOR.Core;
-using LORVINOR.Forms.Resources;
-using LORVINOR.Forms.Resources.ConstantsAndModels;
 
 namespace LORVINOR.Forms
 {
