@@ -2,7 +2,7 @@ using Serilog;
 
 namespace LORVINOR
 {
-    public static class AppLogger
+    public static partial class AppLogger
     {
         public static void Debug(string message) => Log.Debug(message);
 

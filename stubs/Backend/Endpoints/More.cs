@@ -1,4 +1,4 @@
-// Part of the backend stand-in: the inbox, refer a friend and the member's language. The member's inbox messages (newest
+// Part of the backend stand-in: the inbox, refer a friend, the member's language and requests to support. The member's inbox messages (newest
 // first), read or deleted by the member; the referral programme the home screen brings, each
 // member's referral code and the link a friend joins with, the friends who joined with it, and the free
 // months they earned under the current promotion.
@@ -18,6 +18,19 @@ public partial class Member
 }
 
 public record LanguageChange(string Language, bool Notify);
+
+/// <summary>A request to support, from a member or a visitor.</summary>
+public class SupportRequest
+{
+    public string Id { get; set; }
+    public string MemberId { get; set; }
+    public string FirstName { get; set; }
+    public string LastName { get; set; }
+    public string Email { get; set; }
+    public string RequestType { get; set; }
+    public string Description { get; set; }
+    public string PhoneType { get; set; }
+}
 
 public class ReferralProgram
 {
@@ -67,6 +80,19 @@ public class More : IEndpoints
             lock (store)
                 m.Language = change.Language;
             return Results.Ok(new { });
+        });
+
+        app.MapPost("/support/requests", (SupportRequest request, HttpContext context, Store store) =>
+        {
+            if (new[] { request.FirstName, request.LastName, request.Email, request.RequestType, request.Description }.Any(string.IsNullOrWhiteSpace))
+                return Results.BadRequest();
+            lock (store)
+            {
+                request.Id = Guid.NewGuid().ToString("N");
+                request.MemberId = Auth.Member(context)?.Id;
+                store.Get<SupportRequest>("supportRequests").Add(request);
+            }
+            return Results.Ok(new { request.Id });
         });
 
         app.MapGet("/referrals", (HttpContext context, Store store) =>

@@ -105,6 +105,11 @@ namespace LORVINOR.Core
             /// What changed, when a change names it.
             /// </summary>
             public string Key { get; init; }
+
+            /// <summary>
+            /// Where the changed details came from.
+            /// </summary>
+            public DataSourceType UserDetailsChangedType { get; init; } = DataSourceType.Server;
         }
 
         class LoginResponse

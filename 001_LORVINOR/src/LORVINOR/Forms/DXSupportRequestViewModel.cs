@@ -3,7 +3,6 @@ using CommunityToolkit.Mvvm.Input;
 using LORVINOR.Core;
 using LORVINOR.Models;
 using LORVINOR.Models.DTO.DX;
-using LORVINOR.Models.DTO.DX.Response;
 using BradeNor;
 using LORVINOR.Utilities;
 using static LORVINOR.Core.UserManager;
@@ -54,6 +53,7 @@ namespace LORVINOR.Forms
 
         public string FirstName
         {
+            get => _firstName;
             set
             {
                 _firstName = value;
@@ -63,6 +63,7 @@ namespace LORVINOR.Forms
 
         public string FirstNameErrorMessage
         {
+            get => _firstNameErrorMessage;
             set
             {
                 _firstNameErrorMessage = value;
@@ -72,6 +73,7 @@ namespace LORVINOR.Forms
 
         public string LastName
         {
+            get => _lastName;
             set
             {
                 _lastName = value;
@@ -81,6 +83,7 @@ namespace LORVINOR.Forms
 
         public string LastNameErrorMessage
         {
+            get => _lastNameErrorMessage;
             set
             {
                 _lastNameErrorMessage = value;
@@ -90,6 +93,7 @@ namespace LORVINOR.Forms
 
         public string Email
         {
+            get => _email;
             set
             {
                 _email = value;
@@ -99,6 +103,7 @@ namespace LORVINOR.Forms
 
         public string EmailErrorMessage
         {
+            get => _emailErrorMessage;
             set
             {
                 _emailErrorMessage = value;
@@ -108,6 +113,7 @@ namespace LORVINOR.Forms
 
         public string RequestTypeErrorMessage
         {
+            get => _requestTypeErrorMessage;
             set
             {
                 _requestTypeErrorMessage = value;
@@ -117,6 +123,7 @@ namespace LORVINOR.Forms
 
         public string IssueDescriptionErrorMessage
         {
+            get => _issueDescriptionErrorMessage;
             set
             {
                 _issueDescriptionErrorMessage = value;
@@ -135,6 +142,7 @@ namespace LORVINOR.Forms
 
         public string IssueDescription
         {
+            get => issueDescription;
             set
             {
                 issueDescription = value;
@@ -153,6 +161,7 @@ namespace LORVINOR.Forms
 
         public string RequestTypeSelected
         {
+            get => requestTypeSelected;
             set
             {
                 requestTypeSelected = value;
@@ -178,6 +187,7 @@ namespace LORVINOR.Forms
         /// </summary>
         public List<string> RequestTypesList
         {
+            get => _requestTypesList;
             set
             {
                 _requestTypesList = value;
@@ -307,7 +317,7 @@ namespace LORVINOR.Forms
         {
             try
             {
-                _keyboardHelperService.Hide();
+                _keyboardHelperService.HideKeyboardAsync();
             }
             catch (Exception ex) 
             { 

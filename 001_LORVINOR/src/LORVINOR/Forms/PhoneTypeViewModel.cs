@@ -10,7 +10,7 @@ namespace LORVINOR.Forms;
 /// One selectable phone type in a list; its command is set from outside so the parent can handle
 /// the selection.
 /// </summary>
-public class PhoneTypeViewModel : ViewModelBase
+public partial class PhoneTypeViewModel : ViewModelBase
 {
     private PhoneTypes phoneType;
     private bool isSelected;

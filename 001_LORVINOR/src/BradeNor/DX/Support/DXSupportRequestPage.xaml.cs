@@ -1,15 +1,8 @@
-using LORVINOR.Core.ImageCaching;
-using LORVINOR.Core.Messages.Messages;
 using LORVINOR.Core.Services;
-using LORVINOR.Core.Services.BrowserOpenerService;
-using LORVINOR.Core.Services.GlobalError;
-using LORVINOR.Core.Services.Navigation;
 using LORVINOR.Forms;
 using LORVINOR.Forms.DX;
 using LORVINOR.Models;
 using LORVINOR.Utilities;
-using BradeNor.Dependency;
-using BradeNor.ImageCaching;
 
 namespace BradeNor.DX.Support;
 

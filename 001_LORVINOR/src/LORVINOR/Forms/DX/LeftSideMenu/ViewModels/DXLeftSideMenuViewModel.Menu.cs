@@ -89,6 +89,7 @@ namespace LORVINOR.Forms.DX.LeftSideMenu.ViewModels
             var group = new MenuGroup(Strings.ClubAndMemberSupportText, MenuGroupType.Help, null)
             {
                 new MenuItem(Strings.FAQText, MenuItemViewModel.LinkAction.Faq),
+                new MenuItem(Strings.SupportRequest, MenuItemViewModel.LinkAction.AppSupport),
             };
             if (Core.Settings.IsInternalBuild)
                 group.Add(new MenuItem(nameof(MenuItemViewModel.LinkAction.Debug), MenuItemViewModel.LinkAction.Debug));
@@ -123,6 +124,7 @@ namespace LORVINOR.Forms.DX.LeftSideMenu.ViewModels
             {
                 BindingContext = ActivatorUtilities.CreateInstance<BradeNor.DX.Messages.Models.InboxMessagesViewModel>(services)
             });
+            handlers[MenuItemViewModel.LinkAction.AppSupport] = new OpenPageItemHandler(navigationService, () => new BradeNor.DX.Support.DXSupportRequestPage());
             handlers[MenuItemViewModel.LinkAction.CheckInHistory] = new OpenPageItemHandler(navigationService, () => new DX.CheckInHistory.Views.DXCheckInHistoryPage());
             handlers[MenuItemViewModel.LinkAction.BillingInfoAndBalance] = new OpenPageItemHandler(navigationService, () => new BradeNor.BillingInfo.Views.BillingInfoAndBalancePage());
             handlers[MenuItemViewModel.LinkAction.PFClasses] = new OpenBookASessionItemHandler(navigationService, UserManager);

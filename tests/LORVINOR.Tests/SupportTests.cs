@@ -1,0 +1,31 @@
+namespace LORVINOR.Tests;
+
+/// <summary>
+/// A request to support from the side menu: its fields are checked, then it goes to the backend.
+/// </summary>
+public class SupportTests
+{
+    static string[] SignIn(string email, string password) => ["tap Log in", $"type Email {email}", $"type Password {password}", "tap Log in"];
+
+    [Fact]
+    public void A_member_sends_a_support_request_of_a_type_with_their_details_filled_in()
+    {
+        using var run = new AppRun();
+
+        var output = run.Run([.. SignIn("alex.morgan@example.com", "Summer2024"), "tap Menu", "tap Support request",
+            "type RequestType App issue", "type Issue The keytag does not show", "tap Send request", "show"]);
+
+        Assert.Contains("== DXSupportRequestPage: Support request\n<First name: Alex>\n<Last name: Morgan>\n<Email: alex.morgan@example.com>", output);
+        Assert.Contains("Support request success message", AppRun.LastPage(output));
+    }
+
+    [Fact]
+    public void A_request_without_its_type_and_issue_is_not_sent()
+    {
+        using var run = new AppRun();
+
+        var page = AppRun.LastPage(run.Run([.. SignIn("alex.morgan@example.com", "Summer2024"), "tap Menu", "tap Support request", "tap Send request", "show"]));
+
+        Assert.Contains("<Request type: >\nRequired field request type\n<Describe the issue: >\nRequired field issue description\n[Send request]", page);
+    }
+}
