@@ -106,4 +106,14 @@ public class MembershipTests
 
         Assert.Contains("This email is pre-registered at the club already.", AppRun.LastPage(output));
     }
+
+    [Fact]
+    public void A_member_of_the_app_alone_joins_a_club_from_their_membership_card_through_the_club_finder()
+    {
+        using var run = new AppRun();
+
+        var output = run.Run([.. SignIn("drew.ellis@example.com", "Stream2026"), "tap Menu", "tap My membership", "tap Join a club", "show"]);
+
+        Assert.StartsWith("\n== ChooseAClubPage: Find a club", AppRun.LastPage(output));
+    }
 }

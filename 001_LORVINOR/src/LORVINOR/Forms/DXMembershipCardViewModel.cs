@@ -46,6 +46,7 @@ public class DXMembershipCardViewModel : ViewModelBase
         HasPFPlus = membershipInformation.MembershipType is MembershipType.PFPlus or MembershipType.IAPOnly
             or MembershipType.ClassicPlus or MembershipType.BlackCardPlus;
         UpgradeCommand = new AsyncRelayCommand(UpgradeAsync);
+        JoinClubCommand = new AsyncRelayCommand(() => Shell.Current.Navigation.PushAsync(new BradeNor.DX.ChooseClub.Views.ChooseAClubPage(ChooserMode.FindAClub)));
         switch (membershipInformation.MembershipType)
         {
             case MembershipType.Classic:
