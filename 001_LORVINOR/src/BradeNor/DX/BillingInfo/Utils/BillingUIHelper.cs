@@ -1,6 +1,5 @@
 using Microsoft.Maui.Controls;
 using LORVINOR.Forms;
-using LORVINOR.Forms.DX.Utils;
 
 namespace BradeNor.DX.BillingInfo.Utils;
 
