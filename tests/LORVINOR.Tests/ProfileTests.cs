@@ -38,6 +38,40 @@ public class ProfileTests
 }
 
 /// <summary>
+/// The member's fitness profile, opened from my journey's about me.
+/// </summary>
+public class FitnessProfileTests
+{
+    static readonly string[] OpenFitnessProfile =
+        ["tap Log in", "type Email alex.morgan@example.com", "type Password Summer2024", "tap Log in", "tap My journey", "tap Fitness profile"];
+
+    [Fact]
+    public void A_weight_changed_with_its_unit_is_kept_by_the_backend()
+    {
+        using var run = new AppRun();
+
+        var profile = AppRun.LastPage(run.Run([.. OpenFitnessProfile, "show"]));
+        run.Run([.. OpenFitnessProfile, "tap Weight", "type Weight 72.5", "tap Weight unit kg", "tap Complete profile"]);
+        var read = AppRun.LastPage(run.Run("tap My journey", "tap Fitness profile", "show"));
+
+        Assert.Contains("Height\n178\nWeight\n165 Weight unit lb\n", profile);
+        Assert.Contains("Height\n178\nWeight\n72.5 Weight unit kg\n", read);
+    }
+
+    [Fact]
+    public void A_weight_above_the_most_its_unit_allows_is_refused()
+    {
+        using var run = new AppRun();
+
+        var output = run.Run([.. OpenFitnessProfile, "tap Weight", "type Weight 700", "tap Weight unit kg", "tap Complete profile", "show",
+            "tap Weight unit lb", "tap Complete profile", "show"]);
+
+        Assert.Contains("== FitnessWeightEditPage: Weight\nWeight\n700\nWeight unit kg\n<: 700>\n[Weight unit lb]\n[Weight unit kg]\nWeight limitations error", output);
+        Assert.Contains("Weight\n700 Weight unit lb\n", AppRun.LastPage(output));
+    }
+}
+
+/// <summary>
 /// The profile picture comes from the photo library through the native UI service.
 /// </summary>
 public class ProfilePictureTests

@@ -1,7 +1,8 @@
 // Part of the backend stand-in: the member's personal details. Their names, birth date, email and
 // phone (read and changed), their profile picture (uploaded as a media item that a change of the
 // details then attaches to the account), and the member record the club's payment provider keeps of
-// a member with a gym membership.
+// a member with a gym membership. Their fitness profile's height and weight with their units, and their
+// motivation, which the fitness profile kept with the workouts' level and goal (PUT /workouts/fitness-profile) holds.
 using System.Globalization;
 using System.Security.Cryptography;
 using System.Text;
@@ -13,6 +14,11 @@ public partial class Member
 {
     public string PhoneNumber { get; set; }
     public string PictureMediaId { get; set; }
+    public double? Height { get; set; }
+    public string HeightUnits { get; set; }
+    public double? Weight { get; set; }
+    public string WeightUnits { get; set; }
+    public string Motivation { get; set; }
 }
 
 public class Media
@@ -69,8 +75,29 @@ public class Profile : IEndpoints
         };
     }
 
+    public static object FitnessProfileOf(Member m) =>
+        new FitnessProfile(m.FitnessLevel, m.FitnessGoal, m.Height, m.HeightUnits, m.Weight, m.WeightUnits, m.Motivation);
+
+    /// <summary>Keeps the height, weight and motivation sent; a value is kept with the unit it was given in.</summary>
+    public static void KeepBody(Member m, FitnessProfile profile)
+    {
+        if (profile.Height is { } height)
+            (m.Height, m.HeightUnits) = (height, profile.HeightUnits ?? m.HeightUnits);
+        if (profile.Weight is { } weight)
+            (m.Weight, m.WeightUnits) = (weight, profile.WeightUnits ?? m.WeightUnits);
+        m.Motivation = profile.Motivation ?? m.Motivation;
+    }
+
     public void Map(WebApplication app)
     {
+        app.MapGet("/workouts/fitness-profile", (HttpContext context, Store store) =>
+        {
+            if (Auth.Member(context) is not { } m)
+                return Results.Unauthorized();
+            lock (store)
+                return Results.Ok(FitnessProfileOf(m));
+        });
+
         app.MapGet("/profile", (HttpContext context, Store store) =>
         {
             if (Auth.Member(context) is not { } m)

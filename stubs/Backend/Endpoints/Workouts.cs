@@ -144,7 +144,9 @@ public record CompletionRequest(int Minutes, int Calories, List<SurveyAnswer> Su
 public record WorkoutActivity(string Id, string MemberId, string WorkoutId, string WorkoutName, DateTime CompletedAt, int Minutes, int Calories,
     List<SurveyAnswer> Survey, string Email);
 
-public record FitnessProfile(string Level, string Goal);
+/// <summary>The member's fitness profile; a part not sent is kept as it was.</summary>
+public record FitnessProfile(string Level, string Goal, double? Height = null, string HeightUnits = null, double? Weight = null,
+    string WeightUnits = null, string Motivation = null);
 
 public class Workouts : IEndpoints
 {
@@ -293,8 +295,9 @@ public class Workouts : IEndpoints
                 // The profile builder sends the goal alone: the member keeps their level, a beginner's
                 // when they had none.
                 m.FitnessLevel = profile.Level ?? m.FitnessLevel ?? "Beginner";
-                m.FitnessGoal = profile.Goal;
-                return Results.Ok(profile);
+                m.FitnessGoal = profile.Goal ?? m.FitnessGoal;
+                Profile.KeepBody(m, profile);
+                return Results.Ok(Profile.FitnessProfileOf(m));
             }
         });
 

@@ -19,6 +19,11 @@ namespace LORVINOR.Core
         /// </summary>
         bool HasMember { get; }
 
+        /// <summary>
+        /// The name of the unit the member's body weight is given in.
+        /// </summary>
+        string BodyWeightUnit { get; }
+
         string MemberId { get; }
 
         string HashedMemberKey { get; }

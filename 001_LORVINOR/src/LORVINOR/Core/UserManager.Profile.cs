@@ -1,5 +1,6 @@
 using PF.Models.DTO.PFX.MobileService;
 using BradeNor;
+using LORVINOR.Models;
 
 namespace LORVINOR.Core
 {
@@ -22,6 +23,9 @@ namespace LORVINOR.Core
             }
             return response;
         }
+
+        public string BodyWeightUnit =>
+            (DependencyContainer.Resolve<IPFX>().GetUserProfile()?.WeightUnits ?? BradeNor.Features.PersonalDetails.FitnessProfile.ViewModels.UnitsUtils.DefaultWeightUnits).GetUnitName();
 
         public bool HasMember => MemberDetails?.AccountMemberId is not null;
 

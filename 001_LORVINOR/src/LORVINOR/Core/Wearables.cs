@@ -128,6 +128,23 @@ namespace LORVINOR.Core
         /// Turns sources on: the sources of that type, or all the platform's when the type is the platform's initializer.
         /// </summary>
         Task EnableSource(Type sourceType, bool enable);
+
+        /// <summary>
+        /// Whether the platform has a source of activity to connect.
+        /// </summary>
+        bool AreWearablesSupported();
+
+        void LogStartE2EPFConnectEvent();
+
+        void LogPairingMethodEvent(PairingMethods method);
+    }
+
+    /// <summary>
+    /// How the member gave a measurement: typed in, or from a connected source.
+    /// </summary>
+    public enum PairingMethods
+    {
+        Manual
     }
 
     /// <summary>
@@ -135,6 +152,12 @@ namespace LORVINOR.Core
     /// </summary>
     public class WearablesService(IEnumerable<IWearableSource> sources) : IWearablesService
     {
+        public bool AreWearablesSupported() => sources.Any();
+
+        public void LogStartE2EPFConnectEvent() => Log.Information("Connecting an activity source started");
+
+        public void LogPairingMethodEvent(PairingMethods method) => Log.Information("Measurement given by {Method}", method);
+
         public async Task EnableSource(Type sourceType, bool enable)
         {
             var platformWide = typeof(IWearableInitializer).IsAssignableFrom(sourceType);

@@ -1,3 +1,5 @@
+using LORVINOR.Forms.DX.MyJourney;
+
 namespace LORVINOR.Forms;
 
 public partial class DXMyJourneyMainViewModel
@@ -8,6 +10,7 @@ public partial class DXMyJourneyMainViewModel
     {
         InitViewModels();
         DXMyJourneyCheckInViewModel = myJourneyCheckInViewModel;
+        AboutMeSectionSectionViewModel = new DXMyJourneyAboutMeSectionViewModel();
     }
 
     /// <summary>

@@ -6,7 +6,8 @@ namespace LORVINOR.Models
     public enum WeightUnits
     {
         Lbs,
-        Kg
+        Kg,
+        Undefined
     }
 
     /// <summary>

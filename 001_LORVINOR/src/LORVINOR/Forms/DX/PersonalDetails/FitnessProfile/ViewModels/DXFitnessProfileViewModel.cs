@@ -3,15 +3,13 @@ using LORVINOR.Core;
 using LORVINOR.Models;
 using LORVINOR.Services;
 using BradeNor;
-using BradeNor.Attributes;
 using BradeNor.Extensions;
 using BradeNor.Services;
-using BradeNor.Texts;
 using BradeNor.Utils;
 
 namespace LORVINOR.Forms.DX.PersonalDetails.FitnessProfile.ViewModels;
 
-public class DXFitnessProfileViewModel : ViewModelBase
+public partial class DXFitnessProfileViewModel : ViewModelBase
 {
     private readonly IPFX _pfxService;
     private DXInfoCardViewModel? _heightViewModel;
@@ -35,16 +33,19 @@ public class DXFitnessProfileViewModel : ViewModelBase
     
     public DXInfoCardViewModel WeightViewModel
     {
+        get => _weightViewModel;
         set => IfPropertyChanged(value, () => _weightViewModel, v =>  _weightViewModel = v);
     }
 
     public DXInfoCardViewModel HeightViewModel
     {
+        get => _heightViewModel;
         set => IfPropertyChanged(value, () => _heightViewModel, v => _heightViewModel = v);
     }
 
     public DXInfoCardViewModel LevelViewModel
     {
+        get => _levelViewModel;
         set => IfPropertyChanged(value, () => _levelViewModel, v => _levelViewModel = v);
     }
 

@@ -3,8 +3,6 @@ using LORVINOR.Core;
 using System.Windows.Input;
 using Microsoft.Maui.Graphics;
 using BradeNor;
-using BradeNor.UI;
-using LORVINOR.Forms.DX._Common.Views;
 
 namespace LORVINOR.Forms.DX.PersonalDetails.FitnessProfile.ViewModels;
 
@@ -12,7 +10,7 @@ namespace LORVINOR.Forms.DX.PersonalDetails.FitnessProfile.ViewModels;
 /// Shared state and handlers for the height and weight steps; subclasses supply the card reset and
 /// decide when reset is offered.
 /// </summary>
-public abstract class DXHeightWeightViewModelBase : DXFitnessProfileBuilderViewModelBase
+public abstract partial class DXHeightWeightViewModelBase : DXFitnessProfileBuilderViewModelBase
 {
 	private bool _resetPreviousEntryValue;
 	private bool _changeUnitInProgress;
@@ -157,7 +155,7 @@ public abstract class DXHeightWeightViewModelBase : DXFitnessProfileBuilderViewM
 
     protected void HideKeyboardHandler()
     {
-        _keyboardHelperService.HideKeyboard();
+        _keyboardHelperService.HideKeyboardAsync();
     }
 
     protected void StartEditHandler()
@@ -210,7 +208,7 @@ public abstract class DXHeightWeightViewModelBase : DXFitnessProfileBuilderViewM
 		_isEntryFocused = false;
 		ResetCard();
 		ProfileBuilderViewModel.EditCard();
-		_keyboardHelperService.HideKeyboard();
+		_keyboardHelperService.HideKeyboardAsync();
 	}
 
 	/// <summary>

@@ -9,6 +9,7 @@ public class DXInfoCardViewModel(string title, string description, bool isSet, I
     string _text = text;
     public string Text
     {
+        get => _text;
         set
         {
             if (_text == value)
@@ -22,6 +23,7 @@ public class DXInfoCardViewModel(string title, string description, bool isSet, I
     string _description = description;
     public string Description
     {
+        get => _description;
         set
         {
             if (_description == value)
@@ -30,6 +32,14 @@ public class DXInfoCardViewModel(string title, string description, bool isSet, I
             _description = value;
             OnPropertyChanged();
         }
+    }
+
+    /// <summary>
+    /// A card of a value (the shared NoValue marker when there is none) under its title, opened by its command.
+    /// </summary>
+    public DXInfoCardViewModel(string description, string title, ICommand command)
+        : this(title, description, description != DXInfoCardViewModelBuilder.NoValue, command)
+    {
     }
 
     public string Title { get; } = title;

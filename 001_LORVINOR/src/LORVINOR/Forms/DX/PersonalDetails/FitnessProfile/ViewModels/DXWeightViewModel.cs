@@ -1,12 +1,11 @@
 using Microsoft.Maui.Controls;
-using BradeNor.UI;
 using LORVINOR.Models;
 using System.Windows.Input;
 using LORVINOR.Core;
 
 namespace LORVINOR.Forms.DX.PersonalDetails.FitnessProfile.ViewModels;
 
-public class DXWeightViewModel : DXHeightWeightViewModelBase
+public partial class DXWeightViewModel : DXHeightWeightViewModelBase
 {
     private readonly int _maxWeightInPounds = 1500;
     private readonly int _maxWeightInKg = 680;

@@ -4,4 +4,9 @@ namespace LORVINOR.Forms.DX.PersonalDetails.FitnessProfile.Views;
 
 public partial class FitnessProfilePage
 {
+    public FitnessProfilePage()
+    {
+        InitializeComponent();
+        BindingContext = new DXFitnessProfileViewModel();
+    }
 }

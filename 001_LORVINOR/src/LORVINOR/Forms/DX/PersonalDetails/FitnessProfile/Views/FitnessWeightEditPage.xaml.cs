@@ -1,8 +1,13 @@
 using LORVINOR.Models;
-using BradeNor.Constants;
+using LORVINOR.Forms.DX.PersonalDetails.FitnessProfile.ViewModels;
 
 namespace LORVINOR.Forms.DX.PersonalDetails.FitnessProfile.Views;
 
 public partial class FitnessWeightEditPage
 {
+    public FitnessWeightEditPage()
+    {
+        InitializeComponent();
+        BindingContext = new DXWeightViewModel();
+    }
 }

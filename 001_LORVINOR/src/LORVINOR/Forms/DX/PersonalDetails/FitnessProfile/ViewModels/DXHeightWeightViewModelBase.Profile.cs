@@ -1,0 +1,34 @@
+using BradeNor.Features.PersonalDetails.FitnessProfile.ViewModels;
+using LORVINOR.Core;
+
+namespace LORVINOR.Forms.DX.PersonalDetails.FitnessProfile.ViewModels;
+
+/// <summary>
+/// The profile builder whose steps the height and weight cards are.
+/// </summary>
+public interface IProfileBuilderCards
+{
+    bool IsInEditMode { get; }
+
+    void EditCard();
+}
+
+public abstract partial class DXHeightWeightViewModelBase
+{
+    protected DXHeightWeightViewModelBase()
+    {
+        _pfxService = ServiceLocator.GetService<IPFX>();
+        _keyboardHelperService = MauiProgram.Services.GetService<IKeyboardHelperService>();
+        _wearablesService = ServiceLocator.GetService<IWearablesService>();
+        _appConfiguration = ServiceLocator.GetService<IAppConfiguration>();
+        _defaultWeightUnits = UnitsUtils.DefaultWeightUnits;
+        _defaultHeightUnits = UnitsUtils.DefaultHeightUnits;
+        ResetCommand = new DelegateCommand(ResetHandler);
+        LoadData();
+    }
+
+    /// <summary>
+    /// None when the card is edited from the fitness profile page.
+    /// </summary>
+    protected IProfileBuilderCards ProfileBuilderViewModel { get; set; }
+}
