@@ -90,4 +90,16 @@ public class JourneyTests
         Assert.Contains("Activity log duration regex message error", form);
         Assert.Contains("0 activities", activity);
     }
+
+    [Fact]
+    public void The_activity_history_shows_the_members_activities_by_month()
+    {
+        using var run = new AppRun();
+
+        var history = AppRun.LastPage(run.Run("tap Log in", "type Email alex.morgan@example.com", "type Password Summer2024", "tap Log in",
+            "tap My journey", "tap All activities", "tap Show history", "show"));
+
+        Assert.Contains("All activities", history);
+        Assert.Contains($"{DateTime.Today.AddDays(-40):MMMM yyyy}\nCycling\n45 min · 380 kcal\nYoga\n30 min · 120 kcal", history);
+    }
 }

@@ -36,6 +36,7 @@ public class Icons
     public static readonly string DXSmallArrowLeft = "\xf168";
     public static readonly string DXSmallArrowRight = "\xf16b";
     public static readonly string DXSmallArrowUp = "\xf16e";
+    public static readonly string IconExpandArrowDown = DXSmallArrowDown;
     public static readonly string DXUserAccount = "\xe891";
     public static readonly string DXUserAddCircle = "\xeb07";
     public static readonly string DXCamera = "\xe003";

@@ -25,4 +25,10 @@ internal partial class Strings {
             return ResourceManager.GetString("ActivitiesCaloriesRequiredMessage", resourceCulture);
         }
     }
+    
+    internal static string ActivityHistory_FirstMonthMember {
+        get {
+            return ResourceManager.GetString("ActivityHistory_FirstMonthMember", resourceCulture);
+        }
+    }
 }

@@ -16,6 +16,11 @@ namespace LORVINOR.Core
         Task<PFXServicesResponse<ActivitySummary>> GetActivitySummary();
 
         /// <summary>
+        /// Raised when the member's activities changed (one was logged).
+        /// </summary>
+        event EventHandler ActivityDataChanged;
+
+        /// <summary>
         /// The member's activity today, this month and since the given day.
         /// </summary>
         Task<PFXServicesResponse<ActivitySummary>> GetActivitySummary(DateTime since);

@@ -38,11 +38,18 @@ namespace LORVINOR.Core
         public PFXServicesResponse<List<Sport>> GetSports() =>
             new(_api.GetAsync<List<Sport>>("journey/sports").GetAwaiter().GetResult());
 
-        public async Task<PFXServicesResponse<BffJourneysCellItem>> SaveActivityAsync(TrackedActivity activity) =>
-            new(await _api.PostAsync<BffJourneysCellItem>("journey/activities", new
+        public event EventHandler ActivityDataChanged;
+
+        public async Task<PFXServicesResponse<BffJourneysCellItem>> SaveActivityAsync(TrackedActivity activity)
+        {
+            var response = new PFXServicesResponse<BffJourneysCellItem>(await _api.PostAsync<BffJourneysCellItem>("journey/activities", new
             {
                 name = activity.Description, categoryId = activity.CategoryId, date = activity.CompletedAt,
                 minutes = activity.Minutes, calories = activity.Calories, notes = activity.Notes
             }));
+            if (response.Ok)
+                ActivityDataChanged?.Invoke(this, EventArgs.Empty);
+            return response;
+        }
     }
 }

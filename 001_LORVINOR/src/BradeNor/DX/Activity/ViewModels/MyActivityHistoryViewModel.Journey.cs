@@ -10,5 +10,6 @@ public partial class MyActivityHistoryViewModel
 	{
 		_pfxService = MauiProgram.Services.GetRequiredService<IPFX>();
 		_userManager = MauiProgram.Services.GetRequiredService<IUserManager>();
+		ShowHistoryCommand = new Command(async () => await PushAsync<LORVINOR.Forms.DX.ActivityHistory.DXAllActivityHistoryPage>(new LORVINOR.Forms.DX.ActivityHistory.DXAllActivityHistoryViewModel()));
 	}
 }

@@ -12,6 +12,14 @@ public class BffBaseHistory
     public List<BffJourneysCellItem> Activities { get; set; } = new();
     public BffHistorySummary BffHistorySummary { get; set; }
 
+    /// <summary>
+    /// As one record of the history: its day, name, description and icon.
+    /// </summary>
+    public DateTime TransactionDate { get; set; }
+    public string DisplayName { get; set; }
+    public string Description { get; set; }
+    public string LargeIconImageUri { get; set; }
+
     public int CountActivities => Activities?.Count(a => !a.IsRestDay) ?? 0;
 
     /// <summary>

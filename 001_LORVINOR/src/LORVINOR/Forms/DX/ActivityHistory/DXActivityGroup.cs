@@ -3,6 +3,7 @@ using System.Threading;
 using LORVINOR.Models.DTO.PFX.MobileService;
 using LORVINOR.Utilities;
 using BradeNor;
+using BradeNor.Resources;
 
 namespace LORVINOR.Forms.DX.ActivityHistory
 {

@@ -8,8 +8,9 @@ public class DXActivityHistoryItemViewModel : DxMyJourneyHistoryItemViewModel
 {
     private readonly string _source;
 
-    public DXActivityHistoryItemViewModel(DateTime date, string title, DXActivityType activityType, string source) : base(date, title)
+    public DXActivityHistoryItemViewModel(DateTime date, string title, DXActivityType activityType, string source, string description) : base(date, title)
     {
+        Description = description;
         ActivityType = activityType;
         _source = source;
     }

@@ -49,17 +49,18 @@ public partial class DXAllActivityHistoryViewModel : ViewModelBase
     /// </summary>
     public DXActivityGroup[] Items
     {
+        get => _items;
         set
         {
-            _viewState = value != null && value.Count() > 0 ? ContentViewState.Default : ContentViewState.Empty;
+            SetProperty(ref _items, value);
+            ViewState = value != null && value.Count() > 0 ? ContentViewState.Default : ContentViewState.Empty;
         }
     }
 
     public ContentViewState ViewState
     {
-        set
-        {
-        }
+        get => _viewState;
+        set => SetProperty(ref _viewState, value);
     }
 
 

@@ -5,8 +5,9 @@ namespace LORVINOR.Forms.DX.ActivityHistory;
 /// </summary>
 public class DXAppleHealthHistoryItemViewModel : DxMyJourneyHistoryItemViewModel
 {
-    public DXAppleHealthHistoryItemViewModel(DateTime date, string title = null) : base(date, title)
+    public DXAppleHealthHistoryItemViewModel(DateTime date, string title, string description) : base(date, title)
     {
+        Description = description;
     }
 
     public override DXActivityType ActivityType => DXActivityType.AppleHealth;
