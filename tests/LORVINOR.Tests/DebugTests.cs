@@ -22,14 +22,17 @@ public class DebugTests
     }
 
     [Fact]
-    public void The_debug_hub_opens_its_pages_http_connection_info_shows_what_the_backend_answered()
+    public void The_debug_hub_opens_its_pages_http_connection_info_shows_what_the_backend_answered_a_test_link_opens_its_page()
     {
         using var run = InternalBuild();
         var pages = run.Run([.. Menu, "tap Debug", "type screen Common CTA debug", "show", "back",
-            "type screen HTTP connection info", "tap Check", "show"]).Split("\n== ");
+            "type screen HTTP connection info", "tap Check", "show", "back",
+            "type screen Deep links test", "type Search day", "show", "tap Day Pass", "show"]).Split("\n== ");
         Assert.Contains(pages, p => p.StartsWith("CommonCtaDebugPage\n[Hero]\n[CTA template]"));
-        Assert.Contains("HTTP connection info", pages[^1]);
-        Assert.Contains("code: ", pages[^1]);
-        Assert.Contains("httpv: 1.1", pages[^1]);
+        var http = pages.Last(p => p.StartsWith("HttpConnectionInfoPage"));
+        Assert.Contains("code: ", http);
+        Assert.Contains("httpv: 1.1", http);
+        Assert.EndsWith("<Search links: day>\nDay Pass\n--", pages.Last(p => p.StartsWith("DeepLinksTestPage")));
+        Assert.StartsWith("DXDayPassInfoPage", pages[^1]);
     }
 }

@@ -13,6 +13,7 @@ namespace LORVINOR.Forms
         [
             new("HTTP connection info", () => new Debug.HttpConnectionInfoPage()),
             new("Common CTA debug", () => new CommonCtaDebugPage()),
+            new("Deep links test", () => new BradeNor.Debug.DeepLinks.DeepLinksTestPage("https://app.example.com/")),
         ];
 
         public ICommand SelectedScreenCommand { get; } =

@@ -7,8 +7,13 @@ using BradeNor.CustomControls;
 
 namespace BradeNor.Debug.DeepLinks;
 
-public class DeepLinksTestPage : ContentPageBase
+public partial class DeepLinksTestPage : ContentPageBase
 {
+    public DeepLinksTestPage(string path)
+    {
+        InitializeComponent();
+        BindingContext = new DeepLinksTestViewModel(path);
+    }
 }
 
 /// <summary>
@@ -19,7 +24,9 @@ public class DeepLinkItem : BindableObject
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public DeepLinkItem(IntentTypes intentType)
     {
-    
+        IntentType = intentType;
+        Title = System.Text.RegularExpressions.Regex.Replace(intentType.ToString(), "(?<!^)([A-Z])", " $1");
+        SetLink(intentType);
     }
 
     public IntentTypes IntentType { get; set; }
@@ -29,10 +36,11 @@ public class DeepLinkItem : BindableObject
     public bool IsShowInputParam { get; set; }
 
     /// <summary>
-    /// SetLink has an empty body, so calling it changes nothing.
+    /// The link's path names its intent type.
     /// </summary>
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     void SetLink(IntentTypes intentType)
     {
+        Link = intentType.ToString().ToLowerInvariant();
     }
 }

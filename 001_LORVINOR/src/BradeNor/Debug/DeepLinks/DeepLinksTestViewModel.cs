@@ -5,7 +5,7 @@ using System.Windows.Input;
 using LORVINOR.Core;
 using LORVINOR.Forms;
 using LORVINOR.Forms.Commands;
-using PF.Utilities;
+using LORVINOR.Utilities;
 
 namespace BradeNor.Debug.DeepLinks
 {
@@ -15,6 +15,17 @@ namespace BradeNor.Debug.DeepLinks
 	public class DeepLinksTestViewModel : ViewModelBase
 	{
 		string _searchText;
+		readonly List<DeepLinkItem> _deepLinks = Enum.GetValues<IntentTypes>().Where(t => t != IntentTypes.None).Select(t => new DeepLinkItem(t)).ToList();
+
+		/// <summary>
+		/// A selected link opens the app as the system would, with the link on the path.
+		/// </summary>
+		public DeepLinksTestViewModel(string path)
+		{
+			DeepLinkSelectedCommand = new Command<DeepLinkItem>(item =>
+				MauiUIApplicationDelegate.Current.OpenUrl(UIKit.UIApplication.SharedApplication, new Foundation.NSUrl(path + item.Link), new Foundation.NSDictionary()));
+			FilterDeepLinks(null);
+		}
 
 		public SmartObservableCollection<DeepLinkItem> FilteredDeepLinks { get; private set; }
 
@@ -30,9 +41,8 @@ namespace BradeNor.Debug.DeepLinks
 
 		void FilterDeepLinks(string value)
 		{
-			// The query source is a new empty list, so the result is always empty.
 			var query =
-				from x in new List<DeepLinkItem>()
+				from x in _deepLinks
 				where x.Link.Contains(
 					value?.Trim() ?? "",
 					StringComparison.InvariantCultureIgnoreCase)
@@ -41,6 +51,7 @@ namespace BradeNor.Debug.DeepLinks
 			FilteredDeepLinks = new SmartObservableCollection<DeepLinkItem>(
 				query
 			);
+			OnPropertyChanged(nameof(FilteredDeepLinks));
 		}
 
 		#region Commands
