@@ -1,11 +1,8 @@
 using BradeNor.CustomControls;
-using BradeNor.Features.OurMission.ViewModels;
-using LORVINOR.Core.V2;
 using System.Collections.Generic;
 #nullable enable
 namespace BradeNor.Features.OurMission.Views
 {
-    [XamlFilePath("Features/OurMission/Views/OurMissionPage.xaml")]
     public partial class OurMissionPage : LORVINOR.Forms.ContentPageBase
     {
         public FormattedString OurMissionDescription { get; private set; }

@@ -1,0 +1,12 @@
+namespace BradeNor.Features.OurMission.Views
+{
+    public partial class OurMissionPage
+    {
+        public OurMissionPage()
+        {
+            InitOurMissionDescription();
+            InitializeComponent();
+            BindingContext = this;
+        }
+    }
+}
