@@ -75,6 +75,7 @@ namespace LORVINOR.Core
             services.AddSingleton<ITraceMetric, LORVINOR.iOS.Services.Firebase.TraceMetricIOS>();
             services.AddSingleton<IHttpMetric, LORVINOR.iOS.Services.Firebase.HttpMetricIOS>();
             services.AddSingleton<BradeNor.Services.IDeviceInfoService, LORVINOR.iOS.Services.DeviceInfoService>();
+            services.AddSingleton<LORVINOR.Core.AnalyticsService.Firebase.IFirebaseAnalyticsProvider, LORVINOR.iOS.Services.Firebase.FirebaseAnalyticsProviderIOS>();
 
             // home and menus
             services.AddSingleton<IFeatureAvailability, FeatureAvailability>();
