@@ -32,5 +32,17 @@ namespace LORVINOR.Forms.DX.ActivityHistory.Selectors
         {
             set => _groupFooterTemplate = value;
         }
+
+        /// <summary>
+        /// A group's show/hide button takes the footer template, a month's header the date
+        /// template, no item the empty one, any other row the item template.
+        /// </summary>
+        protected override DataTemplate OnSelectTemplate(object item, BindableObject container) => item switch
+        {
+            null => _emptyTemplate,
+            DXLoadMoreButton => _groupFooterTemplate,
+            FirstMonthBalanceHeader => _dateTemplate,
+            _ => _itemTemplate
+        };
     }
 }
