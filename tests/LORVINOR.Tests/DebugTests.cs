@@ -35,4 +35,14 @@ public class DebugTests
         Assert.EndsWith("<Search links: day>\nDay Pass\n--", pages.Last(p => p.StartsWith("DeepLinksTestPage")));
         Assert.StartsWith("DXDayPassInfoPage", pages[^1]);
     }
+
+    [Fact]
+    public void An_app_config_setting_edited_and_saved_is_kept_across_a_restart()
+    {
+        using var run = InternalBuild();
+        string[] settings = ["tap Debug", "type screen App config settings"];
+        run.Run([.. Menu, .. settings, "tap ReferralProgramGroup", "tap Edit", "type Value Control", "tap Edit", "tap Save"]);
+        var page = AppRun.LastPage(run.Run(["tap Menu", .. settings, "show"]));
+        Assert.Contains("ReferralProgramGroup\nControl", page);
+    }
 }

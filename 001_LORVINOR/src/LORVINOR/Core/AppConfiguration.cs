@@ -1,4 +1,5 @@
 using Microsoft.Extensions.Configuration;
+using Newtonsoft.Json;
 
 namespace LORVINOR.Core
 {
@@ -25,5 +26,25 @@ namespace LORVINOR.Core
         public string ReferralProgramGroup => configuration[nameof(ReferralProgramGroup)] ?? string.Empty;
 
         public bool FormatLocalizationDataFromWeightService => configuration.GetValue(nameof(FormatLocalizationDataFromWeightService), true);
+
+        const string SavedSettingsKey = "AppConfigSettings";
+
+        public object Settings => this;
+
+        public IAppConfiguration DevToggles => this;
+
+        public void SaveSetting(string name, string value)
+        {
+            configuration[name] = value;
+            var saved = SavedSettings();
+            saved[name] = value;
+            Preferences.Set(SavedSettingsKey, JsonConvert.SerializeObject(saved));
+        }
+
+        /// <summary>
+        /// The settings changed on the app config settings page, which the app starts with over appsettings.json.
+        /// </summary>
+        public static Dictionary<string, string> SavedSettings() =>
+            JsonConvert.DeserializeObject<Dictionary<string, string>>(Preferences.Get(SavedSettingsKey, "{}"));
     }
 }

@@ -40,6 +40,16 @@ namespace LORVINOR.Core
         /// Whether an activity's duration is given in minutes (else in hours).
         /// </summary>
         bool FormatLocalizationDataFromWeightService { get; }
+
+        /// <summary>
+        /// The configuration as the debug pages list it: its dev toggles are these settings.
+        /// </summary>
+        object Settings { get; }
+
+        /// <summary>
+        /// Changes a setting now and keeps the change for the app's next starts.
+        /// </summary>
+        void SaveSetting(string name, string value);
     }
 
     public static class AppSettings

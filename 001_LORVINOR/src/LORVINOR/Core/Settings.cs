@@ -28,6 +28,7 @@ namespace LORVINOR.Core
         {
             using var stream = Assembly.GetExecutingAssembly().GetManifestResourceStream($"LORVINOR.{AppSettingsFile}");
             Builder.Configuration.AddJsonStream(stream);
+            Builder.Configuration.AddInMemoryCollection(AppConfiguration.SavedSettings());
             Builder.Configuration.AddEnvironmentVariables("LORVINOR_");
             IsInternalBuild = Builder.Configuration.GetValue<bool>(nameof(IsInternalBuild));
 

@@ -14,6 +14,7 @@ namespace LORVINOR.Forms
             new("HTTP connection info", () => new Debug.HttpConnectionInfoPage()),
             new("Common CTA debug", () => new CommonCtaDebugPage()),
             new("Deep links test", () => new BradeNor.Debug.DeepLinks.DeepLinksTestPage("https://app.example.com/")),
+            new("App config settings", () => new BradeNor.Debug.AppConfigSettings.Views.AppConfigSettingsPage()),
         ];
 
         public ICommand SelectedScreenCommand { get; } =

@@ -36,5 +36,8 @@ namespace BradeNor.Debug.AppConfigSettings
 				_switchTemplate = value;
 			}
 		}
+
+		protected override DataTemplate OnSelectTemplate(object item, BindableObject container) =>
+			item is SwitchAppConfigSettingViewModel ? _switchTemplate : _entryTemplate;
 	}
 }

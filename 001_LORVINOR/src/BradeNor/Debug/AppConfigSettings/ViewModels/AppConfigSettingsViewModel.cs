@@ -6,7 +6,7 @@ using System.Windows.Input;
 using LORVINOR.Core;
 using LORVINOR.Forms;
 using LORVINOR.Forms.Commands;
-using PF.Utilities;
+using LORVINOR.Utilities;
 using BradeNor.Debug.AppConfigSettings.Models;
 using BradeNor.Debug.AppConfigSettings.ViewModels.Ancillary;
 
@@ -32,6 +32,24 @@ namespace BradeNor.Debug.AppConfigSettings.ViewModels
 		string _searchText;
 
 		#endregion
+
+		public AppConfigSettingsViewModel()
+		{
+			_appConfiguration = MauiProgram.Services.GetRequiredService<IAppConfiguration>();
+
+			// Each text or yes/no setting of the dev toggles, with the value it has now.
+			var devToggles = SettingsPropertyInfo.GetValue(Settings);
+			_appConfigSettings = SettingsPropertyInfo.PropertyType.GetProperties()
+				.Where(x => x.PropertyType == typeof(bool) || x.PropertyType == typeof(string))
+				.Select(x => x.PropertyType == typeof(bool)
+					? (AppConfigSettingViewModelBase)new SwitchAppConfigSettingViewModel(x.Name, (bool)x.GetValue(devToggles))
+					: new EntryAppConfigSettingViewModel(x.Name, x.GetValue(devToggles), x.PropertyType))
+				.ToList();
+
+			SaveCommand = new Command(Save);
+
+			Filter(string.Empty);
+		}
 
 		#region Accessors...
 
@@ -69,7 +87,16 @@ namespace BradeNor.Debug.AppConfigSettings.ViewModels
 			var query = _appConfigSettings
 				.Where(x => x.Name.Contains(text.Trim(), StringComparison.InvariantCultureIgnoreCase));
 
-			_filteredSettings.Set(query);
+			_filteredSettings.Replace(query);
+		}
+
+		/// <summary>
+		/// The changed settings are kept, so the app starts with them from now on.
+		/// </summary>
+		void Save()
+		{
+			foreach (var setting in _appConfigSettings.Where(x => x.IsValueChanged))
+				_appConfiguration.SaveSetting(setting.Name, setting.Value?.ToString());
 		}
 
 		#endregion

@@ -20,12 +20,23 @@ namespace BradeNor.Debug.AppConfigSettings.ViewModels
 
 		#endregion
 
+		public SettingDetailsViewModel(AppConfigSettingViewModelBase source)
+		{
+			_source = source;
+			SettingKey = source.Name;
+			ReadStateText = source.Value?.ToString();
+			ToolbarItemText = "Edit";
+			ToolbarItemCommand = new Command(ToolbarItemHandler);
+			State = SettingDetailsState.Read;
+		}
+
 		#region Accessors
 
 		public ICommand ToolbarItemCommand { get; }
 
 		public SettingDetailsState State
 		{
+			get => _state;
 			set
 			{
 				_state = value;
@@ -40,6 +51,7 @@ namespace BradeNor.Debug.AppConfigSettings.ViewModels
 
 		public string EditStateText
 		{
+			get => _editStateText;
 			set
 			{
 				_editStateText = value;
@@ -59,6 +71,20 @@ namespace BradeNor.Debug.AppConfigSettings.ViewModels
 		/// </summary>
 		async void ToolbarItemHandler()
 		{
+			// The first tap opens the field with the value; the next one sets the setting to what it holds.
+			if (_state == SettingDetailsState.Read)
+			{
+				EditStateText = ReadStateText;
+				State = SettingDetailsState.Edit;
+				return;
+			}
+
+			if (_source is SwitchAppConfigSettingViewModel switchSetting)
+				switchSetting.SwitchedOn = bool.TryParse(_editStateText, out var on) && on;
+			else if (_source is EntryAppConfigSettingViewModel entrySetting)
+				entrySetting.Text = _editStateText;
+
+			await Shell.Current.Navigation.PopAsync();
 		}
 
 		#endregion

@@ -4,14 +4,27 @@ using LORVINOR.Forms;
 
 using BradeNor.CustomControls;
 using BradeNor.Debug.AppConfigSettings.ViewModels;
+using BradeNor.Debug.AppConfigSettings.ViewModels.Ancillary;
 
 namespace BradeNor.Debug.AppConfigSettings.Views;
 
 /// <summary>
 /// This page overrides the appearing and disappearing hooks, but both bodies are empty.
 /// </summary>
-public class AppConfigSettingsPage : ContentPageBase
+public partial class AppConfigSettingsPage : ContentPageBase
 {
+    public AppConfigSettingsPage()
+    {
+        InitializeComponent();
+        BindingContext = new AppConfigSettingsViewModel();
+    }
+
+    async void Settings_SelectionChanged(object sender, SelectionChangedEventArgs e)
+    {
+        if (e.CurrentSelection.FirstOrDefault() is AppConfigSettingViewModelBase setting)
+            await Navigation.PushAsync(new SettingDetailsPage(new SettingDetailsViewModel(setting)));
+    }
+
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     protected override void OnAppearing()
     {

@@ -12,6 +12,11 @@ namespace BradeNor.Debug.AppConfigSettings.Views;
 /// <summary>
 /// This details page has no members in this file.
 /// </summary>
-public class SettingDetailsPage : ContentPageBase
+public partial class SettingDetailsPage : ContentPageBase
 {
+    public SettingDetailsPage(SettingDetailsViewModel viewModel)
+    {
+        InitializeComponent();
+        BindingContext = viewModel;
+    }
 }

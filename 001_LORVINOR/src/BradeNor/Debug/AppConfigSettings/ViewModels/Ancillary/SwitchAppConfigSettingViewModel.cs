@@ -5,6 +5,10 @@ namespace BradeNor.Debug.AppConfigSettings.ViewModels.Ancillary
 	/// </summary>
 	public class SwitchAppConfigSettingViewModel : AppConfigSettingViewModelBase
 	{
+		public SwitchAppConfigSettingViewModel(string name, bool value) : base(name, value, typeof(bool))
+		{
+		}
+
 		public bool SwitchedOn
 		{
 			set => Value = value;

@@ -1,0 +1,9 @@
+namespace LORVINOR.Core
+{
+    /// <summary>
+    /// The app's extended properties (feature flags), which the debug pages list.
+    /// </summary>
+    public interface IExtendedPropertyService
+    {
+    }
+}
