@@ -25,6 +25,10 @@ public class DXOutstandingPaymentViewModel : DXBaseEditCardViewModel
     /// </summary>
     private readonly bool _isFeatureEnabled;
 
+    public DXOutstandingPaymentViewModel(LORVINOR.Core.IPFX pfxService) : base(pfxService)
+    {
+    }
+
     public string TotalPaymentError
     {
         set

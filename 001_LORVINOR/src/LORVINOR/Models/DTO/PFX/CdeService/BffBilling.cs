@@ -89,4 +89,11 @@ namespace LORVINOR.Models.DTO.PFX.CdeService
 
         public Payment CardPayment { get; set; }
     }
+
+    /// <summary>
+    /// The member's billing details as the billing info page takes them.
+    /// </summary>
+    public class BillingInfoDetails
+    {
+    }
 }
