@@ -59,6 +59,17 @@ public class FitnessProfileTests
     }
 
     [Fact]
+    public void A_height_typed_in_centimetres_is_converted_to_inches_when_the_unit_changes()
+    {
+        using var run = new AppRun();
+
+        var output = run.Run([.. OpenFitnessProfile, "tap Height", "type Height 180", "tap Height unit ft", "show", "tap Complete profile", "show"]);
+
+        Assert.Contains("== FitnessHeightEditPage: Height\n71\nSave changes?\n<: 71>", output);
+        Assert.Contains("Height\n71\nWeight", AppRun.LastPage(output));
+    }
+
+    [Fact]
     public void A_weight_above_the_most_its_unit_allows_is_refused()
     {
         using var run = new AppRun();

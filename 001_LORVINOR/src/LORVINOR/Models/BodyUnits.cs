@@ -16,6 +16,9 @@ namespace LORVINOR.Models
     public enum HeightUnits
     {
         Ft,
-        Cm
+        Cm,
+        // The height edit's names of the same units: an imperial height is given in inches.
+        Inch = Ft,
+        Centimeter = Cm
     }
 }

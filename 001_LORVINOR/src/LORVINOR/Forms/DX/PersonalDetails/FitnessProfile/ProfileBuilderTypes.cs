@@ -7,6 +7,7 @@ namespace LORVINOR.Forms.DX.PersonalDetails.FitnessProfile
     {
         SelectGoal,
         Weight,
+        Height,
         AddBackground
     }
 

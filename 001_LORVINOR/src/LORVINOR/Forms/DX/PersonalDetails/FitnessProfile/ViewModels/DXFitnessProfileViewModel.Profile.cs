@@ -15,6 +15,7 @@ public partial class DXFitnessProfileViewModel
     {
         _pfxService = ServiceLocator.GetService<IPFX>();
         _userManager = ServiceLocator.GetService<IUserManager>();
+        EditHeightCommand = new AsyncCommand(() => PushAsync(new FitnessHeightEditPage()));
         EditWeightCommand = new AsyncCommand(() => PushAsync(new FitnessWeightEditPage()));
         GlobalEvents.OnProfileDataChanged += OnProfileDataChanged;
     }

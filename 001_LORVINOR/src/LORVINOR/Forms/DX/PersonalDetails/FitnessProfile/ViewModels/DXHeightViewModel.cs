@@ -1,12 +1,9 @@
 using System.Windows.Input;
-using LORVINOR.Common.Services.Analytics;
-using LORVINOR.Common.Services.ApiRequests.PersonalDetails;
-using LORVINOR.Common.Services.SystemTwoWayCommunication;
 using LORVINOR.Models;
 
 namespace LORVINOR.Forms.DX.PersonalDetails.FitnessProfile.ViewModels;
 
-public class DXHeightViewModel : DXHeightWeightViewModelBase
+public partial class DXHeightViewModel : DXHeightWeightViewModelBase
 {
     public HeightUnits SelectedHeightUnit
     {

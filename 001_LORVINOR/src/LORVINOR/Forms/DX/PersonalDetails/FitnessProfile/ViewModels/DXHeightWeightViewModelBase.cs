@@ -191,7 +191,7 @@ public abstract partial class DXHeightWeightViewModelBase : DXFitnessProfileBuil
 
     #region Token: Abstract
 
-    protected abstract void ResetCard();
+    protected virtual void ResetCard() { }
 
     protected abstract bool IsResetButtonEnabled { get; }
 
