@@ -17,7 +17,11 @@ namespace LORVINOR.Forms
 
         public Task<bool> RunWithPermission<TPermission>(Action action, string title, string description)
             where TPermission : Permissions.BasePlatformPermission, new() =>
-            InvokeActionWithPermissionValidation<TPermission>(() => Task.Run(action), title, description);
+            InvokeActionWithPermissionValidation<TPermission>(() =>
+            {
+                action();
+                return Task.CompletedTask;
+            }, title, description);
 
         public Task<bool> RunWithPermissionAsync<TPermission>(Func<Task> action, string title, string description)
             where TPermission : Permissions.BasePlatformPermission, new() =>
