@@ -1,3 +1,5 @@
+using LORVINOR.Forms;
+
 namespace BradeNor.DX.BillingInfo;
 
 public partial class ZNSubmitPaymentPage : ContentPageBase
