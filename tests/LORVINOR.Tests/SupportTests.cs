@@ -1,7 +1,7 @@
 namespace LORVINOR.Tests;
 
 /// <summary>
-/// A request to support from the side menu: its fields are checked, then it goes to the backend.
+/// Help from the side menu: the FAQ's sections and their pages; a request to support, whose fields are checked before it goes to the backend.
 /// </summary>
 public class SupportTests
 {
@@ -27,5 +27,16 @@ public class SupportTests
         var page = AppRun.LastPage(run.Run([.. SignIn("alex.morgan@example.com", "Summer2024"), "tap Menu", "tap Support request", "tap Send request", "show"]));
 
         Assert.Contains("<Request type: >\nRequired field request type\n<Describe the issue: >\nRequired field issue description\n[Send request]", page);
+    }
+
+    [Fact]
+    public void The_faq_lists_its_sections_and_one_opens_its_page()
+    {
+        using var run = new AppRun();
+
+        var output = run.Run([.. SignIn("alex.morgan@example.com", "Summer2024"), "tap Menu", "tap FAQs", "tap Can I freeze my membership?"]);
+
+        Assert.Contains("== FAQCategoriesPage: FAQs\nHow do I cancel my membership?\nCan I freeze my membership?\nHow do I check in with my keytag?", output);
+        Assert.Contains("== FAQCategoryPage: Can I freeze my membership?", AppRun.LastPage(output));
     }
 }

@@ -1,4 +1,4 @@
-// Part of the backend stand-in: the inbox, refer a friend, the member's language and requests to support. The member's inbox messages (newest
+// Part of the backend stand-in: the inbox, refer a friend, the member's language, the FAQ and requests to support. The member's inbox messages (newest
 // first), read or deleted by the member; the referral programme the home screen brings, each
 // member's referral code and the link a friend joins with, the friends who joined with it, and the free
 // months they earned under the current promotion.
@@ -18,6 +18,11 @@ public partial class Member
 }
 
 public record LanguageChange(string Language, bool Notify);
+
+public record FaqSection(string SectionHeader, string Url);
+
+/// <summary>A category of the FAQ, with its sections' pages.</summary>
+public record FaqCategory(string Title, string Icon, List<FaqSection> Sections);
 
 /// <summary>A request to support, from a member or a visitor.</summary>
 public class SupportRequest
@@ -80,6 +85,12 @@ public class More : IEndpoints
             lock (store)
                 m.Language = change.Language;
             return Results.Ok(new { });
+        });
+
+        app.MapGet("/faq", (Store store) =>
+        {
+            lock (store)
+                return Results.Ok(store.Get<FaqCategory>("faq"));
         });
 
         app.MapPost("/support/requests", (SupportRequest request, HttpContext context, Store store) =>

@@ -37,7 +37,7 @@ namespace LORVINOR.Core
         }
 
         /// <summary>
-        /// The account page is the member's app account, the change-password page the app's settings, the mission page our mission; any other content page opens its address.
+        /// The account page is the member's app account, the change-password page the app's settings, the mission page our mission, the FAQ page its categories; any other content page opens its address.
         /// </summary>
         public async Task SetCurrentPageAsync(string pageName)
         {
@@ -48,6 +48,8 @@ namespace LORVINOR.Core
                 await Shell.Current.Navigation.PushAsync(LORVINOR.Forms.DX.Settings.Views.DXSettingsPage.Create());
             else if (page?.Type == PageType.Mission)
                 await Shell.Current.Navigation.PushAsync(new BradeNor.Features.OurMission.Views.OurMissionPage());
+            else if (page?.Type == PageType.Faqs)
+                await Shell.Current.Navigation.PushAsync(new BradeNor.DX.FAQ.Views.FAQCategoriesPage());
             else if (page?.Url is { } url)
                 await Browser.Default.OpenAsync(new Uri(url), BrowserLaunchMode.SystemPreferred);
             else

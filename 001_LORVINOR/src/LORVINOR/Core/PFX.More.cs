@@ -7,6 +7,8 @@ namespace LORVINOR.Core
         public async Task UpdateLanguage(string language, bool notify) =>
             await _api.PostAsync<object>("members/me/language", new { language, notify });
 
+        public async Task<ServiceResult<List<FaqCategory>>> GetAsyncFAQ() => new(await _api.GetAsync<List<FaqCategory>>("faq"));
+
         /// <summary>
         /// This build has no wearables app to tell.
         /// </summary>

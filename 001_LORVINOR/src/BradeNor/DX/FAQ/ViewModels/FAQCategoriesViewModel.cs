@@ -1,13 +1,11 @@
-using LORVINOR.Core.HelperExtensions;
 using LORVINOR.Core;
 using LORVINOR.Forms;
 using System.Collections.Generic;
 using BradeNor.DX.FAQ.Models;
-using LORVINOR.Core.Interfaces.ServicesAdapter;
 
 namespace BradeNor.DX.FAQ.ViewModels;
 
-public class FAQCategoriesViewModel : ViewModelBase
+public partial class FAQCategoriesViewModel : ViewModelBase
 {
     private readonly IPFX _pfxService;
     

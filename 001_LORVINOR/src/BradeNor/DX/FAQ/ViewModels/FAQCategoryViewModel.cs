@@ -1,13 +1,6 @@
 using LORVINOR.Core;
 using LORVINOR.Core.Interfaces;
-using LORVINOR.Core.Interfaces.ControlHelper;
-using LORVINOR.Core.Interfaces.ServicesAdapter;
-using LORVINOR.Core.Interfaces.WebProviderInterfaces;
 using LORVINOR.Forms;
-using LORVINOR.Forms.Resources;
-using LORVINOR.Core.Helpers.ProgressAlerts;
-using LORVINOR.Core.HelperExtensions;
-using PF.Utilities.Constants;
 
 namespace BradeNor.DX.FAQ.ViewModels;
 
