@@ -8,7 +8,7 @@ namespace LORVINOR.Forms.DX;
 /// <summary>
 /// One selectable choice in a fitness-profile list; Selected drives its highlighted state.
 /// </summary>
-public class DXFitnessProfileSelectionItemViewModel : ViewModelBase
+public partial class DXFitnessProfileSelectionItemViewModel : ViewModelBase
 {
     private readonly string _trackingName;
     private string _title;

@@ -1,5 +1,4 @@
 using System.Windows.Input;
-using BradeNor.Texts;
 
 namespace LORVINOR.Forms.DX.PersonalDetails.Motivation;
 
