@@ -36,6 +36,14 @@ namespace MonkeyCache
                 File.Delete(PathOf(k));
         }
 
+        /// <summary>Every stored entry, expired or not.</summary>
+        public List<Banana> GetBananas() =>
+            Directory.GetFiles(_folder, "*.json")
+                .Select(path => Uri.UnescapeDataString(Path.GetFileNameWithoutExtension(path)))
+                .Select(key => Read(key) is { } entry ? new Banana { Id = key, Contents = entry.Data, ExpirationDate = entry.ExpiresUtc } : null)
+                .Where(banana => banana is not null)
+                .ToList();
+
         Entry Read(string key)
         {
             var path = PathOf(key);
@@ -45,6 +53,16 @@ namespace MonkeyCache
         string PathOf(string key) => Path.Combine(_folder, Uri.EscapeDataString(key) + ".json");
 
         record Entry(string Data, DateTime ExpiresUtc);
+    }
+
+    /// <summary>One stored entry: its key, its value as JSON and when it expires.</summary>
+    public class Banana
+    {
+        public string Id { get; set; }
+
+        public string Contents { get; set; }
+
+        public DateTime ExpirationDate { get; set; }
     }
 }
 

@@ -27,11 +27,13 @@ public class DebugTests
         using var run = InternalBuild();
         var pages = run.Run([.. Menu, "tap Debug", "type screen Common CTA debug", "show", "back",
             "type screen HTTP connection info", "tap Check", "show", "back",
+            "type screen Cache", "tap REALM_CLUBS_LIST", "back", "back",
             "type screen Deep links test", "type Search day", "show", "tap Day Pass", "show"]).Split("\n== ");
         Assert.Contains(pages, p => p.StartsWith("CommonCtaDebugPage\n[Hero]\n[CTA template]"));
         var http = pages.Last(p => p.StartsWith("HttpConnectionInfoPage"));
         Assert.Contains("code: ", http);
         Assert.Contains("httpv: 1.1", http);
+        Assert.Contains(pages, p => p.StartsWith("CacheDetailsDebugPage: REALM_CLUBS_LIST") && p.Contains("\"Name\":\"Chelsea\""));
         Assert.EndsWith("<Search links: day>\nDay Pass\n--", pages.Last(p => p.StartsWith("DeepLinksTestPage")));
         Assert.StartsWith("DXDayPassInfoPage", pages[^1]);
     }

@@ -15,6 +15,7 @@ namespace LORVINOR.Forms
             new("Common CTA debug", () => new CommonCtaDebugPage()),
             new("Deep links test", () => new BradeNor.Debug.DeepLinks.DeepLinksTestPage("https://app.example.com/")),
             new("App config settings", () => new BradeNor.Debug.AppConfigSettings.Views.AppConfigSettingsPage()),
+            new("Cache", () => new BradeNor.Debug.CacheDebug.CacheDebugPage()),
         ];
 
         public ICommand SelectedScreenCommand { get; } =

@@ -9,8 +9,14 @@ using BradeNor.CustomControls;
 
 namespace BradeNor.Debug.CacheDebug;
 
-public class CacheDebugPage : ContentPageBase
+public partial class CacheDebugPage : ContentPageBase
 {
+    public CacheDebugPage()
+    {
+        InitializeComponent();
+        BindingContext = ViewModel = new CacheDebugViewModel();
+    }
+
     /// <summary>
     /// The view model is a settable property, so it can be replaced after the page is built.
     /// </summary>

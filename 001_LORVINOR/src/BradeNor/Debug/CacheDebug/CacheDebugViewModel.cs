@@ -3,6 +3,7 @@ using System.Windows.Input;
 using MonkeyCache;
 using Newtonsoft.Json;
 using LORVINOR.Core;
+using LORVINOR.Core.Interfaces.Cache;
 using LORVINOR.Forms;
 using LORVINOR.Forms.Commands;
 
@@ -17,6 +18,12 @@ namespace BradeNor.Debug.CacheDebug
 
 		IList<Banana> _entries;
 
+		public CacheDebugViewModel()
+		{
+			OpenEntryCommand = new Command<Banana>(async entry => await Shell.Current.Navigation.PushAsync(new CacheDetailsDebugPage(entry)));
+			ShareCommand = new Command<Banana>(async entry => await Share.Default.RequestAsync(new ShareTextRequest(entry.Contents, entry.Id)));
+		}
+
 		public ICommand OpenEntryCommand { get; }
 		public ICommand ShareCommand { get; }
 
@@ -24,6 +31,7 @@ namespace BradeNor.Debug.CacheDebug
 
 		public IList<Banana> Entries
 		{
+			get => _entries;
 			set
 			{
 				_entries = value;
@@ -41,6 +49,7 @@ namespace BradeNor.Debug.CacheDebug
 		}
 		void OnAppearingHandler()
 		{
+			Entries = Barrel.Current.GetBananas();
 		}
 	}
 }

@@ -11,6 +11,11 @@ namespace BradeNor.Debug.CacheDebug;
 /// <summary>
 /// This page has no members in this file.
 /// </summary>
-public class CacheDetailsDebugPage : ContentPageBase
+public partial class CacheDetailsDebugPage : ContentPageBase
 {
+    public CacheDetailsDebugPage(MonkeyCache.Banana entry)
+    {
+        InitializeComponent();
+        BindingContext = entry;
+    }
 }
