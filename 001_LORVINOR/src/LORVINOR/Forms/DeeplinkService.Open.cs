@@ -13,7 +13,7 @@ public partial class DeeplinkService : IDeeplinkService
             await Launcher.Default.OpenAsync(new Uri(deeplink));
     }
 
-    public void OpenFromString(string url, bool fromTile = false) => _ = OnDeeplinkOpen(url);
+    public Task OpenFromString(string url, bool fromTile = false) => OnDeeplinkOpen(url);
 
     public void OpenDXLogin() => _ = BradeNor.DependencyContainer.Resolve<LORVINOR.Core.IStateMachine>().NavigateToEmailAsync(true);
 }

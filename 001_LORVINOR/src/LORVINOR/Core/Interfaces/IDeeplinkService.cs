@@ -7,7 +7,7 @@ namespace LORVINOR.Core.Interfaces
     {
         Task OnDeeplinkOpen(string deeplink);
 
-        void OpenFromString(string url, bool fromTile = false);
+        Task OpenFromString(string url, bool fromTile = false);
 
         /// <summary>
         /// Opens the app's sign-in page.

@@ -1,5 +1,6 @@
 using CommunityToolkit.Mvvm.Input;
 using LORVINOR.Core;
+using LORVINOR.Core.Interfaces;
 using LORVINOR.Forms.Services;
 using LORVINOR.Forms.Upgrade;
 using LORVINOR.Utilities;
@@ -10,7 +11,7 @@ namespace LORVINOR.Forms.DX.ViewModels;
 
 public partial class DXFavoriteClubsViewModel
 {
-    readonly IDeepLinkService _deepLinkService;
+    readonly IDeeplinkService _deepLinkService;
     readonly BackNavigationService _backNavigationService = new();
     bool _loadingState;
     bool _emptyPlaceholderVisible;
@@ -25,7 +26,7 @@ public partial class DXFavoriteClubsViewModel
         _featureAvailability = featureAvailability;
         _favoriteClubsCacheService = favoriteClubsCacheService;
         _dialogService = dialogService;
-        _deepLinkService = MauiProgram.Services.GetService<IDeepLinkService>();
+        _deepLinkService = MauiProgram.Services.GetService<IDeeplinkService>();
         _clubs = [];
         AddFavoriteClubsCommand = new AsyncRelayCommand(() => Shell.Current.Navigation.PushAsync(new ChooseAClubPage(ChooserMode.FindAClub)));
         SelectClubCommand = new AsyncRelayCommand<DXFavoriteClubItemViewModel>(club => Shell.Current.Navigation.PushAsync(new ClubDetailsPage(club.PfxClubId)));
