@@ -1,6 +1,4 @@
-using LORVINOR.Core.Services.Localization;
 using BradeNor.CustomControls;
-using BradeNor.Dependency;
 
 namespace BradeNor.DX.Messages.Views;
 

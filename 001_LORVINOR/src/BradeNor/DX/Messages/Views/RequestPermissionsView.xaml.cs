@@ -1,5 +1,4 @@
 using LORVINOR.Core.Services;
-using LORVINOR.Core.Services.Localization;
 using LORVINOR.Forms;
 
 namespace BradeNor.DX.Messages.Views;
