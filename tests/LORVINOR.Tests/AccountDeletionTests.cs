@@ -9,7 +9,7 @@ public class AccountDeletionTests
     public void A_deleted_account_is_signed_out_and_can_no_longer_sign_in()
     {
         using var run = new AppRun();
-        string[] signIn = ["tap Log in", "type Email jamie.chen@example.com", "type Password Lift4Life", "tap Log in", "show"];
+        string[] signIn = [.. SignInTests.SignInAs("jamie.chen@example.com", "Lift4Life"), "show"];
 
         var output = run.Run([.. signIn, "tap Menu", "tap Delete app account", "tap Continue",
             "type Email jamie@example.com", "tap Delete", "show",

@@ -11,7 +11,7 @@ namespace LORVINOR.Tests;
 /// </summary>
 public class BillingTests
 {
-    static string[] SignIn(string email, string password) => ["tap Log in", $"type Email {email}", $"type Password {password}", "tap Log in", "tap Menu", "tap My billing info and balance"];
+    static string[] SignIn(string email, string password) => [.. SignInTests.SignInAs(email, password), "tap Menu", "tap My billing info and balance"];
 
     /// <summary>
     /// The app waits longer for quiet after each command, as a busy machine answers slowly.

@@ -6,7 +6,7 @@ namespace LORVINOR.Tests;
 /// </summary>
 public class BookASessionTests
 {
-    static readonly string[] LogIn = ["tap Log in", "type Email jamie.chen@example.com", "type Password Lift4Life", "tap Log in", "show"];
+    static readonly string[] LogIn = [.. SignInTests.SignInAs("jamie.chen@example.com", "Lift4Life"), "show"];
     static readonly DateTime Tomorrow = DateTime.Today.AddDays(1);
 
     [Fact]

@@ -16,8 +16,8 @@ public class CheckInHistoryTests
         var thisMonth = DateTime.Today.ToString("MMMM, yyyy").ToUpper();
         var lastMonth = DateTime.Today.AddMonths(-1).ToString("MMMM, yyyy").ToUpper();
 
-        var output = run.Run("tap Log in", "type Email alex.morgan@example.com", "type Password Summer2024", "tap Log in",
-            "tap Menu", "tap Check in history", "show", "tap Download check in report", "tap PreviousMonth", "show");
+        var output = run.Run([.. SignInTests.SignInAs("alex.morgan@example.com", "Summer2024"),
+            "tap Menu", "tap Check in history", "show", "tap Download check in report", "tap PreviousMonth", "show"]);
 
         var pages = output.Split("\n== ").Where(p => p.StartsWith("DXCheckInHistoryPage")).ToList();
         Assert.Contains(thisMonth, pages[^2]);

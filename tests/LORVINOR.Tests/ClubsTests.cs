@@ -6,7 +6,7 @@ namespace LORVINOR.Tests;
 /// </summary>
 public class ClubsTests
 {
-    static readonly string[] SignIn = ["tap Log in", "type Email alex.morgan@example.com", "type Password Summer2024", "tap Log in"];
+    static readonly string[] SignIn = [.. SignInTests.SignInAs("alex.morgan@example.com", "Summer2024")];
     static readonly string[] FindAClub = [.. SignIn, "tap Menu", "tap Find a club"];
 
     static void InOrder(string page, params string[] texts)
@@ -61,8 +61,8 @@ public class ClubsTests
     {
         using var run = new AppRun();
 
-        var page = AppRun.LastPage(run.Run("tap Log in", "type Email sam.taylor@example.com", "type Password Cardio123", "tap Log in",
-            "tap Menu", "tap Find a club", "type Search Toronto", "tap Search", "show"));
+        var page = AppRun.LastPage(run.Run([.. SignInTests.SignInAs("sam.taylor@example.com", "Cardio123"),
+            "tap Menu", "tap Find a club", "type Search Toronto", "tap Search", "show"]));
 
         Assert.Contains("Toronto Downtown\n0.5 Distance unit km", page);
     }

@@ -12,7 +12,7 @@ public class CreateAccountTests
     static readonly string[] ToEmailStep =
         ["tap Log in", "tap Create an account", "type FirstName Robin", "type LastName Lee", "tap Select a country", "tap Canada", "tap Confirm", "tap Next"];
 
-    static readonly string[] SignIn = ["tap Log in", "type Email robin.lee@example.com", "type Password Strong2025", "tap Log in", "show"];
+    static readonly string[] SignIn = [.. SignInTests.SignInAs("robin.lee@example.com", "Strong2025"), "show"];
 
     [Fact]
     public async Task A_new_account_signs_in_once_its_email_is_verified()

@@ -6,7 +6,7 @@ namespace LORVINOR.Tests;
 /// </summary>
 public class DayPassTests
 {
-    static readonly string[] ToConfirmAge = ["tap Log in", "type Email sam.taylor@example.com", "type Password Cardio123", "tap Log in",
+    static readonly string[] ToConfirmAge = [.. SignInTests.SignInAs("sam.taylor@example.com", "Cardio123"),
         "tap Day pass section title", "tap Day pass info page button", "tap Continue"];
 
     [Fact]

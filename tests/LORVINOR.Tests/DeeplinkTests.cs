@@ -6,7 +6,7 @@ namespace LORVINOR.Tests;
 /// </summary>
 public class DeeplinkTests
 {
-    static readonly string[] SignIn = ["tap Log in", "type Email alex.morgan@example.com", "type Password Summer2024", "tap Log in"];
+    static readonly string[] SignIn = [.. SignInTests.SignInAs("alex.morgan@example.com", "Summer2024")];
 
     [Fact]
     public void A_link_opens_the_page_its_handler_takes_the_member_to()
@@ -34,10 +34,10 @@ public class DeeplinkTests
         using var run = new AppRun();
         run.Environment["IOS_HOST_QUIET_MS"] = "1500";
 
-        var output = run.Run("tap Log in", "type Email jamie.chen@example.com", "type Password Lift4Life", "tap Log in",
+        var output = run.Run([.. SignInTests.SignInAs("jamie.chen@example.com", "Lift4Life"),
             "open https://app.example.com/upgrade-perk", "open https://app.example.com/blackcard-guest", "open https://app.example.com/day-pass",
             "open https://app.example.com/url?url=https://example.org/page", "open https://app.example.com/my-journey", "show",
-            "open https://app.example.com/track-activity", "show", "open https://app.example.com/find-a-club", "show", "open https://app.example.com/informationallibrary", "show");
+            "open https://app.example.com/track-activity", "show", "open https://app.example.com/find-a-club", "show", "open https://app.example.com/informationallibrary", "show"]);
         var pages = output.Split("\n== ");
 
         Assert.Contains(pages, p => p.StartsWith("PerksPage"));

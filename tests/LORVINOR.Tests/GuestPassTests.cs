@@ -5,15 +5,14 @@ namespace LORVINOR.Tests;
 /// </summary>
 public class GuestPassTests
 {
-    static string[] SignIn(string email, string password) => ["tap Log in", $"type Email {email}", $"type Password {password}", "tap Log in"];
 
     [Fact]
     public void A_black_card_member_unlocks_their_guests_pass_and_the_guests_keytag_shows()
     {
         using var run = new AppRun();
 
-        var list = run.Run([.. SignIn("jamie.chen@example.com", "Lift4Life"), "tap Invite guest", "tap Riley Park", "tap Show guest barcode", "tap Unlock guest pass", "show"]);
-        var guest = AppRun.LastPage(run.Run([.. SignInTests.LogOut, .. SignIn("riley.park@example.com", "Guest2024"), "tap View my keytag"]));
+        var list = run.Run([.. SignInTests.SignInAs("jamie.chen@example.com", "Lift4Life"), "tap Invite guest", "tap Riley Park", "tap Show guest barcode", "tap Unlock guest pass", "show"]);
+        var guest = AppRun.LastPage(run.Run([.. SignInTests.LogOut, .. SignInTests.SignInAs("riley.park@example.com", "Guest2024"), "tap View my keytag"]));
 
         var riley = AppRun.LastPage(list)[AppRun.LastPage(list).IndexOf("Riley Park")..AppRun.LastPage(list).IndexOf("Casey Reed")];
         Assert.DoesNotContain("Guest pass locked", riley);
@@ -26,7 +25,7 @@ public class GuestPassTests
     {
         using var run = new AppRun();
 
-        run.Run([.. SignIn("jamie.chen@example.com", "Lift4Life"), "tap Invite guest", "tap Casey Reed", "tap Yes"]);
+        run.Run([.. SignInTests.SignInAs("jamie.chen@example.com", "Lift4Life"), "tap Invite guest", "tap Casey Reed", "tap Yes"]);
 
         var mail = run.Http.GetStringAsync("outbox?to=casey.reed@example.com").Result;
         Assert.Contains("Accept your guest pass", mail);

@@ -6,7 +6,7 @@ namespace LORVINOR.Tests;
 /// </summary>
 public class HomeTests
 {
-    static string[] SignIn(string email, string password) => ["tap Log in", $"type Email {email}", $"type Password {password}", "tap Log in", "show"];
+    static string[] SignIn(string email, string password) => [.. SignInTests.SignInAs(email, password), "show"];
 
     [Fact]
     public void A_member_sees_their_club_benefits_cards_and_tutorials_on_their_home()

@@ -5,14 +5,13 @@ namespace LORVINOR.Tests;
 /// </summary>
 public class InboxTests
 {
-    static string[] SignIn(string email, string password) => ["tap Log in", $"type Email {email}", $"type Password {password}", "tap Log in"];
 
     [Fact]
     public void A_message_read_on_its_page_no_longer_shows_the_unread_badge_at_the_next_start()
     {
         using var run = new AppRun();
 
-        var output = run.Run([.. SignIn("alex.morgan@example.com", "Summer2024"), "tap Menu", "tap Inbox", "tap Your free month is waiting"]);
+        var output = run.Run([.. SignInTests.SignInAs("alex.morgan@example.com", "Summer2024"), "tap Menu", "tap Inbox", "tap Your free month is waiting"]);
         var nextStart = run.Run("tap Menu");
 
         Assert.Contains("Inbox\n1\n", output);
@@ -26,7 +25,7 @@ public class InboxTests
     {
         using var run = new AppRun();
 
-        var page = AppRun.LastPage(run.Run([.. SignIn("sam.taylor@example.com", "Cardio123"), "tap Menu", "tap Inbox"]));
+        var page = AppRun.LastPage(run.Run([.. SignInTests.SignInAs("sam.taylor@example.com", "Cardio123"), "tap Menu", "tap Inbox"]));
 
         Assert.Contains("== InboxMessagesPage: Inbox\nYou have no messages", page);
     }

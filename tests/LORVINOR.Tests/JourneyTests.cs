@@ -25,8 +25,8 @@ public class JourneyTests
     {
         using var run = new AppRun();
 
-        var journey = AppRun.LastPage(run.Run("tap Log in", "type Email alex.morgan@example.com", "type Password Summer2024", "tap Log in", "show",
-            "tap My journey", "show"));
+        var journey = AppRun.LastPage(run.Run([.. SignInTests.SignInAs("alex.morgan@example.com", "Summer2024"), "show",
+            "tap My journey", "show"]));
 
         // Two check-ins, both last month: past the first milestone, none of them this month.
         Assert.Contains("Motivation card 1 message", journey);
@@ -41,8 +41,8 @@ public class JourneyTests
         for (var i = 0; i < 3; i++)
             (await run.Http.PostAsJsonAsync("checkins", new { keytag = "1000001", clubId = "c1" })).EnsureSuccessStatusCode();
 
-        var journey = AppRun.LastPage(run.Run("tap Log in", "type Email alex.morgan@example.com", "type Password Summer2024", "tap Log in", "show",
-            "tap My journey", "show"));
+        var journey = AppRun.LastPage(run.Run([.. SignInTests.SignInAs("alex.morgan@example.com", "Summer2024"), "show",
+            "tap My journey", "show"]));
 
         // Five check-ins in all: the fifth is a milestone, so the card is the one for five to nine.
         Assert.Contains("Motivation card 5 message", journey);
@@ -54,8 +54,8 @@ public class JourneyTests
     {
         using var run = new AppRun();
 
-        var activity = AppRun.LastPage(run.Run("tap Log in", "type Email alex.morgan@example.com", "type Password Summer2024", "tap Log in",
-            "tap My journey", "tap All activities", "show"));
+        var activity = AppRun.LastPage(run.Run([.. SignInTests.SignInAs("alex.morgan@example.com", "Summer2024"),
+            "tap My journey", "tap All activities", "show"]));
 
         // Two activities logged 40 days ago: in an earlier month, so none this week.
         var month = DateTime.Today.AddDays(-40);
@@ -70,8 +70,8 @@ public class JourneyTests
     {
         using var run = new AppRun();
 
-        var activity = AppRun.LastPage(run.Run("tap Log in", "type Email alex.morgan@example.com", "type Password Summer2024", "tap Log in",
-            "tap My journey", "tap All activities", "tap Track activity", "type ActivityName Rowing", "type Duration 45", "type Calories 300", "tap Save", "show"));
+        var activity = AppRun.LastPage(run.Run([.. SignInTests.SignInAs("alex.morgan@example.com", "Summer2024"),
+            "tap My journey", "tap All activities", "tap Track activity", "type ActivityName Rowing", "type Duration 45", "type Calories 300", "tap Save", "show"]));
 
         Assert.Contains("My activities", activity);
         Assert.Contains("1 activities\n45 min on average\n300 kcal", activity);
@@ -83,8 +83,8 @@ public class JourneyTests
     {
         using var run = new AppRun();
 
-        var form = AppRun.LastPage(run.Run("tap Log in", "type Email alex.morgan@example.com", "type Password Summer2024", "tap Log in",
-            "tap My journey", "tap Track activity", "type Duration an hour", "tap Save", "show"));
+        var form = AppRun.LastPage(run.Run([.. SignInTests.SignInAs("alex.morgan@example.com", "Summer2024"),
+            "tap My journey", "tap Track activity", "type Duration an hour", "tap Save", "show"]));
         var activity = AppRun.LastPage(run.Run("tap My journey", "tap All activities", "show"));
 
         Assert.Contains("Activity log duration regex message error", form);
@@ -96,8 +96,8 @@ public class JourneyTests
     {
         using var run = new AppRun();
 
-        var history = AppRun.LastPage(run.Run("tap Log in", "type Email alex.morgan@example.com", "type Password Summer2024", "tap Log in",
-            "tap My journey", "tap All activities", "tap Show history", "show"));
+        var history = AppRun.LastPage(run.Run([.. SignInTests.SignInAs("alex.morgan@example.com", "Summer2024"),
+            "tap My journey", "tap All activities", "tap Show history", "show"]));
 
         Assert.Contains("All activities", history);
         Assert.Contains($"{DateTime.Today.AddDays(-40):MMMM yyyy}\nCycling\n45 min · 380 kcal\nYoga\n30 min · 120 kcal", history);

@@ -8,14 +8,13 @@ namespace LORVINOR.Tests;
 /// </summary>
 public class KeytagTests
 {
-    static string[] SignIn(string email, string password) => ["tap Log in", $"type Email {email}", $"type Password {password}", "tap Log in"];
 
     [Fact]
     public void A_member_sees_their_keytag_from_the_backend()
     {
         using var run = new AppRun();
 
-        var page = AppRun.LastPage(run.Run([.. SignIn("alex.morgan@example.com", "Summer2024"), "tap View my keytag"]));
+        var page = AppRun.LastPage(run.Run([.. SignInTests.SignInAs("alex.morgan@example.com", "Summer2024"), "tap View my keytag"]));
 
         Assert.Contains("== DXKeytagPage", page);
         Assert.Contains("Welcome back, Alex", page);
@@ -28,7 +27,7 @@ public class KeytagTests
     {
         using var run = new AppRun();
 
-        var output = run.Run([.. SignIn("riley.park@example.com", "Guest2024"), "tap View my keytag", "tap Join now"]);
+        var output = run.Run([.. SignInTests.SignInAs("riley.park@example.com", "Guest2024"), "tap View my keytag", "tap Join now"]);
 
         Assert.Contains("Your keytag is locked", output);
         Assert.Contains("(system) open " + run.BackendUri + "join?keytag=G2000001", output);
@@ -41,7 +40,7 @@ public class KeytagTests
         run.Environment["LORVINOR_KeytagTimeOutInSec"] = "10";
         run.Environment["IOS_HOST_QUIET_MS"] = "1500";
 
-        var output = run.Run([.. SignIn("alex.morgan@example.com", "Summer2024"), "tap View my keytag", .. Enumerable.Repeat("show", 8)]);
+        var output = run.Run([.. SignInTests.SignInAs("alex.morgan@example.com", "Summer2024"), "tap View my keytag", .. Enumerable.Repeat("show", 8)]);
 
         Assert.Contains("== DXKeytagPage", output);
         Assert.StartsWith("== HomePage", AppRun.LastPage(output).TrimStart());

@@ -14,7 +14,7 @@ public class LinkMembershipTests
         using var run = new AppRun();
         string[] link(string zipCode) => ["tap Continue", "type Barcode 1000003", $"type ZipCode {zipCode}", "tap Confirm"];
 
-        var output = run.Run(["tap Log in", "type Email sam.taylor@example.com", "type Password Cardio123", "tap Log in",
+        var output = run.Run([.. SignInTests.SignInAs("sam.taylor@example.com", "Cardio123"),
             "tap Menu", "tap Link your gym membership", .. link("10001"), "tap OK", .. link("m5v 2t6"), "tap Explore the app"]);
         var signIn = await run.Http.PostAsJsonAsync("auth/login", new { email = "sam.taylor@example.com", password = "Cardio123" });
         var member = await signIn.Content.ReadFromJsonAsync<JsonElement>();

@@ -6,9 +6,8 @@ namespace LORVINOR.Tests;
 /// </summary>
 public class MembershipTests
 {
-    static string[] SignIn(string email, string password) => ["tap Log in", $"type Email {email}", $"type Password {password}", "tap Log in"];
 
-    static readonly string[] Alex = SignIn("alex.morgan@example.com", "Summer2024");
+    static readonly string[] Alex = SignInTests.SignInAs("alex.morgan@example.com", "Summer2024");
 
     [Fact]
     public void The_membership_page_shows_the_members_card_plan_agreement_and_monthly_fee()
@@ -46,7 +45,7 @@ public class MembershipTests
     {
         using var run = new AppRun();
 
-        var output = run.Run([.. SignIn("taylor.reed@example.com", "Rowing2025"), "tap Menu", "tap My membership", "show", "tap Upgrade", "show"]);
+        var output = run.Run([.. SignInTests.SignInAs("taylor.reed@example.com", "Rowing2025"), "tap Menu", "tap My membership", "show", "tap Upgrade", "show"]);
 
         Assert.Contains("Fee $35.00", AppRun.LastPage(output));
         Assert.DoesNotContain("== SubscriptionInfoPage", output);
@@ -73,7 +72,7 @@ public class MembershipTests
     {
         using var run = new AppRun();
 
-        var output = run.Run([.. SignIn("jamie.chen@example.com", "Lift4Life"), "tap Menu", "tap Amenity BC free hair cuts", "show"]);
+        var output = run.Run([.. SignInTests.SignInAs("jamie.chen@example.com", "Lift4Life"), "tap Menu", "tap Amenity BC free hair cuts", "show"]);
 
         Assert.StartsWith("\n== ZNScheduleACutPage", AppRun.LastPage(output));
     }
@@ -83,7 +82,7 @@ public class MembershipTests
     {
         using var run = new AppRun();
 
-        var output = run.Run([.. SignIn("sam.taylor@example.com", "Cardio123"), "tap Menu", "tap Find a club", "type Search Chicago", "tap Search",
+        var output = run.Run([.. SignInTests.SignInAs("sam.taylor@example.com", "Cardio123"), "tap Menu", "tap Find a club", "type Search Chicago", "tap Search",
             "tap Pre register", "tap Pre register", "show", "type FirstName Sam", "type LastName Taylor", "type Email sam.taylor@example.com",
             "tap Pre register", "show", "tap View club details", "show"]);
 
@@ -102,7 +101,7 @@ public class MembershipTests
         string[] preRegister = ["tap Menu", "tap Find a club", "type Search Chicago", "tap Search", "tap Pre register",
             "type FirstName Sam", "type LastName Taylor", "type Email sam.taylor@example.com", "tap Pre register"];
 
-        var output = run.Run([.. SignIn("sam.taylor@example.com", "Cardio123"), .. preRegister, "tap Go home screen", .. preRegister, "show"]);
+        var output = run.Run([.. SignInTests.SignInAs("sam.taylor@example.com", "Cardio123"), .. preRegister, "tap Go home screen", .. preRegister, "show"]);
 
         Assert.Contains("This email is pre-registered at the club already.", AppRun.LastPage(output));
     }
@@ -112,7 +111,7 @@ public class MembershipTests
     {
         using var run = new AppRun();
 
-        var output = run.Run([.. SignIn("drew.ellis@example.com", "Stream2026"), "tap Menu", "tap My membership", "tap Join a club", "show"]);
+        var output = run.Run([.. SignInTests.SignInAs("drew.ellis@example.com", "Stream2026"), "tap Menu", "tap My membership", "tap Join a club", "show"]);
 
         Assert.StartsWith("\n== ChooseAClubPage: Find a club", AppRun.LastPage(output));
     }

@@ -12,9 +12,8 @@ namespace LORVINOR.Tests;
 /// </summary>
 public class PerksTests
 {
-    static string[] SignIn(string email, string password) => ["tap Log in", $"type Email {email}", $"type Password {password}", "tap Log in"];
 
-    static readonly string[] Alex = SignIn("alex.morgan@example.com", "Summer2024");
+    static readonly string[] Alex = SignInTests.SignInAs("alex.morgan@example.com", "Summer2024");
 
     [Fact]
     public void A_member_opens_their_perks_from_the_home_and_picks_a_category()
@@ -69,7 +68,7 @@ public class PerksTests
 
         var classic = AppRun.LastPage(run.Run([.. Alex, "tap My perks", "tap Summit Running Shoes", "show"]));
         using var blackCardRun = new AppRun();
-        var blackCard = AppRun.LastPage(blackCardRun.Run([.. SignIn("jamie.chen@example.com", "Lift4Life"), "tap My perks", "tap Summit Running Shoes", "show"]));
+        var blackCard = AppRun.LastPage(blackCardRun.Run([.. SignInTests.SignInAs("jamie.chen@example.com", "Lift4Life"), "tap My perks", "tap Summit Running Shoes", "show"]));
 
         Assert.DoesNotContain("Promo code", classic);
         Assert.Contains("[Upgrade to BC]", classic);

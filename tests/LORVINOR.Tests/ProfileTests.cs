@@ -6,7 +6,7 @@ namespace LORVINOR.Tests;
 public class ProfileTests
 {
     static readonly string[] OpenPersonalDetails =
-        ["tap Log in", "type Email alex.morgan@example.com", "type Password Summer2024", "tap Log in", "tap Menu", "tap My personal details"];
+        [.. SignInTests.SignInAs("alex.morgan@example.com", "Summer2024"), "tap Menu", "tap My personal details"];
 
     [Fact]
     public void Personal_details_changed_on_the_page_are_kept_by_the_backend_and_a_field_breaking_its_rule_shows_its_error()
@@ -29,8 +29,8 @@ public class ProfileTests
     {
         using var run = new AppRun();
 
-        var output = run.Run("tap Log in", "type Email sam.taylor@example.com", "type Password Cardio123", "tap Log in", "tap Menu",
-            "tap My personal details", "tap Edit", "type PhoneNumber (416) 555-0100", "tap Update", "show", "tap General ok", "show");
+        var output = run.Run([.. SignInTests.SignInAs("sam.taylor@example.com", "Cardio123"), "tap Menu",
+            "tap My personal details", "tap Edit", "type PhoneNumber (416) 555-0100", "tap Update", "show", "tap General ok", "show"]);
 
         Assert.Contains("== DXPopupPage: Personal Details\nPersonal Details\nYour personal details have been updated.", output);
         Assert.StartsWith("\n== DXLeftSideMenuPage", AppRun.LastPage(output));
@@ -43,7 +43,7 @@ public class ProfileTests
 public class FitnessProfileTests
 {
     static readonly string[] OpenFitnessProfile =
-        ["tap Log in", "type Email alex.morgan@example.com", "type Password Summer2024", "tap Log in", "tap My journey", "tap Fitness profile"];
+        [.. SignInTests.SignInAs("alex.morgan@example.com", "Summer2024"), "tap My journey", "tap Fitness profile"];
 
     [Fact]
     public void A_weight_changed_with_its_unit_is_kept_by_the_backend()

@@ -9,14 +9,13 @@ namespace LORVINOR.Tests;
 /// </summary>
 public class ReferFriendTests
 {
-    static string[] SignIn(string email, string password) => ["tap Log in", $"type Email {email}", $"type Password {password}", "tap Log in"];
 
     [Fact]
     public void A_member_shares_their_code_and_sees_the_friends_who_joined_with_it_now_and_at_the_next_start()
     {
         using var run = new AppRun();
 
-        var output = run.Run([.. SignIn("alex.morgan@example.com", "Summer2024"), "tap Refer a friend", "tap Refer a friend share code title", "tap View my referrals"]);
+        var output = run.Run([.. SignInTests.SignInAs("alex.morgan@example.com", "Summer2024"), "tap Refer a friend", "tap Refer a friend share code title", "tap View my referrals"]);
         var nextStart = run.Run("tap Refer a friend");
 
         Assert.Contains($"(system) share Refer a friend ALEXM1 {run.BackendUri}join?referral=ALEXM1", output);
@@ -31,7 +30,7 @@ public class ReferFriendTests
     {
         using var run = new AppRun();
 
-        var output = run.Run([.. SignIn("sam.taylor@example.com", "Cardio123"), "tap Refer a friend", "tap Join now"]);
+        var output = run.Run([.. SignInTests.SignInAs("sam.taylor@example.com", "Cardio123"), "tap Refer a friend", "tap Join now"]);
 
         Assert.DoesNotContain("[View my referrals]", output);
         Assert.Contains($"(system) open {run.BackendUri}join", output);

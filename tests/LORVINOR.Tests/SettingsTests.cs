@@ -5,14 +5,13 @@ namespace LORVINOR.Tests;
 /// </summary>
 public class SettingsTests
 {
-    static string[] SignIn(string email, string password) => ["tap Log in", $"type Email {email}", $"type Password {password}", "tap Log in"];
 
     [Fact]
     public void The_lab_data_sharing_a_member_turns_on_is_still_on_at_the_next_start()
     {
         using var run = new AppRun();
 
-        var output = run.Run([.. SignIn("alex.morgan@example.com", "Summer2024"), "tap Menu", "tap App settings", "tap ShareLabData", "show"]);
+        var output = run.Run([.. SignInTests.SignInAs("alex.morgan@example.com", "Summer2024"), "tap Menu", "tap App settings", "tap ShareLabData", "show"]);
         var nextStart = AppRun.LastPage(run.Run("tap Menu", "tap App settings"));
 
         Assert.Contains("== DXSettingsPage: App settings\nLanguage\nEnglish\nShare my lab data\n(ShareLabData: off)\nYour lab data is not shared", output);

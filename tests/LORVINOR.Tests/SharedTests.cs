@@ -5,7 +5,7 @@ namespace LORVINOR.Tests;
 /// </summary>
 public class SharedTests
 {
-    static readonly string[] SignIn = ["tap Log in", "type Email alex.morgan@example.com", "type Password Summer2024", "tap Log in"];
+    static readonly string[] SignIn = [.. SignInTests.SignInAs("alex.morgan@example.com", "Summer2024")];
 
     [Fact]
     public void A_member_who_denied_location_is_told_so_and_can_go_to_the_settings()

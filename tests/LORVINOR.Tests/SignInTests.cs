@@ -5,7 +5,9 @@ namespace LORVINOR.Tests;
 /// </summary>
 public class SignInTests
 {
-    internal static readonly string[] SignIn = ["tap Log in", "type Email alex.morgan@example.com", "type Password Summer2024", "tap Log in"];
+    internal static string[] SignInAs(string email, string password) => ["tap Log in", $"type Email {email}", $"type Password {password}", "tap Log in"];
+
+    internal static readonly string[] SignIn = SignInAs("alex.morgan@example.com", "Summer2024");
 
     /// <summary>Logging out from the home page: the side menu's Log out, confirmed.</summary>
     internal static readonly string[] LogOut = ["tap Menu", "tap Log out", "tap General ok"];

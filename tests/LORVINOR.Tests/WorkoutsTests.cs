@@ -28,13 +28,13 @@ public class WorkoutsTests
     {
         using var run = new AppRun();
 
-        var landing = AppRun.LastPage(run.Run("tap Log in", "type Email jamie.chen@example.com", "type Password Lift4Life", "tap Log in", "tap Workouts", "tap Close", "show"));
+        var landing = AppRun.LastPage(run.Run([.. SignInTests.SignInAs("jamie.chen@example.com", "Lift4Life"), "tap Workouts", "tap Close", "show"]));
 
         Assert.Contains("Popular workouts\n[See all]", landing);
         Assert.DoesNotContain("Workouts for you", landing);
     }
 
-    static readonly string[] JamiesWorkouts = ["tap Log in", "type Email jamie.chen@example.com", "type Password Lift4Life", "tap Log in", "tap Workouts"];
+    static readonly string[] JamiesWorkouts = [.. SignInTests.SignInAs("jamie.chen@example.com", "Lift4Life"), "tap Workouts"];
 
     [Fact]
     public void A_member_who_personalizes_their_experience_with_a_goal_gets_workouts_picked_for_them()
