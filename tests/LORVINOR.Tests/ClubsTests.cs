@@ -6,8 +6,7 @@ namespace LORVINOR.Tests;
 /// </summary>
 public class ClubsTests
 {
-    static readonly string[] SignIn = [.. SignInTests.SignInAs("alex.morgan@example.com", "Summer2024")];
-    static readonly string[] FindAClub = [.. SignIn, "tap Menu", "tap Find a club"];
+    static readonly string[] FindAClub = [.. SignInTests.SignIn, "tap Menu", "tap Find a club"];
 
     static void InOrder(string page, params string[] texts)
     {
@@ -85,7 +84,7 @@ public class ClubsTests
     {
         using var run = new AppRun();
 
-        var output = run.Run([.. SignIn, "tap Menu", "tap Club capacity", "tap Add favorite clubs", "type Search Chicago", "tap Search",
+        var output = run.Run([.. SignInTests.SignIn, "tap Menu", "tap Club capacity", "tap Add favorite clubs", "type Search Chicago", "tap Search",
             "tap Add favorite clubs", "back", "show", "tap Remove from favorite", "show"]);
 
         var added = output[output.LastIndexOf("== DXFavoriteClubsPage", output.LastIndexOf("== DXFavoriteClubsPage", StringComparison.Ordinal) - 1, StringComparison.Ordinal)..];
@@ -100,7 +99,7 @@ public class ClubsTests
     {
         using var run = new AppRun();
 
-        var page = AppRun.LastPage(run.Run([.. SignIn, "tap Menu", "tap Club details", "show"]));
+        var page = AppRun.LastPage(run.Run([.. SignInTests.SignIn, "tap Menu", "tap Club details", "show"]));
 
         Assert.Contains("== ClubDetailsPage", page);
         Assert.Contains("Chelsea\n240 W 23rd St, New York , NY", page);

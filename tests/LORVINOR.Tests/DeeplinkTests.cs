@@ -6,14 +6,12 @@ namespace LORVINOR.Tests;
 /// </summary>
 public class DeeplinkTests
 {
-    static readonly string[] SignIn = [.. SignInTests.SignInAs("alex.morgan@example.com", "Summer2024")];
-
     [Fact]
     public void A_link_opens_the_page_its_handler_takes_the_member_to()
     {
         using var run = new AppRun();
 
-        var output = run.Run([.. SignIn, "open https://app.example.com/inbox-messages", "show"]);
+        var output = run.Run([.. SignInTests.SignIn, "open https://app.example.com/inbox-messages", "show"]);
 
         Assert.Contains("== InboxMessagesPage: Inbox\nYour free month is waiting", AppRun.LastPage(output));
     }
@@ -23,7 +21,7 @@ public class DeeplinkTests
     {
         using var run = new AppRun();
 
-        var page = AppRun.LastPage(run.Run([.. SignIn, "open https://app.example.com/refer-a-friend", "show"]));
+        var page = AppRun.LastPage(run.Run([.. SignInTests.SignIn, "open https://app.example.com/refer-a-friend", "show"]));
 
         Assert.StartsWith("\n== DXReferFriendPage: Refer a friend", page);
     }
@@ -66,7 +64,7 @@ public class DeeplinkTests
     {
         using var run = new AppRun();
 
-        var output = run.Run([.. SignIn, "open https://app.example.com/no-such-page", "show"]);
+        var output = run.Run([.. SignInTests.SignIn, "open https://app.example.com/no-such-page", "show"]);
 
         Assert.StartsWith("\n== HomePage: Home", AppRun.LastPage(output));
     }
