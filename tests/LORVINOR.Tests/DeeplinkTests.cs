@@ -49,6 +49,16 @@ public class DeeplinkTests
     }
 
     [Fact]
+    public void A_classes_link_opens_the_classes_web_page_of_the_member()
+    {
+        using var run = new AppRun();
+
+        var page = AppRun.LastPage(run.Run([.. SignInTests.SignIn, "open https://app.example.com/pf-classes", "show"]));
+
+        Assert.StartsWith("\n== WebPage: LORVINOR Classes", page);
+    }
+
+    [Fact]
     public void A_members_link_leaves_a_visitor_where_they_are()
     {
         using var run = new AppRun();

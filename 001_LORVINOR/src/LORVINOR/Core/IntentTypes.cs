@@ -22,6 +22,7 @@ namespace LORVINOR.Core
         InformationalLibrary,
         EditCurrentOrder,
         EditHistoryOrder,
-        TrackActivity
+        TrackActivity,
+        PFClasses
     }
 }

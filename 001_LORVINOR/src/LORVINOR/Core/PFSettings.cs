@@ -27,5 +27,10 @@ namespace LORVINOR.Core
         /// What tells the app that the member's region changed; null until one is set.
         /// </summary>
         public static ChangeLocationProvider ChangeLocationProvider { get; set; }
+
+        /// <summary>
+        /// Whether the app runs against a test environment rather than production.
+        /// </summary>
+        public static bool IsUatEnvironment => BradeNor.DependencyContainer.Resolve<IAppConfiguration>().Environment != AppSettings.EnvironmentProduction;
     }
 }

@@ -21,6 +21,11 @@ namespace LORVINOR.Forms
 		public const string URL_PARAM = "url";
 
 		/// <summary>
+		/// The web sites of the production and test environments.
+		/// </summary>
+		protected const string PROD_DOMAIN = "https://www.example.com/", UAT_DOMAIN = "https://uat.example.com/";
+
+		/// <summary>
 		/// A handler that only declares its intent type opens its page.
 		/// </summary>
 		public virtual Task<bool> Execute(IConnectionService service, LinkIntent data) => OpenPage();

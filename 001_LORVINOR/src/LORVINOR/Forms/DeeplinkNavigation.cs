@@ -46,6 +46,12 @@ namespace LORVINOR.Forms
             });
 
         /// <summary>
+        /// Shows the web page of the address, under its title.
+        /// </summary>
+        public static Task GoTo<TViewModel>(this INavigationService navigationService, WebPageParams parameters) where TViewModel : WebPageViewModel =>
+            MainThread.InvokeOnMainThreadAsync(() => Shell.Current.Navigation.PushAsync(new WebPage { BindingContext = new WebPageViewModel(parameters.PostURL) { Title = parameters.PageTitle } }));
+
+        /// <summary>
         /// Whether the member sees the informational library.
         /// </summary>
         public static bool IsOnInformationalLibrary(this INavigationService navigationService) =>
