@@ -1,7 +1,8 @@
 namespace LORVINOR.Tests;
 
 /// <summary>
-/// The app's settings from the side menu: the member's lab data sharing switch, kept on the device; a visitor's settings.
+/// The app's settings from the side menu: the member's lab data sharing switch, kept on the device; health data
+/// turned on through the health access screen; a visitor's settings.
 /// </summary>
 public class SettingsTests
 {
@@ -27,5 +28,17 @@ public class SettingsTests
         var page = AppRun.LastPage(run.Run("tap Explore the app", "tap Menu", "tap App settings"));
 
         Assert.Contains("== DXSettingsPage: App settings\nLanguage\nEnglish\n--", page);
+    }
+
+    [Fact]
+    public void Turning_health_data_on_asks_on_the_health_access_screen_and_the_switch_shows_on()
+    {
+        using var run = new AppRun();
+
+        var output = run.Run([.. SignInTests.SignIn, "tap Menu", "tap App settings", "tap HealthKit", "tap ShowPermissions", "show"]);
+
+        Assert.Contains("== DXAppleHealthAccessPage: Connect apple health\nConnect apple health description\n[Connect apple health]", output);
+        Assert.Contains("== DXSettingsPage: App settings", AppRun.LastPage(output));
+        Assert.Contains("HealthKit\n(HealthKit: on)", AppRun.LastPage(output));
     }
 }

@@ -81,7 +81,7 @@ namespace LORVINOR.Core
     {
         public const bool UsePFCountryDetection = false;
 
-        public const bool UsePGTA = false;
+        public const bool UsePGTA = true;
     }
 
     public enum PFFeatureType

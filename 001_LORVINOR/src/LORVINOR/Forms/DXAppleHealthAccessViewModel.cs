@@ -13,7 +13,7 @@ namespace LORVINOR.Forms;
 /// Health access screen state, holding the wearable source and a completion source for closing the
 /// screen.
 /// </summary>
-public class DXAppleHealthAccessViewModel : ViewModelBase
+public partial class DXAppleHealthAccessViewModel : ViewModelBase
 {
     private readonly IWearableSource wearable;
     /// <summary>

@@ -14,6 +14,7 @@ public partial class DXSettingsViewModel
         var dialogService = DialogService;
         Wearables = MauiProgram.Services.GetServices<IWearableSource>()
             .Select(source => new WearableViewModel(source, dialogService, SetDisableAllSource)).ToList();
+        WearablesSource.AddRange(Wearables);
     }
 
     public List<WearableViewModel> Wearables { get; }

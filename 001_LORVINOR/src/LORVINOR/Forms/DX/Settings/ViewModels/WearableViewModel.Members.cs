@@ -1,5 +1,6 @@
 using BradeNor;
 using LORVINOR.Core;
+using LORVINOR.Forms.DX.Settings.Views;
 
 namespace LORVINOR.Forms.DX.Settings.ViewModels;
 
@@ -41,11 +42,12 @@ public partial class WearableViewModel
     private string GetAutomationId() => _source.NameKey.ToString();
 
     /// <summary>
-    /// The source's privacy screen; the switch checks the source's access again when the member comes back.
+    /// The health access screen, which answers whether the member gave access; the switch checks the
+    /// source's access again when the member comes back.
     /// </summary>
     private void openPrivacyScreen()
     {
         _accessScreenOpenFlag = true;
-        _source.OpenPrivacyScreen();
+        _ = PushAsync(new DXAppleHealthAccessPage { BindingContext = new DXAppleHealthAccessViewModel(_source, _taskAccessScreen) });
     }
 }

@@ -57,6 +57,7 @@ public partial class WearableViewModel : DXSwitchViewModelBase
                     {
                         // Even when access is already Ok, the checkbox waits for the access screen
                         // result rather than being set at once.
+                        openPrivacyScreen();
                         SetAvailableCheckBox(await _taskAccessScreen.Task);
                         break;
                     }
