@@ -6,5 +6,7 @@ namespace LORVINOR.Core
     public static class ServiceLocator
     {
         public static T GetService<T>() => BradeNor.DependencyContainer.Resolve<T>();
+
+        public static T GetRequiredService<T>() => BradeNor.DependencyContainer.Resolve<T>();
     }
 }

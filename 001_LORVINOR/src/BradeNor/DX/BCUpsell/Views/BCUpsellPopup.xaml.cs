@@ -6,13 +6,9 @@ using Microsoft.Maui.Graphics;
 
 using MonkeyCache;
 
-using PF.Types;
 
 using BradeNor.CustomControls.Popup;
-using BradeNor.DependencyResolver;
 using BradeNor.DX.BCUpsell.ViewModels;
-using BradeNor.Messages;
-using BradeNor.Resources.Strings;
 
 namespace BradeNor.DX.BCUpsell.Views
 {

@@ -1,3 +1,4 @@
+using LORVINOR.Core;
 using LORVINOR.Forms.DX.Upgrade.ViewModels;
 
 namespace LORVINOR.Forms.DX.Upgrade.Views;
