@@ -47,4 +47,14 @@ public class DebugTests
         var page = AppRun.LastPage(run.Run(["tap Menu", .. settings, "show"]));
         Assert.Contains("ReferralProgramGroup\nControl", page);
     }
+
+    [Fact]
+    public void The_stripe_debug_page_lists_its_test_scenarios_and_detail_logging_writes_the_debug_log()
+    {
+        using var run = InternalBuild();
+        var output = run.Run([.. Menu, "tap Debug", "type screen Stripe debug", "back",
+            "type screen Common logs", "tap Detail log", "back", "back", "tap Menu"]);
+        Assert.Contains("== StripeDebugPage: Stripe debug\n(switch: off)\nNone\nCustom\n", output);
+        Assert.Contains("[DBG]", run.Log);
+    }
 }

@@ -6,6 +6,11 @@ namespace BradeNor.Services;
 /// </summary>
 public class StripeConfigManager : IStripeConfigManager
 {
+    /// <summary>
+    /// The test scenario value that means no scenario.
+    /// </summary>
+    public const string None = "none";
+
     private bool _isTurnedOn;
     private string? _overrideJoinFlowUrl;
     private string? _stripeTestScenario;

@@ -4,7 +4,7 @@ namespace LORVINOR.Core
     /// The features a page needs.
     /// </summary>
     [AttributeUsage(AttributeTargets.Class)]
-    public sealed class RequiredFeaturesAttribute(string[] features) : Attribute
+    public sealed class RequiredFeaturesAttribute(params string[] features) : Attribute
     {
         public string[] Features { get; } = features;
     }

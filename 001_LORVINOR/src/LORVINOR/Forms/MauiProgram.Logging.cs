@@ -16,7 +16,7 @@ public static partial class MauiProgram
     static void AddSerilogFileLogging(MauiAppBuilder builder)
     {
         Log.Logger = new LoggerConfiguration()
-            .MinimumLevel.Information()
+            .MinimumLevel.ControlledBy(Logger.Level)
             .WriteTo.File(Path.Combine(FileSystem.AppDataDirectory, "logs", "app-.log"), rollingInterval: RollingInterval.Day)
             .CreateLogger();
 

@@ -16,6 +16,8 @@ namespace LORVINOR.Forms
             new("Deep links test", () => new BradeNor.Debug.DeepLinks.DeepLinksTestPage("https://app.example.com/")),
             new("App config settings", () => new BradeNor.Debug.AppConfigSettings.Views.AppConfigSettingsPage()),
             new("Cache", () => new BradeNor.Debug.CacheDebug.CacheDebugPage()),
+            new("Stripe debug", () => new BradeNor.Features.Debug.Stripe.Views.StripeDebugPage()),
+            new("Common logs", () => new Debug.CommonLogsView()),
         ];
 
         public ICommand SelectedScreenCommand { get; } =

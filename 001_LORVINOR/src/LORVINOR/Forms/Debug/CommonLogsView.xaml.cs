@@ -1,8 +1,17 @@
+using System.Runtime.CompilerServices;
 using System.Windows.Input;
 using Firebase.Analytics;
-using LORVINOR.Core.WebServices;
 
 namespace LORVINOR.Forms.Debug;
+
+public partial class CommonLogsView : ContentPageBase
+{
+    public CommonLogsView()
+    {
+        InitializeComponent();
+        BindingContext = new CommonLogsViewModel();
+    }
+}
 
 /// <summary>
 /// Debug logging page; its toggle writes straight to the logger with no stored copy here.

@@ -1,9 +1,12 @@
+using BradeNor.Services;
 using PF.Models;
 
 namespace BradeNor.Features.Debug.Stripe.ViewModels;
 
 public partial class NoneItemViewModel : ItemViewModel
 {
+	public NoneItemViewModel(string name) : base(name) { }
+
 	/// <summary>
 	/// Points at the shared "none" value on StripeConfigManager.
 	/// </summary>

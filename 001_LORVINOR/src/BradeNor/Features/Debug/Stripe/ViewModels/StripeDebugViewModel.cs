@@ -13,6 +13,12 @@ public class StripeDebugViewModel : ViewModelBase
 	readonly IStripeConfigManager _stripeConfigManager;
 	readonly List<ItemViewModel> _items;
 
+	public StripeDebugViewModel()
+	{
+		Items = _items = [new NoneItemViewModel("None"), new CustomItemViewModel("Custom")];
+		SelectCommand = new Command<ItemViewModel>(SelectHandler);
+	}
+
 	public ICommand OpenStripeLiveModeCommand { get; }
 
 	public ICommand SelectCommand { get; }
