@@ -102,4 +102,17 @@ public class JourneyTests
         Assert.Contains("All activities", history);
         Assert.Contains($"{DateTime.Today.AddDays(-40):MMMM yyyy}\nCycling\n45 min · 380 kcal\nYoga\n30 min · 120 kcal", history);
     }
+
+    [Fact]
+    public void A_member_connects_their_health_data_from_the_journeys_tracker_through_the_system_settings()
+    {
+        using var run = new AppRun();
+
+        var output = run.Run([.. SignInTests.SignIn, "tap My journey", "tap Connect apple health", "show", "tap General go to settings", "show"]);
+
+        var pages = output.Split("\n== ");
+        Assert.Contains("PopupPage: DXAppleHealthPopup", pages[^3]);
+        Assert.Contains("(system) settings opened", output);
+        Assert.Contains("[Fitness profile]\nConnected", AppRun.LastPage(output));
+    }
 }

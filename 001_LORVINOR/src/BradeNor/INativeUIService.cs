@@ -21,6 +21,11 @@ namespace BradeNor
         Task<byte[]> CropPhotoAsync(byte[] data);
 
         /// <summary>
+        /// The system's settings of the app, where the member lets it read their health data.
+        /// </summary>
+        void OpenAppSettings() => AppInfo.Current.ShowSettingsUI();
+
+        /// <summary>
         /// A photo the member picks from the library and crops; null when they cancel either.
         /// </summary>
         async Task<byte[]> GetImageFromBrowser()

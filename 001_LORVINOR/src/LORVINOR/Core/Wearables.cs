@@ -1,3 +1,4 @@
+using CommunityToolkit.Mvvm.Messaging;
 using Serilog;
 
 namespace LORVINOR.Core
@@ -137,7 +138,37 @@ namespace LORVINOR.Core
         void LogStartE2EPFConnectEvent();
 
         void LogPairingMethodEvent(PairingMethods method);
+
+        /// <summary>
+        /// The fitness trackers the member connected.
+        /// </summary>
+        IEnumerable<FitnessTrackerSubscription> SubscribedWearables { get; }
+
+        /// <summary>
+        /// The fitness trackers the member can connect on this device.
+        /// </summary>
+        Task<IEnumerable<FitnessTrackerSubscription>> GetFitnessTrackerSources();
+
+        /// <summary>
+        /// Connects the tracker; false when there is none to connect.
+        /// </summary>
+        Task<bool> SubscribeToFitnessTracker(FitnessTrackerSubscription subscription);
     }
+
+    /// <summary>
+    /// A fitness tracker the member can connect, by its source.
+    /// </summary>
+    public record FitnessTrackerSubscription(FitnessTrackerSource Source);
+
+    /// <summary>
+    /// A source of fitness data: its id (such as Constants.AppleHealth) and the key of the device's source.
+    /// </summary>
+    public record FitnessTrackerSource(string SourceId, WearableKey NameKey);
+
+    /// <summary>
+    /// A fitness tracker was connected or disconnected.
+    /// </summary>
+    public record WearableSourceStateChangedMessage(WearableKey NameKey, WearableSourceState State);
 
     /// <summary>
     /// How the member gave a measurement: typed in, or from a connected source.
@@ -157,6 +188,25 @@ namespace LORVINOR.Core
         public void LogStartE2EPFConnectEvent() => Log.Information("Connecting an activity source started");
 
         public void LogPairingMethodEvent(PairingMethods method) => Log.Information("Measurement given by {Method}", method);
+
+        public IEnumerable<FitnessTrackerSubscription> SubscribedWearables => sources.Where(s => s.IsEnabled).Select(ToSubscription).ToList();
+
+        public Task<IEnumerable<FitnessTrackerSubscription>> GetFitnessTrackerSources() =>
+            Task.FromResult<IEnumerable<FitnessTrackerSubscription>>(sources.Select(ToSubscription).ToList());
+
+        public async Task<bool> SubscribeToFitnessTracker(FitnessTrackerSubscription subscription)
+        {
+            var source = sources.FirstOrDefault(s => subscription != null && s.NameKey == subscription.Source.NameKey);
+            if (source == null)
+                return false;
+            source.ManualConnect();
+            await EnableSource(source.GetType(), true);
+            WeakReferenceMessenger.Default.Send(new WearableSourceStateChangedMessage(source.NameKey, WearableSourceState.Ok));
+            return true;
+        }
+
+        static FitnessTrackerSubscription ToSubscription(IWearableSource source) =>
+            new(new FitnessTrackerSource(source.NameKey is WearableKey.HealthKit or WearableKey.Apple ? LORVINOR.Utilities.Constants.AppleHealth : source.NameKey.ToString(), source.NameKey));
 
         public async Task EnableSource(Type sourceType, bool enable)
         {

@@ -11,6 +11,7 @@ public partial class DXMyJourneyMainViewModel
         InitViewModels();
         DXMyJourneyCheckInViewModel = myJourneyCheckInViewModel;
         AboutMeSectionSectionViewModel = new DXMyJourneyAboutMeSectionViewModel();
+        TrackerViewModel = new DXFitnessTrackerViewModel();
     }
 
     /// <summary>

@@ -7,11 +7,11 @@ using LORVINOR.Models;
 using BradeNor;
 using BradeNor.Managers;
 using BradeNor.Services;
-using BradeNor.Services.Contracts;
+using AppService = LORVINOR.Forms.DX.Home.Dashboard.ViewModels.PFApp;
 
 namespace LORVINOR.Forms.DX.MyJourney;
 
-public class DXFitnessTrackerViewModel : DXFitnessTrackerViewModelBase, CommunityToolkit.Mvvm.Messaging.IRecipient<WearableSourceStateChangedMessage>
+public partial class DXFitnessTrackerViewModel : DXFitnessTrackerViewModelBase, CommunityToolkit.Mvvm.Messaging.IRecipient<WearableSourceStateChangedMessage>
 {
     /// <summary>
     /// The returned task is discarded, so refresh errors are not observed here.

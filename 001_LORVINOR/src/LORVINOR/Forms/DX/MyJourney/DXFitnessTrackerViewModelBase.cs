@@ -10,6 +10,6 @@ namespace LORVINOR.Forms.DX.MyJourney
         private bool _isConnected;
         public bool IsConnected { get => _isConnected; set { if (_isConnected != value) { _isConnected = value; OnPropertyChanged(); } } }
 
-        public ICommand Command { get; }
+        public ICommand Command { get; protected set; }
     }
 }

@@ -20,6 +20,7 @@ public partial class DXMyJourneyMainView
                         // The lazy tracker view is rebound after Initialized, because
                         // TrackerViewModel may be assigned after the initial binding.
                         FitnessTrackerView.BindingContext = vm.TrackerViewModel;
+                        FitnessTrackerView.LoadViewAsync();
                     }
                 };
             }

@@ -1,9 +1,6 @@
 using System.Windows.Input;
 using LORVINOR.Core;
 using LORVINOR.Core.Services;
-using LORVINOR.Forms.DX.Navigation;
-using LORVINOR.Forms.ShowNativeAlert;
-using LORVINOR.Models.Navigation;
 using LORVINOR.Utilities;
 using LORVINOR.Core.Interfaces;
 using BradeNor;
@@ -14,7 +11,7 @@ namespace LORVINOR.Forms.DX.MyJourney.FitnessTracker;
 /// Health-data step: subscribes to the Apple Health source if needed, then opens the app's system
 /// settings.
 /// </summary>
-public class DXAppleHealthViewModel : ViewModelBase
+public partial class DXAppleHealthViewModel : ViewModelBase
 {
     private readonly Func<Task> _callback;
     private readonly INativeUIService _nativeService;
@@ -27,7 +24,7 @@ public class DXAppleHealthViewModel : ViewModelBase
     {
         // The flag is stored before the page closes, so the origin is recorded even if the later
         // calls fail.
-        _kvpStoreService.Set(Constants.WearablesNavigatedFromEDLKey, true);
+        _kvpStoreService.SetValue(Constants.WearablesNavigatedFromEDLKey, true);
         
         await NavigationService.CloseCurrent();
 
