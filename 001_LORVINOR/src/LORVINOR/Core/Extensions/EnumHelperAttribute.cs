@@ -11,6 +11,11 @@ namespace LORVINOR.Core.Extensions
 
         public string DisplayName { get; set; }
 
+        /// <summary>
+        /// The short code sent or stored for the value.
+        /// </summary>
+        public string Code { get; set; }
+
         public string StringResourceId { get; set; }
 
         /// <summary>

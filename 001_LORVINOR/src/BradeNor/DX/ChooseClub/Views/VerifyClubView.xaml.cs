@@ -3,9 +3,7 @@ using System.Diagnostics.CodeAnalysis;
 using Microsoft.Maui.Controls;
 
 using LORVINOR.Forms;
-using LORVINOR.Forms.Controls;
 using LORVINOR.Forms.DX.ClubInfo.ViewModels;
-using BradeNor.Resources.Strings;
 
 namespace BradeNor.DX.ChooseClub.Views;
 

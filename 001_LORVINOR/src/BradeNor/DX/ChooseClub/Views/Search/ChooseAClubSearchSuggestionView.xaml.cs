@@ -1,5 +1,5 @@
 using Focus.PlanFinder.Constants;
-using Focus.PlanFinder.ViewModels;
+using LORVINOR.Forms;
 
 namespace BradeNor.DX.ChooseClub.Views.Search;
 
@@ -24,12 +24,12 @@ public partial class ChooseAClubSearchSuggestionView : VerticalStackLayout
     {
         base.OnBindingContextChanged();
 
-        var viewModel = BindingContext as SearchSuggestionItemViewModel;
+        var viewModel = BindingContext as IGeoPlace;
 
         if (viewModel == null)
             return;
 
-        SetTitle(viewModel.AutocompleteResult.Address, viewModel.SearchQuery);
+        SetTitle(viewModel.Text, viewModel.Match);
     }
 
     private void SetTitle(string address, string searchQuery)
@@ -39,7 +39,7 @@ public partial class ChooseAClubSearchSuggestionView : VerticalStackLayout
         Title = new FormattedString();
         if (!string.IsNullOrWhiteSpace(address))
         {
-            Title = Converters.ToLocationFormattedString(address, searchQuery);
+            Title = global::Focus.PlanFinder.Constants.Converters.ToLocationFormattedString(address, searchQuery);
         }
         // Only the first span of the converted title is shown; any further spans the converter
         // returns are dropped.
