@@ -23,6 +23,7 @@ namespace LORVINOR.Core
         EditCurrentOrder,
         EditHistoryOrder,
         TrackActivity,
-        PFClasses
+        PFClasses,
+        ExplorePF
     }
 }

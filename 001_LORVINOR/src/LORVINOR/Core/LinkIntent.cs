@@ -22,6 +22,8 @@ namespace LORVINOR.Core
 
         public string Url => RawData;
 
+        public Uri ToUri() => Uri.TryCreate(RawData, UriKind.Absolute, out var uri) ? uri : null;
+
         /// <summary>
         /// Whether the link came with a push notification.
         /// </summary>

@@ -20,7 +20,7 @@ namespace LORVINOR.Forms
 	/// Entry points that turn Salesforce push payloads into link intents and route them either to
 	/// the deferred link pipeline or to native navigation.
 	/// </summary>
-	public static class DeepLinkUtilities
+	public static partial class DeepLinkUtilities
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		static void ProcessLinkIntent(LinkIntent linkIntent)

@@ -1,12 +1,9 @@
 using LORVINOR.Core;
-using BradeNor.Interfaces;
-using BradeNor.ViewModels;
 using System;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using BradeNor.Utilities;
 using BradeNor.Extensions;
-using BradeNor.Helpers;
 using LORVINOR.Core.Interfaces;
 using LORVINOR.Core.Services;
 

@@ -7,7 +7,7 @@ using BradeNor;
 
 namespace LORVINOR.Forms.DX.ExplorePF.ViewModels;
 
-public class DXExplorePFViewModel : ViewModelBase
+public partial class DXExplorePFViewModel : ViewModelBase
 {
 	private readonly ILocalizationResourceManager _localizationResourceManager;
 	private readonly IOnboardRouter _onboardRouter;

@@ -19,7 +19,7 @@ public abstract partial class DXExplorePFItemBaseView : ContentView
     {
         base.OnBindingContextChanged();
 
-        if (BindingContext is not DXExplorePFItemViewModel vm) return;
+        if (BindingContext is not DXExplorePFBaseItemViewModel vm) return;
 
         vm.Width = WidthRequest;
     }

@@ -10,7 +10,7 @@ public partial class DXExplorePfPage : ContentPageBase
     protected override void OnAppearing()
     {
         // Does nothing, not even the base call, if the view model is not the explore page type.
-        if (BindingContext is not DXExplorePFPageViewModelBase vm) return;
+        if (BindingContext is not DXExplorePFViewModel vm) return;
 
         UpdateTopMargin();
 
@@ -21,7 +21,7 @@ public partial class DXExplorePfPage : ContentPageBase
 
     private void UpdateTopMargin()
     {
-        if (BindingContext is not DXExplorePFPageViewModelBase) return;
+        if (BindingContext is not DXExplorePFViewModel) return;
 
         // Pads the title below the top safe-area inset.
         TitleSection.Padding = new Thickness(0, Insets.TopInset, 0, 0);

@@ -2,7 +2,7 @@ using System.Windows.Input;
 
 namespace LORVINOR.Forms.DX.ExplorePF.ViewModels.Ancillary;
 
-public abstract class DXExplorePFBaseItemViewModel : ViewModelBase
+public abstract partial class DXExplorePFBaseItemViewModel : ViewModelBase
 {
 	private Action? _templatedViewOnAppeared;
 

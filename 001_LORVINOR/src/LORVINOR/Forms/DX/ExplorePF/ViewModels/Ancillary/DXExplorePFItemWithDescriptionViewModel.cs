@@ -6,7 +6,7 @@ namespace LORVINOR.Forms.DX.ExplorePF.ViewModels.Ancillary;
 /// Carousel item showing a background image with a description text; every value is read-only after
 /// construction.
 /// </summary>
-public class DXExplorePFItemWithDescriptionViewModel : DXExplorePFBaseItemViewModel
+public partial class DXExplorePFItemWithDescriptionViewModel : DXExplorePFBaseItemViewModel
 {
 	private readonly ImageSource? _backgroundImageSource;
 	private readonly ImageSource? _placeholder;

@@ -6,7 +6,7 @@ namespace LORVINOR.Forms.DX.ExplorePF.ViewModels.Ancillary;
 /// Carousel item showing a background image with a logo, an optional SVG icon and an optional
 /// scroll animation.
 /// </summary>
-public class DXExplorePFItemWithLogoViewModel : DXExplorePFBaseItemViewModel
+public partial class DXExplorePFItemWithLogoViewModel : DXExplorePFBaseItemViewModel
 {
 	private readonly ImageSource? _backgroundImageSource;
 	private readonly ImageSource? _placeholder;

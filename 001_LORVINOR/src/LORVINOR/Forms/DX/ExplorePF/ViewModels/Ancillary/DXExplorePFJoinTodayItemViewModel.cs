@@ -7,7 +7,7 @@ namespace LORVINOR.Forms.DX.ExplorePF.ViewModels.Ancillary;
 /// <summary>
 /// Last carousel item, offering to join or to return to the home screen.
 /// </summary>
-public class DXExplorePFJoinTodayItemViewModel : DXExplorePFBaseItemViewModel
+public partial class DXExplorePFJoinTodayItemViewModel : DXExplorePFBaseItemViewModel
 {
 	private readonly ImageSource? _backgroundImageSource;
 	private readonly ImageSource? _placeholder;
