@@ -57,4 +57,14 @@ public class DebugTests
         Assert.Contains("== StripeDebugPage: Stripe debug\n(switch: off)\nNone\nCustom\n", output);
         Assert.Contains("[DBG]", run.Log);
     }
+
+    [Fact]
+    public void The_proxy_set_on_the_proxy_page_is_kept_in_the_cache()
+    {
+        using var run = InternalBuild();
+        var output = run.Run([.. Menu, "tap Debug", "type screen Proxy", "type Address 192.0.2.7", "type Port 8888", "back",
+            "type screen Cache", "tap Proxy.Address", "back", "tap Proxy.Port"]).Split("\n== ");
+        Assert.Contains(output, p => p.StartsWith("CacheDetailsDebugPage: Proxy.Address\n192.0.2.7"));
+        Assert.StartsWith("CacheDetailsDebugPage: Proxy.Port\n8888", output[^1]);
+    }
 }

@@ -18,6 +18,7 @@ namespace LORVINOR.Forms
             new("Cache", () => new BradeNor.Debug.CacheDebug.CacheDebugPage()),
             new("Stripe debug", () => new BradeNor.Features.Debug.Stripe.Views.StripeDebugPage()),
             new("Common logs", () => new Debug.CommonLogsView()),
+            new("Proxy", () => new BradeNor.Debug.ProxyDebug.ProxyDebugPage()),
         ];
 
         public ICommand SelectedScreenCommand { get; } =

@@ -4,7 +4,11 @@ using System.Diagnostics.CodeAnalysis;
 using Microsoft.Maui.Controls.Xaml;
 using LORVINOR.Forms;
 
-[XamlFilePath("Features/Debug/ProxyDebug/ProxyDebugPage.xaml")]
 public partial class ProxyDebugPage : ContentPageBase
 {
+    public ProxyDebugPage()
+    {
+        InitializeComponent();
+        BindingContext = new ProxyDebugViewModel();
+    }
 }

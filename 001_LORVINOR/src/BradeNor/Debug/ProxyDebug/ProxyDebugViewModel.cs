@@ -11,9 +11,11 @@ public class ProxyDebugViewModel : ViewModelBase
     private int? _port;
 
     /// <summary>
-    /// Unused alternative lookup; the setters write through the injected _cacheService.
+    /// The registered cache, which the constructor hands to _cacheService for the setters.
     /// </summary>
-    private ICacheService CacheService => ServiceLocator.Current.GetService<ICacheService>();
+    private ICacheService CacheService => LORVINOR.Core.ServiceLocator.GetService<ICacheService>();
+
+    public ProxyDebugViewModel() => _cacheService = CacheService;
 
     public string Address
     {

@@ -13,6 +13,11 @@ namespace LORVINOR.Core.Interfaces.Cache
         Task<bool> GetConfirmation(string id);
 
         Task SetConfirmation(string id);
+
+        /// <summary>
+        /// Keeps the data under the key until the given time.
+        /// </summary>
+        Task SetData<T>(string key, T data, DateTime expiresAt);
     }
 
     public class CacheService : ICacheService
@@ -24,6 +29,15 @@ namespace LORVINOR.Core.Interfaces.Cache
         public Task SetConfirmation(string id)
         {
             Barrel.Current.Add(ConfirmationKey(id), true, TimeSpan.FromDays(365));
+            return Task.CompletedTask;
+        }
+
+        public Task SetData<T>(string key, T data, DateTime expiresAt)
+        {
+            // The cache counts expiry from now, which cannot reach past the last date: a later time
+            // (DateTime.MaxValue) keeps the data for a hundred years.
+            var until = expiresAt < DateTime.Now.AddYears(100) ? expiresAt : DateTime.Now.AddYears(100);
+            Barrel.Current.Add(key, data, until - DateTime.Now);
             return Task.CompletedTask;
         }
     }
