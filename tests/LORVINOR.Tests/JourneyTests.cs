@@ -115,4 +115,18 @@ public class JourneyTests
         Assert.Contains("(system) settings opened", output);
         Assert.Contains("[Fitness profile]\nConnected", AppRun.LastPage(output));
     }
+
+    [Fact]
+    public void Once_the_member_connected_their_health_data_the_history_shows_the_health_stores_workouts()
+    {
+        using var run = new AppRun();
+        run.Environment["IOS_HOST_HEALTH_WORKOUTS"] = "Running,3,30,250";
+
+        var before = AppRun.LastPage(run.Run([.. SignInTests.SignIn, "tap My journey", "tap All activities", "tap Show history", "show"]));
+        var after = AppRun.LastPage(run.Run("tap My journey", "tap Connect apple health", "tap General go to settings",
+            "tap All activities", "tap Show history", "show"));
+
+        Assert.DoesNotContain("Running", before);
+        Assert.Contains("Running\n30 min · 250 kcal", after);
+    }
 }

@@ -1,6 +1,8 @@
 // Stand-in for HealthKit: the device's health store is a list of samples (steps, energy, body mass,
-// workouts) that a test fills through HKHealthStore.Samples; queries read it. Asking for access is
-// answered as the user allowing it.
+// workouts) that a test fills through HKHealthStore.Samples, or a run through the setting
+// IOS_HOST_HEALTH_WORKOUTS="type,days ago,minutes,kcal;..." (workouts starting at noon that day);
+// queries read it. Asking for access is answered as the user allowing it.
+using System.Globalization;
 using Foundation;
 
 namespace HealthKit;
@@ -93,7 +95,12 @@ public partial class HKSampleQuery(HKSampleType sampleType, NSPredicate predicat
 public partial class HKHealthStore : NSObject
 {
     /// <summary>The device's health data; a test adds samples here.</summary>
-    public static List<HKSample> Samples { get; } = new();
+    public static List<HKSample> Samples { get; } = (Environment.GetEnvironmentVariable("IOS_HOST_HEALTH_WORKOUTS") ?? "")
+        .Split(';', StringSplitOptions.RemoveEmptyEntries)
+        .Select(workout => workout.Split(','))
+        .Select(w => (HKSample)new HKWorkout(w[0], DateTime.UtcNow.Date.AddDays(-int.Parse(w[1])).AddHours(12),
+            DateTime.UtcNow.Date.AddDays(-int.Parse(w[1])).AddHours(12).AddMinutes(double.Parse(w[2], CultureInfo.InvariantCulture)), double.Parse(w[3], CultureInfo.InvariantCulture)))
+        .ToList();
 
     public static bool IsHealthDataAvailable => true;
 
