@@ -123,4 +123,16 @@ public class ClubsTests
         Assert.Contains("Home club\nChicago Loop", output);
         Assert.Contains("Chicago Loop\n55 W Monroe St", AppRun.LastPage(output));
     }
+
+    [Fact]
+    public void Joining_a_club_lists_its_plans_with_their_fees_and_the_comparison_of_their_benefits()
+    {
+        using var run = new AppRun();
+
+        var page = AppRun.LastPage(run.Run([.. SignInTests.SignIn, "tap Menu", "tap Link your gym membership", "tap Select a club", "show"]));
+
+        Assert.Contains("== DXMembershipsPage", page);
+        InOrder(page, "Chelsea", "Compare plans", "Free WiFi: yes | yes", "Bring a guest anytime: - | yes",
+            "Classic\n$15.00 / month", "No commitment\n[Join Classic]", "Black Card\n$24.99 / month", "12 months\n[Join Black Card]");
+    }
 }

@@ -34,7 +34,9 @@ public record HolidayDate(string Date, string Status, string Open, string Close)
 public record Announcement(string Type, string Text);
 
 public record ClubPlan(string Id, string Name, string DigitalExperience, decimal MonthlyFee, decimal StartupFee, decimal AnnualFee,
-    string Commitment, List<string> Amenities, bool BlackCardClubsOnly);
+    string Commitment, List<string> Amenities, bool BlackCardClubsOnly, List<PlanBenefit> Benefits, string PromoCode);
+
+public record PlanBenefit(string Id, string Code, string Name, int Sort);
 
 public class FavoriteClubs
 {
@@ -159,13 +161,20 @@ public class Clubs : IEndpoints
         });
 
         // The plans a club sells: Black Card plans only where the club is a Black Card club.
-        app.MapGet("/clubs/{id}/plans", (string id, Store store) =>
+        // With a promo code, only the plans sold under that code.
+        app.MapGet("/clubs/{id}/plans", (string id, Store store, string promoCode = null) =>
         {
             lock (store)
             {
                 if (store.Get<Club>("clubs").FirstOrDefault(c => c.Id == id) is not { } club)
                     return Results.NotFound();
-                return Results.Ok(store.Get<ClubPlan>("clubPlans").Where(p => !p.BlackCardClubsOnly || club.IsBlackCardClub));
+                return Results.Ok(store.Get<ClubPlan>("clubPlans")
+                    .Where(p => (!p.BlackCardClubsOnly || club.IsBlackCardClub) && string.Equals(p.PromoCode, string.IsNullOrEmpty(promoCode) ? null : promoCode, StringComparison.OrdinalIgnoreCase))
+                    .Select(p => new
+                    {
+                        p.Id, OfferName = p.Name, Class = p.Name, DigitalExperience = p.DigitalExperience, p.MonthlyFee, p.StartupFee, p.AnnualFee, p.Commitment,
+                        p.Amenities, p.BlackCardClubsOnly, Benefits = p.Benefits ?? [], JoinUrl = $"join?club={club.Id}&plan={p.Id}"
+                    }));
             }
         });
 

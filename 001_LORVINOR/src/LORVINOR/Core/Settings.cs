@@ -128,6 +128,8 @@ namespace LORVINOR.Core
             services.AddSingleton<BradeNor.Services.IDocumentLoaderService, BradeNor.Services.DocumentLoaderService>();
             services.AddSingleton<LORVINOR.Core.Services.Upgrade.IUpgradeService, LORVINOR.Core.Services.Upgrade.UpgradeService>();
             services.AddSingleton<IInClubJoinHelper, InClubJoinHelper>();
+            services.AddSingleton<IBuildingOffersProvider, BuildingOffersProvider>();
+            Routing.RegisterRoute(LORVINOR.Forms.DX.LeftSideMenu.ViewModels.MenuStateMachineExtensions.JoinClubPreviewRoute, typeof(LORVINOR.Forms.DX.Membership.DXMembershipsPage));
             DependencyService.Register<IInAppBrowserService, InAppBrowserService>();
 
             // billing and payments

@@ -81,6 +81,8 @@ public class AmenityFootnoteItem
 
 public partial class AmenitiesService : IAmenitiesService
 {
+    public string Mode { get; set; }
+
     /// <summary>
     /// Never assigned, so it stays null.
     /// </summary>

@@ -13,5 +13,7 @@ public enum EntryState
 	Error,
 	Success,
 	Normal,
-	Completed
+	Completed,
+	None,
+	Progress
 }

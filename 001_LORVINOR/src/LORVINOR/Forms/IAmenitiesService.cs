@@ -9,6 +9,11 @@ namespace LORVINOR.Forms;
 public interface IAmenitiesService
 {
     /// <summary>
+    /// The screen the amenities are read for, such as "Upgrade".
+    /// </summary>
+    string Mode { get; set; }
+
+    /// <summary>
     /// The async form takes a club id, and the overload below works from amenities already loaded.
     /// </summary>
     Task<List<string>> GetAmenitiesForMembershipLocalizedAsync(string pfxClubId, DigitalExperience? digitalExperience);

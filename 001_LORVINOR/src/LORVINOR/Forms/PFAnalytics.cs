@@ -15,6 +15,8 @@ namespace LORVINOR.Forms
         /// <summary>
         /// Engages the feedback SDK with the event and its properties.
         /// </summary>
+        public static void TrackEvent(AnalyticsEvent name, Dictionary<string, string> properties = null) => TrackEvent(name.ToString(), properties);
+
         public static void TrackEvent(string name, Dictionary<string, string> properties = null)
         {
             Plugin.Maui.Apptentive.Apptentive.Default.Engage(name, properties);

@@ -10,6 +10,7 @@ namespace LORVINOR.Forms.DX
             public static readonly Color Primary1 = Colors.Black;
             public static readonly Color Success3 = Colors.Green;
             public static readonly Color Error1 = Colors.Red;
+            public const string Border = "#E5E5E5";
         }
     }
 }

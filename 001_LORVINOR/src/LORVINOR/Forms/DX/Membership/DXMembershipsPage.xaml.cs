@@ -1,3 +1,4 @@
+using LORVINOR.Core;
 using LORVINOR.Forms.DX.ClubInfo.ViewModels;
 
 namespace LORVINOR.Forms.DX.Membership;
@@ -7,5 +8,6 @@ public partial class DXMembershipsPage
     public DXMembershipsPage()
     {
         InitializeComponent();
+        BindingContext = new DXMembershipsViewModel(IPFApp.Current.Services);
     }
 }

@@ -9,8 +9,6 @@ using LORVINOR.Forms.DX.Converter;
 using LORVINOR.Forms.DX.Upgrade.Models;
 using LORVINOR.Forms.DX.Upgrade.ViewModels;
 using LORVINOR.Utilities;
-using LORVINOR.Forms.DX.Search.Services;
-using BradeNor.DX.Models;
 
 namespace LORVINOR.Forms.DX.ClubInfo.ViewModels;
 
@@ -18,7 +16,7 @@ namespace LORVINOR.Forms.DX.ClubInfo.ViewModels;
 /// Builds the side by side amenity rows for the two plans held in
 /// SelectPlanToCompareStorage.Instance; Left and Right must be set before this is constructed.
 /// </summary>
-public class DXCompareMembershipPlans : ViewModelBase
+public partial class DXCompareMembershipPlans : DXMembershipPlanViewModel
 {
     private readonly IAmenitiesService _amenitiesService = LORVINOR.Core.IPFApp.Current.Services.GetService<IAmenitiesService>();
     private readonly SmartObservableCollection<DXPlanCompareItem> items = [];

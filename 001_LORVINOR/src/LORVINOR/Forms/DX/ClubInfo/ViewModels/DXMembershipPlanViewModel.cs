@@ -6,14 +6,13 @@ using LORVINOR.Forms.DX.Upgrade.Models;
 using LORVINOR.Models.DTO.PFX.MobileService;
 using LORVINOR.Utilities;
 using BradeNor;
-using BradeNor.ContentManagement;
 using BradeNor.Extensions;
 using BradeNor.Services;
 using Task = System.Threading.Tasks.Task;
 
 namespace LORVINOR.Forms.DX.ClubInfo.ViewModels;
 
-public class DXMembershipPlanViewModel : ViewModelBase
+public partial class DXMembershipPlanViewModel : ViewModelBase
 {
 	private readonly IAmenitiesService _amenitiesService;
 
@@ -185,6 +184,7 @@ public class DXMembershipPlanViewModel : ViewModelBase
 
 	public string OfferTitle
 	{
+		get => _offerTitle;
 		set
 		{
 			SetProperty(ref _offerTitle, value, "OfferTitle");
@@ -207,6 +207,7 @@ public class DXMembershipPlanViewModel : ViewModelBase
 
 	public string FeeText
 	{
+		get => _feeText;
 		set
 		{
 			SetProperty(ref _feeText, value, "FeeText");
@@ -255,6 +256,7 @@ public class DXMembershipPlanViewModel : ViewModelBase
 
 	public string StartupFee
 	{
+		get => _startupFee;
 		set
 		{
 			SetProperty(ref _startupFee, value, "StartupFee");
@@ -271,6 +273,7 @@ public class DXMembershipPlanViewModel : ViewModelBase
 
 	public string AnnualFee
 	{
+		get => _annualFee;
 		set
 		{
 			SetProperty(ref _annualFee, value, "AnnualFee");
@@ -287,6 +290,7 @@ public class DXMembershipPlanViewModel : ViewModelBase
 
 	public string Commitment
 	{
+		get => _commitment;
 		set
 		{
 			SetProperty(ref _commitment, value, "Commitment");
@@ -301,7 +305,7 @@ public class DXMembershipPlanViewModel : ViewModelBase
 		}
 	}
 
-	public bool IsPromoOffer { get; }
+	public bool IsPromoOffer { get; init; }
 
 	public bool IsMandatory => _isMandatory;
 

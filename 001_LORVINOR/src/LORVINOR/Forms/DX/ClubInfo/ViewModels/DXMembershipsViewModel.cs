@@ -1,6 +1,16 @@
+using System.Collections.ObjectModel;
+using System.Windows.Input;
+using CommunityToolkit.Mvvm.Input;
+using BradeNor;
+using LORVINOR.Core;
+using LORVINOR.Forms.DX.Membership;
+using LORVINOR.Models.DTO.PFX.MobileService;
+using LORVINOR.Utilities;
+using static LORVINOR.Forms.DX.DXAppStyle;
+
 namespace LORVINOR.Forms.DX.ClubInfo.ViewModels;
 
-public class DXMembershipsViewModel() :
+public partial class DXMembershipsViewModel() :
     DXClubViewModelBase
 {
     #region Private Fields
@@ -138,7 +148,7 @@ public class DXMembershipsViewModel() :
 
     private void RemoveEmptyEntries(List<MembershipFAQItemViewModel> faqItemsDefault)
     {
-        faqItemsDefault.RemoveAll(x => String.IsNullOrEmpty(x.Question));
+        faqItemsDefault.RemoveAll(x => String.IsNullOrEmpty(x.Header));
     }
     /// <summary>
     /// Moves the expanded FAQ to the top and collapses every other entry.
@@ -206,7 +216,7 @@ public class DXMembershipsViewModel() :
         _items.Add(new DXMembershipsHeaderViewModel(_amenitiesService, _joinHelper, ForceRefresh, TrackHeaderChange, ChangeClub, ScrollTo, Navigation, _offersOrder.Any(o => o == OfferHeaderLabel.BESTVALUE), _offersOrder.Any(o => o == OfferHeaderLabel.NOCOMMIT), _offersOrder.Any(o => o == OfferHeaderLabel.PROMOTIONAL)));
         // ENDPOINTCLASSNAME wins over CLASS for the displayed class name; CLASS is kept as the
         // type either way.
-        fetchedOffers.ForEach(x => _items.Add(new DXMembershipOfferViewModel(_joinHelper, x, Navigation, ForceRefresh, DoScrollToPlan) { IsPromoOffer = isPromoOffer, SeeDetailsCommand = SeeDetailsCommand, OfferClassName = x.ENDPOINTCLASSNAME ?? x.CLASS, OfferClassType = x.CLASS, DistanceToClub = DistanceToClub, PromoCode = promocode }));
+        fetchedOffers.ForEach(x => _items.Add(new DXMembershipOfferViewModel(_joinHelper, x, Navigation, ForceRefresh, ScrollTo) { IsPromoOffer = isPromoOffer, SeeDetailsCommand = SeeDetailsCommand, OfferClassName = x.ENDPOINTCLASSNAME ?? x.CLASS, OfferClassType = x.CLASS, DistanceToClub = DistanceToClub, PromoCode = promocode }));
         _items.Add(new DXMembershipsFAQViewModel(_FAQItemsDefault, SelectPlanCommand, ScrollTo, FAQExpandedCommand, _faqItems, Navigation));
         // The tab columns and plan visibility change only when offers exist and both column counts
         // are non-zero.
@@ -411,6 +421,7 @@ public class DXMembershipsViewModel() :
 
     public SmartObservableCollection<DXMembershipPlanViewModel> Items
     {
+        get => _items;
         set => SetPropertyAndTrack(ref _items, value);
     }
 

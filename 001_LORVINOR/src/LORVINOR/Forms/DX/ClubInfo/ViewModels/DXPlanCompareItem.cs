@@ -4,7 +4,7 @@ namespace LORVINOR.Forms.DX.ClubInfo.ViewModels;
 /// One row of the plan comparison table; the left and right members carry the value for each
 /// compared tier.
 /// </summary>
-public class DXPlanCompareItem : NotifyPropertyChanged
+public partial class DXPlanCompareItem : NotifyPropertyChanged
 {
     #region private fields
     /// <summary>

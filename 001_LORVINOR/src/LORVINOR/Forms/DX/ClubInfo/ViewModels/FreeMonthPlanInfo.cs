@@ -1,10 +1,12 @@
+using LORVINOR.Core;
+
 namespace LORVINOR.Forms.DX.ClubInfo.ViewModels;
 
 /// <summary>
 /// Label for the free-month treatment on a plan card; text exists only for black-card plans with at
 /// least one free month where the feature is available for the club.
 /// </summary>
-public class FreeMonthPlanInfo
+public partial class FreeMonthPlanInfo
 {
     #region Public Properties
     public string Text { get; }

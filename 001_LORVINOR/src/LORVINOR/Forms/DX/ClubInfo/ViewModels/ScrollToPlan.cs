@@ -7,6 +7,7 @@ namespace LORVINOR.Forms.DX.ClubInfo.ViewModels
     {
         BlackCard,
         Classic,
-        Compare
+        Compare,
+        Promo
     }
 }

@@ -7,7 +7,7 @@ namespace LORVINOR.Forms.DX.Upgrade.Models;
 /// One row in the benefits list; icon, code and description are fixed at construction, while the
 /// display name, link text and link command can change and notify.
 /// </summary>
-public class BenefitModel : NotifyPropertyChanged
+public partial class BenefitModel : NotifyPropertyChanged
 {
     /// <summary>
     /// Code and description are optional and default to null.
