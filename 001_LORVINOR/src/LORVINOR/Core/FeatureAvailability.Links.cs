@@ -6,10 +6,26 @@ namespace LORVINOR.Core
         /// Whether the member's home offers perks.
         /// </summary>
         bool IsHomePerksEnabled();
+
+        /// <summary>
+        /// Whether the app's configuration turns the feature off.
+        /// </summary>
+        bool IsFeatureFreezed(string feature);
     }
 
     public partial class FeatureAvailability
     {
         public bool IsHomePerksEnabled() => LORVINOR.Utilities.RemoteConfigService.NewBenefitsTabConfig.PerksEnabled();
+
+        public bool IsFeatureFreezed(string feature) =>
+            !Microsoft.Extensions.Configuration.ConfigurationBinder.GetValue(BradeNor.DependencyContainer.Resolve<Microsoft.Extensions.Configuration.IConfiguration>(), feature, true);
+    }
+
+    /// <summary>
+    /// The names of the app's configuration settings.
+    /// </summary>
+    public static class ConfigSettingsConstants
+    {
+        public const string OnboardingEnabled = "OnboardingEnabled";
     }
 }

@@ -24,6 +24,8 @@ namespace LORVINOR.Core
         EditHistoryOrder,
         TrackActivity,
         PFClasses,
-        ExplorePF
+        ExplorePF,
+        ChooseClub,
+        InClubJoin
     }
 }

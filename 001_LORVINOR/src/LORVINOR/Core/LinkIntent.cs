@@ -31,6 +31,15 @@ namespace LORVINOR.Core
 
         public bool IsFindAClubIntent => Type == IntentTypes.FindAClub;
 
+        public bool IsChooseClubIntent => Type == IntentTypes.ChooseClub;
+
+        public bool IsInClubJoin => Type == IntentTypes.InClubJoin;
+
+        /// <summary>
+        /// The value of a query parameter of the link (a marketing link names its campaign's choices there), or null.
+        /// </summary>
+        public string GetPardotQueryValue(string name) => ParamCollection.GetValueOrDefault(name);
+
         /// <summary>
         /// The link's query parameters, by name.
         /// </summary>
@@ -38,6 +47,14 @@ namespace LORVINOR.Core
             Uri.TryCreate(RawData, UriKind.Absolute, out var uri) && System.Web.HttpUtility.ParseQueryString(uri.Query) is var query
                 ? query.AllKeys.Where(k => k != null).ToDictionary(k => k, k => query[k])
                 : new();
+    }
+
+    /// <summary>
+    /// The names of the query parameters links carry.
+    /// </summary>
+    public static class LinkQueryReferences
+    {
+        public const string Region = "region";
     }
 
     /// <summary>

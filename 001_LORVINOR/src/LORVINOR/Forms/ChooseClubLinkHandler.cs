@@ -2,12 +2,9 @@ using LORVINOR.Core;
 using LORVINOR.Core.Interfaces;
 using LORVINOR.Core.Services;
 using BradeNor;
-using BradeNor.Interfaces;
-using BradeNor.Views;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using BradeNor.Extensions;
-using LORVINOR.Forms.Onboarding;
 
 namespace LORVINOR.Forms
 {
@@ -20,6 +17,8 @@ namespace LORVINOR.Forms
 		readonly IUserManager _userManager;
 		readonly IOnboardRouter _onboardRouter;
 		readonly IFeatureAvailability _featureAvailability;
+		public ChooseClubLinkHandler() => (_userManager, _onboardRouter, _featureAvailability) = (DependencyContainer.Resolve<IUserManager>(), DependencyContainer.Resolve<IOnboardRouter>(), DependencyContainer.Resolve<IFeatureAvailability>());
+
 		public override IntentTypes Type { [MethodImpl(MethodImplOptions.NoInlining)] get => IntentTypes.ChooseClub; }
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -34,7 +33,7 @@ namespace LORVINOR.Forms
 				// frozen onboarding, or a router that cannot start falls through to false.
 				if (!string.IsNullOrEmpty(regionStr)
 					&& int.TryParse(regionStr, out int regionVal)
-					&& Current.UserManager.IsAuthenticated
+					&& Current.UserManager.IsLoggedIn
 					&& !_featureAvailability.IsFeatureFreezed(ConfigSettingsConstants.OnboardingEnabled)
 					&& _onboardRouter.IsApplicableToStart)
 				{
@@ -53,7 +52,7 @@ namespace LORVINOR.Forms
 
 					return Task.FromResult(true);
 				}
-				else if (!Current.UserManager.IsAuthenticated)
+				else if (!Current.UserManager.IsLoggedIn)
 				{
 					//sign in now
 					xUrl.SendToDeferredLinkPipleline(data);

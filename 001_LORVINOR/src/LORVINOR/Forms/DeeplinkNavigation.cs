@@ -110,6 +110,33 @@ namespace LORVINOR.Forms
     }
 
     /// <summary>
+    /// The app's signed-in member.
+    /// </summary>
+    public static class Current
+    {
+        public static IUserManager UserManager => DependencyContainer.Resolve<IUserManager>();
+    }
+
+    /// <summary>
+    /// The app's log.
+    /// </summary>
+    public static class PFLog
+    {
+        public static void Debug(string message) => Serilog.Log.Debug(message);
+    }
+
+    /// <summary>
+    /// Opens the app's flows.
+    /// </summary>
+    public static class PFRouter
+    {
+        /// <summary>
+        /// Opens sign-in.
+        /// </summary>
+        public static Task ShowSignInController(bool animated) => DependencyContainer.Resolve<IStateMachine>().NavigateToEmailAsync(animated);
+    }
+
+    /// <summary>
     /// The app's loading indicator.
     /// </summary>
     public static class xLoader

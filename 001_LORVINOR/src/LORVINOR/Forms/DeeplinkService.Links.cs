@@ -29,7 +29,8 @@ public partial class DeeplinkService
     readonly List<BaseLinkHandler> _handlers = [new DXPersonalDetailsLinkHandler(), new InboxMessagesLinkHandler(), new PaymentInformationLinkHandler(),
         new ReferAFriendLinkHandler(), new HomePerksLinkHandler(), new BlackcardGuestLinkHandler(), new DayPassLinkHandler(),
         new FindAClubLinkHandler(), new UrlLinkHandler(), new MyJourneyLinkHandler(), new InformationalLibraryLinkHandler(),
-        new TrackActivityLinkHandler(), new PFClassesLinkHandler(), new ExplorePFLinkHandler()];
+        new TrackActivityLinkHandler(), new PFClassesLinkHandler(), new ExplorePFLinkHandler(),
+        new ChooseClubLinkHandler(), new InClubJoinLinkHandler()];
 
     /// <summary>
     /// Links the app is opened with (through the link SDK's session) come here.

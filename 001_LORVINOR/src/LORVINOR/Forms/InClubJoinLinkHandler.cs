@@ -1,13 +1,10 @@
 using LORVINOR.Core;
 using LORVINOR.Core.Interfaces;
 using BradeNor;
-using BradeNor.Interfaces;
-using BradeNor.Views;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using BradeNor.Extensions;
 using LORVINOR.Core.Services;
-using LORVINOR.Forms.Onboarding;
 
 namespace LORVINOR.Forms
 {
@@ -19,6 +16,8 @@ namespace LORVINOR.Forms
 		readonly IUserManager _userManager;
 		readonly IOnboardRouter _onboardRouter;
 		readonly IFeatureAvailability _featureAvailability;
+
+		public InClubJoinLinkHandler() => (_userManager, _onboardRouter, _featureAvailability) = (DependencyContainer.Resolve<IUserManager>(), DependencyContainer.Resolve<IOnboardRouter>(), DependencyContainer.Resolve<IFeatureAvailability>());
 
 		public override IntentTypes Type { [MethodImpl(MethodImplOptions.NoInlining)] get => IntentTypes.InClubJoin; }
 
@@ -35,7 +34,7 @@ namespace LORVINOR.Forms
 					// returns false.
 					if (!string.IsNullOrEmpty(regionStr)
 						&& int.TryParse(regionStr, out int regionVal)
-						&& Current.UserManager.IsAuthenticated
+						&& Current.UserManager.IsLoggedIn
 						&& !_featureAvailability.IsFeatureFreezed(ConfigSettingsConstants.OnboardingEnabled)
 						&& _onboardRouter.IsApplicableToStart)
 					{
@@ -54,7 +53,7 @@ namespace LORVINOR.Forms
 
 						return Task.FromResult(true);
 					}
-					else if (!Current.UserManager.IsAuthenticated)
+					else if (!Current.UserManager.IsLoggedIn)
 					{
 						//sign in now
 						xUrl.SendToDeferredLinkPipleline(data);
