@@ -67,4 +67,13 @@ public class DebugTests
         Assert.Contains(output, p => p.StartsWith("CacheDetailsDebugPage: Proxy.Address\n192.0.2.7"));
         Assert.StartsWith("CacheDetailsDebugPage: Proxy.Port\n8888", output[^1]);
     }
+
+    [Fact]
+    public void The_feature_toggles_page_lists_the_combined_and_local_flags_and_filters_them_by_name()
+    {
+        using var run = InternalBuild();
+        var pages = run.Run([.. Menu, "tap Debug", "type screen Feature toggles", "show", "type Search perks", "show"]).Split("\n== ");
+        Assert.Contains(pages, p => p.StartsWith("FeatureTogglesPage") && p.Contains("HomePageOccupancy\nNewBenefitsTabPerks\nExerciseFrequency\n"));
+        Assert.EndsWith("<Search: perks>\nNewBenefitsTabPerks\n--", pages[^1].TrimEnd());
+    }
 }

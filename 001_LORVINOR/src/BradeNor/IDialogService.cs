@@ -13,6 +13,16 @@ namespace BradeNor
         void HideTooltip();
 
         /// <summary>
+        /// Shows the loader; answers what EndSpecificLoadingAsync takes to end this loading.
+        /// </summary>
+        Task<object> StartLoadingAsync();
+
+        /// <summary>
+        /// Hides the loader unless another loading started after this one.
+        /// </summary>
+        Task EndSpecificLoadingAsync(object loading);
+
+        /// <summary>
         /// Closes the alert that shows, if one does.
         /// </summary>
         void CloseCurrentPresentedAlertView();

@@ -5,5 +5,8 @@ namespace LORVINOR.Core
     /// </summary>
     public interface IExtendedPropertyService
     {
+        FeatureToggles FeatureToggles { get; }
+
+        Task<ExtendedPropertyResult<FeatureToggles>> GetFeatureFlagsAsync();
     }
 }

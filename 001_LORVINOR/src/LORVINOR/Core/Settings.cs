@@ -171,6 +171,7 @@ namespace LORVINOR.Core
             // deep links
 
             // debug
+            services.AddSingleton<IExtendedPropertyService, ExtendedPropertyService>();
         }
 
         public static void Log(string message) => Serilog.Log.Error(message);

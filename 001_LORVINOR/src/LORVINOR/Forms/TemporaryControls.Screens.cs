@@ -18,6 +18,7 @@ namespace LORVINOR.Forms
             new("Cache", () => new BradeNor.Debug.CacheDebug.CacheDebugPage()),
             new("Stripe debug", () => new BradeNor.Features.Debug.Stripe.Views.StripeDebugPage()),
             new("Common logs", () => new Debug.CommonLogsView()),
+            new("Feature toggles", () => new BradeNor.Debug.FeatureToggles.FeatureTogglesPage()),
             new("Proxy", () => new BradeNor.Debug.ProxyDebug.ProxyDebugPage()),
         ];
 

@@ -6,9 +6,11 @@ using BradeNor.CustomControls;
 
 namespace BradeNor.Debug.FeatureToggles;
 
-/// <summary>
-/// This page has no members in this file.
-/// </summary>
-public class FeatureTogglesPage : ContentPageBase
+public partial class FeatureTogglesPage : ContentPageBase
 {
+    public FeatureTogglesPage()
+    {
+        InitializeComponent();
+        BindingContext = new FeatureTogglesViewModel();
+    }
 }

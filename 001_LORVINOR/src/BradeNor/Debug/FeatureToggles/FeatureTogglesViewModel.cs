@@ -7,7 +7,7 @@ using System.Windows.Input;
 using LORVINOR.Core;
 using LORVINOR.Forms;
 using LORVINOR.Forms.Commands;
-using PF.Utilities;
+using LORVINOR.Utilities;
 
 namespace BradeNor.Debug.FeatureToggles
 {
@@ -22,13 +22,19 @@ namespace BradeNor.Debug.FeatureToggles
 
 		readonly IExtendedPropertyService _extendedPropertyService;
 		readonly IDialogService _dialogService;
-		readonly List<FeatureToggleViewModel> _flags;
+		readonly List<FeatureToggleViewModel> _flags = new();
 
 		bool _isLoading;
 		PropertyInfo _featureTogglesProperty;
 		string _searchText;
 
 		#endregion
+
+		public FeatureTogglesViewModel()
+		{
+			_extendedPropertyService = DependencyContainer.Resolve<IExtendedPropertyService>();
+			_dialogService = DependencyContainer.Resolve<IDialogService>();
+		}
 
 		#region Accessors...
 
@@ -85,12 +91,12 @@ namespace BradeNor.Debug.FeatureToggles
 								AddRemoteFlag(prop, _flags);
 						}
 
-						// Matches properties whose type equals the open generic FlagProperty<>
-						// definition, each read from the object behind FeatureTogglesProperty.
+						// Matches properties of type FlagProperty<FlagPriority<bool>>, each read from
+						// the object behind FeatureTogglesProperty.
 						var combinedProperties = FeatureTogglesProperty.PropertyType.UnderlyingSystemType.GetProperties()
 					.Where(
 						x => x.PropertyType.UnderlyingSystemType
-						   == typeof(FlagProperty<FlagPriority<bool>>).GetGenericTypeDefinition());
+						   == typeof(FlagProperty<FlagPriority<bool>>));
 						foreach (var p in combinedProperties)
 							AddCombinedFlag(p, _flags);
 
@@ -155,7 +161,7 @@ namespace BradeNor.Debug.FeatureToggles
 			var query = _flags.Where(
 				x => x.Name.Contains(text?.Trim() ?? "", StringComparison.InvariantCultureIgnoreCase));
 
-			FilteredFlags.Set(query);
+			FilteredFlags.Reset(query);
 		}
 
 		#endregion
@@ -163,13 +169,12 @@ namespace BradeNor.Debug.FeatureToggles
 		#region Services
 
 		/// <summary>
-		/// Looked up once and cached; the lookup can give null if no matching "Local" property
-		/// exists.
+		/// Looked up once and cached; the lookup can give null if no "Local" property exists.
 		/// </summary>
 		PropertyInfo FeatureTogglesProperty =>
 			_featureTogglesProperty ??= FeatureToggles
 				.GetType()
-				.GetProperty("Local", typeof(FlagProperty<>).GetGenericTypeDefinition());
+				.GetProperty("Local");
 
 		object FeatureToggles => _extendedPropertyService.FeatureToggles;
 
