@@ -5,7 +5,6 @@ using BradeNor.CustomControls;
 using BradeNor.Utils;
 using LORVINOR.Utilities;
 using BradeNor.Converters;
-using BradeNor.Utils.Behaviors;
 
 namespace BradeNor.Workouts.Activity;
 

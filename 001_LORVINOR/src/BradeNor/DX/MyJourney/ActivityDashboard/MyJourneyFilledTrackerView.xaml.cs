@@ -1,8 +1,4 @@
-using LORVINOR.Forms.DX.Components.Labels;
-using LORVINOR.Forms.DX.Components.Layouts;
-using LORVINOR.Forms.DX.Helpers;
 using LORVINOR.Forms.DX.MyJourney;
-using LORVINOR.Forms.DX.Utils.Mvvm;
 
 namespace BradeNor.DX.MyJourney.ActivityDashboard;
 

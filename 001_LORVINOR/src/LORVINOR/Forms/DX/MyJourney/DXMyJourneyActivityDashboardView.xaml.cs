@@ -1,9 +1,6 @@
 using FFImageLoading.Maui;
 using LORVINOR.Core;
 using LORVINOR.Core.Extensions;
-using LORVINOR.Forms.Common.Resources;
-using LORVINOR.Forms.DX.Base;
-using LORVINOR.Maui;
 
 namespace LORVINOR.Forms.DX.MyJourney
 {
