@@ -95,7 +95,7 @@ public class ClubsTests
     }
 
     [Fact]
-    public void Club_details_show_the_home_clubs_address_hours_holidays_crowd_announcement_and_amenities()
+    public void Club_details_show_the_home_clubs_address_hours_holidays_crowd_chart_announcement_and_amenities()
     {
         using var run = new AppRun();
 
@@ -106,6 +106,7 @@ public class ClubsTests
         Assert.Contains("Monday - Thursday: 5:00am - 11:00pm\nFriday: 5:00am - 9:00pm\nSaturday - Sunday: 7:00am - 7:00pm", page);
         Assert.Contains("Thanksgiving\nThu, Nov 27 (7:00am - 3:00pm)", page);
         Assert.Contains("42%\nCrowd history", page);
+        Assert.Contains("SUNDAY\nMONDAY\nTUESDAY\nWEDNESDAY\nTHURSDAY\nFRIDAY\nSATURDAY\n12am\n1am", page);
         Assert.Contains("New rowing machines arrive on the second floor next week.", page);
         Assert.Contains("Amenity BC premium console", page);
     }

@@ -44,8 +44,8 @@ public partial class DXCrowdMeter
         var spacing = Root.ColumnSpacing;
 
         // Make sure to sort properly in order to create the gradient and days/columns
-        var sortedDays = ViewModel.Days.OrderBy(d => d.Day).ToList();
-        var sortedColumns = ViewModel.Columns.OrderBy(d => d.Hour).ToList();
+        var sortedDays = ViewModel.Days.OrderBy(d => d.WeekDay).ToList();
+        var sortedColumns = ViewModel.HourColumns.OrderBy(d => d.Hour).ToList();
 
         // Make sure to remove children before adding new ones
         Root.Clear();
@@ -61,7 +61,7 @@ public partial class DXCrowdMeter
             var dayComponent = sortedDays[j];
             var label = new Label
             {
-                Text = dayComponent.Day.ToUpperInvariant(),
+                Text = dayComponent.Text.ToUpperInvariant(),
                 HorizontalOptions = LayoutOptions.Center,
                 TextColor = Colors.White,
                 FontSize = 13,
@@ -70,7 +70,7 @@ public partial class DXCrowdMeter
             Root.Add(label, j, 0);
 
             AutomationProperties.SetIsInAccessibleTree(label, dayComponent.IsCurrentDay);
-            AutomationProperties.SetName(label,dayComponent.Day.ToUpperInvariant());
+            AutomationProperties.SetName(label,dayComponent.Text.ToUpperInvariant());
 
             // The first and last days fade white to color to white. Inner days get an extra white
             // stop just below h, which makes a hard edge at h.

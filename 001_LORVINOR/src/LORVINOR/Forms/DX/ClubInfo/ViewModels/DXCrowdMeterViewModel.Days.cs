@@ -15,8 +15,17 @@ public partial class DXCrowdMeterViewModel
         if (_data?.CrowdHistory.Count > 0)
             SelectDay((DayOfWeek)DateTime.Today.DayOfWeek);
         else
+        {
+            Days = [];
+            HourColumns = [];
             IsCrowdHistoryAvailable = false;
+        }
     }
+
+    /// <summary>
+    /// The colour of the crowd history chart.
+    /// </summary>
+    public Color Color { get; } = Color.FromArgb("#4B9A9D");
 
     void SelectDay(DayOfWeek day)
     {

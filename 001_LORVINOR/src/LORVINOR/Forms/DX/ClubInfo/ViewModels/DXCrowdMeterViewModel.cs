@@ -71,7 +71,7 @@ public partial class DXCrowdMeterViewModel : ViewModelBase
                     circleStates.Count > 0 
                         ? circleStates.Select(x => x[i].Code == null)
                         : Enumerable.Repeat(true, 7)
-                    );
+                    ) { Hour = circleStates.Count > 0 ? DateTime.Parse(circleStates[0][i].HourBegin).Hour : 0 };
             }
             
             #region Time texts

@@ -59,4 +59,6 @@ public class DXDayViewModel : NotifyPropertyChanged
 	}
 
 	public List<bool> Circles { get; } = [];
+
+	public bool IsCurrentDay => (int)WeekDay == (int)DateTime.Today.DayOfWeek;
 }

@@ -38,6 +38,7 @@ public class DXHourColumnViewModel : NotifyPropertyChanged
 	/// </summary>
 	public int Hour
 	{
+		get => _hour;
 		set
 		{
 			SetProperty(ref _hour, value, "Hour");
