@@ -26,6 +26,11 @@ namespace BradeNor
         void OpenAppSettings() => AppInfo.Current.ShowSettingsUI();
 
         /// <summary>
+        /// A photo the member picks from the library, with no size limit.
+        /// </summary>
+        Task<byte[]> PickPhotoAsync() => ShowPhotoLibraryUI();
+
+        /// <summary>
         /// A photo the member picks from the library and crops; null when they cancel either.
         /// </summary>
         async Task<byte[]> GetImageFromBrowser()

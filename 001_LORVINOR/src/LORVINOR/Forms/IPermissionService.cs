@@ -43,6 +43,11 @@ namespace LORVINOR.Forms
 		void ShowSettingsRedirectPopup(string title, string description);
 
 		/// <summary>
+		/// Whether the permission is granted, asking the member for it when it has not been decided.
+		/// </summary>
+		Task<bool> CheckPermissionAsync<TPermission>() where TPermission : BasePlatformPermission, new();
+
+		/// <summary>
 		/// Tells the member that finding clubs near them needs their location: why, or where to allow it.
 		/// </summary>
 		Task OnRequestLocationTrackingDenied(bool shouldShowRationale);

@@ -38,6 +38,21 @@ namespace LORVINOR.Forms
             return Task.CompletedTask;
         }
 
+        public async Task<bool> CheckPermissionAsync<TPermission>() where TPermission : Permissions.BasePlatformPermission, new()
+        {
+            var status = await Permissions.CheckStatusAsync<TPermission>();
+            if (status == PermissionStatus.Unknown)
+                status = await Permissions.RequestAsync<TPermission>();
+            return status == PermissionStatus.Granted;
+        }
+
+        /// <summary>
+        /// The camera, for a photo the member takes.
+        /// </summary>
+        public class CameraPermission : Permissions.Camera
+        {
+        }
+
         static void OpenApplicationSettings() => AppInfo.Current.ShowSettingsUI();
     }
 
