@@ -59,6 +59,17 @@ public class FitnessProfileTests
     }
 
     [Fact]
+    public void A_fitness_level_picked_on_the_fitness_edit_is_kept_by_the_backend()
+    {
+        using var run = new AppRun();
+
+        run.Run([.. OpenFitnessProfile, "tap Fitness level", "tap Fitness level 34 to 44", "tap Complete profile"]);
+        var edit = AppRun.LastPage(run.Run("tap My journey", "tap Fitness profile", "tap Fitness level", "show"));
+
+        Assert.Contains("(o) Fitness level 34 to 44\n( ) Fitness level 45 plus\n", edit);
+    }
+
+    [Fact]
     public void A_height_typed_in_centimetres_is_converted_to_inches_when_the_unit_changes()
     {
         using var run = new AppRun();

@@ -2,7 +2,7 @@
 // phone (read and changed), their profile picture (uploaded as a media item that a change of the
 // details then attaches to the account), and the member record the club's payment provider keeps of
 // a member with a gym membership. Their fitness profile's height and weight with their units, and their
-// motivation, which the fitness profile kept with the workouts' level and goal (PUT /workouts/fitness-profile) holds.
+// motivation and the fitness level and target picked on their edits, which the fitness profile kept with the workouts' level and goal (PUT /workouts/fitness-profile) holds.
 using System.Globalization;
 using System.Security.Cryptography;
 using System.Text;
@@ -19,6 +19,8 @@ public partial class Member
     public double? Weight { get; set; }
     public string WeightUnits { get; set; }
     public string Motivation { get; set; }
+    public string FitnessLevelPicked { get; set; }
+    public string FitnessTarget { get; set; }
 }
 
 public class Media
@@ -76,7 +78,7 @@ public class Profile : IEndpoints
     }
 
     public static object FitnessProfileOf(Member m) =>
-        new FitnessProfile(m.FitnessLevel, m.FitnessGoal, m.Height, m.HeightUnits, m.Weight, m.WeightUnits, m.Motivation);
+        new FitnessProfile(m.FitnessLevel, m.FitnessGoal, m.Height, m.HeightUnits, m.Weight, m.WeightUnits, m.Motivation, m.FitnessLevelPicked, m.FitnessTarget);
 
     /// <summary>Keeps the height, weight and motivation sent; a value is kept with the unit it was given in.</summary>
     public static void KeepBody(Member m, FitnessProfile profile)
@@ -86,6 +88,8 @@ public class Profile : IEndpoints
         if (profile.Weight is { } weight)
             (m.Weight, m.WeightUnits) = (weight, profile.WeightUnits ?? m.WeightUnits);
         m.Motivation = profile.Motivation ?? m.Motivation;
+        m.FitnessLevelPicked = profile.FitnessLevel ?? m.FitnessLevelPicked;
+        m.FitnessTarget = profile.FitnessTarget ?? m.FitnessTarget;
     }
 
     public void Map(WebApplication app)

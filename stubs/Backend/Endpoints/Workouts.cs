@@ -146,7 +146,7 @@ public record WorkoutActivity(string Id, string MemberId, string WorkoutId, stri
 
 /// <summary>The member's fitness profile; a part not sent is kept as it was.</summary>
 public record FitnessProfile(string Level, string Goal, double? Height = null, string HeightUnits = null, double? Weight = null,
-    string WeightUnits = null, string Motivation = null);
+    string WeightUnits = null, string Motivation = null, string FitnessLevel = null, string FitnessTarget = null);
 
 public class Workouts : IEndpoints
 {

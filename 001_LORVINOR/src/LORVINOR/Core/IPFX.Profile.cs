@@ -18,6 +18,12 @@ namespace LORVINOR.Core
         Task<PFXResponse<LORVINOR.Models.MemberFitnessProfile>> GetFitnessProfile();
 
         /// <summary>
+        /// Keeps the fitness level and target picked; one not given stays as it was.
+        /// </summary>
+        Task<PFXResponse<LORVINOR.Models.MemberFitnessProfile>> SaveFitnessSelection(Premium.Models.FitnessProfile.FitnessLevelEnum? fitnessLevel,
+            Premium.Models.FitnessProfile.FitnessTargetEnum? fitnessTarget);
+
+        /// <summary>
         /// Keeps the height and weight given (each with its unit) and the motivation; a null one is left as it was.
         /// </summary>
         Task<PFXResponse<LORVINOR.Models.MemberFitnessProfile>> SaveFitnessProfile(double? height, LORVINOR.Models.HeightUnits heightUnits,

@@ -21,6 +21,16 @@ namespace LORVINOR.Core
         event EventHandler ShowScreenOverlayRequested;
 
         event EventHandler HideScreenOverlayRequested;
+
+        /// <summary>
+        /// The exercise category of that id that the database keeps; null when it keeps none.
+        /// </summary>
+        LORVINOR.Core.Interfaces.Realm.IExerciseCategory GetExerciseCategory(int id);
+
+        /// <summary>
+        /// Brings the database up to its latest writes.
+        /// </summary>
+        Task Refresh();
     }
 
     public class RealmService : IRealmService
@@ -32,6 +42,20 @@ namespace LORVINOR.Core
         public event EventHandler ShowScreenOverlayRequested;
 
         public event EventHandler HideScreenOverlayRequested;
+
+        public LORVINOR.Core.Interfaces.Realm.IExerciseCategory GetExerciseCategory(int id) =>
+            Realm.All<ExerciseCategoryData>().FirstOrDefault(c => c.ExerciseCategoryId == id);
+
+        // The stand-in database writes at once, so it is always up to date.
+        public Task Refresh() => Task.CompletedTask;
+    }
+
+    /// <summary>
+    /// An exercise category kept in the database.
+    /// </summary>
+    public class ExerciseCategoryData : RealmObject, LORVINOR.Core.Interfaces.Realm.IExerciseCategory
+    {
+        public int ExerciseCategoryId { get; set; }
     }
 
     /// <summary>

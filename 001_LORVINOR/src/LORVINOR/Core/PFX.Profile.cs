@@ -25,6 +25,14 @@ namespace LORVINOR.Core
                 motivation
             }));
 
+        public async Task<PFXResponse<MemberFitnessProfile>> SaveFitnessSelection(Premium.Models.FitnessProfile.FitnessLevelEnum? fitnessLevel,
+            Premium.Models.FitnessProfile.FitnessTargetEnum? fitnessTarget) =>
+            KeepUserProfile(await _api.PutAsync<MemberFitnessProfile>("workouts/fitness-profile", new
+            {
+                fitnessLevel = fitnessLevel?.ToString(),
+                fitnessTarget = fitnessTarget?.ToString()
+            }));
+
         PFXResponse<MemberFitnessProfile> KeepUserProfile(PFXResponse<MemberFitnessProfile> response)
         {
             if (!response.HasValue)

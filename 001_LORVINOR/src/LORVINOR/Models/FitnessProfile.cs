@@ -35,6 +35,13 @@ namespace LORVINOR.Models
         public WeightUnits WeightUnits { get; set; } = WeightUnits.Lbs;
 
         public string Motivation { get; set; }
+
+        /// <summary>
+        /// The level and target picked on their edits.
+        /// </summary>
+        public Premium.Models.FitnessProfile.FitnessLevelEnum? FitnessLevel { get; set; }
+
+        public Premium.Models.FitnessProfile.FitnessTargetEnum? FitnessTarget { get; set; }
     }
 
     public static class BodyUnitsExtensions

@@ -70,7 +70,7 @@ public class DXFitnessLevelEditViewModel : DXFitnessRadioListBaseViewModel
         }
     }
 
-    protected override async void LoadData()
+    public override async void LoadData()
     {
         await using (LoadingDialogServices($"{nameof(DXFitnessLevelEditViewModel)}_{nameof(LoadData)}"))
         {

@@ -1,11 +1,8 @@
 using LORVINOR.Core.Interfaces.Realm;
 using LORVINOR.Core.Services.FirebaseAnalytics;
 using LORVINOR.Core.Services.FirebaseAnalytics.Models;
-using LORVINOR.Core.Services.VersionIdHeader;
-using LORVINOR.Forms.Base;
 using LORVINOR.Forms.DX.PersonalDetails.FitnessProfile.ViewModels;
 using LORVINOR.Forms.DX.Upgrade.ViewModels;
-using BradeNor.Signup.Base;
 using static LORVINOR.Core.FeatureFlags;
 
 namespace LORVINOR.Forms.DX;

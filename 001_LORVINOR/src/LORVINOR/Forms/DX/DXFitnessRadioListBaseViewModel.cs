@@ -21,7 +21,7 @@ public partial class DXFitnessRadioListBaseViewModel : DXFitnessProfileBuilderVi
     /// </summary>
     protected virtual void InitRadioData() { }
 
-    protected virtual void LoadData() { }
+    public override void LoadData() { }
 
     protected virtual void SelectTargetCommandHandler(DXFitnessProfileSelectionItemViewModel selected) { }
 

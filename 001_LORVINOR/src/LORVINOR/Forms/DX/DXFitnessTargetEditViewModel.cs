@@ -80,7 +80,7 @@ public class DXFitnessTargetEditViewModel : DXFitnessRadioListBaseViewModel
     /// async void: callers cannot await it or catch its exceptions, and HasLoadedOnceBefore is set
     /// only after the loading scope ends.
     /// </summary>
-    protected override async void LoadData()
+    public override async void LoadData()
     {
         await using (LoadingDialogServices($"{nameof(DXFitnessTargetEditViewModel)}_{nameof(LoadData)}"))
         {

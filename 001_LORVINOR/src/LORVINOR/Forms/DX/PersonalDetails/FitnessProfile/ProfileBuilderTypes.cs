@@ -12,14 +12,6 @@ namespace LORVINOR.Forms.DX.PersonalDetails.FitnessProfile
     }
 
     /// <summary>
-    /// How the fitness profile's pages show: as the profile builder's steps.
-    /// </summary>
-    public enum FitnessProfilePresentationMode
-    {
-        ProfileBuilder
-    }
-
-    /// <summary>
     /// What the app shows it is busy with.
     /// </summary>
     public enum IsBusyStates

@@ -41,6 +41,11 @@ public abstract class DXFitnessProfileBuilderViewModelBase : ViewModelBase
     /// <returns>Returns true if action can be executed</returns>
     protected abstract Task<bool> SaveHandler();
 
+    /// <summary>
+    /// Reads the step's data for the page that shows it.
+    /// </summary>
+    public virtual void LoadData() { }
+
     public FitnessProfilePresentationMode PresentationMode => _presentationMode;
 
     protected IDialogService DialogService => _dialogService;

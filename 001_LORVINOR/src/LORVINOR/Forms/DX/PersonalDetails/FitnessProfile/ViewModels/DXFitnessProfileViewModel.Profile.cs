@@ -5,7 +5,7 @@ namespace LORVINOR.Forms.DX.PersonalDetails.FitnessProfile.ViewModels;
 
 /// <summary>
 /// The fitness profile page: the member's height, weight and level read from the backend; a card opens
-/// its edit page.
+/// its edit page (the level card the full fitness edit).
 /// </summary>
 public partial class DXFitnessProfileViewModel
 {
@@ -17,6 +17,7 @@ public partial class DXFitnessProfileViewModel
         _userManager = ServiceLocator.GetService<IUserManager>();
         EditHeightCommand = new AsyncCommand(() => PushAsync(new FitnessHeightEditPage()));
         EditWeightCommand = new AsyncCommand(() => PushAsync(new FitnessWeightEditPage()));
+        EditLevelCommand = new AsyncCommand(() => PushAsync(new DXFitnessProfileEdit(DXFitnessProfileEdit.FitnessEdit.EditFitness)));
         GlobalEvents.OnProfileDataChanged += OnProfileDataChanged;
     }
 
