@@ -49,12 +49,13 @@ public class DebugTests
     }
 
     [Fact]
-    public void The_stripe_debug_page_lists_its_test_scenarios_and_detail_logging_writes_the_debug_log()
+    public void The_stripe_debug_page_lists_its_test_scenarios_the_animations_page_offers_its_animations_and_detail_logging_writes_the_debug_log()
     {
         using var run = InternalBuild();
-        var output = run.Run([.. Menu, "tap Debug", "type screen Stripe debug", "back",
+        var output = run.Run([.. Menu, "tap Debug", "type screen Stripe debug", "back", "type screen Animations", "back",
             "type screen Common logs", "tap Detail log", "back", "back", "tap Menu"]);
         Assert.Contains("== StripeDebugPage: Stripe debug\n(switch: off)\nNone\nCustom\n", output);
+        Assert.Contains("== AnimationsTestPage: Animations\n[Upgrade successful]\n[Link membership success]\n[Dashboard prepay]\n", output);
         Assert.Contains("[DBG]", run.Log);
     }
 

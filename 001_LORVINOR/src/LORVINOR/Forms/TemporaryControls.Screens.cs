@@ -19,6 +19,7 @@ namespace LORVINOR.Forms
             new("Stripe debug", () => new BradeNor.Features.Debug.Stripe.Views.StripeDebugPage()),
             new("Common logs", () => new Debug.CommonLogsView()),
             new("Feature toggles", () => new BradeNor.Debug.FeatureToggles.FeatureTogglesPage()),
+            new("Animations", () => new AnimationsTestPage()),
             new("Proxy", () => new BradeNor.Debug.ProxyDebug.ProxyDebugPage()),
         ];
 
