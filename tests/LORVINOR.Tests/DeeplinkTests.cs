@@ -74,6 +74,16 @@ public class DeeplinkTests
     }
 
     [Fact]
+    public void A_link_member_link_opens_the_linking_of_its_member_id_at_the_home_club()
+    {
+        using var run = new AppRun();
+
+        var page = AppRun.LastPage(run.Run([.. SignInTests.SignIn, "open https://app.example.com/link-member?memberId=1000003", "show"]));
+
+        Assert.StartsWith("\n== LinkMemberViewController: Chelsea\nLink your membership\n<Link membership: 1000003>", page);
+    }
+
+    [Fact]
     public void A_members_link_leaves_a_visitor_where_they_are()
     {
         using var run = new AppRun();

@@ -26,6 +26,7 @@ namespace LORVINOR.Core
         PFClasses,
         ExplorePF,
         ChooseClub,
-        InClubJoin
+        InClubJoin,
+        LinkMember
     }
 }

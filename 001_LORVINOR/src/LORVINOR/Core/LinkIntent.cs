@@ -35,6 +35,8 @@ namespace LORVINOR.Core
 
         public bool IsInClubJoin => Type == IntentTypes.InClubJoin;
 
+        public bool IsLinkMember => Type == IntentTypes.LinkMember;
+
         /// <summary>
         /// The value of a query parameter of the link (a marketing link names its campaign's choices there), or null.
         /// </summary>
@@ -55,6 +57,8 @@ namespace LORVINOR.Core
     public static class LinkQueryReferences
     {
         public const string Region = "region";
+
+        public const string MemberId = "memberId";
     }
 
     /// <summary>

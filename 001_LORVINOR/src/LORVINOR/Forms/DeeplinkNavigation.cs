@@ -52,6 +52,11 @@ namespace LORVINOR.Forms
             MainThread.InvokeOnMainThreadAsync(() => Shell.Current.Navigation.PushAsync(new WebPage { BindingContext = new WebPageViewModel(parameters.PostURL) { Title = parameters.PageTitle } }));
 
         /// <summary>
+        /// Shows the page over the app.
+        /// </summary>
+        public static Task PresentModalAsync(this INavigation navigation, Page page, bool animated) => navigation.PushModalAsync(page, animated);
+
+        /// <summary>
         /// Whether the member sees the informational library.
         /// </summary>
         public static bool IsOnInformationalLibrary(this INavigationService navigationService) =>
@@ -115,6 +120,15 @@ namespace LORVINOR.Forms
     public static class Current
     {
         public static IUserManager UserManager => DependencyContainer.Resolve<IUserManager>();
+    }
+
+    /// <summary>
+    /// The app's alerts.
+    /// </summary>
+    public static class DisplayMessages
+    {
+        public static void ShowGenericAlertPopup(string title, string message, string okText) =>
+            MainThread.BeginInvokeOnMainThread(() => _ = DependencyContainer.Resolve<IDialogService>().ShowAlert(title, message, okText));
     }
 
     /// <summary>

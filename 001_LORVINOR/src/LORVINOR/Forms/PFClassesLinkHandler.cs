@@ -19,7 +19,7 @@ public class PFClassesLinkHandler : BaseLinkHandler {
 
 		_userManager = await service.GetService<IUserManager>();
 
-		var userId = _userManager.CurrentUser.Id;
+		var userId = _userManager.CurrentUser.UserData.AccountHolderKey;
 		// The user id is joined into the query without encoding; the rest of the query is fixed.
 		string redirectUrl = $"mobile/pf-classes?userId=" + userId + "&upgradeListId=A7A8413C-5389-43EF-9C8A-BE952D215382&utm_medium=classesbundlecc&utm_source=pfclasses&utm_campaign=classesbundleuniversal";
 
