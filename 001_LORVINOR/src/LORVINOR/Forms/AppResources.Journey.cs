@@ -9,5 +9,6 @@ namespace LORVINOR.Forms
         public static string Save => BradeNor.Resources.Strings.SaveText;
         public static string SaveText => BradeNor.Resources.Strings.SaveText;
         public static string Saving => BradeNor.Resources.Strings.SavingText;
+        public static string MyJourneyTitle => BradeNor.Resources.Strings.MyJourney;
     }
 }

@@ -1,5 +1,4 @@
-using PFLocalization.Resources;
-using LG = PFLocalization.Resources.AppResources;
+using LG = LORVINOR.Forms.AppResources;
 using static LORVINOR.Core.ApplicationConstants.Values.AnalyticValues.Screens;
 using static LORVINOR.Core.Utils.BrandSpecificLogicProvider;
 
