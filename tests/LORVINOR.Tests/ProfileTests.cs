@@ -110,4 +110,20 @@ public class ProfilePictureTests
         Assert.Null(await picking);
         Assert.Null(root.PresentedViewController);
     }
+
+    /// <summary>
+    /// The host's screen cannot pick in the photo library, so the test picks through the picker's code.
+    /// </summary>
+    [Fact]
+    public async Task A_photo_picked_in_the_library_comes_back_from_the_photo_selector()
+    {
+        var root = new UIKit.UIViewController();
+        new UIKit.UIWindow { RootViewController = root }.MakeKeyAndVisible();
+        var photo = new UIKit.UIImage(Foundation.NSData.FromArray([0xFF, 0xD8, 0xFF]));
+
+        var picking = new BradeNor.DX.PersonalDetails.Details.PhotoSelector(null, new LORVINOR.iOS.Services.NativeUIServiceiOS()).GetImageFromGalleryCommandHandler();
+        ((PhotosUI.PHPickerViewController)root.PresentedViewController).FinishPicking(photo);
+
+        Assert.Equal([0xFF, 0xD8, 0xFF], await picking);
+    }
 }
