@@ -115,4 +115,18 @@ public class MembershipTests
 
         Assert.StartsWith("\n== ChooseAClubPage: Find a club", AppRun.LastPage(output));
     }
+
+    [Fact]
+    public void A_plan_chosen_opens_its_web_checkout_and_the_membership_stays_as_it_was()
+    {
+        using var run = new AppRun();
+
+        var output = run.Run([.. Alex, "tap Menu", "tap Link your gym membership", "tap Select a club", "tap Join Black Card", "show",
+            "back", "back", "back", "tap My membership", "show"]);
+
+        Assert.Contains("[Join Black Card]\n--\n== WebCheckoutPage", output);
+        var membership = AppRun.LastPage(output);
+        Assert.Contains("Classic", membership);
+        Assert.Contains("[Upgrade]", membership);
+    }
 }

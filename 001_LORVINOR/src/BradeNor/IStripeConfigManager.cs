@@ -5,4 +5,14 @@ namespace BradeNor;
 /// </summary>
 public interface IStripeConfigManager
 {
+    /// <summary>
+    /// The addresses of the Stripe sign-in the join flow goes through; the flag tells whether the test
+    /// settings changed them.
+    /// </summary>
+    LORVINOR.Models.DTO.PFX.MobileService.StripeDirect.StripeOAuthConfig GetStripeOAuthConfig(out bool isOverridden);
+
+    /// <summary>
+    /// Keeps the Stripe sign-in page the join flow reached.
+    /// </summary>
+    void SetStripeSignInUrl(string url);
 }

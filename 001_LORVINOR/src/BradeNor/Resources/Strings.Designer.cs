@@ -389,6 +389,30 @@ namespace BradeNor.Resources {
             }
         }
         
+        internal static string IndividualPlanNotFound {
+            get {
+                return ResourceManager.GetString("IndividualPlanNotFound", resourceCulture);
+            }
+        }
+        
+        internal static string AccountLinkingSomethingWrongError {
+            get {
+                return ResourceManager.GetString("AccountLinkingSomethingWrongError", resourceCulture);
+            }
+        }
+        
+        internal static string DoNotChangeData {
+            get {
+                return ResourceManager.GetString("DoNotChangeData", resourceCulture);
+            }
+        }
+        
+        internal static string ActionSheetFooterCopyLink {
+            get {
+                return ResourceManager.GetString("ActionSheetFooterCopyLink", resourceCulture);
+            }
+        }
+        
         internal static string MembershipFAQ_Title_1 {
             get {
                 return ResourceManager.GetString("MembershipFAQ_Title_1", resourceCulture);

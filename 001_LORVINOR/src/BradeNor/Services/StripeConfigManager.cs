@@ -11,6 +11,16 @@ public class StripeConfigManager : IStripeConfigManager
     /// </summary>
     public const string None = "none";
 
+    private string _stripeSignInUrl;
+
+    public LORVINOR.Models.DTO.PFX.MobileService.StripeDirect.StripeOAuthConfig GetStripeOAuthConfig(out bool isOverridden)
+    {
+        isOverridden = _isTurnedOn && !string.IsNullOrEmpty(_overrideJoinFlowUrl);
+        return new() { SignInPageUrl = _stripeSignInUrl ?? "connect.stripe.com/oauth", StripeConnectUrl = "connect.stripe.com" };
+    }
+
+    public void SetStripeSignInUrl(string url) => _stripeSignInUrl = url;
+
     private bool _isTurnedOn;
     private string? _overrideJoinFlowUrl;
     private string? _stripeTestScenario;

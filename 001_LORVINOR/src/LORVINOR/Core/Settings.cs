@@ -129,6 +129,7 @@ namespace LORVINOR.Core
             services.AddSingleton<LORVINOR.Core.Services.Upgrade.IUpgradeService, LORVINOR.Core.Services.Upgrade.UpgradeService>();
             services.AddSingleton<IInClubJoinHelper, InClubJoinHelper>();
             services.AddSingleton<IBuildingOffersProvider, BuildingOffersProvider>();
+            services.AddSingleton<BradeNor.IStripeConfigManager, BradeNor.Services.StripeConfigManager>();
             Routing.RegisterRoute(LORVINOR.Forms.DX.LeftSideMenu.ViewModels.MenuStateMachineExtensions.JoinClubPreviewRoute, typeof(LORVINOR.Forms.DX.Membership.DXMembershipsPage));
             DependencyService.Register<IInAppBrowserService, InAppBrowserService>();
 

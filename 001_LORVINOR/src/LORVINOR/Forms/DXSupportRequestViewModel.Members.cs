@@ -82,7 +82,7 @@ namespace LORVINOR.Forms
     /// <summary>
     /// The names of the request types and of the phones a member may use.
     /// </summary>
-    public static class StringResources
+    public static partial class StringResources
     {
         public static string PurchaseOrTrial => DevExperienceUtils.RequestTypesMappings[RequestTypes.PurchaseOrTrial];
 
@@ -151,6 +151,8 @@ namespace LORVINOR
     /// </summary>
     public class CrashLogger
     {
+        public void CaughtException(Exception exception) => Serilog.Log.Error(exception, "Caught");
+
         public void LogNonFatalError(string message, string errorMessage, string stackTrace) =>
             Serilog.Log.Error("{Message}: {Error}\n{StackTrace}", message, errorMessage, stackTrace);
     }

@@ -10,5 +10,10 @@ namespace LORVINOR.Forms
         Task<string> InjectJavascriptAsync(string script);
 
         void CloseWebView();
+
+        /// <summary>
+        /// The address the page was opened for.
+        /// </summary>
+        string JoinURL { get; }
     }
 }

@@ -27,12 +27,14 @@ public partial class WebCheckoutPage : KeyboardAwarePage, IWebViewPage
     }
 
     /// <summary>
-    /// Only the analytics properties are kept; the other parameters are not stored.
+    /// The join address is kept for the view model, which the page builds with the other parameters.
     /// </summary>
     public WebCheckoutPage(WebCheckoutParams param, bool isInClubAssistanceJoin, string promoCode, AnalyticsProperties analyticsProperties)
     {
         InitializeComponent();
         this.analyticsProperties = analyticsProperties;
+        JoinURL = param.JoinURL;
+        BindingContext = new WebCheckoutViewModel(this, isInClubAssistanceJoin, promoCode, analyticsProperties);
         // The native web view exists only once a handler is attached, so setup waits for
         // HandlerChanged.
         this.HandlerChanged += this.OnPlatformHandlerChanged;
@@ -53,8 +55,13 @@ public partial class WebCheckoutPage : KeyboardAwarePage, IWebViewPage
     {
     }
 
+    public string JoinURL { get; }
+
+    public Task<string> InjectJavascriptAsync(string script) => CheckoutWebView.EvaluateJavaScriptAsync(script);
+
     void Handle_Navigated(object sender, string e)
     {
+        (BindingContext as WebCheckoutViewModel)?.Handle_Navigated(sender, e);
     }
 
     void Handle_Navigating(object sender, DecisionHandlerDelegate e)
@@ -64,7 +71,7 @@ public partial class WebCheckoutPage : KeyboardAwarePage, IWebViewPage
     void Handle_Error(object sender, WebViewErrorEventArgs e)
     {
         // Logs the error message and failing URL together.
-        LogMessenger.Instance().LogError("WebCheckout Error:" + e.Message + "URL:" + e.Url);
+        LogMessenger.Instance().LogError("WebCheckout Error:" + e.ErrorCode + "URL:" + e.uri);
     }
 
     void OnWKUIDelegateCreateWebViewRequested(object a, string e)

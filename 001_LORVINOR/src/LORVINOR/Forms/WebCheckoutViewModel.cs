@@ -1,15 +1,13 @@
 using CommunityToolkit.Mvvm.Input;
 using LORVINOR.Core;
 using LORVINOR.Models;
-using LORVINOR.Models.DTO.DX.Response;
 using System.Web;
 using LORVINOR.Utilities;
-using LORVINOR.Core.Utilities;
 using BradeNor;
-using LORVINOR.Models.DTO.PFX.MobileService.PaymentSession;
 using MonkeyCache;
-using LORVINOR.Models.DTO.PFX.MobileService.IAP.Subscriptions;
 using LORVINOR.Models.DTO.PFX.MobileService.StripeDirect;
+using BradeNor.Debug.AppConfigSettings.Views;
+using BradeNor.Debug.AppConfigSettings.ViewModels;
 
 namespace LORVINOR.Forms
 {
@@ -75,7 +73,7 @@ namespace LORVINOR.Forms
                     {
                         // Outside the join flow, this opens the migration options page; inside it,
                         // this returns the migration user to the top bar.
-                        if(!_isInClubAssistanceJoin) NavigationService.PushAsync<ExistingCustomerMigrationOptionsPage, ExistingCustomerMigrationOptionsViewModel>();
+                        if(!_isInClubAssistanceJoin) NavigationService.PushAsync<LORVINOR.Forms.DX.LinkMembership.Views.DXLinkMembershipPreviewPage, LORVINOR.Forms.DX.LinkMembership.ViewModels.DXLinkMembershipPreviewViewModel>();
                         else NavigationService.ReturnMigrationUserToTopBarIfPresent();
                         return true;
                     }
@@ -180,6 +178,7 @@ namespace LORVINOR.Forms
 
         public string WebViewSource
         {
+            get => _webViewSource;
             set
             {
                 _webViewSource = value;
@@ -320,7 +319,7 @@ namespace LORVINOR.Forms
                         Device.BeginInvokeOnMainThread(async () =>
                         {
                             PopWithError();
-                            await NavigationService.PushAsync<ExistingCustomerMigrationOptionsPage, ExistingCustomerMigrationOptionsViewModel>();
+                            await NavigationService.PushAsync<LORVINOR.Forms.DX.LinkMembership.Views.DXLinkMembershipPreviewPage, LORVINOR.Forms.DX.LinkMembership.ViewModels.DXLinkMembershipPreviewViewModel>();
                         });
                     }
                     else

@@ -154,8 +154,14 @@ public class DXMembershipsHeaderViewModel(IAmenitiesService amenitiesService, II
 /// One row of the plans list holding the card of one plan; joining opens the plan's web checkout.
 /// </summary>
 public class DXMembershipOfferViewModel(IInClubJoinHelper joinHelper, BffMultipleOffer offer, INavigation navigation, Action forceRefresh, Action<ScrollToPlan> doScrollToPlan)
-    : DXMembershipPlanViewModel(offer, (o, isPromo) => Task.CompletedTask)
+    : DXMembershipPlanViewModel(offer, (o, isPromo) => OpenWebCheckout(navigation, o))
 {
+    /// <summary>
+    /// Opens the member site's checkout of the plan.
+    /// </summary>
+    static Task OpenWebCheckout(INavigation navigation, BffMultipleOffer offer) =>
+        navigation.PushAsync(new WebCheckoutPage(new WebCheckoutParams { JoinURL = new Uri(new Uri(MagentaConstant.JoinUrl), offer.JoinUrl).ToString() }, false, null, new AnalyticsProperties()));
+
     public ICommand SeeDetailsCommand { get; init; }
     public string OfferClassName { get; init; }
     public string OfferClassType { get; init; }
