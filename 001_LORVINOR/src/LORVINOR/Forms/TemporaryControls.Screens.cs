@@ -20,6 +20,7 @@ namespace LORVINOR.Forms
             new("Common logs", () => new Debug.CommonLogsView()),
             new("Feature toggles", () => new BradeNor.Debug.FeatureToggles.FeatureTogglesPage()),
             new("Animations", () => new AnimationsTestPage()),
+            new("Documents debug", () => new BradeNor.Features.Debug.DocumentsDebugPage()),
             new("Proxy", () => new BradeNor.Debug.ProxyDebug.ProxyDebugPage()),
         ];
 
