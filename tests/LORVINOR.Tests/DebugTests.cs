@@ -49,14 +49,16 @@ public class DebugTests
     }
 
     [Fact]
-    public void The_hub_opens_the_stripe_debug_animations_and_documents_debug_pages_and_detail_logging_writes_the_debug_log()
+    public void The_hub_opens_the_stripe_debug_animations_documents_debug_and_payment_history_generator_pages_and_detail_logging_writes_the_debug_log()
     {
         using var run = InternalBuild();
         var output = run.Run([.. Menu, "tap Debug", "type screen Stripe debug", "back", "type screen Animations", "back", "type screen Documents debug", "back",
+            "type screen Payment history generator", "back",
             "type screen Common logs", "tap Detail log", "back", "back", "tap Menu"]);
         Assert.Contains("== StripeDebugPage: Stripe debug\n(switch: off)\nNone\nCustom\n", output);
         Assert.Contains("== AnimationsTestPage: Animations\n[Upgrade successful]\n[Link membership success]\n[Dashboard prepay]\n", output);
         Assert.Contains("== DocumentsDebugPage: Documents debug\n(Mock inbox service: off)\n<Document path: >\n", output);
+        Assert.Contains("== PaymentHistoryGeneratorPage: Payment history generator\n<Payment history count: >\n<Amount: >\n", output);
         Assert.Contains("[DBG]", run.Log);
     }
 

@@ -6,8 +6,12 @@ using Microsoft.Maui.Controls.Xaml;
 
 namespace BradeNor.Debug;
 
-[XamlFilePath("Features/Debug/BillingHistory/PaymentHistoryGeneratorPage.xaml")]
 [RequiredFeatures("ShowDebugPage")]
 public partial class PaymentHistoryGeneratorPage : ContentPageBase
 {
+    public PaymentHistoryGeneratorPage()
+    {
+        InitializeComponent();
+        BindingContext = new PaymentHistoryGeneratorViewModel();
+    }
 }

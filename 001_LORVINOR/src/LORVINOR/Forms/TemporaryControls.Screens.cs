@@ -21,6 +21,7 @@ namespace LORVINOR.Forms
             new("Feature toggles", () => new BradeNor.Debug.FeatureToggles.FeatureTogglesPage()),
             new("Animations", () => new AnimationsTestPage()),
             new("Documents debug", () => new BradeNor.Features.Debug.DocumentsDebugPage()),
+            new("Payment history generator", () => new BradeNor.Debug.PaymentHistoryGeneratorPage()),
             new("Proxy", () => new BradeNor.Debug.ProxyDebug.ProxyDebugPage()),
         ];
 

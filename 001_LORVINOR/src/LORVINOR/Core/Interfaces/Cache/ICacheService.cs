@@ -18,6 +18,11 @@ namespace LORVINOR.Core.Interfaces.Cache
         /// Keeps the data under the key until the given time.
         /// </summary>
         Task SetData<T>(string key, T data, DateTime expiresAt);
+
+        /// <summary>
+        /// The data kept under the key, while it has not expired.
+        /// </summary>
+        Task<CacheData<T>> GetData<T>(string key, CancellationToken token = default);
     }
 
     public class CacheService : ICacheService
@@ -40,5 +45,8 @@ namespace LORVINOR.Core.Interfaces.Cache
             Barrel.Current.Add(key, data, until - DateTime.Now);
             return Task.CompletedTask;
         }
+
+        public Task<CacheData<T>> GetData<T>(string key, CancellationToken token = default) =>
+            Task.FromResult(new CacheData<T> { Data = Barrel.Current.IsExpired(key) ? default : Barrel.Current.Get<T>(key) });
     }
 }
