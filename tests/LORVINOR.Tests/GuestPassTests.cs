@@ -1,7 +1,8 @@
 namespace LORVINOR.Tests;
 
 /// <summary>
-/// A Black Card member's guests, from the benefits of their home, against the backend stand-in's seeded guest passes.
+/// A Black Card member's guests, from the benefits of their home, against the backend stand-in's seeded guest passes;
+/// their guest passes on the guest pass page, which a guest invitation link opens.
 /// </summary>
 public class GuestPassTests
 {
@@ -30,5 +31,19 @@ public class GuestPassTests
         var mail = run.Http.GetStringAsync("outbox?to=casey.reed@example.com").Result;
         Assert.Contains("Accept your guest pass", mail);
         Assert.Contains("/guest-passes/G2000002/accept", mail);
+    }
+
+    [Fact]
+    public void A_guest_invitation_link_shows_a_black_card_member_their_guest_passes_and_inviting_opens_their_guests()
+    {
+        using var run = new AppRun();
+        run.Run(SignInTests.SignInAs("jamie.chen@example.com", "Lift4Life"));
+        run.Environment["IOS_HOST_QUIET_MS"] = "2000";
+
+        var output = run.Run("open https://app.example.com/black-card-guest-invitation", "show", "tap Invite a new guest");
+
+        Assert.Contains("== DXGuestPassPage", output);
+        Assert.Contains("Black card guest pass title\n2 of 4 guest passes used", output);
+        Assert.Contains("== DXBlackCardGuestPassListPage", AppRun.LastPage(output));
     }
 }

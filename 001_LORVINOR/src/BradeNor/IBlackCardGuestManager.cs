@@ -8,5 +8,10 @@ namespace BradeNor
         void SaveBCGInvitationTimestamp();
 
         bool IsBCGInvitedUser();
+
+        /// <summary>
+        /// Shows the Black Card member's guest passes over the app.
+        /// </summary>
+        void OpenBCGInfoPopup();
     }
 }

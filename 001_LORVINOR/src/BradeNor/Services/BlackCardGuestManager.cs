@@ -4,7 +4,7 @@ using System;
 
 namespace BradeNor.Services;
 
-public class BlackCardGuestManager : IBlackCardGuestManager
+public partial class BlackCardGuestManager : IBlackCardGuestManager
 {
     private readonly IUserManager userManager;
     private readonly IOverdueBalanceManager overdueBalanceManager;
@@ -27,6 +27,6 @@ public class BlackCardGuestManager : IBlackCardGuestManager
     /// </summary>
     public void SaveBCGInvitationTimestamp()
     {
-        kvpStoreService.Set(BCGInvitationTimestampKey, DateTime.UtcNow);
+        kvpStoreService.SetValue(BCGInvitationTimestampKey, DateTime.UtcNow);
     }
 }

@@ -27,6 +27,7 @@ namespace LORVINOR.Core
         ExplorePF,
         ChooseClub,
         InClubJoin,
-        LinkMember
+        LinkMember,
+        BlackCardGuestInvitation
     }
 }

@@ -42,6 +42,8 @@ namespace LORVINOR.Core
         /// </summary>
         public string GetPardotQueryValue(string name) => ParamCollection.GetValueOrDefault(name);
 
+        public bool IsBlackCardGuestInvitation => Type == IntentTypes.BlackCardGuestInvitation;
+
         /// <summary>
         /// The link's query parameters, by name.
         /// </summary>

@@ -100,6 +100,7 @@ namespace LORVINOR.Core
             services.AddTransient<LORVINOR.Forms.DX.Home.Dashboard.ViewModels.IFFPerkService, LORVINOR.Forms.DX.Home.Dashboard.ViewModels.FFPerkService>();
 
             // keytag
+            services.AddSingleton<BradeNor.IBlackCardGuestManager, BradeNor.Services.BlackCardGuestManager>();
             services.AddSingleton<IShareCheckinHelper, ShareCheckinHelper>();
             services.AddSingleton<Interfaces.Cache.ICacheService, Interfaces.Cache.CacheService>();
             services.AddTransient<DXBlackCardGuestPassUnlockViewModel>();

@@ -15,6 +15,13 @@ namespace LORVINOR.Core
         /// Whether the member has left, counting a churn episode only when churned members count.
         /// </summary>
         public bool IsChurnOrSuspend(bool countChurned) => countChurned && IsChurnEpisode;
+
+        /// <summary>
+        /// Whether the member's membership is a Black Card, counting a Black Card guest only when guests count.
+        /// </summary>
+        public bool IsBlackCardMember(bool countGuests) =>
+            ActivePfLiteMembership?.Plan == "Black Card" || MembershipType is LORVINOR.Forms.KeytagMembershipType.BlackCard or LORVINOR.Forms.KeytagMembershipType.BlackCardPlus
+            || countGuests && MembershipType is LORVINOR.Forms.KeytagMembershipType.BlackCardGuest;
     }
 
     public partial class UserData

@@ -1,12 +1,9 @@
 using LORVINOR.Core;
 using BradeNor;
-using BradeNor.Interfaces;
-using BradeNor.Views;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using BradeNor.Extensions;
 using LORVINOR.Core.Interfaces;
-using LORVINOR.Forms.Onboarding;
 
 namespace LORVINOR.Forms
 {
@@ -14,7 +11,7 @@ namespace LORVINOR.Forms
 	/// Signed-in users get the guest-card info popup; everyone else has the link deferred for
 	/// later.
 	/// </summary>
-	public class BCGInvitationLinkHandler : BaseLinkHandler
+	public partial class BCGInvitationLinkHandler : BaseLinkHandler
 	{
 		readonly IUserManager _userManager;
 		readonly IBlackCardGuestManager _bcgManager;
@@ -26,7 +23,7 @@ namespace LORVINOR.Forms
 		{
 			if (data.IsBlackCardGuestInvitation
 				&& Current.UserManager != null
-				&& Current.UserManager.IsAuthenticated)
+				&& Current.UserManager.IsLoggedIn)
 			{
 
 				// Modals are dismissed twice with delays between, so that a modal that appears

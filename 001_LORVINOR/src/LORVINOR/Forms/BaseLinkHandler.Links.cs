@@ -16,6 +16,11 @@ namespace LORVINOR.Forms
 		public Task<bool> HandleLink(LinkIntent data) => OnHandleLink(data);
 
 		/// <summary>
+		/// The running app.
+		/// </summary>
+		protected static BradeNor.App Current => BradeNor.App.Current;
+
+		/// <summary>
 		/// The query parameter that names the address a link opens.
 		/// </summary>
 		public const string URL_PARAM = "url";

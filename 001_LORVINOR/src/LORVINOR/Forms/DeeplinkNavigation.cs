@@ -57,6 +57,12 @@ namespace LORVINOR.Forms
         public static Task PresentModalAsync(this INavigation navigation, Page page, bool animated) => navigation.PushModalAsync(page, animated);
 
         /// <summary>
+        /// Whether the member sees the home.
+        /// </summary>
+        public static bool IsOnHome(this INavigationService navigationService) =>
+            Shell.Current?.Navigation is { ModalStack.Count: 0, NavigationStack.Count: <= 1 } && RootContent(Shell.Current) is not null;
+
+        /// <summary>
         /// Whether the member sees the informational library.
         /// </summary>
         public static bool IsOnInformationalLibrary(this INavigationService navigationService) =>

@@ -30,7 +30,7 @@ public partial class DeeplinkService
         new ReferAFriendLinkHandler(), new HomePerksLinkHandler(), new BlackcardGuestLinkHandler(), new DayPassLinkHandler(),
         new FindAClubLinkHandler(), new UrlLinkHandler(), new MyJourneyLinkHandler(), new InformationalLibraryLinkHandler(),
         new TrackActivityLinkHandler(), new PFClassesLinkHandler(), new ExplorePFLinkHandler(),
-        new ChooseClubLinkHandler(), new InClubJoinLinkHandler(), new LinkMemberLinkHandler()];
+        new ChooseClubLinkHandler(), new InClubJoinLinkHandler(), new LinkMemberLinkHandler(), new BCGInvitationLinkHandler()];
 
     /// <summary>
     /// Links the app is opened with (through the link SDK's session) come here.

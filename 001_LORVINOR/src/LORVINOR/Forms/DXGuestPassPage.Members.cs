@@ -1,0 +1,9 @@
+namespace LORVINOR.Forms;
+
+public partial class DXGuestPassPage
+{
+    public DXGuestPassPage()
+    {
+        InitializeComponent();
+    }
+}
