@@ -1,7 +1,7 @@
 using System;
 using LORVINOR.Core;
 using BradeNor;
-using LG = PFLocalization.Resources.AppResources;
+using LG = LORVINOR.Forms.AppResources;
 using static LORVINOR.Core.ApplicationConstants.Values;
 using static LORVINOR.Core.ApplicationConstants.Values.AnalyticValues.Screens;
 using static LORVINOR.Core.Utils.BrandSpecificLogicProvider;

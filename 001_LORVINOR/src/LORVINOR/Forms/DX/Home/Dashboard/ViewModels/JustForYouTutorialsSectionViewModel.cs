@@ -1,4 +1,4 @@
-using LG = PFLocalization.Resources.AppResources;
+using LG = LORVINOR.Forms.AppResources;
 using static LORVINOR.Core.Utils.BrandSpecificLogicProvider;
 using static LORVINOR.Core.ApplicationConstants.Values.AnalyticValues.Events.Sections;
 using static LORVINOR.Core.ApplicationConstants.Values.AnalyticValues.Screens;

@@ -8,7 +8,6 @@ using LORVINOR.Forms.DX.Home.Dashboard.ViewModels;
 using LORVINOR.Models;
 using LORVINOR.Models.DTO.PFX.MobileService;
 using BradeNor;
-using R = PFLocalization.Resources.ResourceIDs.Application;
 using static LORVINOR.Core.ApplicationConstants.Values;
 using static LORVINOR.Core.ApplicationConstants.Values.AnalyticValues.Events;
 using static LORVINOR.Core.ApplicationConstants.Values.AnalyticValues.Events.Placements;
