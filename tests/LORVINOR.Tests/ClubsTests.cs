@@ -136,4 +136,22 @@ public class ClubsTests
         InOrder(page, "Chelsea", "Compare plans", "Free WiFi: yes | yes", "Bring a guest anytime: - | yes",
             "Classic\n$15.00 / month", "No commitment\n[Join Classic]", "Black Card\n$24.99 / month", "12 months\n[Join Black Card]");
     }
+
+    [Fact]
+    public void A_promo_code_lists_the_plans_sold_under_it_and_an_unknown_one_keeps_the_clubs_plans()
+    {
+        using var run = new AppRun();
+
+        var output = run.Run([.. SignInTests.SignIn, "tap Menu", "tap Link your gym membership", "tap Select a club",
+            "type PromoCode SUMMER", "tap Apply", "show", "type PromoCode NOPE", "tap Apply", "show"]);
+
+        var promo = output[output.LastIndexOf("<Promo code: SUMMER>", StringComparison.Ordinal)..output.IndexOf("<Promo code: NOPE>", StringComparison.Ordinal)];
+        Assert.Contains("Promo code applied \"SUMMER\"", promo);
+        Assert.Contains("Black Card Summer\n$19.99 / month", promo);
+        Assert.DoesNotContain("[Join Classic]", promo);
+        var unknown = AppRun.LastPage(output);
+        Assert.Contains("[Join Classic]", unknown);
+        Assert.Contains("[Join Black Card]", unknown);
+        Assert.DoesNotContain("Black Card Summer", unknown);
+    }
 }

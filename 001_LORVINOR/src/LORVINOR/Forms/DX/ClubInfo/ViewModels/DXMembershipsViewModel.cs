@@ -56,6 +56,7 @@ public partial class DXMembershipsViewModel() :
     }
     public string PromoCode
     {
+        get => _promoCode;
         set => SetPropertyAndTrack(ref _promoCode, value);
     }
     public bool IsEntryFocused
@@ -429,6 +430,7 @@ public partial class DXMembershipsViewModel() :
 
     public string PromoCodeAppliedText
     {
+        get => _promoCodeAppliedText;
         set => SetPropertyAndTrack(ref _promoCodeAppliedText, value);
     }
     private void TrackEvent(AnalyticsEvent eventKey, Dictionary<string, string> properties = null)
