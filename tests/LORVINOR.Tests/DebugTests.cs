@@ -80,4 +80,12 @@ public class DebugTests
         Assert.Contains(pages, p => p.StartsWith("FeatureTogglesPage") && p.Contains("HomePageOccupancy\nNewBenefitsTabPerks\nExerciseFrequency\n"));
         Assert.EndsWith("<Search: perks>\nNewBenefitsTabPerks\n--", pages[^1].TrimEnd());
     }
+
+    [Fact]
+    public void The_memory_report_button_opens_the_memory_report_which_gets_a_report()
+    {
+        using var run = InternalBuild();
+        var page = AppRun.LastPage(run.Run([.. Menu, "tap Debug", "tap Memory Report", "tap Get report", "show"]));
+        Assert.Contains("== MemoryReportDebugPage: Memory report\n[Get report]", page);
+    }
 }

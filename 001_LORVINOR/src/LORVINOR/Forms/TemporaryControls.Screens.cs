@@ -25,6 +25,9 @@ namespace LORVINOR.Forms
             new("Proxy", () => new BradeNor.Debug.ProxyDebug.ProxyDebugPage()),
         ];
 
+        public ICommand MemoryReportCommand { get; } =
+            new Command(async () => await Shell.Current.Navigation.PushAsync(new BradeNor.Debug.MemoryReport.MemoryReportDebugPage()));
+
         public ICommand SelectedScreenCommand { get; } =
             new Command<Screen>(async screen => await Shell.Current.Navigation.PushAsync(screen.CreatePage()));
     }

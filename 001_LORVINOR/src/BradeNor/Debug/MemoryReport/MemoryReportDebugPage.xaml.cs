@@ -6,9 +6,11 @@ using BradeNor.CustomControls;
 
 namespace BradeNor.Debug.MemoryReport;
 
-/// <summary>
-/// This page has no members in this file.
-/// </summary>
-public class MemoryReportDebugPage : ContentPageBase
+public partial class MemoryReportDebugPage : ContentPageBase
 {
+    public MemoryReportDebugPage()
+    {
+        InitializeComponent();
+        BindingContext = new MemoryReportDebugViewModel();
+    }
 }

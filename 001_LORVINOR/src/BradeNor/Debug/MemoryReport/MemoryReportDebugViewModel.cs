@@ -6,7 +6,7 @@ using LORVINOR.Forms.Commands;
 namespace BradeNor.Debug.MemoryReport
 {
 	/// <summary>
-	/// Memory report screen. Items is one fixed collection, and Update is the per-item hook for it.
+	/// Memory report screen. Items is one fixed collection, refilled row by row through Update from the tracked objects.
 	/// </summary>
 	public class MemoryReportDebugViewModel : ViewModelBase
 	{
@@ -23,13 +23,21 @@ namespace BradeNor.Debug.MemoryReport
 
 		#endregion
 
+		public MemoryReportDebugViewModel()
+		{
+			GetReportCommand = new Command(GetReportHandler);
+		}
+
 		#region Methods
 
 		void GetReportHandler()
 		{
+			_items.Clear();
+			MemoryUtil.GetReport().ForEach(Update);
 		}
 		void Update(MemoryItem x)
 		{
+			_items.Add(x);
 		}
 
 		#endregion

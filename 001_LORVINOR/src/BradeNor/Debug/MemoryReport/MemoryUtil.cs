@@ -29,6 +29,19 @@ public static class MemoryUtil
         }
     }
 
+    /// <summary>
+    /// Collects, then counts per type the tracked objects still alive.
+    /// </summary>
+    public static List<MemoryItem> GetReport()
+    {
+        CollectGC();
+        lock (_lock)
+        {
+            return [.. _weakRefs.GroupBy(r => r.Target?.GetType().Name ?? "(collected)")
+                .Select(g => new MemoryItem(g.Key, g.Count(), g.Key != "(collected)"))];
+        }
+    }
+
     [MethodImpl(MethodImplOptions.NoInlining)]
     private static void CollectGC()
     {
