@@ -95,6 +95,18 @@ public class DeeplinkTests
     }
 
     [Fact]
+    public void A_keytag_link_shows_the_keytag_to_a_member_at_their_home_club()
+    {
+        using var run = new AppRun();
+        run.Environment["IOS_HOST_LOCATION"] = "40.7466,-73.9976";
+        run.Environment["IOS_HOST_LOCATION_AUTH"] = "authorized";
+
+        var page = AppRun.LastPage(run.Run([.. SignInTests.SignIn, "open https://app.example.com/keytag", "show"]));
+
+        Assert.StartsWith("\n== DXKeytagPage", page);
+    }
+
+    [Fact]
     public void A_link_no_handler_knows_is_ignored()
     {
         using var run = new AppRun();

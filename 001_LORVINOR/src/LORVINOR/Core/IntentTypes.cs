@@ -28,6 +28,7 @@ namespace LORVINOR.Core
         ChooseClub,
         InClubJoin,
         LinkMember,
-        BlackCardGuestInvitation
+        BlackCardGuestInvitation,
+        Keytag
     }
 }

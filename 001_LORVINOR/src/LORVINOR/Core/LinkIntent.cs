@@ -44,6 +44,8 @@ namespace LORVINOR.Core
 
         public bool IsBlackCardGuestInvitation => Type == IntentTypes.BlackCardGuestInvitation;
 
+        public bool IsKeytag => Type == IntentTypes.Keytag;
+
         /// <summary>
         /// The link's query parameters, by name.
         /// </summary>

@@ -85,6 +85,19 @@ namespace LORVINOR.Forms
             public Task<INavigation> CurrentNavigation => Task.FromResult(Shell.Current?.Navigation);
         }
 
+        extension(AppState)
+        {
+            /// <summary>
+            /// Shows pages over the app.
+            /// </summary>
+            public static INavigation Router => Shell.Current.Navigation;
+        }
+
+        /// <summary>
+        /// Shows the page over the app.
+        /// </summary>
+        public static Task PresentPopupAsync(this INavigation navigation, Page page) => navigation.PushModalAsync(page);
+
         /// <summary>
         /// The home with its tabs at the root of the navigation, when the app has one.
         /// </summary>
@@ -118,6 +131,29 @@ namespace LORVINOR.Forms
             Serilog.Log.Information("Deeplink deferred: {Url}", link.Url);
             DeferredLinks.Add(link);
         }
+    }
+
+    /// <summary>
+    /// What the app shows.
+    /// </summary>
+    public static class PFAppState
+    {
+        /// <summary>
+        /// Whether the member sees their keytag.
+        /// </summary>
+        public static bool IsOnKeyTag() => Shell.Current?.Navigation is { } navigation
+            && (navigation.ModalStack.LastOrDefault() ?? navigation.NavigationStack.LastOrDefault()) is DXKeytagPage;
+    }
+
+    /// <summary>
+    /// What the app keeps of the member's choices on the device.
+    /// </summary>
+    public static class PFUserDefaults
+    {
+        /// <summary>
+        /// How often the keytag was offered to the member on their own; 0 when never.
+        /// </summary>
+        public static int HasShownKeyTagPrompt => Preferences.Default.Get(nameof(HasShownKeyTagPrompt), 0);
     }
 
     /// <summary>

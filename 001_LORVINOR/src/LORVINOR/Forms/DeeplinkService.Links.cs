@@ -30,7 +30,8 @@ public partial class DeeplinkService
         new ReferAFriendLinkHandler(), new HomePerksLinkHandler(), new BlackcardGuestLinkHandler(), new DayPassLinkHandler(),
         new FindAClubLinkHandler(), new UrlLinkHandler(), new MyJourneyLinkHandler(), new InformationalLibraryLinkHandler(),
         new TrackActivityLinkHandler(), new PFClassesLinkHandler(), new ExplorePFLinkHandler(),
-        new ChooseClubLinkHandler(), new InClubJoinLinkHandler(), new LinkMemberLinkHandler(), new BCGInvitationLinkHandler()];
+        new ChooseClubLinkHandler(), new InClubJoinLinkHandler(), new LinkMemberLinkHandler(), new BCGInvitationLinkHandler(),
+        new KeytagLinkHandler()];
 
     /// <summary>
     /// Links the app is opened with (through the link SDK's session) come here.

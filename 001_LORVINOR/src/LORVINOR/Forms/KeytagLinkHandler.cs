@@ -27,7 +27,7 @@ namespace LORVINOR.Forms
 						&& LocationServiceHelper.Instance.CanInvokeRadius()
 						&& !PFAppState.IsOnKeyTag() ) //cant navigate if already on the page
 					{
- 						var page = new KeyTag();
+ 						var page = new DXKeytagPage();
 						AppState.Router.PresentPopupAsync(page);
 					}
 				});
