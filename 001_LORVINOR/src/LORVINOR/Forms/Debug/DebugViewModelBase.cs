@@ -29,6 +29,6 @@ public abstract class DebugViewModelBase : ViewModelBase
     /// Resolved at construction, so it needs Application.Current and its handler to exist already;
     /// a type name that fails to load gives a null lookup.
     /// </summary>
-    private IHostService _hostService = (IHostService)Application.Current.Handler.MauiContext.Services.GetService(Type.GetType("LORVINOR.Core.Services.Implementations.HostService, LORVINOR.Core"));
-    private IHttpClientService _httpService = (IHttpClientService)Application.Current.Handler.MauiContext.Services.GetService(Type.GetType("LORVINOR.Core.Services.Implementations.HttpClientService, LORVINOR.Core"));
+    private IHostService _hostService = (IHostService)Application.Current.Handler.MauiContext.Services.GetService(Type.GetType("LORVINOR.Core.Services.Implementations.HostService, LORVINOR"));
+    private IHttpClientService _httpService = (IHttpClientService)Application.Current.Handler.MauiContext.Services.GetService(Type.GetType("LORVINOR.Core.Services.Implementations.HttpClientService, LORVINOR"));
 }
