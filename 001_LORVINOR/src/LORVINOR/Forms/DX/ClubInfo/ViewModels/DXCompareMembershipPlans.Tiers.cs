@@ -38,7 +38,6 @@ public partial class DXCompareMembershipPlans
 public class DXMembershipAmenityViewModel(BenefitModel benefit)
 {
     public string Name => benefit.Benefit?.Name ?? benefit.Code;
-    public string Code => benefit.Code;
 }
 
 public partial class DXPlanCompareItem

@@ -139,9 +139,6 @@ public class SelectPlanToCompareStorage
 public class DXMembershipsHeaderViewModel(IAmenitiesService amenitiesService, IInClubJoinHelper joinHelper, Action forceRefresh, Action<string> trackHeaderChange, Action changeClub, Action<ScrollToPlan> scrollTo, INavigation navigation, bool hasBestValue, bool hasNoCommit, bool hasPromo) : DXMembershipPlanViewModel
 {
     public HeaderImages Images { get; } = new();
-    public bool HasBestValue => hasBestValue;
-    public bool HasNoCommit => hasNoCommit;
-    public bool HasPromo => hasPromo;
     public ICommand ChangeClubCommand { get; } = new Command(changeClub);
 
     public class HeaderImages
@@ -174,8 +171,6 @@ public class DXMembershipOfferViewModel(IInClubJoinHelper joinHelper, BffMultipl
 /// </summary>
 public class DXMembershipsFAQViewModel(List<MembershipFAQItemViewModel> faqItemsDefault, ICommand selectPlanCommand, Action<ScrollToPlan> scrollTo, ICommand faqExpandedCommand, List<MembershipFAQItemViewModel> faqItems, INavigation navigation) : DXMembershipPlanViewModel
 {
-    public List<MembershipFAQItemViewModel> FAQItems => faqItems ?? faqItemsDefault;
-    public ICommand FAQExpandedCommand => faqExpandedCommand;
 }
 
 /// <summary>
