@@ -107,6 +107,19 @@ public class DeeplinkTests
     }
 
     [Fact]
+    public void A_contact_club_link_lists_the_clubs_nearby_and_opens_the_contact_page_of_the_one_chosen()
+    {
+        using var run = new AppRun();
+        run.Environment["IOS_HOST_LOCATION"] = "40.75,-74.0";
+        run.Environment["IOS_HOST_LOCATION_AUTH"] = "authorized";
+
+        var output = run.Run([.. SignInTests.SignIn, "open https://app.example.com/contact-club", "show", "tap Brooklyn Heights"]);
+
+        Assert.Contains("== ContactClubSelectionPage: Contact club\nChelsea\nJersey City\nBrooklyn Heights", output);
+        Assert.StartsWith("\n== DXClubSupportPage: Contact club\nBrooklyn Heights", AppRun.LastPage(output));
+    }
+
+    [Fact]
     public void A_link_no_handler_knows_is_ignored()
     {
         using var run = new AppRun();

@@ -29,6 +29,7 @@ namespace LORVINOR.Core
         InClubJoin,
         LinkMember,
         BlackCardGuestInvitation,
-        Keytag
+        Keytag,
+        ContactClub
     }
 }

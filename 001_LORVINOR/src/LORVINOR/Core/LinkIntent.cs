@@ -46,6 +46,8 @@ namespace LORVINOR.Core
 
         public bool IsKeytag => Type == IntentTypes.Keytag;
 
+        public bool IsContactClubIntent => Type == IntentTypes.ContactClub;
+
         /// <summary>
         /// The link's query parameters, by name.
         /// </summary>

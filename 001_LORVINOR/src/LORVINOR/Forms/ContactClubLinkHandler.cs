@@ -1,7 +1,6 @@
 using LORVINOR.Core;
 using LORVINOR.Core.Models;
 using LORVINOR.Core.Services;
-using BradeNor.Interfaces;
 using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;

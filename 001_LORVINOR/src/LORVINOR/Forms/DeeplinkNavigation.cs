@@ -198,5 +198,19 @@ namespace LORVINOR.Forms
     public static class xLoader
     {
         public static void Hide() => DependencyContainer.Resolve<ICoreDialogService>().HideLoading();
+
+        /// <summary>
+        /// Shows the loading indicator, whose text can then be set.
+        /// </summary>
+        public static LoadingToast Show()
+        {
+            DependencyContainer.Resolve<ICoreDialogService>().ShowLoading();
+            return new LoadingToast();
+        }
+
+        public class LoadingToast
+        {
+            public void SetText(string text) => DependencyContainer.Resolve<ICoreDialogService>().ShowLoading(loadingText: text);
+        }
     }
 }
