@@ -120,6 +120,18 @@ public class DeeplinkTests
     }
 
     [Fact]
+    public void A_workout_link_opens_the_workout_it_names_and_tells_of_one_that_is_not_there()
+    {
+        using var run = new AppRun();
+
+        var output = run.Run([.. SignInTests.SignIn, "open https://app.example.com/workout?pfxId=w404", "show", "tap OK",
+            "open https://app.example.com/workout?pfxId=w1", "show"]);
+
+        Assert.Contains("== DXPopupPage\nWorkout is out of inventory", output);
+        Assert.StartsWith("\n== WorkoutDetailsPage\nFull Body Starter", AppRun.LastPage(output));
+    }
+
+    [Fact]
     public void A_link_no_handler_knows_is_ignored()
     {
         using var run = new AppRun();

@@ -263,6 +263,13 @@ public class Workouts : IEndpoints
                 });
         });
 
+        // A workout a link names may be done when it exists; no limit of tries is kept here.
+        app.MapGet("/workouts/{id}/inventory", (string id, HttpContext context, Store store) =>
+        {
+            lock (store)
+                return Results.Ok(WorkoutById(store, id) is { } w ? new { IsValid = true, Workout = Routine(store, w, Auth.Member(context)) } : new { IsValid = false, Workout = (object)null });
+        });
+
         app.MapGet("/workouts/filters", (Store store) =>
         {
             lock (store)

@@ -10,6 +10,11 @@ namespace LORVINOR.Core
         Task<PFXResponse<HugeWorkouts>> GetWorkouts();
 
         /// <summary>
+        /// Whether the workout a link names may be done now, and the workout.
+        /// </summary>
+        Task<PFXServicesResponse<WorkoutInventory>> ValidateInventory(string pfxId);
+
+        /// <summary>
         /// The workouts the backend picks for the member from their fitness profile; empty until the
         /// member has told it their goal and level.
         /// </summary>

@@ -30,6 +30,7 @@ namespace LORVINOR.Core
         LinkMember,
         BlackCardGuestInvitation,
         Keytag,
-        ContactClub
+        ContactClub,
+        Workout
     }
 }

@@ -6,6 +6,9 @@ namespace LORVINOR.Core
     {
         public Task<PFXResponse<HugeWorkouts>> GetWorkouts() => _api.GetAsync<HugeWorkouts>("workouts");
 
+        public async Task<PFXServicesResponse<WorkoutInventory>> ValidateInventory(string pfxId) =>
+            new(await _api.GetAsync<WorkoutInventory>($"workouts/{Uri.EscapeDataString(pfxId)}/inventory"));
+
         public Task<PFXResponse<HugeWorkoutCollection>> GetWorkoutsForYou() => _api.GetAsync<HugeWorkoutCollection>("workouts/for-you");
 
         public Task<PFXResponse<List<WorkoutFilterGroupData>>> GetWorkoutFilters() => _api.GetAsync<List<WorkoutFilterGroupData>>("workouts/filters");

@@ -45,6 +45,8 @@ namespace LORVINOR.Core
 
         public T Result => Response;
 
+        public T Payload => Response;
+
         public bool Success => Ok;
 
         public bool succeeded => Ok;

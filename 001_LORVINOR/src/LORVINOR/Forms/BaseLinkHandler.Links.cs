@@ -26,6 +26,17 @@ namespace LORVINOR.Forms
 		public const string URL_PARAM = "url";
 
 		/// <summary>
+		/// The query parameter that names the workout a link opens.
+		/// </summary>
+		public const string PFX_ID_PARAM = "pfxId";
+
+		/// <summary>
+		/// Tells the member why the link's page does not open.
+		/// </summary>
+		protected static Task ShowError(INavigationService navigationService, string message) =>
+			MainThread.InvokeOnMainThreadAsync(() => MauiProgram.Services.GetRequiredService<BradeNor.IDialogService>().ShowAlert(null, message, "OK"));
+
+		/// <summary>
 		/// The web sites of the production and test environments.
 		/// </summary>
 		protected const string PROD_DOMAIN = "https://www.example.com/", UAT_DOMAIN = "https://uat.example.com/";

@@ -52,6 +52,13 @@ namespace LORVINOR.Forms
             MainThread.InvokeOnMainThreadAsync(() => Shell.Current.Navigation.PushAsync(new WebPage { BindingContext = new WebPageViewModel(parameters.PostURL) { Title = parameters.PageTitle } }));
 
         /// <summary>
+        /// Shows the workout the link's check let through.
+        /// </summary>
+        public static Task GoTo<TViewModel>(this INavigationService navigationService, LORVINOR.Models.PlayerReferredFromValidation parameters)
+            where TViewModel : BradeNor.Workouts.WorkoutDetails.ViewModels.V2.WorkoutDetailsViewModel =>
+            MainThread.InvokeOnMainThreadAsync(() => BradeNor.Workouts.WorkoutsNavigation.OpenWorkoutAsync(parameters.Workout));
+
+        /// <summary>
         /// Shows the page over the app.
         /// </summary>
         public static Task PresentModalAsync(this INavigation navigation, Page page, bool animated) => navigation.PushModalAsync(page, animated);

@@ -3,7 +3,8 @@ using System.Threading.Tasks;
 using LORVINOR.Core;
 using LORVINOR.Models;
 using LORVINOR.Models.DTO.PFX.MobileService;
-using LORVINOR.Services.DX;
+using BradeNor;
+using BradeNor.Workouts.WorkoutDetails.ViewModels.V2;
 
 namespace LORVINOR.Forms;
 
@@ -13,6 +14,8 @@ public class WorkoutsLinkHandler : BaseLinkHandler {
 	
 	private readonly IPFX _pfxService;
 	private readonly IFeatureAvailability _featureAvailability;
+
+	public WorkoutsLinkHandler() => (_pfxService, _featureAvailability) = (DependencyContainer.Resolve<IPFX>(), DependencyContainer.Resolve<IFeatureAvailability>());
 
 	public override async Task<bool> Execute(IConnectionService service, LinkIntent data)
 	{
@@ -59,7 +62,7 @@ public class WorkoutsLinkHandler : BaseLinkHandler {
 					AppCallback = response.Payload.AppCallback
 				};
 
-				navigationService.GoTo<WorkoutIntroVM>(paramsToRedirectToPlayer);
+				navigationService.GoTo<WorkoutDetailsViewModel>(paramsToRedirectToPlayer);
 			}
 		}
 
