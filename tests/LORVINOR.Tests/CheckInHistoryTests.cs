@@ -16,7 +16,7 @@ public class CheckInHistoryTests
         var thisMonth = DateTime.Today.ToString("MMMM, yyyy").ToUpper();
         var lastMonth = DateTime.Today.AddMonths(-1).ToString("MMMM, yyyy").ToUpper();
 
-        var output = run.Run([.. SignInTests.SignInAs("alex.morgan@example.com", "Summer2024"),
+        var output = run.Run([.. SignInTests.SignIn,
             "tap Menu", "tap Check in history", "show", "tap Download check in report", "tap PreviousMonth", "show"]);
 
         var pages = output.Split("\n== ").Where(p => p.StartsWith("DXCheckInHistoryPage")).ToList();

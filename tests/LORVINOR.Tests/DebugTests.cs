@@ -5,7 +5,7 @@ namespace LORVINOR.Tests;
 /// </summary>
 public class DebugTests
 {
-    static readonly string[] Menu = [.. SignInTests.SignInAs("alex.morgan@example.com", "Summer2024"), "tap Menu"];
+    static readonly string[] Menu = [.. SignInTests.SignIn, "tap Menu"];
 
     static AppRun InternalBuild()
     {

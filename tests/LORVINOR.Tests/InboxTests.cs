@@ -11,7 +11,7 @@ public class InboxTests
     {
         using var run = new AppRun();
 
-        var output = run.Run([.. SignInTests.SignInAs("alex.morgan@example.com", "Summer2024"), "tap Menu", "tap Inbox", "tap Your free month is waiting"]);
+        var output = run.Run([.. SignInTests.SignIn, "tap Menu", "tap Inbox", "tap Your free month is waiting"]);
         var nextStart = run.Run("tap Menu");
 
         Assert.Contains("Inbox\n1\n", output);

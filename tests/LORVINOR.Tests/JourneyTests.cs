@@ -25,7 +25,7 @@ public class JourneyTests
     {
         using var run = new AppRun();
 
-        var journey = AppRun.LastPage(run.Run([.. SignInTests.SignInAs("alex.morgan@example.com", "Summer2024"), "show",
+        var journey = AppRun.LastPage(run.Run([.. SignInTests.SignIn, "show",
             "tap My journey", "show"]));
 
         // Two check-ins, both last month: past the first milestone, none of them this month.
@@ -41,7 +41,7 @@ public class JourneyTests
         for (var i = 0; i < 3; i++)
             (await run.Http.PostAsJsonAsync("checkins", new { keytag = "1000001", clubId = "c1" })).EnsureSuccessStatusCode();
 
-        var journey = AppRun.LastPage(run.Run([.. SignInTests.SignInAs("alex.morgan@example.com", "Summer2024"), "show",
+        var journey = AppRun.LastPage(run.Run([.. SignInTests.SignIn, "show",
             "tap My journey", "show"]));
 
         // Five check-ins in all: the fifth is a milestone, so the card is the one for five to nine.
@@ -54,7 +54,7 @@ public class JourneyTests
     {
         using var run = new AppRun();
 
-        var activity = AppRun.LastPage(run.Run([.. SignInTests.SignInAs("alex.morgan@example.com", "Summer2024"),
+        var activity = AppRun.LastPage(run.Run([.. SignInTests.SignIn,
             "tap My journey", "tap All activities", "show"]));
 
         // Two activities logged 40 days ago: in an earlier month, so none this week.
@@ -70,7 +70,7 @@ public class JourneyTests
     {
         using var run = new AppRun();
 
-        var activity = AppRun.LastPage(run.Run([.. SignInTests.SignInAs("alex.morgan@example.com", "Summer2024"),
+        var activity = AppRun.LastPage(run.Run([.. SignInTests.SignIn,
             "tap My journey", "tap All activities", "tap Track activity", "type ActivityName Rowing", "type Duration 45", "type Calories 300", "tap Save", "show"]));
 
         Assert.Contains("My activities", activity);
@@ -83,7 +83,7 @@ public class JourneyTests
     {
         using var run = new AppRun();
 
-        var form = AppRun.LastPage(run.Run([.. SignInTests.SignInAs("alex.morgan@example.com", "Summer2024"),
+        var form = AppRun.LastPage(run.Run([.. SignInTests.SignIn,
             "tap My journey", "tap Track activity", "type Duration an hour", "tap Save", "show"]));
         var activity = AppRun.LastPage(run.Run("tap My journey", "tap All activities", "show"));
 
@@ -96,7 +96,7 @@ public class JourneyTests
     {
         using var run = new AppRun();
 
-        var history = AppRun.LastPage(run.Run([.. SignInTests.SignInAs("alex.morgan@example.com", "Summer2024"),
+        var history = AppRun.LastPage(run.Run([.. SignInTests.SignIn,
             "tap My journey", "tap All activities", "tap Show history", "show"]));
 
         Assert.Contains("All activities", history);

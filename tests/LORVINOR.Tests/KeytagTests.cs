@@ -14,7 +14,7 @@ public class KeytagTests
     {
         using var run = new AppRun();
 
-        var page = AppRun.LastPage(run.Run([.. SignInTests.SignInAs("alex.morgan@example.com", "Summer2024"), "tap View my keytag"]));
+        var page = AppRun.LastPage(run.Run([.. SignInTests.SignIn, "tap View my keytag"]));
 
         Assert.Contains("== DXKeytagPage", page);
         Assert.Contains("Welcome back, Alex", page);
@@ -40,7 +40,7 @@ public class KeytagTests
         run.Environment["LORVINOR_KeytagTimeOutInSec"] = "10";
         run.Environment["IOS_HOST_QUIET_MS"] = "1500";
 
-        var output = run.Run([.. SignInTests.SignInAs("alex.morgan@example.com", "Summer2024"), "tap View my keytag", .. Enumerable.Repeat("show", 8)]);
+        var output = run.Run([.. SignInTests.SignIn, "tap View my keytag", .. Enumerable.Repeat("show", 8)]);
 
         Assert.Contains("== DXKeytagPage", output);
         Assert.StartsWith("== HomePage", AppRun.LastPage(output).TrimStart());

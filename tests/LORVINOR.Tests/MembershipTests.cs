@@ -7,7 +7,7 @@ namespace LORVINOR.Tests;
 public class MembershipTests
 {
 
-    static readonly string[] Alex = SignInTests.SignInAs("alex.morgan@example.com", "Summer2024");
+    static readonly string[] Alex = SignInTests.SignIn;
 
     [Fact]
     public void The_membership_page_shows_the_members_card_plan_agreement_and_monthly_fee()

@@ -13,7 +13,7 @@ namespace LORVINOR.Tests;
 public class PerksTests
 {
 
-    static readonly string[] Alex = SignInTests.SignInAs("alex.morgan@example.com", "Summer2024");
+    static readonly string[] Alex = SignInTests.SignIn;
 
     [Fact]
     public void A_member_opens_their_perks_from_the_home_and_picks_a_category()

@@ -6,7 +6,7 @@ namespace LORVINOR.Tests;
 public class ProfileTests
 {
     static readonly string[] OpenPersonalDetails =
-        [.. SignInTests.SignInAs("alex.morgan@example.com", "Summer2024"), "tap Menu", "tap My personal details"];
+        [.. SignInTests.SignIn, "tap Menu", "tap My personal details"];
 
     [Fact]
     public void Personal_details_changed_on_the_page_are_kept_by_the_backend_and_a_field_breaking_its_rule_shows_its_error()
@@ -43,7 +43,7 @@ public class ProfileTests
 public class FitnessProfileTests
 {
     static readonly string[] OpenFitnessProfile =
-        [.. SignInTests.SignInAs("alex.morgan@example.com", "Summer2024"), "tap My journey", "tap Fitness profile"];
+        [.. SignInTests.SignIn, "tap My journey", "tap Fitness profile"];
 
     [Fact]
     public void A_weight_changed_with_its_unit_is_kept_by_the_backend()

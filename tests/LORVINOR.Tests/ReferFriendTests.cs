@@ -15,7 +15,7 @@ public class ReferFriendTests
     {
         using var run = new AppRun();
 
-        var output = run.Run([.. SignInTests.SignInAs("alex.morgan@example.com", "Summer2024"), "tap Refer a friend", "tap Refer a friend share code title", "tap View my referrals"]);
+        var output = run.Run([.. SignInTests.SignIn, "tap Refer a friend", "tap Refer a friend share code title", "tap View my referrals"]);
         var nextStart = run.Run("tap Refer a friend");
 
         Assert.Contains($"(system) share Refer a friend ALEXM1 {run.BackendUri}join?referral=ALEXM1", output);

@@ -12,7 +12,7 @@ public class SettingsTests
     {
         using var run = new AppRun();
 
-        var output = run.Run([.. SignInTests.SignInAs("alex.morgan@example.com", "Summer2024"), "tap Menu", "tap App settings", "tap ShareLabData", "show"]);
+        var output = run.Run([.. SignInTests.SignIn, "tap Menu", "tap App settings", "tap ShareLabData", "show"]);
         var nextStart = AppRun.LastPage(run.Run("tap Menu", "tap App settings"));
 
         Assert.Contains("== DXSettingsPage: App settings\nLanguage\nEnglish\nShare my lab data\n(ShareLabData: off)\nYour lab data is not shared", output);

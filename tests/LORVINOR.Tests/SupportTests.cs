@@ -11,7 +11,7 @@ public class SupportTests
     {
         using var run = new AppRun();
 
-        var output = run.Run([.. SignInTests.SignInAs("alex.morgan@example.com", "Summer2024"), "tap Menu", "tap Support request",
+        var output = run.Run([.. SignInTests.SignIn, "tap Menu", "tap Support request",
             "type RequestType App issue", "type Issue The keytag does not show", "tap Send request", "show"]);
 
         Assert.Contains("== DXSupportRequestPage: Support request\n<First name: Alex>\n<Last name: Morgan>\n<Email: alex.morgan@example.com>", output);
@@ -23,7 +23,7 @@ public class SupportTests
     {
         using var run = new AppRun();
 
-        var page = AppRun.LastPage(run.Run([.. SignInTests.SignInAs("alex.morgan@example.com", "Summer2024"), "tap Menu", "tap Support request", "tap Send request", "show"]));
+        var page = AppRun.LastPage(run.Run([.. SignInTests.SignIn, "tap Menu", "tap Support request", "tap Send request", "show"]));
 
         Assert.Contains("<Request type: >\nRequired field request type\n<Describe the issue: >\nRequired field issue description\n[Send request]", page);
     }
@@ -33,7 +33,7 @@ public class SupportTests
     {
         using var run = new AppRun();
 
-        var output = run.Run([.. SignInTests.SignInAs("alex.morgan@example.com", "Summer2024"), "tap Menu", "tap FAQs", "tap Can I freeze my membership?"]);
+        var output = run.Run([.. SignInTests.SignIn, "tap Menu", "tap FAQs", "tap Can I freeze my membership?"]);
 
         Assert.Contains("== FAQCategoriesPage: FAQs\nHow do I cancel my membership?\nCan I freeze my membership?\nHow do I check in with my keytag?", output);
         Assert.Contains("== FAQCategoryPage: Can I freeze my membership?", AppRun.LastPage(output));
