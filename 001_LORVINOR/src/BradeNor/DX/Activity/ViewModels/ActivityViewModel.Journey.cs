@@ -91,12 +91,6 @@ namespace BradeNor.DX.Activity.ViewModels
 			}
 		}
 
-		public string Calories
-		{
-			get => CaloriesValue;
-			set => CaloriesValue = value;
-		}
-
 		public bool IsStartDateFocused
 		{
 			get => _isStartDateFocused;

@@ -70,7 +70,7 @@ public partial class ActivityEditableView : Grid {
         // Only unparsable text is replaced with "0"; valid numbers are left for the binding to
         // handle.
         if (!int.TryParse(entry.Text, out int calories)) {
-            context.Calories = "0";
+            context.CaloriesValue = "0";
             context.UpdateCalories();
         }
     }
