@@ -98,8 +98,11 @@ public partial class HKHealthStore : NSObject
     public static List<HKSample> Samples { get; } = (Environment.GetEnvironmentVariable("IOS_HOST_HEALTH_WORKOUTS") ?? "")
         .Split(';', StringSplitOptions.RemoveEmptyEntries)
         .Select(workout => workout.Split(','))
-        .Select(w => (HKSample)new HKWorkout(w[0], DateTime.UtcNow.Date.AddDays(-int.Parse(w[1])).AddHours(12),
-            DateTime.UtcNow.Date.AddDays(-int.Parse(w[1])).AddHours(12).AddMinutes(double.Parse(w[2], CultureInfo.InvariantCulture)), double.Parse(w[3], CultureInfo.InvariantCulture)))
+        .Select(w =>
+        {
+            var start = DateTime.UtcNow.Date.AddDays(-int.Parse(w[1])).AddHours(12);
+            return (HKSample)new HKWorkout(w[0], start, start.AddMinutes(double.Parse(w[2], CultureInfo.InvariantCulture)), double.Parse(w[3], CultureInfo.InvariantCulture));
+        })
         .ToList();
 
     public static bool IsHealthDataAvailable => true;
