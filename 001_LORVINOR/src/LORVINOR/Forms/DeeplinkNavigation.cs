@@ -123,7 +123,7 @@ namespace LORVINOR.Forms
         /// <summary>
         /// The system opens the address.
         /// </summary>
-        public static Task<bool> LaunchUri(this IDeviceService deviceService, string uri) => Launcher.Default.OpenAsync(new Uri(uri));
+        public static Task<bool> LaunchUri(this IDeviceService deviceService, string uri) => CommonFunctions.LaunchUriAsync(uri);
     }
 
     /// <summary>
