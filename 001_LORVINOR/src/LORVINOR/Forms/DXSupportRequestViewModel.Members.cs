@@ -178,6 +178,6 @@ namespace LORVINOR.Utilities
 {
     public static class InternetUtility
     {
-        public static bool IsConnected() => Connectivity.Current.NetworkAccess == NetworkAccess.Internet;
+        public static bool IsConnected() => PFGlobal.IsConnected;
     }
 }
