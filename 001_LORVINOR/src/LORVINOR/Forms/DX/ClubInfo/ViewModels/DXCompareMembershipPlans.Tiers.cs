@@ -65,9 +65,4 @@ public class TypedRelayCommand<T>(Action<T> execute) : ICommand
 /// <summary>
 /// A command without a parameter.
 /// </summary>
-public class TypedRelayCommand(Action execute) : ICommand
-{
-    public event EventHandler CanExecuteChanged { add { } remove { } }
-    public bool CanExecute(object parameter) => true;
-    public void Execute(object parameter) => execute();
-}
+public class TypedRelayCommand(Action execute) : Command(execute);
