@@ -1,3 +1,5 @@
+using Microsoft.Extensions.Configuration;
+
 namespace LORVINOR.Core
 {
     public partial interface IFeatureAvailability
@@ -17,8 +19,7 @@ namespace LORVINOR.Core
     {
         public bool IsHomePerksEnabled() => LORVINOR.Utilities.RemoteConfigService.NewBenefitsTabConfig.PerksEnabled();
 
-        public bool IsFeatureFreezed(string feature) =>
-            !Microsoft.Extensions.Configuration.ConfigurationBinder.GetValue(BradeNor.DependencyContainer.Resolve<Microsoft.Extensions.Configuration.IConfiguration>(), feature, true);
+        public bool IsFeatureFreezed(string feature) => !configuration.GetValue(feature, true);
     }
 
     /// <summary>
