@@ -19,7 +19,7 @@ namespace LORVINOR.Core
         public string GetMappingValue(List<string> source, string value) =>
             source?.FirstOrDefault(entry => string.Equals(entry, value?.Trim(), StringComparison.OrdinalIgnoreCase));
 
-        public bool IsConnected => Connectivity.Current.NetworkAccess == NetworkAccess.Internet;
+        public bool IsConnected => PFGlobal.IsConnected;
 
         public async Task<PFXServicesResponse<PfxPaymentMethod>> AddCustomerPayment(string customerGuid, BffPaymentInformation paymentInformation) =>
             new(await _api.PostAsync<PfxPaymentMethod>($"billing/customers/{Uri.EscapeDataString(customerGuid ?? "")}/payment", paymentInformation));
