@@ -52,7 +52,7 @@ namespace LORVINOR.Core
         /// The link's query parameters, by name.
         /// </summary>
         public Dictionary<string, string> ParamCollection =>
-            Uri.TryCreate(RawData, UriKind.Absolute, out var uri) && System.Web.HttpUtility.ParseQueryString(uri.Query) is var query
+            ToUri() is { } uri && System.Web.HttpUtility.ParseQueryString(uri.Query) is var query
                 ? query.AllKeys.Where(k => k != null).ToDictionary(k => k, k => query[k])
                 : new();
     }
