@@ -16,9 +16,7 @@ namespace LORVINOR.iOS.Wearables.HealthKit
 				return [];
 			HealthStore ??= new HKHealthStore();
 			var predicate = HKQuery.GetPredicateForSamples((NSDate)since, (NSDate)DateTime.UtcNow, HKQueryOptions.StrictStartDate);
-			return (await Read(workoutType, predicate)).OfType<HKWorkout>()
-				.Select(w => new WearableWorkout(w.WorkoutActivityType, (DateTime)w.StartDate, (DateTime)w.EndDate, w.TotalEnergyBurned))
-				.ToList();
+			return await ReadWorkouts(predicate);
 		}
 	}
 }

@@ -28,13 +28,16 @@ namespace LORVINOR.iOS.Wearables.HealthKit
 			var since = _kvpStoreService.GetValue<DateTime?>(SourceSyncDateKey) ?? DateTime.MinValue;
 			var until = DateTime.UtcNow;
 			var predicate = HKQuery.GetPredicateForSamples((NSDate)since, (NSDate)until, HKQueryOptions.StrictStartDate);
-			var workouts = (await Read(workoutType, predicate)).OfType<HKWorkout>()
-				.Select(w => new WearableWorkout(w.WorkoutActivityType, (DateTime)w.StartDate, (DateTime)w.EndDate, w.TotalEnergyBurned))
-				.ToList();
+			var workouts = await ReadWorkouts(predicate);
 			var burned = (await Read(burnedType, predicate)).OfType<HKQuantitySample>().Sum(s => s.Quantity);
 			_kvpStoreService.SetValue(SourceSyncDateKey, until);
 			return new WearableActivity(workouts, burned, until);
 		}
+
+		async Task<List<WearableWorkout>> ReadWorkouts(NSPredicate predicate) =>
+			(await Read(workoutType, predicate)).OfType<HKWorkout>()
+				.Select(w => new WearableWorkout(w.WorkoutActivityType, (DateTime)w.StartDate, (DateTime)w.EndDate, w.TotalEnergyBurned))
+				.ToList();
 
 		Task<HKSample[]> Read(HKSampleType type, NSPredicate predicate)
 		{
