@@ -41,6 +41,31 @@ public class MembershipTests
     }
 
     [Fact]
+    public void A_black_card_perks_link_offers_the_upgrade_and_the_backend_changes_the_plan()
+    {
+        using var run = new AppRun();
+
+        var output = run.Run([.. Alex, "open https://app.example.com/pf-black-card-perks?source=email", "show", "tap Continue", "show", "tap Upgrade now", "show",
+            "tap Menu", "tap My membership", "show"]);
+
+        Assert.Contains("== SubscriptionInfoPage", output);
+        Assert.Contains("== DigitalUpgradeToMemberSuccessPage", output);
+        Assert.Contains("Agreement number: 4410027-02", AppRun.LastPage(output));
+    }
+
+    [Fact]
+    public void With_black_card_perks_turned_off_an_upgrade_link_asks_first_in_the_upgrade_popup()
+    {
+        using var run = new AppRun();
+        run.Environment["LORVINOR_BlackCardPerks"] = "false";
+
+        var output = run.Run([.. Alex, "open https://app.example.com/upgrade-bundle-pages", "show", "tap Upgrade now", "show"]);
+
+        Assert.Contains("Upgrade to BC", output);
+        Assert.StartsWith("\n== SubscriptionInfoPage", AppRun.LastPage(output));
+    }
+
+    [Fact]
     public void A_member_with_a_past_due_balance_is_told_of_it_instead_of_an_offer()
     {
         using var run = new AppRun();

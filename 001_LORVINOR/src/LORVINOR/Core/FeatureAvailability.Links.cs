@@ -13,6 +13,11 @@ namespace LORVINOR.Core
         /// Whether the app's configuration turns the feature off.
         /// </summary>
         bool IsFeatureFreezed(string feature);
+
+        /// <summary>
+        /// Whether the upgrade handler offers the Black Card's perks; the app's configuration can turn it off.
+        /// </summary>
+        FeatureToggle BlackCardPerks { get; }
     }
 
     public partial class FeatureAvailability
@@ -20,7 +25,14 @@ namespace LORVINOR.Core
         public bool IsHomePerksEnabled() => LORVINOR.Utilities.RemoteConfigService.NewBenefitsTabConfig.PerksEnabled();
 
         public bool IsFeatureFreezed(string feature) => !configuration.GetValue(feature, true);
+
+        public FeatureToggle BlackCardPerks => new(!IsFeatureFreezed(nameof(BlackCardPerks)));
     }
+
+    /// <summary>
+    /// Whether a feature is on.
+    /// </summary>
+    public record FeatureToggle(bool Status);
 
     /// <summary>
     /// The names of the app's configuration settings.

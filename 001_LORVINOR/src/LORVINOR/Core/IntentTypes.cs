@@ -31,6 +31,9 @@ namespace LORVINOR.Core
         BlackCardGuestInvitation,
         Keytag,
         ContactClub,
-        Workout
+        Workout,
+        PFBlackCardPerks,
+        UpgradeBundlePages,
+        UpgradePFPlusPages
     }
 }

@@ -49,6 +49,11 @@ namespace LORVINOR.Core
         public bool IsContactClubIntent => Type == IntentTypes.ContactClub;
 
         /// <summary>
+        /// The link's query parameters, by name, for the handlers that read them.
+        /// </summary>
+        public Dictionary<string, string> Params => ParamCollection;
+
+        /// <summary>
         /// The link's query parameters, by name.
         /// </summary>
         public Dictionary<string, string> ParamCollection =>

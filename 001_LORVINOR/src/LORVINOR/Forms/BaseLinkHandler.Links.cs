@@ -47,6 +47,15 @@ namespace LORVINOR.Forms
 		public virtual Task<bool> Execute(IConnectionService service, LinkIntent data) => OpenPage();
 
 		/// <summary>
+		/// A handler that only declares its intent type opens its page, and tells the completion whether it did.
+		/// </summary>
+		public virtual async Task Execute(INavigationService service, LinkIntent data, TaskCompletionSource<bool> completion = null)
+		{
+			var opened = await OpenPage();
+			completion?.SetResult(opened);
+		}
+
+		/// <summary>
 		/// True when no member is signed in, so the link is not for them.
 		/// </summary>
 		protected static Task<bool> OnlyIfLoggedIn(INavigationService navigationService) =>

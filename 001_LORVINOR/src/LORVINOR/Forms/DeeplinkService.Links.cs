@@ -31,7 +31,8 @@ public partial class DeeplinkService
         new FindAClubLinkHandler(), new UrlLinkHandler(), new MyJourneyLinkHandler(), new InformationalLibraryLinkHandler(),
         new TrackActivityLinkHandler(), new PFClassesLinkHandler(), new ExplorePFLinkHandler(),
         new ChooseClubLinkHandler(), new InClubJoinLinkHandler(), new LinkMemberLinkHandler(), new BCGInvitationLinkHandler(),
-        new KeytagLinkHandler(), new ContactClubLinkHandler(), new WorkoutsLinkHandler()];
+        new KeytagLinkHandler(), new ContactClubLinkHandler(), new WorkoutsLinkHandler(),
+        new PFBlackCardPerksLinkHandler(), new UpgradeBundlesMembershipLinkHandler(), new UpgradePFPlusBundlesMembershipLinkHandler()];
 
     /// <summary>
     /// Links the app is opened with (through the link SDK's session) come here.

@@ -5,7 +5,7 @@ using LORVINOR.Forms.Upgrade;
 
 namespace LORVINOR.Forms;
 
-public class PFBlackCardPerksLinkHandler : BaseLinkHandler
+public partial class PFBlackCardPerksLinkHandler : BaseLinkHandler
 {
     public override IntentTypes Type => IntentTypes.PFBlackCardPerks;
 

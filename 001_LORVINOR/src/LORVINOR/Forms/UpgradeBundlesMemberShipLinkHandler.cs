@@ -5,7 +5,7 @@ using LORVINOR.Forms.Upgrade;
 
 namespace LORVINOR.Forms;
 
-public class UpgradeBundlesMembershipLinkHandler : BaseLinkHandler
+public partial class UpgradeBundlesMembershipLinkHandler : BaseLinkHandler
 {
     private readonly IUserManager _userManager;
     private readonly IMembershipUpgradeHandler _membershipUpgradeHandler;

@@ -13,6 +13,11 @@ namespace LORVINOR.Forms.Upgrade
         Task<bool> TryToUpgradeVerifiedAsync(string entryPoint);
 
         /// <summary>
+        /// Offers the upgrade a link asks for; the caller completes the completion.
+        /// </summary>
+        Task OnAppDeeplinkAsync(LinkIntent data, TaskCompletionSource<bool> completion);
+
+        /// <summary>
         /// Stops listening for the end of an upgrade that a page started.
         /// </summary>
         void RemoveEventListeners();

@@ -58,6 +58,12 @@ namespace LORVINOR.Forms.Upgrade
             TryToUpgradeAsync(trackingData?.TryGetValue("screen", out var screen) == true ? screen?.ToString() : nameof(ShowMembershipBenefitsPageAsync));
 
         /// <summary>
+        /// The upgrade offered from a link, under the entry point its "source" names ("Deeplink" without one).
+        /// </summary>
+        public Task OnAppDeeplinkAsync(LinkIntent data, TaskCompletionSource<bool> completion) =>
+            TryToUpgradeAsync(data.Params.TryGetValue("source", out var source) ? source : "Deeplink");
+
+        /// <summary>
         /// Returns without any feedback when the member cannot upgrade, the configuration call
         /// fails, no known offer exists, or an overdue balance page was opened instead.
         /// </summary>

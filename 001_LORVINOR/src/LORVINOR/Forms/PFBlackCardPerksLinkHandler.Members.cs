@@ -1,0 +1,15 @@
+using LORVINOR.Core;
+using LORVINOR.Forms.Upgrade;
+using Microsoft.Extensions.DependencyInjection;
+
+namespace LORVINOR.Forms;
+
+public partial class PFBlackCardPerksLinkHandler
+{
+    public PFBlackCardPerksLinkHandler()
+    {
+        _membershipUpgradeHandler = MauiProgram.Services.GetRequiredService<IMembershipUpgradeHandler>();
+        _userManager = MauiProgram.Services.GetRequiredService<IUserManager>();
+        _featureAvailability = MauiProgram.Services.GetRequiredService<IFeatureAvailability>();
+    }
+}
