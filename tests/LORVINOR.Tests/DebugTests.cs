@@ -88,4 +88,22 @@ public class DebugTests
         var page = AppRun.LastPage(run.Run([.. Menu, "tap Debug", "tap Memory Report", "tap Get report", "show"]));
         Assert.Contains("== MemoryReportDebugPage: Memory report\n[Get report]", page);
     }
+
+    [Fact]
+    public void The_common_cta_page_opens_the_cta_template_page_which_lists_each_members_cards_from_the_url_typed()
+    {
+        using var run = InternalBuild();
+        var page = AppRun.LastPage(run.Run([.. Menu, "tap Debug", "type screen Common CTA debug", "tap CTA template",
+            $"type Url {run.BackendUri}debug/ctas", "tap Send", "show"]));
+        Assert.Contains("[Send]\nNew classes this month\nNew classes this month\n", page);
+    }
+
+    [Fact]
+    public void The_hero_page_shows_why_the_url_typed_gave_no_heroes()
+    {
+        using var run = InternalBuild();
+        var page = AppRun.LastPage(run.Run([.. Menu, "tap Debug", "type screen Common CTA debug", "tap Hero",
+            $"type Url {run.BackendUri}debug/heroes", "tap Send", "show"]));
+        Assert.Contains("[Send]\nNot Found", page);
+    }
 }

@@ -1,7 +1,7 @@
 // Part of the backend stand-in: the member's home. The home screen of the signed-in member (what
 // their plan includes (a day pass for a member without a membership), their home club and how busy it is, their benefits, tutorials and the club's
 // virtual tour), the call-to-action cards offered to the member and to visitors, the member's just-for-you card, the member's unread
-// messages and their day pass (upgrade) link.
+// messages and their day pass (upgrade) link; for the CTA template debug page, each member's cards.
 namespace Backend.Endpoints;
 
 public partial class Club
@@ -102,6 +102,15 @@ public class Home : IEndpoints
                 var plan = MembershipOf(store, m).Plan;
                 return Results.Ok(new { Ctas = store.Get<Cta>("ctas").Where(c => c.Audience == "member" && (c.Plan is null || c.Plan == plan?.Name)) });
             }
+        });
+
+        // The CTA template debug page: for each member, the call-to-action cards the home offers them.
+        app.MapGet("/debug/ctas", (Store store) =>
+        {
+            lock (store)
+                return Results.Ok(store.Get<Member>("members").Select(m => MembershipOf(store, m).Plan).Select(plan =>
+                    store.Get<Cta>("ctas").Where(c => c.Audience == "member" && !c.Hero && (c.Plan is null || c.Plan == plan?.Name))
+                        .Select(c => new { c.Id, c.Title, c.ActionText, PositionOnScreen = c.Position })));
         });
 
         app.MapGet("/home/just-for-you", (HttpContext context, Store store) =>

@@ -8,17 +8,16 @@ namespace LORVINOR.Forms
 		public ICommand ShowHeroDebugCommand { get; }
 		public ICommand DXShowCtaTemplateDebugCommand { get; }
 		
-		/// <summary>
-		/// Empty bodies; the commands bound to them currently do nothing.
-		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		async Task ShowCtaTemplateDebug()
 		{
+			await Navigation.PushAsync(new Debug.DXCtaTemplateDebugPage());
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		async Task ShowHeroDebug()
 		{
+			await Navigation.PushAsync(new Debug.HeroDebugPage());
 		}
 	}
 }

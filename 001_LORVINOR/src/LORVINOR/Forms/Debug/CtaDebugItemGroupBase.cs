@@ -1,6 +1,6 @@
 using CommunityToolkit.Mvvm.Input;
 using LORVINOR.Core.Interfaces;
-using LORVINOR.Core.Interfaces.UserService;
+using System.Runtime.CompilerServices;
 
 namespace LORVINOR.Forms.Debug;
 

@@ -1,3 +1,5 @@
+using LORVINOR.Forms.DX.Home.Dashboard.ViewModels;
+
 namespace LORVINOR.Forms.Debug;
 
 /// <summary>
@@ -5,4 +7,5 @@ namespace LORVINOR.Forms.Debug;
 /// </summary>
 public class CtaTemplateDebugItemGroup : CtaDebugItemGroupBase<DXCallToActionTemplateViewModel>
 {
+    protected override List<string> GetActualCtas() => [.. this.Select(cta => cta.Id)];
 }

@@ -1,3 +1,5 @@
+using LORVINOR.Forms.DX.Home.Dashboard.ViewModels;
+
 namespace LORVINOR.Forms.Debug;
 
 public class DXCtaTemplateDebugViewModel : CtaDebugViewModelBase<CtaTemplateDebugItemGroup, DXCallToActionTemplateViewModel>

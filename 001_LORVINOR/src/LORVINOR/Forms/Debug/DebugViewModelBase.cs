@@ -3,7 +3,7 @@ using LORVINOR.Core.Constants;
 using LORVINOR.Core.Services;
 using System.Net.Http.Headers;
 using System.Text.Json;
-using LORVINOR.Models.DTO.GALDALIN.MobileService;
+using System.Runtime.CompilerServices;
 using Type = System.Type;
 
 namespace LORVINOR.Forms.Debug;
@@ -12,7 +12,7 @@ namespace LORVINOR.Forms.Debug;
 /// Base for debug view models that need the host and HTTP client services, resolved by type name
 /// from the MAUI container.
 /// </summary>
-public abstract class DebugViewModelBase : ViewModelBase
+public abstract partial class DebugViewModelBase : ViewModelBase
 {
     [MethodImpl(MethodImplOptions.NoInlining)]
     protected void LogException(Exception ex)

@@ -7,4 +7,5 @@ namespace LORVINOR.Forms.Debug;
 /// </summary>
 public class HeroDebugItemGroup : CtaDebugItemGroupBase<DXHeroViewModel>
 {
+    protected override List<string> GetActualCtas() => [.. this.Select(hero => hero.ButtonText)];
 }
