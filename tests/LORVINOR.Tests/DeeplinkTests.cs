@@ -140,4 +140,25 @@ public class DeeplinkTests
 
         Assert.StartsWith("\n== HomePage: Home", AppRun.LastPage(output));
     }
+
+    [Fact]
+    public void An_app_store_link_opens_the_store_with_the_link_handed_on()
+    {
+        using var run = new AppRun();
+
+        var output = run.Run([.. SignInTests.SignIn, "open pf:apps.apple.com/app/lorvinor/open-app-store", "show"]);
+
+        Assert.Contains("(system) open https://apps.apple.com/app/lorvinor/open-app-store?deeplink=pf:apps.apple.com/app/lorvinor/open-app-store", output);
+    }
+
+    [Fact]
+    public void An_app_store_link_opens_nothing_for_a_visitor()
+    {
+        using var run = new AppRun();
+
+        var output = run.Run("tap Explore the app", "open pf:apps.apple.com/app/lorvinor/open-app-store", "show");
+
+        Assert.DoesNotContain("(system) open", output);
+        Assert.StartsWith("\n== HomePage: Home", AppRun.LastPage(output));
+    }
 }

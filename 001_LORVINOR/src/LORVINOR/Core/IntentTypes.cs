@@ -34,6 +34,7 @@ namespace LORVINOR.Core
         Workout,
         PFBlackCardPerks,
         UpgradeBundlePages,
-        UpgradePFPlusPages
+        UpgradePFPlusPages,
+        OpenAppStore
     }
 }

@@ -22,6 +22,8 @@ namespace LORVINOR.Core
 
         public string Url => RawData;
 
+        public override string ToString() => RawData;
+
         public Uri ToUri() => Uri.TryCreate(RawData, UriKind.Absolute, out var uri) ? uri : null;
 
         /// <summary>

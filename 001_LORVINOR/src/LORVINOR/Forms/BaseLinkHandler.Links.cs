@@ -31,6 +31,11 @@ namespace LORVINOR.Forms
 		public const string PFX_ID_PARAM = "pfxId";
 
 		/// <summary>
+		/// Joins the app's link to the address a link opens, as that address's deeplink query parameter.
+		/// </summary>
+		public const string DEEPLINK_PARAM = "?deeplink=";
+
+		/// <summary>
 		/// Tells the member why the link's page does not open.
 		/// </summary>
 		protected static Task ShowError(INavigationService navigationService, string message) =>

@@ -32,7 +32,8 @@ public partial class DeeplinkService
         new TrackActivityLinkHandler(), new PFClassesLinkHandler(), new ExplorePFLinkHandler(),
         new ChooseClubLinkHandler(), new InClubJoinLinkHandler(), new LinkMemberLinkHandler(), new BCGInvitationLinkHandler(),
         new KeytagLinkHandler(), new ContactClubLinkHandler(), new WorkoutsLinkHandler(),
-        new PFBlackCardPerksLinkHandler(), new UpgradeBundlesMembershipLinkHandler(), new UpgradePFPlusBundlesMembershipLinkHandler()];
+        new PFBlackCardPerksLinkHandler(), new UpgradeBundlesMembershipLinkHandler(), new UpgradePFPlusBundlesMembershipLinkHandler(),
+        new OpenAppStoreLinkHandler()];
 
     /// <summary>
     /// Links the app is opened with (through the link SDK's session) come here.
@@ -46,6 +47,7 @@ public partial class DeeplinkService
     async Task HandleLinkAsync(IReadOnlyDictionary<string, string> parameters)
     {
         parameters.TryGetValue("~referring_link", out var url);
+        BradeNor.Settings.ParsedDeeplink = url;
         if (!parameters.TryGetValue(BaseBranchIOService.BranchProperty.DeeplinkPath, out var path))
             path = Uri.TryCreate(url, UriKind.Absolute, out var uri) ? uri.AbsolutePath : null;
         var name = path?.TrimEnd('/').Split('/')[^1].Replace("-", "").Replace("_", "");

@@ -1,6 +1,7 @@
 using System.Diagnostics;
 using LORVINOR.Core;
 using BradeNor;
+using Settings = LORVINOR.Core.Settings;
 using BradeNor.CustomControls;
 using BradeNor.Handlers;
 using LORVINOR.iOS;
