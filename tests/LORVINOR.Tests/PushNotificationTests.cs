@@ -52,4 +52,33 @@ public class PushNotificationTests
         Assert.Equal("lorvinor://classes", opened.Notification.Data["branch"]);
         Assert.Contains(MelleVex.Shared.Mp.NotificationResponses, r => r.Notification.Request.Content == content);
     }
+
+    [Fact]
+    public void A_marketing_push_with_a_link_opens_its_handlers_page_and_counts_the_open()
+    {
+        using var run = new AppRun();
+
+        var output = run.Run([.. SignInTests.SignIn,
+            """notify {"aps":{"title":"Your free month"},"dm":"https://app.example.com/inbox-messages","externalTrackingCode":"spring-1"}""", "show"]);
+
+        Assert.StartsWith("\n== InboxMessagesPage: Inbox", AppRun.LastPage(output));
+        Assert.Contains("MarketingCloud cloudpage", run.Log);
+        Assert.Contains("spring-1", run.Log);
+    }
+
+    [Fact]
+    public void A_marketing_pushs_link_wins_over_its_web_address_a_purchase_link_waits_and_a_web_address_opens_in_the_browser()
+    {
+        using var run = new AppRun();
+
+        var output = run.Run([.. SignInTests.SignIn,
+            """notify {"dm":"https://app.example.com/refer-a-friend","urls":{"web":"https://example.org/spring"}}""", "show", "back",
+            """notify {"dm":"https://app.example.com/purchase?plan=black-card"}""",
+            """notify {"urls":{"web":"https://example.org/spring"}}""", "show"]);
+
+        Assert.Contains("== DXReferFriendPage: Refer a friend", output);
+        Assert.Single(output.Split('\n'), line => line == "(system) open https://example.org/spring");
+        Assert.Contains("Deeplink deferred: https://app.example.com/purchase?plan=black-card", run.Log);
+        Assert.StartsWith("\n== HomePage", AppRun.LastPage(output));
+    }
 }

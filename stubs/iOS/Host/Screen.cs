@@ -1,6 +1,7 @@
 // Part of the iOS host stand-in: the text screen. It prints the page the window shows (its type,
 // title, then the texts of its labels, buttons, entries and list items in order) whenever that
-// page changes, and reads one command a line: tap TEXT, type NAME TEXT, back, show, open URL, quit.
+// page changes, and reads one command a line: tap TEXT, type NAME TEXT, back, show, open URL,
+// notify JSON (the user taps a notification with that payload), quit.
 using System.Collections;
 using System.Globalization;
 using System.Reflection;
@@ -49,8 +50,11 @@ sealed class Screen(HostLoop loop, TextReader input, TextWriter output)
                 case "open":
                     loop.Run(() => AppHost.OpenUrl(rest));
                     break;
+                case "notify":
+                    loop.Run(() => AppHost.Notify(rest));
+                    break;
                 default:
-                    output.WriteLine($"? unknown command: {command} (tap TEXT, type NAME TEXT, back, show, open URL, quit)");
+                    output.WriteLine($"? unknown command: {command} (tap TEXT, type NAME TEXT, back, show, open URL, notify JSON, quit)");
                     continue;
             }
             PrintIfChanged(force: false);

@@ -9,5 +9,7 @@ namespace BradeNor.Extensions
         /// </summary>
         public static string GetLocalizedString(this string resourceId) =>
             resourceId is null ? null : Strings.ResourceManager.GetString(resourceId) ?? resourceId;
+
+        public static bool IsNullOrWhiteSpace(this string value) => string.IsNullOrWhiteSpace(value);
     }
 }

@@ -35,6 +35,7 @@ namespace LORVINOR.Core
         PFBlackCardPerks,
         UpgradeBundlePages,
         UpgradePFPlusPages,
-        OpenAppStore
+        OpenAppStore,
+        Salesforce
     }
 }

@@ -11,6 +11,16 @@ namespace LORVINOR.Core
             Options = options;
         }
 
+        /// <summary>
+        /// A link that came from outside the app's link SDK (such as a marketing push): what led to it, and
+        /// whether a push carried it.
+        /// </summary>
+        public LinkIntent(string url, IntentTypes intentType, bool isFromPush) : this(url, null)
+        {
+            Type = intentType;
+            IsFromPush = isFromPush;
+        }
+
         public string RawData { get; }
 
         /// <summary>
@@ -54,6 +64,31 @@ namespace LORVINOR.Core
         /// The link's query parameters, by name, for the handlers that read them.
         /// </summary>
         public Dictionary<string, string> Params => ParamCollection;
+
+        /// <summary>
+        /// Whether the link is written in the app's own scheme ("pf:") rather than as a web address.
+        /// </summary>
+        public bool IsVelleNiaScheme => ToUri()?.Scheme == "pf";
+
+        /// <summary>
+        /// The name of what the link asks for: the last segment of its path (or of the deeplink path given),
+        /// without dashes and underscores, as the intent types are named.
+        /// </summary>
+        public static string NameOf(string path) => path?.TrimEnd('/').Split('/')[^1].Replace("-", "").Replace("_", "");
+
+        bool Names(string name) => string.Equals(NameOf(ToUri()?.AbsolutePath), name, StringComparison.OrdinalIgnoreCase);
+
+        public bool IsPurchaseIntent => Names("purchase");
+
+        public bool IsConvertIntent => Names("convert");
+
+        public bool IsUpgradeIntent => Names("upgrade");
+
+        public bool IsRenewalIntent => Names("renewal");
+
+        public bool IsPerkUptradeIntent => Names("perkuptrade");
+
+        public bool IsRedirectEDXIntent => Names("redirectedx");
 
         /// <summary>
         /// The link's query parameters, by name.

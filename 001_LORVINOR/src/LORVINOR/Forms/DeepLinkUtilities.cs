@@ -4,15 +4,12 @@ using System.Web;
 using BranchSDK;
 using LORVINOR.Core;
 using LORVINOR.Core.Interfaces;
-using BradeNor.Helpers;
 using LORVINOR.Forms.Upgrade;
 using static LORVINOR.Forms.DynamicStaticCaptureFlowHandler;
 using BradeNor.Extensions;
 using LORVINOR.Core.Services;
 using LORVINOR.Core.Models;
-using BradeNor.ViewModels;
 using System.Runtime.CompilerServices;
-using LORVINOR.Forms.Onboarding;
 
 namespace LORVINOR.Forms
 {

@@ -138,6 +138,13 @@ namespace LORVINOR.Forms
             Serilog.Log.Information("Deeplink deferred: {Url}", link.Url);
             DeferredLinks.Add(link);
         }
+
+        public static void SendToDeferredLinkPipleline(string url) => SendToDeferredLinkPipleline(new LinkIntent(url, null));
+
+        /// <summary>
+        /// The system's browser opens the address.
+        /// </summary>
+        public static void OpenUrlInBrowser(string url) => DeeplinkService.OpenBrowser(url);
     }
 
     /// <summary>
@@ -186,6 +193,10 @@ namespace LORVINOR.Forms
     public static class PFLog
     {
         public static void Debug(string message) => Serilog.Log.Debug(message);
+
+        public static void Debug(string message, Exception exception) => Serilog.Log.Debug(exception, message);
+
+        public static void Info(string message) => Serilog.Log.Information(message);
     }
 
     /// <summary>

@@ -50,7 +50,7 @@ public partial class DeeplinkService
         BradeNor.Settings.ParsedDeeplink = url;
         if (!parameters.TryGetValue(BaseBranchIOService.BranchProperty.DeeplinkPath, out var path))
             path = Uri.TryCreate(url, UriKind.Absolute, out var uri) ? uri.AbsolutePath : null;
-        var name = path?.TrimEnd('/').Split('/')[^1].Replace("-", "").Replace("_", "");
+        var name = LinkIntent.NameOf(path);
         var type = Enum.TryParse<IntentTypes>(name, true, out var parsed) ? parsed : IntentTypes.None;
         var handler = _handlers.FirstOrDefault(h => h.Type == type);
         if (type == IntentTypes.None || handler is null || !await handler.HandleLink(new LinkIntent(url, null) { Type = type }))

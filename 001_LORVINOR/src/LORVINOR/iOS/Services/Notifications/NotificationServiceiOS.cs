@@ -116,13 +116,15 @@ namespace LORVINOR.iOS.Services.Notifications
 			(await UNUserNotificationCenter.Current.GetNotificationSettingsAsync()).AuthorizationStatus == UNAuthorizationStatus.Authorized;
 
 		/// <summary>
-		/// An opened notification's data goes to the link SDK, which opens the link it carries.
+		/// An opened notification's data goes to the link SDK, which opens the link it carries, and, as the
+		/// push comes from the marketing cloud, to the marketing push's own link handling.
 		/// </summary>
 		public void ProcessPushResponse(NotificationResponse response)
 		{
 			var data = response.Notification?.Data ?? new Dictionary<string, object>();
 			var userInfo = NSDictionary.FromObjectsAndKeys(data.Values.ToArray(), data.Keys.ToArray());
 			DependencyContainer.Resolve<BranchIOService>().ReceivedRemoteNotification(userInfo);
+			LORVINOR.Forms.DeepLinkUtilities.ProcessSalesforcePushNotificationNavigation(data);
 		}
     }
 }

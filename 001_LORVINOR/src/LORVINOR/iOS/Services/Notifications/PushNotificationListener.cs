@@ -40,10 +40,16 @@ namespace LORVINOR.iOS.Services.Notifications
         void Open(UNNotificationResponse response)
         {
             var content = response.Notification.Request.Content;
-            var data = content.UserInfo.Keys.ToDictionary(key => key.ToString(), key => (object)content.UserInfo[key]?.ToString());
+            var data = ToData(content.UserInfo);
             handler.OnOpened(new NotificationResponse(
                 new PushNotificationContent(content.Title, content.Body, null, data),
                 new NotificationAction(response.ActionIdentifier)));
         }
+
+        /// <summary>
+        /// The payload's values as text; a nested dictionary (a marketing push's "urls", its "aps") stays one.
+        /// </summary>
+        static Dictionary<string, object> ToData(NSDictionary dictionary) =>
+            dictionary.Keys.ToDictionary(key => key.ToString(), key => dictionary[key] is NSDictionary nested ? ToData(nested) : (object)dictionary[key]?.ToString());
     }
 }
