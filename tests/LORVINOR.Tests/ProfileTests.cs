@@ -1,3 +1,6 @@
+using System.Net.Http.Json;
+using System.Text.Json;
+
 namespace LORVINOR.Tests;
 
 /// <summary>
@@ -98,6 +101,25 @@ public class FitnessProfileTests
 /// </summary>
 public class ProfilePictureTests
 {
+    [Fact]
+    public async Task A_photo_picked_in_the_library_and_cropped_is_uploaded_as_the_members_picture()
+    {
+        using var run = new AppRun();
+        var library = Directory.CreateDirectory(Path.Combine(run.DataFolder, "DCIM")).FullName;
+        File.WriteAllBytes(Path.Combine(library, "IMG_0001.jpg"), [0xFF, 0xD8, 0xFF, 0x01]);
+        run.Environment["IOS_HOST_PHOTOS"] = library;
+
+        var output = run.Run([.. SignInTests.SignIn, "tap Menu", "tap My personal details", "tap Edit", "tap Choose photo",
+            "tap IMG_0001.jpg", "tap Done", "type PhoneNumber (212) 555-0199", "tap Update", "show"]);
+        var signIn = await run.Http.PostAsJsonAsync("auth/login", new { email = "alex.morgan@example.com", password = "Summer2024" });
+        run.Http.DefaultRequestHeaders.Authorization = new("Bearer", (await signIn.Content.ReadFromJsonAsync<JsonElement>()).GetProperty("accessToken").GetString());
+        var details = await run.Http.GetFromJsonAsync<JsonElement>("profile");
+
+        Assert.Contains("== ContentPage: Photos\n[IMG_0001.jpg]\n[Cancel]", output);
+        Assert.Contains("== ContentPage: Crop\n[Cancel]\n[Done]", output);
+        Assert.Equal([0xFF, 0xD8, 0xFF, 0x01], await run.Http.GetByteArrayAsync(details.GetProperty("fullSizeProfileUploadUri").GetString()));
+    }
+
     [Fact]
     public async Task Closing_the_library_without_a_photo_leaves_no_picture_to_crop()
     {

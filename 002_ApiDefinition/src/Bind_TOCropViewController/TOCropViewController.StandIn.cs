@@ -1,8 +1,11 @@
 // Stand-in for the crop view's generated binding classes, which the first commit lacks: the controller
 // holds the image to crop; the user's answer (a crop, or the cancel button) comes through Crop and
 // Cancel and reaches the events the app listens to. Nothing native happens: a crop hands back the
-// image the controller holds.
+// image the controller holds. On the host's screen it shows its toolbar's Done (the crop as it stands)
+// and Cancel.
 using CoreGraphics;
+using iOS.Host;
+using Microsoft.Maui.Controls;
 using UIKit;
 
 namespace Bind_TOCropViewController {
@@ -10,7 +13,9 @@ namespace Bind_TOCropViewController {
 
 	public enum TOCropViewControllerAspectRatio : long { None }
 
-	public class TOCropViewController : UIViewController {
+	public class TOCropViewController : UIViewController, IShownAsPage {
+		Page page;
+
 		public TOCropViewController (UIImage image, TOCropViewCroppingStyle croppingStyle, TOCropViewControllerAspectRatio aspectRatio)
 		{
 			Image = image;
@@ -34,5 +39,13 @@ namespace Bind_TOCropViewController {
 
 		/// <summary>The user taps the cancel button.</summary>
 		public void Cancel () => OnWillDismissWithCancelButton?.Invoke (true);
+
+		Page IShownAsPage.Page => page ??= new ContentPage {
+			Title = "Crop",
+			Content = new HorizontalStackLayout {
+				new Button { Text = "Cancel", Command = new Command (Cancel) },
+				new Button { Text = "Done", Command = new Command (() => Crop (default)) },
+			},
+		};
 	}
 }

@@ -63,8 +63,24 @@ sealed class Screen(HostLoop loop, TextReader input, TextWriter output)
 
     static Window Window => AppHost.Window as Window;
 
-    /// <summary>The page the user sees: the top modal page, else the window's page, down to its current child.</summary>
-    public static Page CurrentPage => Window is null ? null : Leaf(Window.Navigation.ModalStack.LastOrDefault() ?? Window.Page);
+    /// <summary>
+    /// The page the user sees: a native controller presented over the key window's root, else the top modal
+    /// page, else the window's page, down to its current child.
+    /// </summary>
+    public static Page CurrentPage => PresentedPage ?? (Window is null ? null : Leaf(Window.Navigation.ModalStack.LastOrDefault() ?? Window.Page));
+
+    /// <summary>The page of the topmost presented controller that shows as one.</summary>
+    static Page PresentedPage
+    {
+        get
+        {
+            Page page = null;
+            for (var c = UIKit.UIApplication.SharedApplication.KeyWindow?.RootViewController?.PresentedViewController; c is not null; c = c.PresentedViewController)
+                if (c is IShownAsPage shown)
+                    page = shown.Page;
+            return page;
+        }
+    }
 
     static Page Leaf(Page page) => page switch
     {
@@ -140,6 +156,8 @@ sealed class Screen(HostLoop loop, TextReader input, TextWriter output)
 
     void Back()
     {
+        if (PresentedPage is not null)
+            return;
         var window = Window;
         var modal = window.Navigation.ModalStack.LastOrDefault();
         if (modal is not null)

@@ -1,5 +1,5 @@
 // Stand-in for MAUI's iOS application delegate (iOS-only in MAUI): WillFinishLaunching builds the
-// MauiApp, FinishedLaunching creates the application's window; the lifecycle calls go on to it.
+// MauiApp, FinishedLaunching creates the application's window and the key UIWindow; the lifecycle calls go on to it.
 using Foundation;
 using iOS.Host;
 using UIKit;
@@ -15,6 +15,9 @@ public abstract class MauiUIApplicationDelegate : UIResponder, IPlatformApplicat
     public IServiceProvider Services { get; protected set; }
 
     public IApplication Application { get; protected set; }
+
+    /// <summary>The key window: native controllers are presented over its root controller.</summary>
+    public virtual UIWindow Window { get; set; }
 
     protected abstract MauiApp CreateMauiApp();
 
@@ -38,6 +41,8 @@ public abstract class MauiUIApplicationDelegate : UIResponder, IPlatformApplicat
         windowHandler.SetMauiContext(context);
         windowHandler.SetVirtualView(AppHost.Window);
         AppHost.Window.Created();
+        Window = new UIWindow { RootViewController = new UIViewController() };
+        Window.MakeKeyAndVisible();
         return true;
     }
 

@@ -50,7 +50,7 @@ namespace BradeNor.Platforms.iOS.Services
                 }
             };
         
-            var vc = ApplicationService.GetPageFromCurrentPage().Handler.PlatformView as UIViewController;
+            var vc = UIApplication.SharedApplication.KeyWindow.RootViewController;
             // Events are wired before presenting so a quick dismissal cannot be missed.
             vc.PresentModalViewController(controller, true);
 
