@@ -133,8 +133,25 @@ public class ProfilePictureTests
         Assert.Null(root.PresentedViewController);
     }
 
+    [Fact]
+    public async Task Cancelling_the_crop_leaves_no_picture()
+    {
+        var root = new UIKit.UIViewController();
+        new UIKit.UIWindow { RootViewController = root }.MakeKeyAndVisible();
+
+        var picking = ((BradeNor.INativeUIService)new LORVINOR.iOS.Services.NativeUIServiceiOS()).GetImageFromBrowser();
+        ((PhotosUI.PHPickerViewController)root.PresentedViewController).FinishPicking(new UIKit.UIImage(Foundation.NSData.FromArray([0xFF, 0xD8, 0xFF])));
+        while (root.PresentedViewController is not Bind_TOCropViewController.TOCropViewController)
+            await Task.Delay(10);
+        ((Bind_TOCropViewController.TOCropViewController)root.PresentedViewController).Cancel();
+
+        Assert.Null(await picking);
+        Assert.Null(root.PresentedViewController);
+    }
+
     /// <summary>
-    /// The host's screen cannot pick in the photo library, so the test picks through the picker's code.
+    /// Nothing in the app creates the photo selector (the personal details page picks through the native UI
+    /// service), so the test calls it.
     /// </summary>
     [Fact]
     public async Task A_photo_picked_in_the_library_comes_back_from_the_photo_selector()
