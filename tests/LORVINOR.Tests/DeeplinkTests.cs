@@ -1,3 +1,6 @@
+using LORVINOR.Core;
+using LORVINOR.Forms;
+
 namespace LORVINOR.Tests;
 
 /// <summary>
@@ -160,5 +163,22 @@ public class DeeplinkTests
 
         Assert.DoesNotContain("(system) open", output);
         Assert.StartsWith("\n== HomePage: Home", AppRun.LastPage(output));
+    }
+
+    [Fact]
+    public void The_web_join_flow_keeps_the_applied_referral_code_matched_by_its_links_last_segment_until_another_code_follows()
+    {
+        const string link = "https://refer.example.com/r/ALEX%2010";
+
+        StaticRepository.AppliedReferralCode = "ALEX 10";
+        var matchFirst = WebJoinFlowUtils.RedeemReferralCodeRequest([link, "SPRING"]);
+        var keptAfter = StaticRepository.AppliedReferralCode;
+        StaticRepository.AppliedReferralCode = "ALEX 10";
+        var otherFirst = WebJoinFlowUtils.RedeemReferralCodeRequest(["SPRING", link]);
+
+        Assert.Equal(link, matchFirst);
+        Assert.Null(keptAfter);
+        Assert.Equal("SPRING", otherFirst);
+        Assert.Null(WebJoinFlowUtils.RedeemReferralCodeRequest([]));
     }
 }

@@ -9,6 +9,15 @@ namespace LORVINOR.Core
         {
         }
 
+        /// <summary>
+        /// The address of the page the event is about.
+        /// </summary>
+        public Uri Uri
+        {
+            get => TryGetValue("uri", out var uri) ? uri as Uri : null;
+            set => this["uri"] = value;
+        }
+
         public AnalyticsProperties(BradeNor.Models.Analytics.EventCategory category)
         {
             this["category"] = category.ToString();

@@ -23,6 +23,8 @@ namespace LORVINOR.Core
 
         public bool ShouldTrackSalesforceMarketingCloud => configuration.GetValue<bool>(nameof(ShouldTrackSalesforceMarketingCloud));
 
+        public bool EnableRedesignedJoinFlow => configuration.GetValue<bool>(nameof(EnableRedesignedJoinFlow));
+
         public string ReferralProgramGroup => configuration[nameof(ReferralProgramGroup)] ?? string.Empty;
 
         public bool FormatLocalizationDataFromWeightService => configuration.GetValue(nameof(FormatLocalizationDataFromWeightService), true);

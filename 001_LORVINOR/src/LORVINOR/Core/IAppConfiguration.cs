@@ -32,6 +32,11 @@ namespace LORVINOR.Core
         bool ShouldTrackSalesforceMarketingCloud { get; }
 
         /// <summary>
+        /// Whether the member site's redesigned join flow is on, whose checkout loads no Tableau script.
+        /// </summary>
+        bool EnableRedesignedJoinFlow { get; }
+
+        /// <summary>
         /// The member's group in the referral offer's trial (Experiment, Control, or none).
         /// </summary>
         string ReferralProgramGroup { get; }

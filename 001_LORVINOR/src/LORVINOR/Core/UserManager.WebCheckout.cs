@@ -1,3 +1,6 @@
+using Microsoft.Extensions.Configuration;
+using Microsoft.Extensions.DependencyInjection;
+
 namespace LORVINOR.Core
 {
     public partial interface IUserManager
@@ -16,6 +19,11 @@ namespace LORVINOR.Core
         /// Whether the address names a scheme other than the web's, which this app does not open.
         /// </summary>
         Task<bool> CheckIfUrlSchemeRequiresForceUpdate(string url);
+
+        /// <summary>
+        /// Whether the member site's beta web checkout is used (the app's setting).
+        /// </summary>
+        bool IsBetaWebCheckout { get; }
     }
 
     /// <summary>
@@ -26,6 +34,8 @@ namespace LORVINOR.Core
     public partial class UserManager
     {
         public bool RefreshUserData { get; set; }
+
+        public bool IsBetaWebCheckout => IPFApp.Current.Services.GetRequiredService<IConfiguration>().GetValue<bool>(nameof(IsBetaWebCheckout));
 
         public async Task ForceRefreshBffUserBasicDetails(Action<RefreshResult> onRefreshed = null)
         {
@@ -46,6 +56,11 @@ namespace LORVINOR.Core
         /// The member's devices signed up with the member site.
         /// </summary>
         public List<HardwareDetails> Hardware_Details { get; set; }
+
+        /// <summary>
+        /// The member's id, by which the member site knows them.
+        /// </summary>
+        public string UUID => Id;
     }
 
     public class HardwareDetails

@@ -21,5 +21,15 @@ namespace LORVINOR.Core
         /// The join page of the member site, at the backend the app talks to.
         /// </summary>
         public static string JoinUrl => new Uri(new Uri(IPFApp.Current.Services.GetRequiredService<IConfiguration>()["ApiServerBaseUri"]), "join").ToString();
+
+        /// <summary>
+        /// The name of a promo code, in the app's preferences and in a join address's query.
+        /// </summary>
+        public const string PromoCode = "promoCode";
+
+        /// <summary>
+        /// The campaign parameters, kept in the app's preferences, that the join flow passes on to the site.
+        /// </summary>
+        public static readonly string[] ExtraParams = ["utm_source", "utm_medium", "utm_campaign"];
     }
 }

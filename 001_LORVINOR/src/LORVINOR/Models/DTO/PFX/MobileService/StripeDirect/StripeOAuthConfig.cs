@@ -7,5 +7,20 @@ namespace LORVINOR.Models.DTO.PFX.MobileService.StripeDirect
     {
         public string SignInPageUrl { get; set; }
         public string StripeConnectUrl { get; set; }
+
+        /// <summary>
+        /// The lines of the cart the join flow checks out, with the coupon of each.
+        /// </summary>
+        public List<CartLineItem> CartLineItems { get; set; }
+    }
+
+    public class CartLineItem
+    {
+        public Coupon Coupon { get; set; }
+    }
+
+    public class Coupon
+    {
+        public string Id { get; set; }
     }
 }
