@@ -106,4 +106,13 @@ public class DebugTests
             $"type Url {run.BackendUri}debug/heroes", "tap Send", "show"]));
         Assert.Contains("[Send]\nNot Found", page);
     }
+
+    [Fact]
+    public void The_hub_opens_the_border_and_clip_benchmark_pages()
+    {
+        using var run = InternalBuild();
+        var output = run.Run([.. Menu, "tap Debug", "type screen Border benchmark", "back", "type screen Clip benchmark"]);
+        Assert.Contains("== BorderBenchmarkPage", output);
+        Assert.StartsWith("ClipBenchmarkPage", output.Split("\n== ")[^1]);
+    }
 }

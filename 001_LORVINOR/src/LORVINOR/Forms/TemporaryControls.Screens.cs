@@ -23,6 +23,8 @@ namespace LORVINOR.Forms
             new("Documents debug", () => new BradeNor.Features.Debug.DocumentsDebugPage()),
             new("Payment history generator", () => new BradeNor.Debug.PaymentHistoryGeneratorPage()),
             new("Proxy", () => new BradeNor.Debug.ProxyDebug.ProxyDebugPage()),
+            new("Border benchmark", () => new BradeNor.Debug.Benchmarks.BorderBenchmarkPage()),
+            new("Clip benchmark", () => new BradeNor.Debug.Benchmarks.ClipBenchmarkPage()),
         ];
 
         public ICommand MemoryReportCommand { get; } =
