@@ -10,6 +10,6 @@ namespace LORVINOR.Core
         /// </summary>
         public static bool IsAnExploreAppUri(string url) =>
             Uri.TryCreate(url, UriKind.Absolute, out var uri)
-            && string.Equals(uri.AbsolutePath.TrimEnd('/').Split('/')[^1].Replace("-", "").Replace("_", ""), nameof(IntentTypes.ExplorePF), StringComparison.OrdinalIgnoreCase);
+            && string.Equals(LinkIntent.NameOf(uri.AbsolutePath), nameof(IntentTypes.ExplorePF), StringComparison.OrdinalIgnoreCase);
     }
 }
