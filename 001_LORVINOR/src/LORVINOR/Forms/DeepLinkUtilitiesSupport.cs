@@ -11,8 +11,8 @@ namespace LORVINOR.Forms
         public static class CaptureFlowHandler
         {
             /// <summary>
-            /// Tells the marketing cloud that the member acted on its message (such as opening a push), under
-            /// the message's tracking code.
+            /// Records that the member acted on a marketing message (such as opening a push), under the
+            /// message's tracking code, as an analytics event.
             /// </summary>
             public static void MarketingCloudSDK_ExecuteAction(string action, string trackingCode) =>
                 Analytics.TrackEvent($"MarketingCloud {action}", new Dictionary<string, object> { { "externalTrackingCode", trackingCode } });
