@@ -181,4 +181,26 @@ public class DeeplinkTests
         Assert.Equal("SPRING", otherFirst);
         Assert.Null(WebJoinFlowUtils.RedeemReferralCodeRequest([]));
     }
+
+    [Fact]
+    public void An_exercises_link_plays_the_video_of_the_exercise_it_names()
+    {
+        using var run = new AppRun();
+
+        var page = AppRun.LastPage(run.Run([.. SignInTests.SignIn, "open pfx:exercises:e1", "show"]));
+
+        Assert.StartsWith("\n== ExerciseVideoPopup: Bodyweight squat\nPlaying: Bodyweight squat", page);
+    }
+
+    [Fact]
+    public void An_exercises_link_of_no_known_exercise_opens_the_exercises_and_is_replayed_once()
+    {
+        using var run = new AppRun();
+        run.Environment["IOS_HOST_QUIET_MS"] = "3000";
+
+        var page = AppRun.LastPage(run.Run([.. SignInTests.SignIn, "open pfx:exercises:nope", "show"]));
+
+        Assert.StartsWith("\n== ExerciseManager: Tutorials", page);
+        Assert.Contains("Deeplink dropped after its replay: pfx:exercises:nope", run.Log);
+    }
 }

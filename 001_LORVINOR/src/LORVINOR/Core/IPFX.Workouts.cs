@@ -61,6 +61,11 @@ namespace LORVINOR.Core
         Task<ExerciseVideoResponse> GetExerciseVideoByIdAsync(string id);
 
         /// <summary>
+        /// The exercise's video, as its tutorial; no data when there is none.
+        /// </summary>
+        Task<ExerciseVideoResponse> GetExerciseVideo(string id) => GetExerciseVideoByIdAsync(id);
+
+        /// <summary>
         /// Records the completed workout in the member's activity, with the survey's answers and the
         /// email the member left for it.
         /// </summary>

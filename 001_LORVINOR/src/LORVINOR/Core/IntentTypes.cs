@@ -36,6 +36,7 @@ namespace LORVINOR.Core
         UpgradeBundlePages,
         UpgradePFPlusPages,
         OpenAppStore,
-        Salesforce
+        Salesforce,
+        Exercises
     }
 }

@@ -71,10 +71,10 @@ namespace LORVINOR.Core
         public bool IsVelleNiaScheme => ToUri()?.Scheme == "pf";
 
         /// <summary>
-        /// The name of what the link asks for: the last segment of its path (or of the deeplink path given),
-        /// without dashes and underscores, as the intent types are named.
+        /// The name of what the link asks for: the last segment of its path (or of the deeplink path given; an app
+        /// link's up to its first colon), without dashes and underscores, as the intent types are named.
         /// </summary>
-        public static string NameOf(string path) => path?.TrimEnd('/').Split('/')[^1].Replace("-", "").Replace("_", "");
+        public static string NameOf(string path) => path?.TrimEnd('/').Split('/')[^1].Split(':')[0].Replace("-", "").Replace("_", "");
 
         bool Names(string name) => string.Equals(NameOf(ToUri()?.AbsolutePath), name, StringComparison.OrdinalIgnoreCase);
 

@@ -1,4 +1,5 @@
 using LORVINOR.Core;
+using LORVINOR.Core.Interfaces;
 using Microsoft.Extensions.DependencyInjection;
 
 namespace LORVINOR.Forms
@@ -65,6 +66,16 @@ namespace LORVINOR.Forms
 		/// </summary>
 		protected static Task<bool> OnlyIfLoggedIn(INavigationService navigationService) =>
 			Task.FromResult(MauiProgram.Services.GetService<IUserManager>()?.IsLoggedIn != true);
+
+		/// <summary>
+		/// Replays the links kept in the deferred pipeline through the handlers of their types, each link once.
+		/// </summary>
+		protected static void HandleDeferredLinkCommand()
+		{
+			if (MauiProgram.Services.GetService<IDeeplinkService>() is DeeplinkService deeplinkService)
+				foreach (var link in xUrl.TakeDeferredLinks())
+					_ = deeplinkService.Replay(link);
+		}
 
 		/// <summary>
 		/// Opens the page of the handler's intent type over the one shown; false when the app has none.

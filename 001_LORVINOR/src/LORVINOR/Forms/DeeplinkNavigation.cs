@@ -101,6 +101,12 @@ namespace LORVINOR.Forms
         }
 
         /// <summary>
+        /// Shows the page over the whole app.
+        /// </summary>
+        public static Task PushFullScreenOnCurrent(this INavigationService navigationService, Page page) =>
+            MainThread.InvokeOnMainThreadAsync(() => Shell.Current.Navigation.PushModalAsync(page));
+
+        /// <summary>
         /// Shows the page over the app.
         /// </summary>
         public static Task PresentPopupAsync(this INavigation navigation, Page page) => navigation.PushModalAsync(page);
@@ -133,10 +139,23 @@ namespace LORVINOR.Forms
     {
         public static List<LinkIntent> DeferredLinks { get; } = [];
 
+        static readonly HashSet<LinkIntent> s_replayed = [];
+
+        /// <summary>
+        /// Keeps the link for a replay; a link that was replayed once is dropped.
+        /// </summary>
         public static void SendToDeferredLinkPipleline(LinkIntent link)
         {
-            Serilog.Log.Information("Deeplink deferred: {Url}", link.Url);
-            DeferredLinks.Add(link);
+            lock (DeferredLinks)
+            {
+                if (s_replayed.Contains(link))
+                {
+                    Serilog.Log.Information("Deeplink dropped after its replay: {Url}", link.Url);
+                    return;
+                }
+                Serilog.Log.Information("Deeplink deferred: {Url}", link.Url);
+                DeferredLinks.Add(link);
+            }
         }
 
         public static void SendToDeferredLinkPipleline(string url) => SendToDeferredLinkPipleline(new LinkIntent(url, null));
@@ -145,6 +164,31 @@ namespace LORVINOR.Forms
         /// The system's browser opens the address.
         /// </summary>
         public static void OpenUrlInBrowser(string url) => DeeplinkService.OpenBrowser(url);
+
+        /// <summary>
+        /// Takes the kept links out of the pipeline, for their replay.
+        /// </summary>
+        public static List<LinkIntent> TakeDeferredLinks()
+        {
+            lock (DeferredLinks)
+            {
+                var links = DeferredLinks.ToList();
+                DeferredLinks.Clear();
+                s_replayed.UnionWith(links);
+                return links;
+            }
+        }
+    }
+
+    /// <summary>
+    /// The app's screens as its storyboard made them.
+    /// </summary>
+    public class xStoryBoard
+    {
+        /// <summary>
+        /// The page at the root of the app's shell, when it is a T; else null.
+        /// </summary>
+        public T Root<T>() where T : Page => (Shell.Current?.CurrentItem?.CurrentItem?.CurrentItem as ShellContent)?.Content as T;
     }
 
     /// <summary>

@@ -33,7 +33,7 @@ public partial class DeeplinkService
         new ChooseClubLinkHandler(), new InClubJoinLinkHandler(), new LinkMemberLinkHandler(), new BCGInvitationLinkHandler(),
         new KeytagLinkHandler(), new ContactClubLinkHandler(), new WorkoutsLinkHandler(),
         new PFBlackCardPerksLinkHandler(), new UpgradeBundlesMembershipLinkHandler(), new UpgradePFPlusBundlesMembershipLinkHandler(),
-        new OpenAppStoreLinkHandler()];
+        new OpenAppStoreLinkHandler(), new ExercisesLinkHandler()];
 
     /// <summary>
     /// Links the app is opened with (through the link SDK's session) come here.
@@ -56,4 +56,10 @@ public partial class DeeplinkService
         if (type == IntentTypes.None || handler is null || !await handler.HandleLink(new LinkIntent(url, null) { Type = type }))
             Log.Information("Deeplink not handled: {Url}", url);
     }
+
+    /// <summary>
+    /// Hands a deferred link back to the handler of its type.
+    /// </summary>
+    internal Task<bool> Replay(LinkIntent link) =>
+        _handlers.FirstOrDefault(h => h.Type == link.Type)?.HandleLink(link) ?? Task.FromResult(false);
 }

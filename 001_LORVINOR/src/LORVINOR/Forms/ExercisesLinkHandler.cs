@@ -1,6 +1,4 @@
 using LORVINOR.Core;
-using BradeNor.Interfaces;
-using BradeNor.ViewModels;
 using System;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
@@ -16,6 +14,8 @@ namespace LORVINOR.Forms
 		readonly IPFX _pfxService;
 
 		const string PFX_EXERCISE_PREFIX = "pfx:exercises:";
+
+		public ExercisesLinkHandler() => _pfxService = BradeNor.DependencyContainer.Resolve<IPFX>();
 
 		public override IntentTypes Type { [MethodImpl(MethodImplOptions.NoInlining)] get => IntentTypes.Exercises; }
 

@@ -242,5 +242,7 @@ namespace LORVINOR.Models
     public class ExerciseVideoResponse
     {
         public ExerciseVideo Data { get; set; }
+
+        public bool HasSuccess() => Data is not null;
     }
 }
