@@ -58,8 +58,9 @@ public partial class DeeplinkService
     }
 
     /// <summary>
-    /// Hands a deferred link back to the handler of its type.
+    /// Hands a deferred link back to the handler of its type; a link deferred with no type is routed anew.
     /// </summary>
-    internal Task<bool> Replay(LinkIntent link) =>
-        _handlers.FirstOrDefault(h => h.Type == link.Type)?.HandleLink(link) ?? Task.FromResult(false);
+    internal Task Replay(LinkIntent link) => link.Type == IntentTypes.None
+        ? HandleLinkAsync(new Dictionary<string, string> { ["~referring_link"] = link.Url })
+        : _handlers.FirstOrDefault(h => h.Type == link.Type)?.HandleLink(link) ?? Task.CompletedTask;
 }
