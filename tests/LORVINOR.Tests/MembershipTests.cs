@@ -93,6 +93,27 @@ public class MembershipTests
     }
 
     [Fact]
+    public void A_file_other_than_a_contract_opens_as_a_web_page_whose_address_is_shared()
+    {
+        using var run = new AppRun();
+
+        var output = run.Run([.. Alex, "tap Menu", "tap My membership", "tap Contracts and files", "tap Club rules", "tap Share"]);
+
+        Assert.StartsWith("\n== ZNDocumentPreviewPage: Club rules", AppRun.LastPage(output));
+        Assert.Contains($"(system) share Club rules  {run.BackendUri}documents/d2/html", output);
+    }
+
+    [Fact]
+    public void The_membership_agreement_button_opens_the_membership_terms()
+    {
+        using var run = new AppRun();
+
+        var output = run.Run([.. Alex, "tap Menu", "tap My membership", "tap Membership agreement"]);
+
+        Assert.Contains($"(system) open {run.BackendUri}membership/terms", output);
+    }
+
+    [Fact]
     public void A_black_card_member_opens_the_haircut_schedule_from_the_menu()
     {
         using var run = new AppRun();
