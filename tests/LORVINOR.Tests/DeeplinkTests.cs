@@ -62,18 +62,18 @@ public class DeeplinkTests
     }
 
     [Fact]
-    public void Club_links_send_a_visitor_to_sign_in_and_open_the_members_club_chooser()
+    public void Club_links_send_a_visitor_to_sign_in_and_open_the_club_chooser_once_signed_in()
     {
         using var run = new AppRun();
         run.Environment["IOS_HOST_QUIET_MS"] = "2500";
 
-        var output = run.Run(["tap Explore the app", "open https://app.example.com/choose-club?region=3", "show",
-            .. SignInTests.SignIn[1..], "open https://app.example.com/choose-club?region=3", "show", "back",
-            "open https://app.example.com/in-club-join?region=3", "show"]);
+        var output = run.Run(["tap Explore the app", "open https://app.example.com/choose-club?region=3", "show", .. SignInTests.SignIn[1..], "show"]);
+        var inClubJoin = run.Run("open https://app.example.com/in-club-join?region=3", "show");
         var pages = output.Split('\n').Where(line => line.StartsWith("== ")).Distinct();
 
         Assert.Equal(["== DXAppWalkthroughPage", "== HomePage: Home", "== FormsLogin: Log in", "== ChooseAClubPage: Find a club"], pages);
-        Assert.StartsWith("ChooseAClubPage", output.Split("\n== ")[^1]);
+        Assert.StartsWith("\n== ChooseAClubPage", AppRun.LastPage(output));
+        Assert.StartsWith("\n== ChooseAClubPage", AppRun.LastPage(inClubJoin));
     }
 
     [Fact]

@@ -61,6 +61,10 @@ namespace BradeNor
 
             _rootPage = rootPage;
             window.Page = new PFShell(CreateRootPage(rootPage));
+            // The member's home is the tab bar root, where links deferred before sign-in run
+            // (DeeplinkService.HandlePendingDeeplink schedules its link there).
+            if (rootPage == RootPages.Home)
+                BaseLinkHandler.HandleDeferredLinkCommand();
             return Task.CompletedTask;
         }
 

@@ -70,7 +70,7 @@ namespace LORVINOR.Forms
 		/// <summary>
 		/// Replays the links kept in the deferred pipeline through the handlers of their types, each link once.
 		/// </summary>
-		protected static void HandleDeferredLinkCommand()
+		protected internal static void HandleDeferredLinkCommand()
 		{
 			if (MauiProgram.Services.GetService<IDeeplinkService>() is DeeplinkService deeplinkService)
 				foreach (var link in xUrl.TakeDeferredLinks())
