@@ -35,6 +35,27 @@ public class JourneyTests
     }
 
     [Fact]
+    public void A_members_journey_shows_about_them_from_their_fitness_profile()
+    {
+        using var run = new AppRun();
+
+        var journey = AppRun.LastPage(run.Run([.. SignInTests.SignIn, "tap My journey", "show"]));
+
+        // The member's profile has a goal and a level but no motivation.
+        Assert.Contains("About me\n[EditAboutMe]\nMotivation empty\nAbout target\nFitness profile\n", journey);
+    }
+
+    [Fact]
+    public void A_visitors_about_me_shows_each_rows_empty_title()
+    {
+        using var run = new AppRun();
+
+        var journey = AppRun.LastPage(run.Run("tap Explore the app", "tap My journey", "show"));
+
+        Assert.Contains("About me\n[EditAboutMe]\nMotivation empty\nTarget empty\nFitness profile empty\n", journey);
+    }
+
+    [Fact]
     public async Task The_card_follows_the_highest_check_in_milestone_the_member_reached()
     {
         using var run = new AppRun();
@@ -113,7 +134,7 @@ public class JourneyTests
         var pages = output.Split("\n== ");
         Assert.Contains("PopupPage: DXAppleHealthPopup", pages[^3]);
         Assert.Contains("(system) settings opened", output);
-        Assert.Contains("[Fitness profile]\nConnected", AppRun.LastPage(output));
+        Assert.Contains("Fitness profile\nConnected", AppRun.LastPage(output));
     }
 
     [Fact]

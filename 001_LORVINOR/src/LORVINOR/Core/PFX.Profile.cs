@@ -1,4 +1,6 @@
 using BradeNor;
+using CommunityToolkit.Mvvm.Messaging;
+using LORVINOR.Forms.DX.Workouts;
 using LORVINOR.Models;
 
 namespace LORVINOR.Core
@@ -39,6 +41,7 @@ namespace LORVINOR.Core
                 return response;
             _userProfile = new MemberProfile { FitnessProfile = response.Response };
             GlobalEvents.ProfileDataChanged(this, _userProfile);
+            WeakReferenceMessenger.Default.Send(new WorkoutsProfileChangedMessage());
             return response;
         }
     }

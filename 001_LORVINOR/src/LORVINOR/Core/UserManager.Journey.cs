@@ -1,3 +1,4 @@
+using BradeNor;
 using LORVINOR.Models;
 
 namespace LORVINOR.Core
@@ -5,11 +6,13 @@ namespace LORVINOR.Core
     public partial class UserManager
     {
         readonly UserPreference _userPreference = new();
-        MemberProfile _memberProfile;
 
         public UserPreference GetUserPreference() => _userPreference;
 
-        public MemberProfile GetMemberProfileDetails() => _memberProfile;
+        /// <summary>
+        /// The fitness profile the member's service keeps as last read or saved.
+        /// </summary>
+        public MemberProfile GetMemberProfileDetails() => DependencyContainer.Resolve<IPFX>().GetUserProfile();
 
         public string AccountSecret => CredsManager.LoadAccessToken();
     }

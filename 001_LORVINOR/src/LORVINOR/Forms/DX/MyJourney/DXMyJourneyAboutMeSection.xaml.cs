@@ -1,3 +1,4 @@
+using CommunityToolkit.Mvvm.Messaging;
 using LORVINOR.Forms.DX.Workouts;
 using BradeNor.Services;
 using BradeNor.Utilities;
@@ -9,6 +10,7 @@ public partial class DXMyJourneyAboutMeSection : ContentView
     public DXMyJourneyAboutMeSection()
     {
         InitializeComponent();
+        WeakReferenceMessenger.Default.Register<WorkoutsProfileChangedMessage>(this);
     }
 
     public void RunNotificationAnimation()

@@ -29,6 +29,7 @@ public class DXMyJourneyAboutMeSectionViewModel : DXMyJourneyAboutMeSectionViewM
         RunSafeAsyncTask(async () =>
         {
             _fitnessProfile = _userManager.GetMemberProfileDetails();
+            ShowProfile(_fitnessProfile);
 
             if (!_firstAppearance) return;
 

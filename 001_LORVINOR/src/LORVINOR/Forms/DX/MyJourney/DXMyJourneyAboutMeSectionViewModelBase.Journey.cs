@@ -1,4 +1,5 @@
 using LORVINOR.Core;
+using LORVINOR.Models;
 
 namespace LORVINOR.Forms.DX.MyJourney
 {
@@ -7,12 +8,24 @@ namespace LORVINOR.Forms.DX.MyJourney
         protected readonly IUserManager _userManager = MauiProgram.Services.GetRequiredService<IUserManager>();
 
         /// <summary>
-        /// Loads the section as its page's appearing does.
+        /// Reads the member's fitness profile from the backend, then loads the section as its page's
+        /// appearing does.
         /// </summary>
-        public Task InitView()
+        public async Task InitView()
         {
+            await MauiProgram.Services.GetRequiredService<IPFX>().GetFitnessProfile();
             PageAppearing();
-            return Task.CompletedTask;
+        }
+
+        /// <summary>
+        /// The rows' values: the member's motivation, their goal (the target) and their level (the
+        /// fitness profile). A row without a value shows its empty title.
+        /// </summary>
+        protected void ShowProfile(MemberProfile profile)
+        {
+            MotivationValue = profile?.FitnessProfile.Motivation ?? string.Empty;
+            TargetValue = profile?.FitnessProfile.Goal ?? string.Empty;
+            ProfileValue = profile?.FitnessProfile.Level?.ToString() ?? string.Empty;
         }
     }
 }

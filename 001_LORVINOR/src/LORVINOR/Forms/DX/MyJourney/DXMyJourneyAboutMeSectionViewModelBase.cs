@@ -12,9 +12,9 @@ namespace LORVINOR.Forms.DX.MyJourney
         private string _targetValue;
         private string _profileValue;
 
-        public string MotivationValue { set { if (_motivationValue != value) { _motivationValue = value; OnPropertyChanged(); } } }
-        public string TargetValue { set { if (_targetValue != value) { _targetValue = value; OnPropertyChanged(); } } }
-        public string ProfileValue { set { if (_profileValue != value) { _profileValue = value; OnPropertyChanged(); } } }
+        public string MotivationValue { get => _motivationValue; set { if (_motivationValue != value) { _motivationValue = value; OnPropertyChanged(); } } }
+        public string TargetValue { get => _targetValue; set { if (_targetValue != value) { _targetValue = value; OnPropertyChanged(); } } }
+        public string ProfileValue { get => _profileValue; set { if (_profileValue != value) { _profileValue = value; OnPropertyChanged(); } } }
 
         public ICommand MotivationCommand { get; }
         public ICommand TargetCommand { get; }
