@@ -56,6 +56,17 @@ public class JourneyTests
     }
 
     [Fact]
+    public void After_a_sign_out_about_me_shows_none_of_the_members_profile()
+    {
+        using var run = new AppRun();
+
+        var journey = AppRun.LastPage(run.Run([.. SignInTests.SignIn, "tap My journey", "tap Home", .. SignInTests.LogOut,
+            "tap Explore the app", "tap My journey", "show"]));
+
+        Assert.Contains("Motivation empty\nTarget empty\nFitness profile empty\n", journey);
+    }
+
+    [Fact]
     public async Task The_card_follows_the_highest_check_in_milestone_the_member_reached()
     {
         using var run = new AppRun();

@@ -10,9 +10,10 @@ namespace LORVINOR.Core
         public UserPreference GetUserPreference() => _userPreference;
 
         /// <summary>
-        /// The fitness profile the member's service keeps as last read or saved.
+        /// The fitness profile the member's service keeps as last read or saved; none once no member is
+        /// signed in (the service keeps the last member's after a sign-out).
         /// </summary>
-        public MemberProfile GetMemberProfileDetails() => DependencyContainer.Resolve<IPFX>().GetUserProfile();
+        public MemberProfile GetMemberProfileDetails() => AccountSecret is null ? null : DependencyContainer.Resolve<IPFX>().GetUserProfile();
 
         public string AccountSecret => CredsManager.LoadAccessToken();
     }
