@@ -15,7 +15,7 @@ namespace LORVINOR.Core
         bool IsFeatureFreezed(string feature);
 
         /// <summary>
-        /// Whether the upgrade handler offers the Black Card's perks; the app's configuration can turn it off.
+        /// Whether an upgrade link offers the upgrade at once; turned off in the app's configuration, a popup asks first.
         /// </summary>
         FeatureToggle BlackCardPerks { get; }
     }
