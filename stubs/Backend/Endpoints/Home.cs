@@ -60,6 +60,10 @@ public class Home : IEndpoints
         return (membership, plan, club);
     }
 
+    /// <summary>The call-to-action cards offered to a member of the plan.</summary>
+    static IEnumerable<Cta> MemberCtas(Store store, Plan plan) =>
+        store.Get<Cta>("ctas").Where(c => c.Audience == "member" && (c.Plan is null || c.Plan == plan?.Name));
+
     static object Tour(Club club) => club?.VirtualTourUrl is null ? null : new { Url = club.VirtualTourUrl, Image = club.VirtualTourImage };
 
     public void Map(WebApplication app)
@@ -72,7 +76,7 @@ public class Home : IEndpoints
             {
                 var (_, plan, club) = MembershipOf(store, m);
                 var included = plan?.Features ?? ["DayPass"];
-                var ctas = store.Get<Cta>("ctas").Where(c => c.Audience == "member" && (c.Plan is null || c.Plan == plan?.Name)).ToList();
+                var ctas = MemberCtas(store, plan).ToList();
                 return Results.Ok(new
                 {
                     Features = new
@@ -100,7 +104,7 @@ public class Home : IEndpoints
             lock (store)
             {
                 var plan = MembershipOf(store, m).Plan;
-                return Results.Ok(new { Ctas = store.Get<Cta>("ctas").Where(c => c.Audience == "member" && (c.Plan is null || c.Plan == plan?.Name)) });
+                return Results.Ok(new { Ctas = MemberCtas(store, plan) });
             }
         });
 
@@ -109,7 +113,7 @@ public class Home : IEndpoints
         {
             lock (store)
                 return Results.Ok(store.Get<Member>("members").Select(m => MembershipOf(store, m).Plan).Select(plan =>
-                    store.Get<Cta>("ctas").Where(c => c.Audience == "member" && !c.Hero && (c.Plan is null || c.Plan == plan?.Name))
+                    MemberCtas(store, plan).Where(c => !c.Hero)
                         .Select(c => new { c.Id, c.Title, c.ActionText, PositionOnScreen = c.Position })));
         });
 
