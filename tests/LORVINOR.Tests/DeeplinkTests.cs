@@ -135,6 +135,30 @@ public class DeeplinkTests
     }
 
     [Fact]
+    public void A_program_link_opens_the_details_of_the_club_program_it_names()
+    {
+        using var run = new AppRun();
+
+        var page = AppRun.LastPage(run.Run([.. SignInTests.SignIn, "open https://app.example.com/perks-deep-linking?pfxId=p1", "show"]));
+
+        Assert.StartsWith("\n== ProgramDetailsPage", page);
+        Assert.Contains("Week 1\n1. Full Body Starter", page);
+    }
+
+    [Fact]
+    public void A_program_link_of_no_club_program_is_declined_and_one_whose_details_are_refused_tells_why()
+    {
+        using var run = new AppRun();
+
+        var output = run.Run([.. SignInTests.SignIn, "open https://app.example.com/perks-deep-linking?pfxId=p404", "show",
+            "open https://app.example.com/perks-deep-linking?pfxId=p2", "show"]);
+
+        Assert.Contains("Deeplink not handled: https://app.example.com/perks-deep-linking?pfxId=p404", run.Log);
+        Assert.Contains("No such program.", AppRun.LastPage(output));
+        Assert.DoesNotContain("ProgramDetailsPage", output);
+    }
+
+    [Fact]
     public void A_link_no_handler_knows_is_ignored()
     {
         using var run = new AppRun();

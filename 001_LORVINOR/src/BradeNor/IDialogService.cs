@@ -40,6 +40,11 @@ namespace BradeNor
         Task<DialogResult> ShowAlert(string title, string message, string acceptText = null, string cancelText = null);
 
         /// <summary>
+        /// The message with an OK button, to be acknowledged.
+        /// </summary>
+        Task ConfirmAsync(string message) => ShowAlert(null, message, "OK");
+
+        /// <summary>
         /// An alert over the whole screen, with an image and one button.
         /// </summary>
         Task AlertFullscreen(string title, ImageSource imageSource = null, string buttonText = null, string message = null);

@@ -1,6 +1,6 @@
 // Part of the backend stand-in: workouts. The library's workouts and the collections that group them,
 // the filter's groups of chips, the exercises (tutorials) a workout's sections are made of, the workouts
-// picked for a member from their fitness profile, programs of workouts, the informational library, and
+// picked for a member from their fitness profile, programs of workouts (and the clubs' programs links name), the informational library, and
 // what a member does with a workout: saving it and completing it (with the survey after it).
 namespace Backend.Endpoints;
 
@@ -135,6 +135,15 @@ public class WorkoutProgram
     public List<string> Equipment { get; set; } = new();
     public List<string> Trainers { get; set; } = new();
     public List<ProgramItem> Items { get; set; } = new();
+}
+
+/// <summary>
+/// A program as a club offers it: the id links name it by, and the class type of its details.
+/// </summary>
+public class ClubProgram
+{
+    public string Id { get; set; }
+    public string ClassTypeId { get; set; }
 }
 
 public record SurveyAnswer(string Question, bool? ThumbUp, string Text);
@@ -350,6 +359,15 @@ public class Workouts : IEndpoints
             lock (store)
                 return store.Get<WorkoutProgram>("workoutPrograms").FirstOrDefault(p => Guid.Parse(p.ClassTypeId) == (Guid.TryParse(classTypeId, out var g) ? g : Guid.Empty)) is { } p
                     ? Results.Ok(Program(store, p, m))
+                    : Error(404, "No such program.");
+        });
+
+        // The club program a link names, with the class type id its details go by.
+        app.MapGet("/programs/club/{pfxId}", (string pfxId, Store store) =>
+        {
+            lock (store)
+                return store.Get<ClubProgram>("clubPrograms").FirstOrDefault(p => p.Id == pfxId) is { } p
+                    ? Results.Ok(new { Id = p.ClassTypeId })
                     : Error(404, "No such program.");
         });
 

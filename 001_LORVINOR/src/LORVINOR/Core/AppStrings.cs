@@ -14,5 +14,10 @@ namespace LORVINOR.Core
         public static string MenuShareApp => Strings.ResourceManager.GetString(nameof(MenuShareApp));
 
         public static string AppUpgradeErrorMessage => Strings.ResourceManager.GetString(nameof(AppUpgradeErrorMessage));
+
+        /// <summary>
+        /// The generic error a popup shows when the backend gives no message.
+        /// </summary>
+        public static string PopupError => Strings.General_ErrorOccurredDescription;
     }
 }

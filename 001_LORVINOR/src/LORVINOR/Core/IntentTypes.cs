@@ -37,6 +37,7 @@ namespace LORVINOR.Core
         UpgradePFPlusPages,
         OpenAppStore,
         Salesforce,
-        Exercises
+        Exercises,
+        PerksDeepLinking
     }
 }

@@ -66,6 +66,11 @@ namespace LORVINOR.Core
         public Dictionary<string, string> Params => ParamCollection;
 
         /// <summary>
+        /// The link's query parameters, by name, as the program link reads them.
+        /// </summary>
+        public Dictionary<string, string> Data => ParamCollection;
+
+        /// <summary>
         /// Whether the link is written in the app's own scheme ("pf:") rather than as a web address.
         /// </summary>
         public bool IsVelleNiaScheme => ToUri()?.Scheme == "pf";

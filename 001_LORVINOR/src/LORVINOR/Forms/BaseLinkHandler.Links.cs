@@ -43,6 +43,11 @@ namespace LORVINOR.Forms
 			MainThread.InvokeOnMainThreadAsync(() => MauiProgram.Services.GetRequiredService<BradeNor.IDialogService>().ShowAlert(null, message, "OK"));
 
 		/// <summary>
+		/// The app's dialogs, for what a handler tells the member.
+		/// </summary>
+		protected BradeNor.IDialogService DialogService => MauiProgram.Services.GetRequiredService<BradeNor.IDialogService>();
+
+		/// <summary>
 		/// The web sites of the production and test environments.
 		/// </summary>
 		protected const string PROD_DOMAIN = "https://www.example.com/", UAT_DOMAIN = "https://uat.example.com/";

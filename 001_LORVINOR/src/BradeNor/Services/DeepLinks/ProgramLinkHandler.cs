@@ -2,12 +2,10 @@ namespace BradeNor.Services.DeepLinks;
 
 using Microsoft.Maui.Controls;
 using LORVINOR.Core;
-using LORVINOR.Core.Data;
-using LORVINOR.Core.Interfaces.Perks;
-using LORVINOR.Core.Interfaces.Rewards;
 using LORVINOR.Forms;
 using LORVINOR.Models.DTO.PFX.MobileService;
 using BradeNor.Services;
+using PF.Models.DTO.PFX;
 
 /// <summary>
 /// ProgramLink link handler.
@@ -15,6 +13,8 @@ using BradeNor.Services;
 public class ProgramLinkHandler : FFLinkHandler
 {
     private readonly IPFX _pfxService;
+
+    public ProgramLinkHandler() => this._pfxService = DependencyContainer.Resolve<IPFX>();
 
     /// <inheritdoc />
     public override bool Flag => AppConstants.PFXJoinFlag;
