@@ -1,6 +1,4 @@
 using BradeNor;
-using CommunityToolkit.Mvvm.Messaging;
-using LORVINOR.Forms.DX.Workouts;
 using LORVINOR.Models;
 
 namespace LORVINOR.Core
@@ -41,7 +39,6 @@ namespace LORVINOR.Core
                 return response;
             _userProfile = new MemberProfile { FitnessProfile = response.Response };
             GlobalEvents.ProfileDataChanged(this, _userProfile);
-            WeakReferenceMessenger.Default.Send(new WorkoutsProfileChangedMessage());
             return response;
         }
     }

@@ -1,4 +1,3 @@
-using CommunityToolkit.Mvvm.Messaging;
 using LORVINOR.Forms.DX.Workouts;
 using BradeNor.Services;
 using BradeNor.Utilities;
@@ -10,7 +9,6 @@ public partial class DXMyJourneyAboutMeSection : ContentView
     public DXMyJourneyAboutMeSection()
     {
         InitializeComponent();
-        WeakReferenceMessenger.Default.Register<WorkoutsProfileChangedMessage>(this);
     }
 
     public void RunNotificationAnimation()

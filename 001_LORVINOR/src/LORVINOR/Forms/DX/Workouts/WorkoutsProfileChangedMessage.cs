@@ -1,7 +1,7 @@
 namespace LORVINOR.Forms.DX.Workouts;
 
 /// <summary>
-/// The member's fitness profile (the workouts' profile) was read or saved.
+/// The member's fitness profile (the workouts' profile) changed.
 /// </summary>
 public class WorkoutsProfileChangedMessage
 {
