@@ -16,9 +16,6 @@ public abstract class MauiUIApplicationDelegate : UIResponder, IPlatformApplicat
 
     public IApplication Application { get; protected set; }
 
-    /// <summary>The key window: native controllers are presented over its root controller.</summary>
-    public virtual UIWindow Window { get; set; }
-
     protected abstract MauiApp CreateMauiApp();
 
     public virtual bool WillFinishLaunching(UIApplication application, NSDictionary launchOptions)
@@ -41,8 +38,7 @@ public abstract class MauiUIApplicationDelegate : UIResponder, IPlatformApplicat
         windowHandler.SetMauiContext(context);
         windowHandler.SetVirtualView(AppHost.Window);
         AppHost.Window.Created();
-        Window = new UIWindow { RootViewController = new UIViewController() };
-        Window.MakeKeyAndVisible();
+        new UIWindow { RootViewController = new UIViewController() }.MakeKeyAndVisible();
         return true;
     }
 
