@@ -1,6 +1,6 @@
 // Stand-in for PhotosUI's photo picker: the user's picks reach the delegate as results whose item
-// providers hold the picked objects. On the screen it shows the device's photo library, the image
-// files of the folder IOS_HOST_PHOTOS (by file name), and Cancel, which finishes with no pick.
+// providers hold the picked objects. On the screen it shows the device's photo library, the files
+// of the folder IOS_HOST_PHOTOS (by file name), and Cancel, which finishes with no pick.
 using Foundation;
 using iOS.Host;
 using UIKit;
