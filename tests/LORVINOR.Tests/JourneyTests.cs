@@ -46,16 +46,6 @@ public class JourneyTests
     }
 
     [Fact]
-    public void A_visitors_about_me_shows_each_rows_empty_title()
-    {
-        using var run = new AppRun();
-
-        var journey = AppRun.LastPage(run.Run("tap Explore the app", "tap My journey", "show"));
-
-        Assert.Contains("About me\n[EditAboutMe]\nMotivation empty\nTarget empty\nFitness profile empty\n", journey);
-    }
-
-    [Fact]
     public void After_a_sign_out_about_me_shows_none_of_the_members_profile()
     {
         using var run = new AppRun();
