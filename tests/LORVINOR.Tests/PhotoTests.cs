@@ -9,6 +9,7 @@ namespace LORVINOR.Tests;
 /// A photo from the library through the app's native UI service: the picker shows over the window's
 /// root controller and the member's pick comes back as the photo's bytes.
 /// </summary>
+[Collection("Key window")]
 public class PhotoTests
 {
     static UIViewController ShowWindow()

@@ -99,6 +99,7 @@ public class FitnessProfileTests
 /// <summary>
 /// The profile picture comes from the photo library through the native UI service.
 /// </summary>
+[Collection("Key window")]
 public class ProfilePictureTests
 {
     [Fact]
