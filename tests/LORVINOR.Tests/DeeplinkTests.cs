@@ -159,6 +159,32 @@ public class DeeplinkTests
     }
 
     [Fact]
+    public void A_category_workouts_link_of_a_workout_type_lists_the_workouts_of_that_type()
+    {
+        using var run = new AppRun();
+
+        var page = AppRun.LastPage(run.Run([.. SignInTests.SignIn, "tap Workouts", "open https://app.example.com/category-workouts?category=Yoga", "show"]));
+
+        Assert.StartsWith("\n== WorkoutsPage: Yoga", page);
+        Assert.Contains("1 Workouts result\nMindful Stretch", page);
+    }
+
+    [Fact]
+    public void A_category_workouts_link_of_another_name_opens_that_category_once_the_members_workouts_are_picked_else_the_freestyle_builder()
+    {
+        using var run = new AppRun();
+        using var other = new AppRun();
+
+        var picked = AppRun.LastPage(run.Run([.. SignInTests.SignIn, "open https://app.example.com/category-workouts?category=strength", "show"]));
+        var notPicked = AppRun.LastPage(other.Run([.. SignInTests.SignInAs("jamie.chen@example.com", "Lift4Life"),
+            "open https://app.example.com/category-workouts?category=strength", "show"]));
+
+        Assert.StartsWith("\n== WorkoutsPage: Strength", picked);
+        Assert.Contains("3 Workouts results", picked);
+        Assert.StartsWith("\n== WebPage: Freestyle", notPicked);
+    }
+
+    [Fact]
     public void A_link_no_handler_knows_is_ignored()
     {
         using var run = new AppRun();

@@ -38,6 +38,7 @@ namespace LORVINOR.Core
         OpenAppStore,
         Salesforce,
         Exercises,
-        PerksDeepLinking
+        PerksDeepLinking,
+        CategoryWorkouts
     }
 }

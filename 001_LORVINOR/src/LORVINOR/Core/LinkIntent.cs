@@ -71,6 +71,11 @@ namespace LORVINOR.Core
         public Dictionary<string, string> Data => ParamCollection;
 
         /// <summary>
+        /// The link as it came.
+        /// </summary>
+        public Uri OriginalLink => ToUri();
+
+        /// <summary>
         /// Whether the link is written in the app's own scheme ("pf:") rather than as a web address.
         /// </summary>
         public bool IsVelleNiaScheme => ToUri()?.Scheme == "pf";

@@ -32,5 +32,23 @@ namespace LORVINOR.Core
         /// Whether the app runs against a test environment rather than production.
         /// </summary>
         public static bool IsUatEnvironment => BradeNor.DependencyContainer.Resolve<IAppConfiguration>().Environment != AppSettings.EnvironmentProduction;
+
+        /// <summary>
+        /// The signed-in member's tokens.
+        /// </summary>
+        public static TokenManager TokenManager { get; } = new();
+
+        /// <summary>
+        /// The web address of the freestyle workout builder: the MobileFreestyleUrl setting.
+        /// </summary>
+        public static string MOBILE_FREESTYLE_SEGMENT => LORVINOR.Utilities.PFConfigurationManager.GetAppSetting("MobileFreestyleUrl");
+    }
+
+    /// <summary>
+    /// The signed-in member's tokens, as the app keeps them.
+    /// </summary>
+    public class TokenManager
+    {
+        public string AccessToken => CredsManager.LoadAccessToken();
     }
 }

@@ -32,6 +32,11 @@ namespace LORVINOR.Forms
 		public const string PFX_ID_PARAM = "pfxId";
 
 		/// <summary>
+		/// The query parameter that names the workouts category a link opens.
+		/// </summary>
+		public const string CATEGORY_PARAM = "category";
+
+		/// <summary>
 		/// Joins the app's link to the address a link opens, as that address's deeplink query parameter.
 		/// </summary>
 		public const string DEEPLINK_PARAM = "?deeplink=";

@@ -14,6 +14,8 @@ public class CategoryWorkoutsLinkHandler : BaseLinkHandler
 
 	private readonly IWorkoutsService _workoutsService;
 
+	public CategoryWorkoutsLinkHandler() => _workoutsService = BradeNor.DependencyContainer.Resolve<IWorkoutsService>();
+
 	public override async Task<bool> Execute(IConnectionService service, LinkIntent data) {
 		var navigationService = await service.GetService<INavigationService>();
 		if (await OnlyIfLoggedIn(navigationService)) {
@@ -52,10 +54,10 @@ public class CategoryWorkoutsLinkHandler : BaseLinkHandler
 					ContentList = resp.ContentList,
 				};
 
-				navigationService.GoTo<WorkoutListVM>(workoutListParams);
+				navigationService.GoTo<BradeNor.Workouts.WorkoutsList.ViewModels.WorkoutsViewModel>(workoutListParams);
 			}
 			else {
-				 navigationService.GoTo<WorkoutLibVM>();
+				 navigationService.GoTo<BradeNor.Home.ViewModels.WorkoutsTabViewModel>();
 			}
 			return true;
 		}
@@ -67,7 +69,7 @@ public class CategoryWorkoutsLinkHandler : BaseLinkHandler
             // Unlike the profile builder, this always uses the freestyle segment.
             string redirectUrl = $"{PFSettings.MOBILE_FREESTYLE_SEGMENT}?accessToken={accessToken}";
 
-            navigationService.GoTo<WebVM>(new WebPageParams() {
+            navigationService.GoTo<WebPageViewModel>(new WebPageParams() {
 				PostURL = redirectUrl,
 				PageTitle = "Freestyle",
 				TopNavVisible = true,
@@ -81,7 +83,7 @@ public class CategoryWorkoutsLinkHandler : BaseLinkHandler
 			// returned.
 			workoutListParams.ContentList?.ForEach(list => {
 				if (list.Category.Name.Equals(category, StringComparison.OrdinalIgnoreCase)) {
-					navigationService.GoTo<WorkoutListVM>(list);
+					navigationService.GoTo<BradeNor.Workouts.WorkoutsList.ViewModels.WorkoutsViewModel>(list);
 					return;
 				}
 			});

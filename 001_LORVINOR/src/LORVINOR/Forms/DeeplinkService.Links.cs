@@ -33,7 +33,8 @@ public partial class DeeplinkService
         new ChooseClubLinkHandler(), new InClubJoinLinkHandler(), new LinkMemberLinkHandler(), new BCGInvitationLinkHandler(),
         new KeytagLinkHandler(), new ContactClubLinkHandler(), new WorkoutsLinkHandler(),
         new PFBlackCardPerksLinkHandler(), new UpgradeBundlesMembershipLinkHandler(), new UpgradePFPlusBundlesMembershipLinkHandler(),
-        new OpenAppStoreLinkHandler(), new ExercisesLinkHandler(), new BradeNor.Services.DeepLinks.ProgramLinkHandler()];
+        new OpenAppStoreLinkHandler(), new ExercisesLinkHandler(), new BradeNor.Services.DeepLinks.ProgramLinkHandler(),
+        new CategoryWorkoutsLinkHandler()];
 
     /// <summary>
     /// Links the app is opened with (through the link SDK's session) come here.

@@ -18,5 +18,7 @@ namespace LORVINOR.Forms
         public string PageTitle { get; set; }
 
         public bool TopNavVisible { get; set; }
+
+        public bool HidePFLogo { get; set; }
     }
 }

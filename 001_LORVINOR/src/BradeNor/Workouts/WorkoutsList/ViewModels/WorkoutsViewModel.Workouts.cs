@@ -26,6 +26,12 @@ namespace BradeNor.Workouts.WorkoutsList.ViewModels
 
         public Dictionary<string, object> Parameters { get; set; } = new();
 
+        /// <summary>
+        /// The list shows these workouts instead of the whole library.
+        /// </summary>
+        public void ShowOnly(string name, List<PredefinedRoutine> workouts) =>
+            _workoutCollection = new HugeWorkoutCollection { Name = name, Routines = workouts };
+
         public ListParentViewModel ParentViewModel { get; } = new();
 
         public string CategoryName { get; }
