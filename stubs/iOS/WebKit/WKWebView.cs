@@ -52,13 +52,6 @@ public interface IWKUIDelegate { }
 
 public interface IWKUrlSchemeHandler { }
 
-/// <summary>A load of an address in a scheme the app handles: its request, and the app's word that it is done.</summary>
-public interface IWKUrlSchemeTask
-{
-    NSUrlRequest Request { get; }
-    void DidFinish();
-}
-
 public partial class WKUserScript : NSObject
 {
     public WKUserScript(NSString source, WKUserScriptInjectionTime injectionTime, bool isForMainFrameOnly) { Source = source; InjectionTime = injectionTime; IsForMainFrameOnly = isForMainFrameOnly; }

@@ -28,20 +28,9 @@ namespace LORVINOR.Forms
     }
 
     /// <summary>
-    /// The checkout page's "app:" addresses: the app opens what they name, as it opens its own links.
+    /// The handler the checkout's configuration registers for the page's "app:" addresses.
     /// </summary>
     public class WebScheme : NSObject, IWKUrlSchemeHandler
     {
-        [Export("webView:startURLSchemeTask:")]
-        public void StartUrlSchemeTask(WKWebView webView, IWKUrlSchemeTask urlSchemeTask)
-        {
-            BranchHelpers.ProcessLinkIntentForNativeNavigation(new LinkIntent(urlSchemeTask.Request.Url.AbsoluteString, null));
-            urlSchemeTask.DidFinish();
-        }
-
-        [Export("webView:stopURLSchemeTask:")]
-        public void StopUrlSchemeTask(WKWebView webView, IWKUrlSchemeTask urlSchemeTask)
-        {
-        }
     }
 }
