@@ -59,9 +59,8 @@ public partial class DeeplinkService
     }
 
     /// <summary>
-    /// Hands a deferred link back to the handler of its type; a link deferred with no type is routed anew.
+    /// Hands a deferred link back to the handler of its type.
     /// </summary>
-    internal Task Replay(LinkIntent link) => link.Type == IntentTypes.None
-        ? HandleLinkAsync(new Dictionary<string, string> { ["~referring_link"] = link.Url })
-        : _handlers.FirstOrDefault(h => h.Type == link.Type)?.HandleLink(link) ?? Task.CompletedTask;
+    internal Task<bool> Replay(LinkIntent link) =>
+        _handlers.FirstOrDefault(h => h.Type == link.Type)?.HandleLink(link) ?? Task.FromResult(false);
 }
