@@ -30,14 +30,11 @@ namespace LORVINOR.Forms
         {
             Destination = destination;
             Route = route;
-            IntentTypes = intentTypes;
         }
 
         public IntentDestinations Destination { get; }
 
         public string Route { get; }
-
-        public IntentTypes IntentTypes { get; }
 
         public object ObjectParameter { get; private set; }
 
