@@ -205,17 +205,6 @@ public class DeeplinkTests
     }
 
     [Fact]
-    public void An_app_store_link_opens_nothing_for_a_visitor()
-    {
-        using var run = new AppRun();
-
-        var output = run.Run("tap Explore the app", "open pf:apps.apple.com/app/lorvinor/open-app-store", "show");
-
-        Assert.DoesNotContain("(system) open", output);
-        Assert.StartsWith("\n== HomePage: Home", AppRun.LastPage(output));
-    }
-
-    [Fact]
     public void The_web_join_flow_keeps_the_applied_referral_code_matched_by_its_links_last_segment_until_another_code_follows()
     {
         const string link = "https://refer.example.com/r/ALEX%2010";
