@@ -1,6 +1,7 @@
 // Part of the iOS host stand-in: the text screen. It prints the page the window shows (its type,
-// title, then the texts of its labels, buttons, entries and list items in order) whenever that
-// page changes, and reads one command a line: tap TEXT, type NAME TEXT, back, show, open URL,
+// title, then the texts of its labels, buttons, entries and list items in order, then those of the
+// labels the app added over it on the key window's root view, such as snackbars) whenever that page
+// changes or such a label is added, and reads one command a line: tap TEXT, type NAME TEXT, back, show, open URL,
 // notify JSON (the user taps a notification with that payload), quit.
 using System.Collections;
 using System.Globalization;
@@ -13,6 +14,7 @@ sealed class Screen(HostLoop loop, TextReader input, TextWriter output)
 {
     Page _printed;
     List<Item> _items = [];
+    HashSet<UIKit.UILabel> _overlays = [];
 
     /// <summary>One thing on the screen: its text, what tapping it does, what typing into it does.</summary>
     sealed record Item(Element Element, string Line, string Text, Action Tap, Action<string> Type);
@@ -94,7 +96,10 @@ sealed class Screen(HostLoop loop, TextReader input, TextWriter output)
     void PrintIfChanged(bool force)
     {
         var page = CurrentPage;
-        if (!force && ReferenceEquals(page, _printed))
+        var overlays = Overlays();
+        var added = !overlays.All(_overlays.Contains);
+        _overlays = [.. overlays];
+        if (!force && !added && ReferenceEquals(page, _printed))
             return;
         _printed = page;
         if (page is null)
@@ -107,8 +112,31 @@ sealed class Screen(HostLoop loop, TextReader input, TextWriter output)
         output.WriteLine(string.IsNullOrEmpty(page.Title) ? $"== {page.GetType().Name}" : $"== {page.GetType().Name}: {page.Title}");
         foreach (var item in _items.Where(i => i.Line is not null))
             output.WriteLine(item.Line);
+        foreach (var label in overlays)
+            output.WriteLine(label.Text);
         output.WriteLine("--");
         output.Flush();
+    }
+
+    /// <summary>
+    /// The labels with text that the app added over its page (snackbars, toasts) to the key window's root
+    /// controller's view, in the order they were added, leaving out hidden views.
+    /// </summary>
+    static List<UIKit.UILabel> Overlays()
+    {
+        var labels = new List<UIKit.UILabel>();
+        void Walk(UIKit.UIView view)
+        {
+            foreach (var subview in view.Subviews.Where(v => !v.Hidden))
+            {
+                if (subview is UIKit.UILabel { Text: { } text } label && !string.IsNullOrWhiteSpace(text))
+                    labels.Add(label);
+                Walk(subview);
+            }
+        }
+        if (UIKit.UIApplication.SharedApplication.KeyWindow?.RootViewController?.View is { } root)
+            Walk(root);
+        return labels;
     }
 
     void Tap(string text)
