@@ -118,21 +118,8 @@ public class ProfilePictureTests
 
         Assert.Contains("== ContentPage: Photos\n[IMG_0001.jpg]\n[Cancel]", output);
         Assert.Contains("== ContentPage: Crop\n[Cancel]\n[Done]", output);
-        Assert.Equal([0xFF, 0xD8, 0xFF, 0x01], await run.Http.GetByteArrayAsync(details.GetProperty("fullSizeProfileUploadUri").GetString()));
-    }
-
-    [Fact]
-    public void An_uploaded_picture_is_confirmed_in_a_snackbar_over_the_page()
-    {
-        using var run = new AppRun();
-        var library = Directory.CreateDirectory(Path.Combine(run.DataFolder, "DCIM")).FullName;
-        File.WriteAllBytes(Path.Combine(library, "IMG_0001.jpg"), [0xFF, 0xD8, 0xFF, 0x01]);
-        run.Environment["IOS_HOST_PHOTOS"] = library;
-
-        var output = run.Run([.. SignInTests.SignIn, "tap Menu", "tap My personal details", "tap Edit", "tap Choose photo",
-            "tap IMG_0001.jpg", "tap Done", "type PhoneNumber (212) 555-0199", "tap Update", "show"]);
-
         Assert.EndsWith("<Phone number: (212) 555-0199>\n[Update]\nProfile picture updated\n--\n", AppRun.LastPage(output));
+        Assert.Equal([0xFF, 0xD8, 0xFF, 0x01], await run.Http.GetByteArrayAsync(details.GetProperty("fullSizeProfileUploadUri").GetString()));
     }
 
     [Fact]
