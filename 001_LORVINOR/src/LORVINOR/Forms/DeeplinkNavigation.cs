@@ -67,7 +67,7 @@ namespace LORVINOR.Forms
         /// Whether the member sees the home.
         /// </summary>
         public static bool IsOnHome(this INavigationService navigationService) =>
-            Shell.Current?.Navigation is { ModalStack.Count: 0, NavigationStack.Count: <= 1 } && RootContent(Shell.Current) is not null;
+            Shell.Current?.Navigation is { ModalStack.Count: 0, NavigationStack.Count: <= 1 } && RootContent<HomePage>(Shell.Current) is not null;
 
         /// <summary>
         /// Whether the member sees the informational library.
@@ -114,11 +114,11 @@ namespace LORVINOR.Forms
         /// <summary>
         /// The home with its tabs at the root of the navigation, when the app has one.
         /// </summary>
-        public static HomePage GetRootTabPage(this INavigation navigation) => RootContent(Shell.Current);
+        public static HomePage GetRootTabPage(this INavigation navigation) => RootContent<HomePage>(Shell.Current);
 
-        public static HomePage GetRootTabPage(this Page page) => RootContent(page as Shell);
+        public static HomePage GetRootTabPage(this Page page) => RootContent<HomePage>(page as Shell);
 
-        static HomePage RootContent(Shell shell) => (shell?.CurrentItem?.CurrentItem?.CurrentItem as ShellContent)?.Content as HomePage;
+        internal static T RootContent<T>(Shell shell) where T : Page => (shell?.CurrentItem?.CurrentItem?.CurrentItem as ShellContent)?.Content as T;
 
         /// <summary>
         /// Opens the informational library over the home.
@@ -188,7 +188,7 @@ namespace LORVINOR.Forms
         /// <summary>
         /// The page at the root of the app's shell, when it is a T; else null.
         /// </summary>
-        public T Root<T>() where T : Page => (Shell.Current?.CurrentItem?.CurrentItem?.CurrentItem as ShellContent)?.Content as T;
+        public T Root<T>() where T : Page => DeeplinkNavigation.RootContent<T>(Shell.Current);
     }
 
     /// <summary>
