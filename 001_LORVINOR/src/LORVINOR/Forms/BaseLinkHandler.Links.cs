@@ -45,7 +45,7 @@ namespace LORVINOR.Forms
 		/// Tells the member why the link's page does not open.
 		/// </summary>
 		protected static Task ShowError(INavigationService navigationService, string message) =>
-			MainThread.InvokeOnMainThreadAsync(() => MauiProgram.Services.GetRequiredService<BradeNor.IDialogService>().ShowAlert(null, message, "OK"));
+			MainThread.InvokeOnMainThreadAsync(() => MauiProgram.Services.GetRequiredService<BradeNor.IDialogService>().ConfirmAsync(message));
 
 		/// <summary>
 		/// The app's dialogs, for what a handler tells the member.
