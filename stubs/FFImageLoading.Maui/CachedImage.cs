@@ -1,6 +1,6 @@
 // Stand-in for FFImageLoading.Maui's CachedImage and SvgCachedImage: plain MAUI images holding their
 // source (the stand-in host draws and downloads nothing, so the download events never fire), with
-// the loader's settings.
+// the loader's settings and the handlers it reads image sources with.
 namespace FFImageLoading.Maui;
 
 public class CachedImage : Image
@@ -63,4 +63,29 @@ public class ImageInformation(int width, int height, string filePath)
     public int Width { get; } = width;
     public int Height { get; } = height;
     public Task<string> GetFilePathAsync() => Task.FromResult(filePath);
+}
+
+/// <summary>
+/// The handlers the loader reads image sources with; a handler registered once serves every cached image.
+/// </summary>
+public static class ImageLoaderTask
+{
+    static readonly List<Type> s_handlers = [];
+
+    public static IReadOnlyList<Type> Handlers => s_handlers;
+
+    public static void AddHandler<THandler>() where THandler : new()
+    {
+        lock (s_handlers)
+        {
+            if (!s_handlers.Contains(typeof(THandler)))
+                s_handlers.Add(typeof(THandler));
+        }
+    }
+}
+
+/// <summary>A handler that reads an image from the stream of its source (SVG pictures among them).</summary>
+public class SourceStreamHandler
+{
+    public Task<Stream> GetStreamAsync(StreamImageSource source, CancellationToken cancellationToken) => source.Stream(cancellationToken);
 }

@@ -23,6 +23,16 @@ public static class Global
     public static string GetCurrentControlerFlow() => currentControllerFlow;
 
     public static ModalPageManager GetModalPageManager() => modalPageManager;
+
+    /// <summary>
+    /// Where a downloaded image is cached.
+    /// </summary>
+    public enum DownloadCacheType
+    {
+        Default,
+        Memory,
+        None
+    }
 }
 
 /// <summary>

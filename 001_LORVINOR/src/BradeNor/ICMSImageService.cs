@@ -16,5 +16,10 @@ namespace BradeNor
         Task PreloadImage(string url, FitMode fitMode = FitMode.Width, int? width = null, int? height = null);
 
         Task PreloadFirstCTAs();
+
+        /// <summary>
+        /// Reads the display again, which the image sizes are worked out for.
+        /// </summary>
+        void Initialize();
     }
 }

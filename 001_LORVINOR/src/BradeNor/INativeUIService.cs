@@ -63,6 +63,13 @@ namespace BradeNor
         void RunOnMainPage(Func<LORVINOR.Forms.PageContainer, Task> action);
 
         /// <summary>
+        /// Closes the popup shown on top.
+        /// </summary>
+        void Close();
+
+        void ClosePopupPage() => Close();
+
+        /// <summary>
         /// Shows the app's first page again, the one its state calls for.
         /// </summary>
         Task PresentInitialViewControllerAsync() => App.Current.MoveToRootPage();

@@ -38,6 +38,7 @@ public partial class TouchableBorder : Border
     /// </summary>
     public ICommand Command
     {
+        get => TapGesture.Command;
         set
         {
             TapGesture.Command = value;

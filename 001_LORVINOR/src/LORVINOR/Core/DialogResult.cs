@@ -19,6 +19,11 @@ namespace LORVINOR.Core
         public static DialogResult Negative { get; } = new(GenericDialogResult.Negative);
 
         /// <summary>
+        /// The dialog was closed without being submitted.
+        /// </summary>
+        public static DialogResult Canceled { get; } = new(GenericDialogResult.None);
+
+        /// <summary>
         /// The first button of an alert: the affirmative one.
         /// </summary>
         public static DialogResult Primary => Affirmative;

@@ -112,7 +112,7 @@ namespace LORVINOR.Core
             services.AddSingleton<IBatteryService, BatteryService>();
             services.AddSingleton<LORVINOR.Utilities.IBrightnessService, LORVINOR.iOS.Services.BrightnessService>();
             services.AddSingleton<IRealmService, RealmService>();
-            DependencyService.Register<LORVINOR.Utilities.IQrCodeGenerator, LORVINOR.Utilities.QrCodeGenerator>();
+            Microsoft.Maui.Controls.DependencyService.Register<LORVINOR.Utilities.IQrCodeGenerator, LORVINOR.Utilities.QrCodeGenerator>();
 
             // clubs
             services.AddSingleton<LORVINOR.Core.Interfaces.Services.IClubService, LORVINOR.Core.Services.ClubService>();
@@ -132,7 +132,7 @@ namespace LORVINOR.Core
             services.AddSingleton<IBuildingOffersProvider, BuildingOffersProvider>();
             services.AddSingleton<BradeNor.IStripeConfigManager, BradeNor.Services.StripeConfigManager>();
             Routing.RegisterRoute(LORVINOR.Forms.DX.LeftSideMenu.ViewModels.MenuStateMachineExtensions.JoinClubPreviewRoute, typeof(LORVINOR.Forms.DX.Membership.DXMembershipsPage));
-            DependencyService.Register<IInAppBrowserService, InAppBrowserService>();
+            Microsoft.Maui.Controls.DependencyService.Register<IInAppBrowserService, InAppBrowserService>();
 
             // billing and payments
             services.AddSingleton<IPFPreferences, PFPreferences>();

@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using FFImageLoading;
 using FFImageLoading.Maui;
 using BradeNor;
 using BradeNor.Logging;

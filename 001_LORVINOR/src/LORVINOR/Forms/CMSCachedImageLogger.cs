@@ -3,10 +3,8 @@ namespace LORVINOR.Forms;
 using System.Diagnostics;
 using System.Drawing;
 using FFImageLoading.Maui;
-using FFImageLoading.Maui.CachedImageEvents;
-using Nuke;
+using static FFImageLoading.Maui.CachedImageEvents;
 using LORVINOR.Services;
-using LORVINOR.Utilities.Loggers;
 using SuccessEventArgs = FFImageLoading.Maui.CachedImageEvents.SuccessEventArgs;
 
 public partial class CMSCachedImageLogger : ICMSCachedImageLogger
@@ -88,7 +86,7 @@ public partial class CMSCachedImageLogger : ICMSCachedImageLogger
     }
 }
 
-public class ImageLogMetrics
+public partial class ImageLogMetrics
 {
     /// <summary>
     /// CSV column order for exported rows; the trailing comma leaves an empty last column.

@@ -27,6 +27,8 @@ namespace LORVINOR.Forms
             _displayInfo = displayInfo;
         }
 
+        public void Initialize() => _displayInfo = DeviceDisplay.Current.MainDisplayInfo;
+
         public async Task AppendImageInfoToCTAResponses(List<LORVINOR.Models.DTO.PFX.MobileService.MobileCtaResponse> responses)
         {
             // Images are resolved one after another; each response waits for the previous remote

@@ -1,4 +1,4 @@
-using FFImageLoading.Maui.CachedImageEvents;
+using static FFImageLoading.Maui.CachedImageEvents;
 
 namespace LORVINOR.Forms;
 

@@ -70,6 +70,15 @@ namespace LORVINOR.iOS.Services
             PresentModalPageAsync(option, CancellationToken.None, null);
 
         /// <summary>
+        /// Pops the top modal page, where popups show.
+        /// </summary>
+        public void Close()
+        {
+            if (Navigation.ModalStack.Count > 0)
+                _ = Navigation.PopModalAsync(AreAnimationsEnabled);
+        }
+
+        /// <summary>
         /// Runs the action on the main thread with the window's page, when that page holds the app's main layout.
         /// </summary>
         public void RunOnMainPage(Func<PageContainer, Task> action)

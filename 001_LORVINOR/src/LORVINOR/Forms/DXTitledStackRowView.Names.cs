@@ -1,0 +1,10 @@
+namespace LORVINOR.Forms
+{
+    /// <summary>
+    /// The views its markup names; its own InitializeComponent loads no markup.
+    /// </summary>
+    public partial class DXTitledStackRowView
+    {
+        private DXTitledStackRowView Root;
+    }
+}

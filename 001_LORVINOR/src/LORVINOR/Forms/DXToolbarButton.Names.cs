@@ -1,0 +1,11 @@
+namespace LORVINOR.Forms
+{
+    /// <summary>
+    /// The views its markup names; its own InitializeComponent loads no markup.
+    /// </summary>
+    public partial class DXToolbarButton
+    {
+        private DXToolbarButton Root;
+        private CommunityToolkit.Maui.Behaviors.TouchBehavior TouchBehavior;
+    }
+}
