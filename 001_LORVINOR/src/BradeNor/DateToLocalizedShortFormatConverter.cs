@@ -1,3 +1,4 @@
+using System.Globalization;
 using Microsoft.Maui.Controls;
 
 namespace BradeNor
@@ -7,5 +8,10 @@ namespace BradeNor
     /// </summary>
     public class DateToLocalizedShortFormatConverter : IValueConverter
     {
+        public object Convert(object value, Type targetType, object parameter, CultureInfo culture) =>
+            value is DateTime date ? date.ToString("d", culture) : null;
+
+        public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture) =>
+            throw new NotSupportedException();
     }
 }

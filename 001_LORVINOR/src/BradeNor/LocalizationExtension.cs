@@ -18,7 +18,7 @@ namespace BradeNor
 
         public string ProvideValue(IServiceProvider serviceProvider)
         {
-            return LORVINOR.Core.App.Current.Resources[_key].ToString().FormatGrammar();
+            return App.Current.Resources[_key].ToString().FormatGrammar();
         }
 
         object IMarkupExtension.ProvideValue(IServiceProvider serviceProvider)

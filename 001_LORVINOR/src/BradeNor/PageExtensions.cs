@@ -1,4 +1,5 @@
 using Microsoft.Maui.Controls;
+using CommunityToolkit.Maui.Core.Extensions;
 using LORVINOR.Core;
 using LORVINOR.Forms;
 
@@ -33,7 +34,7 @@ namespace BradeNor
                 else if (basePage?.BodyContainer is Element body)
                 {
                     // Get all the descendant elements
-                    var descendants = body.Descendants().OfType<Element>();
+                    var descendants = body.GetVisualTreeDescendants().OfType<Element>();
                     // Every descendant has its binding context cleared, and container views also
                     // drop their subviews.
                     descendants.ForEach(element =>

@@ -1,3 +1,4 @@
+using System.Globalization;
 using Microsoft.Maui.Controls;
 
 
@@ -10,5 +11,11 @@ namespace BradeNor
     {
         private string _default;
         public string DefaultValue { set => _default = value; }
+
+        public object Convert(object value, Type targetType, object parameter, CultureInfo culture) =>
+            string.IsNullOrEmpty(value as string) ? _default : value;
+
+        public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture) =>
+            throw new NotSupportedException();
     }
 }

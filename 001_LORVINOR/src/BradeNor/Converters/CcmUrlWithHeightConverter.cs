@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Text.RegularExpressions;
 using System.Web;
 using LORVINOR.Core.BusinessLogic.Extensions;

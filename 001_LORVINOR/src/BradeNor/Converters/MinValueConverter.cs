@@ -1,3 +1,4 @@
+using System.Globalization;
 using LORVINOR.Core;
 
 namespace BradeNor.Converters;

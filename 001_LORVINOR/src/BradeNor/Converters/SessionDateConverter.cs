@@ -1,3 +1,5 @@
+using System.Globalization;
+
 namespace BradeNor.Converters;
 
 public class SessionDateConverter :

@@ -6,7 +6,7 @@ namespace BradeNor.Resources
     /// Shared localized-text lookup behind IResourceService; its members come from partial
     /// definitions.
     /// </summary>
-    public class ResourceService : IResourceService
+    public partial class ResourceService : IResourceService
     {
     }
 }

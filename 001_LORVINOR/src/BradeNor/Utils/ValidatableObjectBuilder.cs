@@ -1,6 +1,5 @@
 using LORVINOR.Core;
 using LORVINOR.Forms;
-using LORVINOR.Models.DTO.PFX.PaymentService;
 using LORVINOR.Resources;
 using System.Text.RegularExpressions;
 

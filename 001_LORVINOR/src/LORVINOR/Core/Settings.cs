@@ -136,7 +136,7 @@ namespace LORVINOR.Core
 
             // billing and payments
             services.AddSingleton<IPFPreferences, PFPreferences>();
-            services.AddSingleton<LORVINOR.Forms.IKeyboardHelperService, LORVINOR.Forms.PageKeyboardHelperService>();
+            services.AddSingleton<LORVINOR.Forms.IKeyboardHelperService, BradeNor.KeyboardHelperService>();
 
             // journey
 

@@ -25,18 +25,4 @@ namespace LORVINOR.Forms
     {
         public static bool IsIdleActivated { get; set; }
     }
-
-    /// <summary>
-    /// Hides the keyboard: the input that has the focus on the page shown loses it.
-    /// </summary>
-    public class PageKeyboardHelperService : IKeyboardHelperService
-    {
-        public Task HideKeyboardAsync()
-        {
-            var page = Shell.Current?.CurrentPage ?? Application.Current?.Windows.FirstOrDefault()?.Page;
-            foreach (var input in page?.GetVisualTreeDescendants().OfType<InputView>().Where(input => input.IsFocused) ?? [])
-                input.Unfocus();
-            return Task.CompletedTask;
-        }
-    }
 }

@@ -5,6 +5,18 @@ namespace LORVINOR.Forms
     /// </summary>
     public interface IKeyboardHelperService
     {
-        Task HideKeyboardAsync();
+        /// <summary>
+        /// The inputs of the layout (by default the main layout of the page on screen) lose the focus.
+        /// </summary>
+        void ForceHideKeyboard(IVisualTreeElement layout = null);
+
+        /// <summary>
+        /// The inputs of the page on screen lose the focus.
+        /// </summary>
+        Task HideKeyboardAsync()
+        {
+            ForceHideKeyboard(Shell.Current?.CurrentPage ?? Application.Current?.Windows.FirstOrDefault()?.Page);
+            return Task.CompletedTask;
+        }
     }
 }

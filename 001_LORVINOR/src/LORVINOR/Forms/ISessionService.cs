@@ -8,6 +8,11 @@ namespace LORVINOR.Forms
     public interface ISessionService
     {
         AppSession CurrentSession { get; }
+
+        /// <summary>
+        /// Whether the home page was shown again in this session.
+        /// </summary>
+        bool IsHomePageRestored { get; }
     }
 
     public class AppSession(IReadOnlyList<SupportedCountry> supportedCountries)
@@ -23,5 +28,7 @@ namespace LORVINOR.Forms
         readonly Lazy<AppSession> _session = new(() => new AppSession(Task.Run(pfx.GetSupportedCountries).GetAwaiter().GetResult().Response ?? []));
 
         public AppSession CurrentSession => _session.Value;
+
+        public bool IsHomePageRestored => Shell.Current?.CurrentPage is BradeNor.Home.Views.HomePage;
     }
 }

@@ -47,6 +47,11 @@ namespace LORVINOR.Forms
         /// Closes the modal page on top.
         /// </summary>
         Task PopModalAsync();
+
+        /// <summary>
+        /// The page on screen, when it is one of the app's base pages.
+        /// </summary>
+        PFBasePage CurrentView { get; }
     }
 
     /// <summary>

@@ -16,7 +16,7 @@ public partial class LoadingSpinnerView : ContentView
     {
         set
         {
-            HelperSpinner.SpinnerColor = value;
+            HelperSpinner.Color = value;
         }
     }
 }

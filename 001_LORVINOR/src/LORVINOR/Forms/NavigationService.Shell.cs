@@ -36,4 +36,27 @@ public partial class NavigationService : INavigationService
 
     public ViewModelBase MasterDetailPage() =>
         (Application.Current?.Windows.FirstOrDefault()?.Page as FlyoutPage)?.BindingContext as ViewModelBase;
+
+    /// <summary>
+    /// The page on screen, when it is one of the app's base pages.
+    /// </summary>
+    public PFBasePage CurrentView => Shell.Current?.CurrentPage as PFBasePage;
+
+    /// <summary>
+    /// The home page, when it is the page on screen.
+    /// </summary>
+    static BradeNor.IHomePageNavigation HomePage => Shell.Current?.CurrentPage as BradeNor.IHomePageNavigation;
+
+    public bool ActivateAnimation
+    {
+        set
+        {
+            if (HomePage is { } home)
+                home.ActivateAnimation = value;
+        }
+    }
+
+    public void ScrollToTop() => HomePage?.ScrollToTop();
+
+    public void OnAppearTabBarScreen() => HomePage?.OnAppearTabBarScreen();
 }

@@ -1,16 +1,11 @@
 using System.Runtime.CompilerServices;
-using LORVINOR.Forms.Pages.LaundryItemsPages;
-using LORVINOR.Forms.Pages.PHper;
-using LORVINOR.Forms.Pages.SharedPages;
-using LORVINOR.Forms.Pages.WalkthroughPages;
 using LORVINOR.Utilities;
-using LORVINOR.Utilities.Constants;
-using ShortEnumRes = BradeNor.Resources.ShortEnums;
-using Resources = BradeNor.Resources.Strings.AppResources;
+using BradeNor;
+using MinimVMBase = LORVINOR.Forms.ViewModelBase;
 
 namespace LORVINOR.Forms;
 
-public class NavigationService : INavigationService, IPFNavigation, IHomePageNavigation
+public partial class NavigationService : INavigationService, IPFNavigation, IHomePageNavigation
 {
     /// <summary>
     /// Weak keys let a view model be collected along with its pending completion source.
@@ -47,7 +42,7 @@ public class NavigationService : INavigationService, IPFNavigation, IHomePageNav
         {
             AppUtilities.MainThread(() => BootstrapperHelper.CurrentApplication.IsBusy = true);
 
-            var page = ServiceContainer.Resolve<IPageResolver>().ResolvePage(viewModel);
+            var page = DependencyContainer.Resolve<IPageResolver>().ResolvePage(viewModel);
 
             if (page != null)
             {
@@ -55,7 +50,7 @@ public class NavigationService : INavigationService, IPFNavigation, IHomePageNav
                 var nativeRootPage = BootstrapperHelper.CurrentApplication.MainPage as PFRootPage;
                 // When the root page can show the view model in place, no modal is pushed and the
                 // default result is returned.
-                if (nativeRootPage != null && ServiceContainer.Resolve<ISessionService>().IsHomePageRestored && await nativeRootPage.TrySetCurrenMetalPageByVMAsync(viewModel.GetType(), true, viewModel))
+                if (nativeRootPage != null && DependencyContainer.Resolve<ISessionService>().IsHomePageRestored && await nativeRootPage.TrySetCurrenMetalPageByVMAsync(viewModel.GetType(), true, viewModel))
                 {
                     return default(TResult);
                 }

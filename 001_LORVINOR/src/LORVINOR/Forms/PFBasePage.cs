@@ -6,6 +6,16 @@ namespace LORVINOR.Forms
     public class PFBasePage : ContentPage
     {
         public virtual string FormattedName => string.IsNullOrEmpty(Title) ? GetType().Name : $"{GetType().Name}({Title})";
+
+        /// <summary>
+        /// The layout that holds the page's views.
+        /// </summary>
+        public View MainLayout => Content;
+
+        /// <summary>
+        /// The view that holds the page's body.
+        /// </summary>
+        public View BodyContainer => Content;
     }
 
     /// <summary>

@@ -1,3 +1,4 @@
+using System.Globalization;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Controls.Xaml;
 
@@ -30,4 +31,13 @@ public partial class PluralizationConverter : BindableObject, IValueConverter
 			pluralText = value;
 		}
 	}
+
+	/// <summary>
+	/// The singular text for a count of one, else the plural text.
+	/// </summary>
+	public object Convert(object value, Type targetType, object parameter, CultureInfo culture) =>
+		System.Convert.ToDouble(value ?? 0, culture) == 1 ? singularText : pluralText;
+
+	public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture) =>
+		throw new NotSupportedException();
 }

@@ -12,6 +12,11 @@ namespace LORVINOR.Forms
         /// </summary>
         public Task<TResult> Completion => _completion.Task;
 
+        /// <summary>
+        /// Whether the page of this view model hands a value back when it closes.
+        /// </summary>
+        public bool MustReturnsValue { get; set; }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected void SetResult(TResult result)
         {

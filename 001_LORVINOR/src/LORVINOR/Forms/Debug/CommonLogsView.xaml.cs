@@ -16,7 +16,7 @@ public partial class CommonLogsView : ContentPageBase
 /// <summary>
 /// Debug logging page; its toggle writes straight to the logger with no stored copy here.
 /// </summary>
-public class CommonLogsViewModel : ViewModelBase
+public partial class CommonLogsViewModel : ViewModelBase
 {
     public bool DetailLog
     {

@@ -1,7 +1,3 @@
-using LORVINOR.Core;
-using LORVINOR.Forms.Top.Entries;
-using LORVINOR.Forms.Top.Entries.Action;
-using LORVINOR.Models.Client;
 using LORVINOR.Models.DTO.PFX.MobileService;
 
 namespace LORVINOR.Forms.ExtensionMethods

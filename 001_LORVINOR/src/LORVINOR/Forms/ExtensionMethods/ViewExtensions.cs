@@ -27,7 +27,7 @@ namespace LORVINOR.Forms.ExtensionMethods
             var animaFrame = new Animation(_ =>
             {
                 view.BackgroundColor = new Color(view.BackgroundColor.Red, view.BackgroundColor.Green,
-                                                 view.BackgroundColor.Blue, _);
+                                                 view.BackgroundColor.Blue, (float)_);
             }, view.BackgroundColor.Alpha, color.Alpha, Easing.CubicIn);
 
             // Both fade helpers use the name "ExpandWhiteChange", so starting one replaces any
@@ -43,7 +43,7 @@ namespace LORVINOR.Forms.ExtensionMethods
             var animaFrame = new Animation(_ =>
             {
                 view.BackgroundColor = new Color(view.BackgroundColor.Red, view.BackgroundColor.Green,
-                                                 view.BackgroundColor.Blue, _);
+                                                 view.BackgroundColor.Blue, (float)_);
             }, fromColor.Alpha, toColor.Alpha, Easing.CubicIn);
 
             animaFrame.Commit(view, "ExpandWhiteChange", 1, (uint)animationLength, null, null);

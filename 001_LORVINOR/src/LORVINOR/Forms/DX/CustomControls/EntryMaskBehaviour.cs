@@ -1,4 +1,5 @@
 using System.Diagnostics;
+using LORVINOR.Utilities;
 
 namespace LORVINOR.Forms.DX.CustomControls;
 
@@ -45,7 +46,7 @@ public class EntryMaskBehaviour : Behavior<DXEntry>
     /// </summary>
     private void OnEntryTextChanged(object? sender, TextChangedEventArgs args)
     {
-        Debug.WriteLine("ON Txt Changed");
+        System.Diagnostics.Debug.WriteLine("ON Txt Changed");
         if (sender is DXEntry Entry)
         {
             var transformedText = MaskHelper.PerformMask(Entry, Mode.ToString(), MaskHelper.GetMaskForModes(Mode, Entry, Mask), args.NewTextValue, IsDigitsOnly);
