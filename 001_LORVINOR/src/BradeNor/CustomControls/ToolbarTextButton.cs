@@ -8,7 +8,7 @@ public class ToolbarTextButton : DXButton
 {
     public ToolbarTextButton()
     {
-        Style = Resources.Styles.ToolbarButtonStyle;
+        Style = BradeNor.Resources.Styles.ToolbarButtonStyle;
     }
 
     /// <summary>

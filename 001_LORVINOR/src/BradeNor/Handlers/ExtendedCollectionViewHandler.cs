@@ -11,7 +11,7 @@ public class ExtendedCollectionViewHandler : CollectionViewHandler
 	/// </summary>
 	ExtendedCollectionView ExtendedCollectionView => (ExtendedCollectionView)VirtualView;
 
-	protected override void ConnectHandler(UIKit.UIView platformView)
+	protected override void ConnectHandler(object platformView)
 	{
 		base.ConnectHandler(platformView);
 	}

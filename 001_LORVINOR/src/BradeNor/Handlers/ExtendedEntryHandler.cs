@@ -1,6 +1,8 @@
 using Microsoft.Maui.Handlers;
 using Microsoft.Maui.Platform;
 using UIKit;
+using LORVINOR.Forms;
+using LORVINOR.Utilities;
 
 namespace BradeNor.Handlers;
 
@@ -62,7 +64,7 @@ public class ExtendedEntryHandler : BaseEntryHandler
         });
         var textAttributes = new UITextAttributes
         {
-            Font = UIFont.FromName(LORVINOR.Core.Constants.RegularTextFont, 15),
+            Font = UIFont.FromName(LORVINOR.Utilities.Constants.RegularTextFont, 15),
             TextColor = UIColor.FromRGB(226, 64, 118)
         };
         doneButton.SetTitleTextAttributes(textAttributes, UIControlState.Normal);
@@ -81,7 +83,7 @@ public class ExtendedEntryHandler : BaseEntryHandler
         });
         var textAttributes = new UITextAttributes
         {
-            Font = UIFont.FromName(LORVINOR.Core.Constants.RegularTextFont, 15),
+            Font = UIFont.FromName(LORVINOR.Utilities.Constants.RegularTextFont, 15),
             TextColor = UIColor.FromRGB(226, 64, 118)
         };
         nextButton.SetTitleTextAttributes(textAttributes, UIControlState.Normal);

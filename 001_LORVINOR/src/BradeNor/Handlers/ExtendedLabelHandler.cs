@@ -10,9 +10,9 @@ public class ExtendedLabelHandler : LabelHandler
 {
     static ExtendedLabelHandler()
     {
-        Mapper.AppendToMapping(nameof(ExtendedLabel.Subscript), MapSubscript);
-        Mapper.AppendToMapping(nameof(ExtendedLabel.AdjustsFontSizeToFitWidth), MapAdjustsFontSizeToFitWidth);
-        Mapper.AppendToMapping(nameof(ExtendedLabel.IosAvoidOrphanWord), MapIosAvoidOrphanWord);
+        Mapper.AppendToMapping(nameof(ExtendedLabel.Subscript), (handler, view) => MapSubscript(handler as ExtendedLabelHandler, view as ExtendedLabel));
+        Mapper.AppendToMapping(nameof(ExtendedLabel.AdjustsFontSizeToFitWidth), (handler, view) => MapAdjustsFontSizeToFitWidth(handler as ExtendedLabelHandler, view as ExtendedLabel));
+        Mapper.AppendToMapping(nameof(ExtendedLabel.IosAvoidOrphanWord), (handler, view) => MapIosAvoidOrphanWord(handler as ExtendedLabelHandler, view as ExtendedLabel));
     }
     
     /// <summary>

@@ -143,8 +143,8 @@ public partial class DXDatePicker : DXBaseEntryControl
 
     private void Handle_Unfocused(object sender, FocusEventArgs e)
     {
-        DatePicker.IsFocused = false;
-        this.IsFocused = false;
+        ((IView)DatePicker).IsFocused = false;
+        ((IView)this).IsFocused = false;
         DatePicker.Unfocus();
 
         // On unfocus the underline goes back to the filled or empty style based on whether a date

@@ -44,13 +44,13 @@ public partial class DXEditor : DXBaseEntryControl
 
     private void Handle_Focused(object sender, FocusEventArgs e)
     {
-        MultilineEditor.IsFocused = true;
+        ((IView)MultilineEditor).IsFocused = true;
         KeyboardHelper.ShowKeyboard(MultilineEditor);
     }
 
     private void Handle_Unfocused(object sender, FocusEventArgs e)
     {
-        MultilineEditor.IsFocused = false;
+        ((IView)MultilineEditor).IsFocused = false;
         KeyboardHelper.HideKeyboard(MultilineEditor);
     }
     

@@ -3,7 +3,7 @@ namespace LORVINOR.Forms
     /// <summary>
     /// A DatePicker with a culture given as a string, which can differ from the device culture.
     /// </summary>
-    public class ExtendedDatePicker : DatePicker
+    public partial class ExtendedDatePicker : DatePicker
     {
         public string Culture
         {

@@ -3,7 +3,7 @@ namespace LORVINOR.Forms
     /// <summary>
     /// An Editor subclass that a platform handler can target.
     /// </summary>
-    public class ExtendedEditor : Editor
+    public partial class ExtendedEditor : Editor
     {
         public ExtendedEditor()
         {

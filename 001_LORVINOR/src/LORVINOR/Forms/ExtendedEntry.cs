@@ -6,7 +6,7 @@ namespace LORVINOR.Forms
     /// An Entry with extra keyboard, paste and focus options. The options whose names end in
     /// Android apply to that platform only.
     /// </summary>
-    public class ExtendedEntry : Entry
+    public partial class ExtendedEntry : Entry
     {
         public ExtendedEntry()
         {

@@ -1,18 +1,18 @@
 namespace LORVINOR.Forms;
 
 /// <summary>
-/// Label subclass whose extra properties are write-only and store nothing, so setting them has no
-/// effect.
+/// Label subclass with a subscript, text shrunk to fit its width and lines that avoid a last word
+/// alone, which its handler applies to the platform label.
 /// </summary>
 public class ExtendedLabel : Label
 {
-    public bool AdjustsFontSizeToFitWidth { set { } }
+    public bool AdjustsFontSizeToFitWidth { get; set; }
 
     public int AutoSizeMinFontSize { set { } }
 
     public bool IsIncludeFontPadding { set { } }
 
-    public Subscript Subscript { set { } }
+    public Subscript Subscript { get; set; }
 
-    public bool IosAvoidOrphanWord { set { } }
+    public bool IosAvoidOrphanWord { get; set; }
 }

@@ -2,6 +2,16 @@ namespace LORVINOR.Utilities
 {
     public static partial class Constants
     {
+        /// <summary>
+        /// The mapping key of an entry's keyboard toolbar buttons.
+        /// </summary>
+        public const string ToolbarButtons = nameof(ToolbarButtons);
+
+        /// <summary>
+        /// The font of the app's regular text.
+        /// </summary>
+        public const string RegularTextFont = "OpenSans-Regular";
+
         public static class GeneralConstants
         {
             /// <summary>
