@@ -54,5 +54,14 @@ namespace LORVINOR.Core
         public void SetUserProperty(string name, string value) => _properties[name] = value;
 
         public void SyncInstanceId() => Log.Information("Analytics user properties: {@Properties}", _properties);
+
+        /// <summary>
+        /// Reports an error about what the app was handed.
+        /// </summary>
+        public Task TrackError(string value, Exception exception, LORVINOR.Models.ErrorOptions options)
+        {
+            Log.Error(exception, "Analytics error {Id} for {Value}", options?.Id, value);
+            return Task.CompletedTask;
+        }
     }
 }

@@ -93,7 +93,8 @@ namespace LORVINOR.Core
             services.AddSingleton<IHeaderManageable>(sp => sp.GetRequiredService<ContentPagesService>());
             services.AddSingleton<DeviceService>();
             services.AddSingleton<IDeviceService>(sp => sp.GetRequiredService<DeviceService>());
-            services.AddSingleton<IEssentialsService>(sp => sp.GetRequiredService<DeviceService>());
+            services.AddSingleton<IEssentialsService, EssentialsService>();
+            services.AddSingleton<IAppInfoService, AppInfoService>();
             services.AddSingleton<LORVINOR.Forms.DX.LeftSideMenu.ViewModels.ISignUpDataAccessLayer, LORVINOR.Forms.DX.LeftSideMenu.ViewModels.SignUpDataAccessLayer>();
             services.AddTransient<LORVINOR.Forms.DX.Home.Dashboard.ViewModels.ITutorialCardService, LORVINOR.Forms.DX.Home.Dashboard.ViewModels.TutorialCardService>();
             services.AddTransient<LORVINOR.Forms.DX.Home.Dashboard.ViewModels.IJustForYouService, LORVINOR.Forms.DX.Home.Dashboard.ViewModels.JustForYouService>();

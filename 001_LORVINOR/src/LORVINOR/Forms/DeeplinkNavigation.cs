@@ -125,11 +125,6 @@ namespace LORVINOR.Forms
         /// </summary>
         public static Task DisplayInformationalLibrary(this HomePage homePage) =>
             MainThread.InvokeOnMainThreadAsync(BradeNor.Workouts.WorkoutsNavigation.OpenInformationalLibraryAsync);
-
-        /// <summary>
-        /// The system opens the address.
-        /// </summary>
-        public static Task<bool> LaunchUri(this IDeviceService deviceService, string uri) => CommonFunctions.LaunchUriAsync(uri);
     }
 
     /// <summary>

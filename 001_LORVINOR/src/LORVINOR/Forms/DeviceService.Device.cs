@@ -2,7 +2,7 @@ using Microsoft.Maui.ApplicationModel.Communication;
 
 namespace LORVINOR.Forms
 {
-    public partial class DeviceService : IDeviceService, LORVINOR.Core.IEssentialsService
+    public partial class DeviceService : IDeviceService
     {
         public IPhoneDialer PhoneDialer { get; } = new LauncherPhoneDialer();
 

@@ -9,7 +9,7 @@ using System.Diagnostics;
 using System.Threading.Tasks;
 
 namespace LORVINOR.Forms {
-	public class DeviceService : IDeviceService {
+	public partial class DeviceService : IDeviceService {
 		/// <summary>
 		/// Heights below 700 count as small, 700 up to below 900 as average, and 900 or more as
 		/// neither.
@@ -38,7 +38,7 @@ namespace LORVINOR.Forms {
 		}
 
 		public void MakeCall(string phoneNumber) {
-			var phoneDialer = PhoneDialer.Default;
+			var phoneDialer = PhoneDialer;
 			if (phoneDialer.IsSupported)
 				phoneDialer.Open(phoneNumber);
 		}
@@ -58,7 +58,7 @@ namespace LORVINOR.Forms {
 		async Task<bool> IDeviceService.LaunchUri(string url) {
 			//the way we are treating the url elsewhere, the 'pf:' in app scheme 
 			//urls are leaking into here, sometimes
-			url = url.Replace("pf:", "");
+			url = url.StartsWith("pf:") ? url[3..] : url;
 			Uri uri = null;
 			if (!url.StartsWith("http")) {
 				// Uri construction sits outside the try, so a malformed url throws to the caller.
@@ -109,7 +109,7 @@ namespace LORVINOR.Forms {
 		async Task<bool> IDeviceService.CanLaunchDeviceApp(string url) {
 			bool canLaunch = false;
 			
-			url = url.Replace("pf:", "");
+			url = url.StartsWith("pf:") ? url[3..] : url;
 			Uri uri;
 			if (!url.StartsWith("http")) {
 				uri = new Uri($"https://{url}");
@@ -137,7 +137,7 @@ namespace LORVINOR.Forms {
 		}
 
 		private void ThrowExceptionIfNotSupportedScheme(Uri uri) {
-			var appInfoService = ServiceLocator.Resolve<IAppInfoService>();
+			var appInfoService = ServiceLocator.GetService<IAppInfoService>();
 			// Since LaunchUri can get a lot of different types of data we need to
 			// check that is safe (what they recommend for security)
 			if (!appInfoService.IsOpenableScheme(uri.Scheme)) {
@@ -153,7 +153,7 @@ namespace LORVINOR.Forms {
 					Id = ErrorIds.ItsFishy.ToString()
 				});
 			});
-			Debug.WriteLine(ex.Message);
+			System.Diagnostics.Debug.WriteLine(ex.Message);
 		}
 	}
 }

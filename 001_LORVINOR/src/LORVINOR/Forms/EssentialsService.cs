@@ -1,5 +1,4 @@
 using System.Runtime.CompilerServices;
-using CommunityToolkit.Maui.ApplicationModel;
 using CommunityToolkit.Maui.Views;
 using LORVINOR.Core;
 using BradeNor;
@@ -7,7 +6,7 @@ using MauiDeviceInfo = Microsoft.Maui.Devices.DeviceInfo;
 
 namespace LORVINOR.Forms;
 
-public class EssentialsService : IEssentialsService
+public partial class EssentialsService : IEssentialsService
 {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public void BeginInvokeOnMainThread(Action action)
@@ -47,7 +46,7 @@ public class EssentialsService : IEssentialsService
     {
         AppLogger.Debug("Attempting to open dialer");
         PhonePopup dialPopup = new PhonePopup(phoneNumber);
-        dialPopup.CanBeDismissedByTappingOutsideOfIt = true;
+        dialPopup.CanBeDismissedByTappingOutsideOfPopup = true;
 
         // The popup is shown on the main thread; the success log runs before it appears, and
         // nothing happens if there is no main page.
@@ -68,7 +67,7 @@ public class EssentialsService : IEssentialsService
     [MethodImpl(MethodImplOptions.NoInlining)]
     bool UserHasNoPreviousInteractionWithRewardSystem()
     {
-        var rewardSystemHelper = ServiceContainer.Resolve<IRewardSystemHelper>();
+        var rewardSystemHelper = DependencyContainer.Resolve<IRewardSystemHelper>();
         return  rewardSystemHelper.GetCurrentOffersCount() + rewardSystemHelper.GetRedeemedOffersCount() == 0;
     }
 
