@@ -1,7 +1,7 @@
 namespace LORVINOR.Tests;
 
 /// <summary>
-/// Services the areas share: the device's permissions.
+/// Services the areas share: the device's permissions, the check of the app's version.
 /// </summary>
 public class SharedTests
 {
@@ -18,5 +18,25 @@ public class SharedTests
         Assert.Contains("[Not now]", alert);
         Assert.Contains("(system) settings opened", alert);
         Assert.Contains("== ChooseAClubPage", AppRun.LastPage(output));
+    }
+
+    [Fact]
+    public void An_older_version_is_offered_the_update_on_sign_in_and_one_no_longer_supported_quits()
+    {
+        using var run = new AppRun();
+        run.Environment["IOS_HOST_APP_VERSION"] = "0.9.0";
+
+        var output = run.Run([.. SignInTests.SignIn, "tap Update"]);
+
+        Assert.Contains("A new version of the app is out", output);
+        Assert.Contains("(system) open https://apps.apple.com/app/id1000000000", output);
+
+        using var unsupported = new AppRun();
+        unsupported.Environment["IOS_HOST_APP_VERSION"] = "0.4.0";
+        output = unsupported.Run([.. SignInTests.SignIn, "tap Cancel", "tap Menu"]);
+
+        Assert.Contains("This version of the app is no longer supported", output);
+        Assert.Contains("(system) app quit", output);
+        Assert.DoesNotContain("? nothing to tap: Menu", output);
     }
 }

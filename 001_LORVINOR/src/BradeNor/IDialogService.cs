@@ -40,6 +40,12 @@ namespace BradeNor
         Task<DialogResult> ShowAlert(string title, string message, string acceptText = null, string cancelText = null);
 
         /// <summary>
+        /// The alert the data describes; answers the button tapped.
+        /// </summary>
+        Task<DialogResult> ShowAlertAsync(AlertData alert) =>
+            ShowAlert(alert.Title, alert.Message, alert.AcceptButtonTitle, alert.HasCancelButton ? BradeNor.Resources.Strings.Cancel : null);
+
+        /// <summary>
         /// The message with an OK button, to be acknowledged.
         /// </summary>
         Task ConfirmAsync(string message) => ShowAlert(null, message, "OK");

@@ -15,6 +15,15 @@ public static class AppHost
 
     public static MauiUIApplicationDelegate Delegate { get; private set; }
 
+    /// <summary>Whether the app quit itself; the screen then reads no more commands.</summary>
+    internal static bool HasQuit { get; private set; }
+
+    internal static void Quit()
+    {
+        HasQuit = true;
+        HostEssentials.Record("app quit");
+    }
+
     public static void Run(string[] args, Type delegateType)
     {
         var loop = new HostLoop();

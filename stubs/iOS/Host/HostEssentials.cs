@@ -66,7 +66,10 @@ sealed class HostAppInfo : IAppInfo
     public string PackageName => s_app.GetName().Name;
     public string Name => s_app.GetName().Name;
     public string VersionString => Version.ToString(3);
-    public Version Version => s_app.GetName().Version ?? new Version(1, 0, 0);
+    /// <summary>The app's version: IOS_HOST_APP_VERSION when set (a device running an older build), else the app assembly's.</summary>
+    public Version Version => Version.TryParse(Environment.GetEnvironmentVariable("IOS_HOST_APP_VERSION"), out var version)
+        ? version
+        : s_app.GetName().Version ?? new Version(1, 0, 0);
     public string BuildString => Version.Revision.ToString();
     public void ShowSettingsUI() => HostEssentials.Record("settings opened");
     public AppTheme RequestedTheme => AppTheme.Light;

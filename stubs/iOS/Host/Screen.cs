@@ -60,6 +60,8 @@ sealed class Screen(HostLoop loop, TextReader input, TextWriter output)
                     continue;
             }
             PrintIfChanged(force: false);
+            if (AppHost.HasQuit)
+                return;
         }
     }
 

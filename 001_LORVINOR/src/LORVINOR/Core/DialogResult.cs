@@ -34,6 +34,8 @@ namespace LORVINOR.Core
 
         public static DialogResult Accepted => Affirmative;
 
+        public static DialogResult Accept => Affirmative;
+
         /// <summary>
         /// The left button of a snackbar: its first one.
         /// </summary>

@@ -16,5 +16,14 @@ namespace LORVINOR.Core
         void RemoveValue(string key);
 
         void ClearOnLogout();
+
+        /// <summary>
+        /// Removes every value kept.
+        /// </summary>
+        Task RemoveAllData()
+        {
+            ClearOnLogout();
+            return Task.CompletedTask;
+        }
     }
 }

@@ -12,6 +12,11 @@ namespace LORVINOR.Utilities
         /// </summary>
         public const string RegularTextFont = "OpenSans-Regular";
 
+        /// <summary>
+        /// The app's page of the App Store (the ShareAppUrl setting).
+        /// </summary>
+        public static string URL_STORE => PFConfigurationManager.GetAppSetting("ShareAppUrl");
+
         public static class GeneralConstants
         {
             /// <summary>

@@ -1,6 +1,8 @@
 using LORVINOR.Core;
 using LORVINOR.Core.Interfaces;
 using BradeNor;
+using BradeNor.Resources;
+using LORVINOR.Utilities;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -45,7 +47,7 @@ namespace LORVINOR.Forms.Services
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private async void OnStateEntered(object a, LORVINOR.Core.EventArg<LORVINOR.Core.ClientDeprecation> e)
         {
-            ClientDeprecation deprecation = e.Value;
+            ClientDeprecation deprecation = e.Arg;
             // Normalises a null feature list to empty before the comparison and the checks below
             // read it.
             deprecation.DeprecatedFeatures ??= new List<DeprecatedFeature>();

@@ -1,0 +1,8 @@
+namespace LORVINOR.Core
+{
+    public partial class PFX
+    {
+        public Task<PFXResponse<ClientDeprecation>> GetClientDeprecation(OsType os) =>
+            _api.GetAsync<ClientDeprecation>($"client-deprecation?os={os}");
+    }
+}
