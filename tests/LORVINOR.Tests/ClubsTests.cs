@@ -138,20 +138,22 @@ public class ClubsTests
     }
 
     [Fact]
-    public void A_promo_code_lists_the_plans_sold_under_it_and_an_unknown_one_keeps_the_clubs_plans()
+    public void A_promo_code_lists_the_plans_sold_under_it_and_an_empty_or_unknown_one_is_refused_over_the_clubs_plans()
     {
         using var run = new AppRun();
 
-        var output = run.Run([.. SignInTests.SignIn, "tap Menu", "tap Link your gym membership", "tap Select a club",
+        var output = run.Run([.. SignInTests.SignIn, "tap Menu", "tap Link your gym membership", "tap Select a club", "tap Apply", "show",
             "type PromoCode SUMMER", "tap Apply", "show", "type PromoCode NOPE", "tap Apply", "show"]);
 
+        Assert.Contains("<Promo code: >\n[Apply]\nThis promo code is not valid", output);
         var promo = output[output.LastIndexOf("<Promo code: SUMMER>", StringComparison.Ordinal)..output.IndexOf("<Promo code: NOPE>", StringComparison.Ordinal)];
         Assert.Contains("Promo code applied \"SUMMER\"", promo);
         Assert.Contains("Black Card Summer\n$19.99 / month", promo);
         Assert.DoesNotContain("[Join Classic]", promo);
+        Assert.DoesNotContain("This promo code is not valid", promo);
         var unknown = AppRun.LastPage(output);
-        Assert.Contains("[Join Classic]", unknown);
-        Assert.Contains("[Join Black Card]", unknown);
+        Assert.Contains("This promo code is not valid", unknown);
+        InOrder(unknown, "Compare plans", "[Join Classic]", "[Join Black Card]");
         Assert.DoesNotContain("Black Card Summer", unknown);
     }
 }

@@ -9,7 +9,7 @@ namespace LORVINOR.Tests;
 public class LinkMembershipTests
 {
     [Fact]
-    public async Task A_membership_links_with_its_barcode_and_zip_code_and_not_with_another_zip_code()
+    public async Task A_membership_links_with_its_barcode_and_zip_code_and_not_with_another_zip_code_and_the_home_shows_it()
     {
         using var run = new AppRun();
         string[] link(string zipCode) => ["tap Continue", "type Barcode 1000003", $"type ZipCode {zipCode}", "tap Confirm"];
@@ -22,6 +22,7 @@ public class LinkMembershipTests
         Assert.Contains("== DXPopupPage: Unable to link membership", output);
         Assert.Contains("Your membership is linked", output);
         Assert.Contains("== HomePage", AppRun.LastPage(output));
+        Assert.Contains("Club capacity\nToronto Downtown", AppRun.LastPage(output));
         Assert.Equal("1000003", member.GetProperty("member").GetProperty("memberships")[0].GetProperty("barcode").GetString());
     }
 }

@@ -47,16 +47,17 @@ namespace BradeNor
         }
 
         /// <summary>
-        /// Shows the root page that the app's state calls for; the window keeps its page while that stays the same.
+        /// Shows the root page that the app's state calls for; the window keeps its page while that stays the same,
+        /// unless it is asked <paramref name="anew"/>.
         /// </summary>
-        internal Task MoveToRootPage()
+        internal Task MoveToRootPage(bool anew = false)
         {
             var window = Windows.FirstOrDefault();
             if (window is null)
                 return Task.CompletedTask;
 
             var rootPage = GetRootPage();
-            if (rootPage == _rootPage && window.Page is not null)
+            if (rootPage == _rootPage && window.Page is not null && !anew)
                 return Task.CompletedTask;
 
             _rootPage = rootPage;

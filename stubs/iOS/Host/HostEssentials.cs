@@ -27,6 +27,7 @@ static class HostEssentials
         Hook(typeof(DeviceInfo), "SetCurrent", new HostDeviceInfo());
         Hook(typeof(DeviceDisplay), "SetCurrent", new HostDeviceDisplay());
         Hook(typeof(Battery), "SetDefault", new HostBattery());
+        Hook(typeof(HapticFeedback), "SetDefault", new HostHapticFeedback());
         Hook(typeof(Geolocation), "SetDefault", new HostGeolocation());
         typeof(MainThread).GetMethod("SetCustomImplementation", BindingFlags.Static | BindingFlags.NonPublic)!
             .Invoke(null, [new Func<bool>(() => loop.IsMainThread), new Action<Action>(a => loop.Post(_ => a(), null))]);
@@ -133,6 +134,13 @@ sealed class HostBattery : IBattery
     public EnergySaverStatus EnergySaverStatus => EnergySaverStatus.Off;
     public event EventHandler<BatteryInfoChangedEventArgs> BatteryInfoChanged { add { } remove { } }
     public event EventHandler<EnergySaverStatusChangedEventArgs> EnergySaverStatusChanged { add { } remove { } }
+}
+
+/// <summary>The device's taptic engine: it gives the tap, which the screen has nothing to show for.</summary>
+sealed class HostHapticFeedback : IHapticFeedback
+{
+    public bool IsSupported => true;
+    public void Perform(HapticFeedbackType type) { }
 }
 
 /// <summary>The device's position from the location manager (CoreLocation's stand-in), as MAUI's iOS geolocation answers it.</summary>

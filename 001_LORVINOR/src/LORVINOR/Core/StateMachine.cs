@@ -66,6 +66,9 @@ namespace LORVINOR.Core
         /// </summary>
         public Task GoToJoinClubFormAsync() => this.GoToJoinClubPreviewAsync();
 
-        public Task GoToAuthorizedAsync() => Shell.Current.Navigation.PopToRootAsync();
+        /// <summary>
+        /// The authorized state starts at the member's root, made anew as a completed sign-in makes it.
+        /// </summary>
+        public Task GoToAuthorizedAsync() => BradeNor.App.Current.MoveToRootPage(anew: true);
     }
 }

@@ -294,6 +294,7 @@ public partial class DXMembershipsViewModel() :
                 {
                     PromoState = EntryState.Error;
                     RefreshOffers(_cachedOffers.ToList());
+                    AddCompareItem(_cachedOffers.ToList());
                 }
 
 
@@ -301,6 +302,7 @@ public partial class DXMembershipsViewModel() :
             {
                 PromoState = EntryState.Error;
                 RefreshOffers(_cachedOffers.ToList());
+                AddCompareItem(_cachedOffers.ToList());
             });
         }
         catch (Exception ex)
@@ -378,6 +380,7 @@ public partial class DXMembershipsViewModel() :
 
     public EntryState PromoState
     {
+        get => _promoState;
         set => SetPropertyAndTrack(ref _promoState, value);
     }
     public ICommand FirstItemChangedCommand { get; }
