@@ -29,7 +29,8 @@ public partial class DXClubViewModelBase
     }
 
     /// <summary>
-    /// Loads the club once: the one shown, else the one the preferences name, else the member's home club.
+    /// Loads the club once: the one shown, else the one the preferences name, else the member's home club;
+    /// where there is none, the member is told once.
     /// </summary>
     async Task LoadClubAsync()
     {
@@ -42,13 +43,13 @@ public partial class DXClubViewModelBase
             ? (await PFXService.GetHomeClub()).ResponseContent
             : await PFXService.ClubsService.GetExtendedClubById(clubId);
         IsLoading = false;
+        _dataLoaded = true;
         if (club is null)
         {
             await DialogService.ShowAlertAsync(BradeNor.Resources.Strings.General_ErrorOccurredTitle, BradeNor.Resources.Strings.General_ErrorOccurredDescription, BradeNor.Resources.Strings.General_OkText, false, null);
             return;
         }
 
-        _dataLoaded = true;
         Club = club;
         _location = new LORVINOR.Models.DTO.PFX.MobileService.Location { Latitude = club.Latitude, Longitude = club.Longitude };
         Name = club.Name;
