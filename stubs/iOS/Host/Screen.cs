@@ -381,10 +381,7 @@ sealed class Screen(HostLoop loop, TextReader input, TextWriter output)
                 if (selectable.SelectionMode == SelectionMode.Multiple)
                     selectable.SelectedItems.Add(listItem.Item);
                 else
-                {
-                    selectable.SelectedItem = null;
                     selectable.SelectedItem = listItem.Item;
-                }
                 break;
             case ListView listView:
                 var index = listView.ItemsSource.Cast<object>().ToList().IndexOf(listItem.Item);
