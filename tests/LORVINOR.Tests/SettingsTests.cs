@@ -31,14 +31,18 @@ public class SettingsTests
     }
 
     [Fact]
-    public void Turning_health_data_on_asks_on_the_health_access_screen_and_the_switch_shows_on()
+    public void Turning_health_data_on_asks_on_the_health_access_screen_and_the_switch_shows_it_on_till_the_next_start()
     {
         using var run = new AppRun();
 
-        var output = run.Run([.. SignInTests.SignIn, "tap Menu", "tap App settings", "tap HealthKit", "tap ShowPermissions", "show"]);
+        var output = run.Run([.. SignInTests.SignIn, "tap Menu", "tap App settings", "tap HealthKit", "back", "show", "tap HealthKit", "tap ShowPermissions", "show"]);
+        var nextStart = AppRun.LastPage(run.Run("tap Menu", "tap App settings", "show"));
 
         Assert.Contains("== DXAppleHealthAccessPage: Connect apple health\nConnect apple health description\n[Connect apple health]", output);
+        var notConnected = output[output.IndexOf("== DXSettingsPage", output.IndexOf("== DXAppleHealthAccessPage", StringComparison.Ordinal), StringComparison.Ordinal)..];
+        Assert.Contains("HealthKit\n(HealthKit: off)", notConnected[..notConnected.IndexOf("\n== ", StringComparison.Ordinal)]);
         Assert.Contains("== DXSettingsPage: App settings", AppRun.LastPage(output));
         Assert.Contains("HealthKit\n(HealthKit: on)", AppRun.LastPage(output));
+        Assert.Contains("HealthKit\n(HealthKit: on)", nextStart);
     }
 }

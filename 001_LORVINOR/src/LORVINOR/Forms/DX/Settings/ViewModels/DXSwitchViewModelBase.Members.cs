@@ -11,7 +11,26 @@ public abstract partial class DXSwitchViewModelBase
     public bool IsChecked
     {
         get => _isChecked;
-        set => Set(ref _isChecked, value);
+        set
+        {
+            Set(ref _isChecked, value);
+            // Told even when it stays the same: the member's tap may have turned the switch the other way.
+            OnPropertyChanged(nameof(IsToggled));
+        }
+    }
+
+    /// <summary>
+    /// The switch: it shows whether it is checked, and the member's tap, turning it from that, sets whether
+    /// it is available (the binding hands back what it shows, which is no tap).
+    /// </summary>
+    public bool IsToggled
+    {
+        get => IsChecked;
+        set
+        {
+            if (value != IsChecked)
+                IsAvailable = value;
+        }
     }
 
     /// <summary>
