@@ -233,7 +233,7 @@ public class Clubs : IEndpoints
                 {
                     FavoriteClubs = clubs.Skip((number - 1) * size).Take(size).Select(c => new
                     {
-                        c.Id, c.Name, c.Slug, c.Address, Occupancy = new { CrowdHistoryLevel = c.Occupancy }
+                        c.Id, c.Name, c.Slug, c.Address, c.Phone, Occupancy = new { CrowdHistoryLevel = c.Occupancy }
                     }),
                     PageInfo = new { Page = number, HasNext = clubs.Count > number * size }
                 });

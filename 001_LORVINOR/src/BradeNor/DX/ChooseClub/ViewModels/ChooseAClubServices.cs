@@ -87,7 +87,7 @@ public class ChooseAClubClubService(IPFX pfx, IFavoriteClubsCacheService favorit
     {
         var response = pfx.FetchFavoriteClubsWithOccupancy(MembershipService.FavoriteClubsPageLimit).GetAwaiter().GetResult();
         return response.IsSuccess
-            ? response.ResponseContent.FavoriteClubs.Select(c => new BffBaseClub { Id = c.Id, Name = c.Name, Slug = c.Slug, Address = c.Address }).ToList()
+            ? response.ResponseContent.FavoriteClubs.Select(c => new BffBaseClub { Id = c.Id, Name = c.Name, Slug = c.Slug, Address = c.Address, Phone = c.Phone }).ToList()
             : [];
     }
 

@@ -13,6 +13,8 @@ namespace LORVINOR.Models.DTO.PFX.MobileService
 
         public LORVINOR.Forms.ClubAddress Address { get; set; }
 
+        public string Phone { get; set; }
+
         public ClubOccupancy Occupancy { get; set; }
     }
 
