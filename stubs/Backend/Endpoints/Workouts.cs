@@ -160,6 +160,7 @@ public record FitnessProfile(string Level, string Goal, double? Height = null, s
 public class Workouts : IEndpoints
 {
     const int ForYouCount = 6;
+    const string ForYouId = "for-you";
 
     static IResult Error(int status, string message) => Results.Json(new { message }, statusCode: status);
 
@@ -173,8 +174,20 @@ public class Workouts : IEndpoints
         w.IsNew, w.ThumbnailUrl, w.Description,
         Tags = w.Tags.Select(t => new { Name = t }),
         Category = store.Get<WorkoutCollection>("workoutCollections").Where(c => c.WorkoutIds.Contains(w.Id)).Select(c => c.Id)
+            .Concat(m is not null && ForYou(store, m).Contains(w) ? [ForYouId] : [])
             .Concat(m is not null && store.Get<WorkoutActivity>("workoutActivities").Any(a => a.MemberId == m.Id && a.WorkoutId == w.Id) ? ["completed"] : [])
     };
+
+    /// <summary>The member's level picks the workouts: those of their level, then the others closest to it.</summary>
+    static List<Workout> ForYou(Store store, Member m)
+    {
+        string[] levels = ["Beginner", "Intermediate", "Advanced"];
+        var level = Array.IndexOf(levels, m.FitnessLevel);
+        return level < 0 ? [] : store.Get<Workout>("workouts")
+            .Where(w => string.IsNullOrEmpty(m.FitnessGoal) || w.FocusArea == m.FitnessGoal || w.ClassType == m.FitnessGoal || w.Level == m.FitnessLevel)
+            .OrderBy(w => Math.Abs(Array.IndexOf(levels, w.Level) - level)).ThenBy(w => w.Name)
+            .Take(ForYouCount).ToList();
+    }
 
     static Workout WorkoutById(Store store, string id) => store.Get<Workout>("workouts").FirstOrDefault(w => w.Id == id);
 
@@ -285,21 +298,13 @@ public class Workouts : IEndpoints
                 return Results.Ok(store.Get<FilterGroup>("workoutFilters"));
         });
 
-        // The member's level picks the workouts: those of their level, then the others closest to it.
+        // The workouts picked for the member, a category of the library's workouts too.
         app.MapGet("/workouts/for-you", (HttpContext context, Store store) =>
         {
             if (Auth.Member(context) is not { } m)
                 return Results.Unauthorized();
             lock (store)
-            {
-                string[] levels = ["Beginner", "Intermediate", "Advanced"];
-                var level = Array.IndexOf(levels, m.FitnessLevel);
-                var picked = level < 0 ? [] : store.Get<Workout>("workouts")
-                    .Where(w => string.IsNullOrEmpty(m.FitnessGoal) || w.FocusArea == m.FitnessGoal || w.ClassType == m.FitnessGoal || w.Level == m.FitnessLevel)
-                    .OrderBy(w => Math.Abs(Array.IndexOf(levels, w.Level) - level)).ThenBy(w => w.Name)
-                    .Take(ForYouCount).ToList();
-                return Results.Ok(new { Id = "for-you", Name = "Workouts for you", Routines = picked.Select(w => Routine(store, w, m)) });
-            }
+                return Results.Ok(new { Id = ForYouId, Name = "Workouts for you", Routines = ForYou(store, m).Select(w => Routine(store, w, m)) });
         });
 
         app.MapPut("/workouts/fitness-profile", (FitnessProfile profile, HttpContext context, Store store) =>
