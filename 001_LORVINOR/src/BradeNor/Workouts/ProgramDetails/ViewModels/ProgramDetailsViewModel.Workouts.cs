@@ -72,14 +72,16 @@ public partial class ProgramDetailsViewModel
 	public string ReminderModel => this.AppManager.UserSettings.WorkoutVideoIdToResume;
 
 	/// <summary>
-	/// Opens the workout the member taps, counted as watched.
+	/// Opens the workout the member taps, counted as watched; an information video plays full screen.
 	/// </summary>
 	public ICommand OpenWorkoutCommand => this._openWorkoutCommand ??= new Command<ProgramTrainingViewModel>(item =>
 	{
 		if (item is null)
 			return;
 		this.UpdateWatchedWorkouts(item);
-		_ = this.OpenWorkoutHandler(item.Id);
+		_ = item is ProgramInformationVideoViewModel video
+			? this.NavigationService.NavigateToAsync(new VideoPlayerPage(new WorkoutVideoItem { ID = video.Id, Name = video.Workout.ClassTypeProgramTitle, VideoUrl = video.Workout.VideoUrl, ThumbnailURL = video.Workout.MedLinkContentThumbnailUrl }), false)
+			: this.OpenWorkoutHandler(item.Id);
 	});
 
 	ICommand GetCommand(Func<object, Action> action) => new Command(parameter => action(parameter)());
