@@ -126,6 +126,29 @@ public class ClubsTests
     }
 
     [Fact]
+    public void A_favourite_clubs_support_page_shows_its_phone_which_the_member_calls()
+    {
+        using var run = new AppRun();
+
+        var output = run.Run([.. FindAClub, "tap Contact club", "tap Call"]);
+
+        Assert.Contains("== DXClubSupportPage: Contact club\nBrooklyn Heights\n130 Court St, Brooklyn , NY\n(718) 555-0155\n[Call]", output);
+        Assert.Contains("(system) open tel:(718)5550155", output);
+    }
+
+    [Fact]
+    public void A_visitor_without_a_home_club_is_told_once_over_the_club_details_and_back_leaves_them()
+    {
+        using var run = new AppRun();
+
+        var output = run.Run("tap Explore the app", "tap Log in to see how busy your club is", "tap General ok", "back", "show");
+
+        Assert.Single(output.Split("== DXPopupPage: General error occurred title").Skip(1));
+        Assert.Contains("== ClubDetailsPage: Club details", output);
+        Assert.StartsWith("\n== HomePage", AppRun.LastPage(output));
+    }
+
+    [Fact]
     public void Joining_a_club_lists_its_plans_with_their_fees_and_the_comparison_of_their_benefits()
     {
         using var run = new AppRun();

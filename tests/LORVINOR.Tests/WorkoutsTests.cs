@@ -9,18 +9,18 @@ public class WorkoutsTests
     static readonly string[] Workouts = [.. SignInTests.SignIn, "tap Workouts"];
 
     [Fact]
-    public void A_visitor_sees_the_librarys_rows_and_a_member_also_those_picked_for_them_whose_row_lists_its_workouts()
+    public void A_visitor_sees_the_librarys_rows_and_a_member_also_those_picked_for_them_whose_rows_list_their_workouts()
     {
         using var run = new AppRun();
 
         var visitor = AppRun.LastPage(run.Run("tap Explore the app", "tap Workouts", "show"));
-        var member = run.Run(["tap Menu", .. Workouts, "show", "tap Popular workouts"]);
+        var member = run.Run(["tap Menu", .. Workouts, "show", "tap Popular workouts", "show", "back", "tap Workouts for you"]);
 
         Assert.Contains("Popular workouts\n[See all]\n[Full Body Starter]", visitor);
         Assert.DoesNotContain("Workouts for you", visitor);
         Assert.Contains("Workouts for you\n[See all]\n[Core Crusher]\n[Full Body Starter]", member);
-        Assert.Contains("== WorkoutsPage: Popular workouts", member);
-        Assert.Contains("4 Workouts results", AppRun.LastPage(member));
+        Assert.Contains("== WorkoutsPage: Popular workouts\n[Filter]\nPopular workouts\n4 Workouts results", member);
+        Assert.Contains("== WorkoutsPage: Workouts for you\n[Filter]\nWorkouts for you\n5 Workouts results", AppRun.LastPage(member));
     }
 
     [Fact]
@@ -89,16 +89,17 @@ public class WorkoutsTests
     }
 
     [Fact]
-    public void A_program_lists_its_workouts_and_starts_at_the_first_the_library_and_tutorials_open_theirs()
+    public void A_program_lists_its_workouts_starts_at_the_first_and_plays_its_video_the_library_and_tutorials_open_theirs()
     {
         using var run = new AppRun();
 
-        var program = run.Run([.. Workouts, "tap Strength Foundations", "show", "tap Start program", "show"]);
+        var program = run.Run([.. Workouts, "tap Strength Foundations", "show", "tap Start program", "show", "back", "tap 3. Lifting form", "show"]);
         var library = AppRun.LastPage(run.Run("tap Workouts", "tap Informational library", "tap Rest days", "show"));
         var tutorials = AppRun.LastPage(run.Run("tap Workouts", "tap Tutorials", "type Search push", "show"));
 
         Assert.Contains("Week 1\n1. Full Body Starter", program);
-        Assert.Contains("== WorkoutDetailsPage\nFull Body Starter", AppRun.LastPage(program));
+        Assert.Contains("== WorkoutDetailsPage\nFull Body Starter", program);
+        Assert.StartsWith("\n== VideoPlayerPage: Lifting form\nPlaying: Lifting form", AppRun.LastPage(program));
         Assert.Contains("== InformationalLibraryDetailPage: Rest days", library);
         Assert.Contains("- Push-up", tutorials);
         Assert.DoesNotContain("- Plank", tutorials);
