@@ -242,4 +242,74 @@ public class DeeplinkTests
         Assert.StartsWith("\n== ExerciseManager: Tutorials", page);
         Assert.Contains("Deeplink dropped after its replay: pfx:exercises:nope", run.Log);
     }
+
+    static readonly string[] Jamie = SignInTests.SignInAs("jamie.chen@example.com", "Lift4Life");
+
+    [Fact]
+    public void A_digital_membership_link_offers_a_classic_member_the_upgrade_and_shows_a_black_card_member_their_keytag()
+    {
+        using var run = new AppRun();
+        run.Environment["IOS_HOST_QUIET_MS"] = "1500";
+
+        var output = run.Run([.. SignInTests.SignIn, "open https://app.example.com/digital-membership", "show", "tap Cancel",
+            .. SignInTests.LogOut, .. Jamie, "open https://app.example.com/digital-membership", "show"]);
+
+        Assert.Contains("== DXPopupPage: Upgrade to BC\nUpgrade to BC\nYour digital ID comes with the Black Card membership.\n[Upgrade now]", output);
+        Assert.StartsWith("\n== DXKeytagPage", AppRun.LastPage(output));
+    }
+
+    [Fact]
+    public void Offer_links_show_a_black_card_member_their_guest_passes_a_perk_and_the_workouts()
+    {
+        using var run = new AppRun();
+        run.Environment["IOS_HOST_QUIET_MS"] = "1500";
+
+        var pages = run.Run([.. Jamie, "open https://app.example.com/bc-guest-selfservice", "show", "back",
+            "open https://app.example.com/bc-guest-provider-service", "show", "back",
+            "open https://app.example.com/virtual-fitness-trainer?pfxId=p2", "show", "back",
+            "open https://app.example.com/fitness-and-training", "show"]).Split("\n== ");
+
+        Assert.Contains(pages, p => p.StartsWith("DXBlackCardGuestPassListPage"));
+        Assert.Contains(pages, p => p.StartsWith("DXGuestPassPage"));
+        Assert.Contains(pages, p => p.StartsWith("PerkDetailsPage: Summit Running Shoes"));
+        Assert.Contains(pages, p => p.StartsWith("HomePage: Home\n[Menu]\n[Filter]\n[All workouts]"));
+    }
+
+    [Fact]
+    public void Offer_links_open_a_classic_member_their_web_pages_the_plus_upsell_once_and_offer_the_black_card_trial()
+    {
+        using var run = new AppRun();
+        run.Environment["IOS_HOST_QUIET_MS"] = "1500";
+
+        var output = run.Run([.. SignInTests.SignIn, "open https://app.example.com/plus-enabled-upsell?url=https://example.org/plus",
+            "open https://app.example.com/plus-enabled-upsell?url=https://example.org/plus-again",
+            "open https://app.example.com/ifit-register?url=https://example.org/ifit", "tap General ok",
+            "open https://app.example.com/studio-upgrade?url=https://example.org/studio",
+            "open https://app.example.com/bc-guest-provider-service?url=https://example.org/provider",
+            "open https://app.example.com/bc-trial-consumer-code", "show"]);
+
+        Assert.Contains("(system) open https://example.org/plus\n", output);
+        Assert.DoesNotContain("plus-again", output);
+        Assert.Contains("== DXPopupPage: iFIT\niFIT\nRegister with iFIT?", output);
+        Assert.Contains("(system) open https://example.org/ifit", output);
+        Assert.Contains("(system) open https://example.org/studio", output);
+        Assert.Contains("(system) open https://example.org/provider", output);
+        Assert.StartsWith("\n== SubscriptionInfoPage: Upgrade\nBlack Card", AppRun.LastPage(output));
+    }
+
+    [Fact]
+    public void A_guest_self_service_link_sends_a_visitor_to_sign_in_and_opens_once_they_are_unless_they_have_the_black_card()
+    {
+        using var run = new AppRun();
+        run.Environment["IOS_HOST_QUIET_MS"] = "2500";
+        string[] link = ["tap Explore the app", "open https://app.example.com/bc-guest-selfservice?url=https://example.org/guests"];
+
+        var classic = run.Run([.. link, .. SignInTests.SignIn[1..], "show", .. SignInTests.LogOut]);
+        var blackCard = run.Run([.. link, .. Jamie[1..], "show"]);
+
+        Assert.Contains("== FormsLogin: Log in", classic);
+        Assert.Contains("(system) open https://example.org/guests", classic);
+        Assert.DoesNotContain("(system) open", blackCard);
+        Assert.StartsWith("\n== HomePage: Home", AppRun.LastPage(blackCard));
+    }
 }

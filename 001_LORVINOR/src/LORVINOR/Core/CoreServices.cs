@@ -10,6 +10,32 @@ namespace LORVINOR.Core
         public static IntentManager IntentManager { get; } = new();
 
         public static UserPropertiesService Analytics { get; } = new();
+
+        public static PurchaseFlow PurchaseFlow { get; } = new();
+    }
+
+    /// <summary>
+    /// The Black Card purchase that a link sent a visitor to make, until they are signed in.
+    /// </summary>
+    public class PurchaseFlow
+    {
+        IntentTypes? _bcPurchaseLink;
+
+        /// <summary>
+        /// Notes that a link of that type sent a visitor to buy a Black Card membership.
+        /// </summary>
+        public void StartBCPurchase(IntentTypes linkType) => _bcPurchaseLink = linkType;
+
+        /// <summary>
+        /// Whether a link of that type started a Black Card purchase that the signed-in member has made, so the link has
+        /// nothing left to open. The purchase noted is forgotten either way.
+        /// </summary>
+        public Task<bool> TryToHandleBCPurchase(IntentTypes linkType)
+        {
+            var started = _bcPurchaseLink == linkType;
+            _bcPurchaseLink = null;
+            return Task.FromResult(started && BradeNor.DependencyContainer.Resolve<IUserManager>().CurrentUser.IsBlackCardMember(false));
+        }
     }
 
     /// <summary>

@@ -18,6 +18,11 @@ namespace LORVINOR.Core
         /// Whether an upgrade link offers the upgrade at once; turned off in the app's configuration, a popup asks first.
         /// </summary>
         FeatureToggle BlackCardPerks { get; }
+
+        /// <summary>
+        /// Whether the member's plan includes a digital ID.
+        /// </summary>
+        bool CanUseDigitalId();
     }
 
     public partial class FeatureAvailability
@@ -27,6 +32,8 @@ namespace LORVINOR.Core
         public bool IsFeatureFreezed(string feature) => !configuration.GetValue(feature, true);
 
         public FeatureToggle BlackCardPerks => new(!IsFeatureFreezed(nameof(BlackCardPerks)));
+
+        public bool CanUseDigitalId() => IsIncluded("DigitalId");
     }
 
     /// <summary>

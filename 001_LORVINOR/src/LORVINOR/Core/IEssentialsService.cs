@@ -9,6 +9,11 @@ namespace LORVINOR.Core
         /// Runs the action with the app's services, on the main thread.
         /// </summary>
         Task ExecuteWithServices(Func<EssentialServices, Task> action);
+
+        /// <summary>
+        /// Brings what the app shows up to date (the home's shown tab reloads).
+        /// </summary>
+        void RefreshAppState();
     }
 
     /// <summary>

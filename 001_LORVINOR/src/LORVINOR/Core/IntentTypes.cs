@@ -39,6 +39,18 @@ namespace LORVINOR.Core
         Salesforce,
         Exercises,
         PerksDeepLinking,
-        CategoryWorkouts
+        CategoryWorkouts,
+        BC_GUEST_SELFSERVICE,
+        BC_GUEST_PROVIDER_SERVICE,
+        PLUS_ENABLED_UPSELL,
+        STUDIO_UPGRADE,
+        BC_TRIAL_CONSUMER_CODE,
+        IFIT_REGISTER,
+        DigitalMembership,
+        VIRTUAL_FITNESS_TRAINER,
+        ONLINE_WORKOUT_PROGRAM,
+        FITNESS_AND_TRAINING,
+        ClubTour,
+        BillingTab
     }
 }

@@ -60,6 +60,10 @@ namespace LORVINOR.Core
 
         public bool IsContactClubIntent => Type == IntentTypes.ContactClub;
 
+        public bool IsDigitalMembership => Type == IntentTypes.DigitalMembership;
+
+        public bool IsClubTourIntent => Type == IntentTypes.ClubTour;
+
         /// <summary>
         /// The link's query parameters, by name, for the handlers that read them.
         /// </summary>

@@ -85,7 +85,12 @@ namespace LORVINOR.Core
             services.AddSingleton<IAppInboxService>(sp => sp.GetRequiredService<AppInboxService>());
             services.AddSingleton<INotificationCounterService>(sp => sp.GetRequiredService<AppInboxService>());
             services.AddSingleton<INavigationService, NavigationService>();
-            services.AddSingleton<IDeeplinkService, DeeplinkService>();
+            // The sign-in and location services are optional: no class implements them here.
+            services.AddSingleton<IDeeplinkService>(sp => new DeeplinkService(sp.GetRequiredService<IUserManager>(), sp.GetRequiredService<BradeNor.IDialogService>(),
+                sp.GetRequiredService<IFeatureAvailability>(), sp.GetRequiredService<LORVINOR.Forms.Upgrade.IMembershipUpgradeHandler>(), sp.GetRequiredService<IDeviceService>(),
+                sp.GetRequiredService<INavigationService>(), sp.GetService<IAuthService>(), sp.GetRequiredService<IOnboardRouter>(), sp.GetRequiredService<IPerksService>(),
+                sp.GetRequiredService<Interfaces.IDayPassCheckerService>(), sp.GetRequiredService<IKVPStoreService>(), sp.GetRequiredService<LORVINOR.Forms.DX.Workouts.IWorkoutsService>(),
+                sp.GetRequiredService<IPFX>(), sp.GetService<Interfaces.IUserLocationService>(), sp.GetRequiredService<BradeNor.IBlackCardGuestManager>(), sp.GetRequiredService<IEssentialsService>()));
             services.AddSingleton<IDeprecationService, LORVINOR.Forms.Services.DeprecationService>();
             services.AddSingleton<ContentPagesService>();
             services.AddSingleton<IContentfulService>(sp => sp.GetRequiredService<ContentPagesService>());

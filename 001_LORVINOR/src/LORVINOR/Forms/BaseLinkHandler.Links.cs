@@ -78,21 +78,35 @@ namespace LORVINOR.Forms
 			Task.FromResult(MauiProgram.Services.GetService<IUserManager>()?.IsLoggedIn != true);
 
 		/// <summary>
-		/// Replays the links kept in the deferred pipeline through the handlers of their types, each link once.
+		/// Replays the links kept in the deferred pipeline, each link once, as the link service's pending link.
 		/// </summary>
 		protected internal static void HandleDeferredLinkCommand()
 		{
 			if (MauiProgram.Services.GetService<IDeeplinkService>() is DeeplinkService deeplinkService)
 				foreach (var link in xUrl.TakeDeferredLinks())
-					_ = deeplinkService.Replay(link);
+				{
+					deeplinkService.PendingLinkIntent = link;
+					deeplinkService.HandlePendingDeeplink();
+				}
 		}
+
+		/// <summary>
+		/// Opens the address the link names (its url parameter) in the system; false when it names none.
+		/// </summary>
+		protected static async Task<bool> OpenLinkAddress(IDeviceService deviceService, LinkIntent data) =>
+			data.ParamCollection.TryGetValue(URL_PARAM, out var url) && !string.IsNullOrEmpty(url) && await deviceService.LaunchUri(url);
 
 		/// <summary>
 		/// Opens the page of the handler's intent type over the one shown; false when the app has none.
 		/// </summary>
-		Task<bool> OpenPage()
+		Task<bool> OpenPage() => OpenPageOf(Type);
+
+		/// <summary>
+		/// Opens the page of that intent type over the one shown; false when the app has none.
+		/// </summary>
+		protected Task<bool> OpenPageOf(IntentTypes type)
 		{
-			if (!DeeplinkService.Pages.TryGetValue(Type, out var createPage))
+			if (!DeeplinkService.Pages.TryGetValue(type, out var createPage))
 				return Task.FromResult(false);
 			MainThread.BeginInvokeOnMainThread(() => _ = NavigationService.PushOnCurrent(createPage()));
 			return Task.FromResult(true);

@@ -37,11 +37,6 @@ public partial class DeeplinkService
         new CategoryWorkoutsLinkHandler()];
 
     /// <summary>
-    /// Links the app is opened with (through the link SDK's session) come here.
-    /// </summary>
-    public DeeplinkService() => CoreServices.IntentManager.SetHandler(HandleLinkAsync);
-
-    /// <summary>
     /// The link's deeplink path (else its own path) names the intent type; a link of no type, or of a type
     /// no handler takes, is logged and ignored.
     /// </summary>
@@ -52,15 +47,34 @@ public partial class DeeplinkService
         if (!parameters.TryGetValue(BaseBranchIOService.BranchProperty.DeeplinkPath, out var path))
             path = Uri.TryCreate(url, UriKind.Absolute, out var uri) ? uri.AbsolutePath : null;
         var name = LinkIntent.NameOf(path);
-        var type = Enum.TryParse<IntentTypes>(name, true, out var parsed) ? parsed : IntentTypes.None;
-        var handler = _handlers.FirstOrDefault(h => h.Type == type);
+        // Intent types are named in words or with underscores (BC_GUEST_SELFSERVICE); a link's name has neither.
+        var type = Enum.GetValues<IntentTypes>().FirstOrDefault(t => string.Equals(t.ToString().Replace("_", ""), name, StringComparison.OrdinalIgnoreCase));
+        var handler = _linkHandlers.GetValueOrDefault(type);
         if (type == IntentTypes.None || handler is null || !await handler.HandleLink(new LinkIntent(url, null) { Type = type }))
             Log.Information("Deeplink not handled: {Url}", url);
     }
 
+    LinkIntent _linkToHandle;
+
     /// <summary>
-    /// Hands a deferred link back to the handler of its type.
+    /// Whether a handler takes the link's type; the link is then the one <see cref="HandleDeeplinkNow"/> hands it.
     /// </summary>
-    internal Task<bool> Replay(LinkIntent link) =>
-        _handlers.FirstOrDefault(h => h.Type == link.Type)?.HandleLink(link) ?? Task.FromResult(false);
+    bool TryHandleLinkIntent(LinkIntent link)
+    {
+        if (!_linkHandlers.ContainsKey(link.Type))
+            return false;
+        _linkToHandle = link;
+        return true;
+    }
+
+    /// <summary>
+    /// Hands the link kept by <see cref="TryHandleLinkIntent"/> to the handler of its type, once.
+    /// </summary>
+    void HandleDeeplinkNow()
+    {
+        var link = _linkToHandle;
+        _linkToHandle = null;
+        if (link is not null)
+            _ = _linkHandlers[link.Type].HandleLink(link);
+    }
 }

@@ -56,11 +56,14 @@ public partial class DeeplinkService : IDeeplinkService, IFlowController
             { IntentTypes.STUDIO_UPGRADE, new STUDIOLinkHandler(authService, dayPassCheckerService, deviceService, featureAvailability, userManager, userLocationService) },
             { IntentTypes.BC_TRIAL_CONSUMER_CODE, new BCTrialLinkHandler(pfxService, authService, deviceService, featureAvailability, membershipUpgradeHandler, userManager) },
             { IntentTypes.IFIT_REGISTER, new IFITLinkHandler(authService, dialogService, userManager) },
-            { IntentTypes.DIGITAL_MEMBERSHIP, new MembershipLinkHandler(membershipUpgradeHandler) },
+            { IntentTypes.DigitalMembership, new DigitalMembershipLinkHandler(membershipUpgradeHandler, featureAvailability, userManager) },
             { IntentTypes.VIRTUAL_FITNESS_TRAINER, new VirtualFitnessLinkHandler(homePerksHelperService) },
             { IntentTypes.ONLINE_WORKOUT_PROGRAM, new OnlineWorkoutProgramLinkHandler(homePerksHelperService) },
             { IntentTypes.FITNESS_AND_TRAINING, new FitnesTrainingLinkHandler(workoutsService) }
         };
+        foreach (var handler in _handlers)
+            _linkHandlers.TryAdd(handler.Type, handler);
+        CoreServices.IntentManager.SetHandler(HandleLinkAsync);
     }
 
     /// <summary>
@@ -72,7 +75,7 @@ public partial class DeeplinkService : IDeeplinkService, IFlowController
         {
             // A handled BC purchase only needs the app state refreshed; otherwise the deeplink
             // runs first at the tab bar root, then the refresh.
-            if (await CoreServices.PurchaseFlow.TryToHandleBCPurchase(_pendingLinkIntent.GetType()))
+            if (await CoreServices.PurchaseFlow.TryToHandleBCPurchase(_pendingLinkIntent.Type))
             {
                 _navigationService.ScheduleOnTabbarsRoot(_essentialsService.RefreshAppState);
             }

@@ -12,7 +12,7 @@ namespace LORVINOR.Forms
 	/// Shows the digital ID QR code, or an upgrade prompt when the digital ID feature is
 	/// unavailable.
 	/// </summary>
-	public class DigitalMembershipLinkHandler : BaseLinkHandler
+	public partial class DigitalMembershipLinkHandler : BaseLinkHandler
 	{ 
 		readonly IMembershipUpgradeHandler _membershipUpgradeHandler;
 		readonly IFeatureAvailability _featureAvailability;

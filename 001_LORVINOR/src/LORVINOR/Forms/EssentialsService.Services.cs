@@ -1,3 +1,4 @@
+using Microsoft.Extensions.DependencyInjection;
 using LORVINOR.Core;
 using LORVINOR.Utilities;
 
@@ -7,6 +8,9 @@ public partial class EssentialsService
 {
     public Task ExecuteWithServices(Func<EssentialServices, Task> action) =>
         MainThread.InvokeOnMainThreadAsync(() => action(new EssentialServices()));
+
+    public void RefreshAppState() =>
+        MainThread.BeginInvokeOnMainThread(() => MauiProgram.Services.GetRequiredService<INavigationService>().RefreshTabIfOnHome());
 }
 
 public static partial class AppConstants

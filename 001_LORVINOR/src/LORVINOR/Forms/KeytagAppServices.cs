@@ -49,6 +49,12 @@ namespace LORVINOR.Forms
         Task PopModalAsync();
 
         /// <summary>
+        /// Runs the action at the tab bar root (the member's home): at once when it shows, else once the pages over it
+        /// have closed.
+        /// </summary>
+        void ScheduleOnTabbarsRoot(Action action);
+
+        /// <summary>
         /// The page on screen, when it is one of the app's base pages.
         /// </summary>
         PFBasePage CurrentView { get; }

@@ -17,6 +17,21 @@ public partial class NavigationService : INavigationService
 
     public Task PushOnCurrent(Page page) => Shell.Current.Navigation.PushAsync(page);
 
+    public void ScheduleOnTabbarsRoot(Action action)
+    {
+        if (this.IsOnHome())
+        {
+            action();
+            return;
+        }
+        MainThread.BeginInvokeOnMainThread(async () =>
+        {
+            await this.DismissModals(false);
+            await Shell.Current.Navigation.PopToRootAsync(false);
+            action();
+        });
+    }
+
     public Task CollapsePopupAsync() => MainThread.InvokeOnMainThreadAsync(() => Shell.Current.Navigation.PopAsync());
 
     /// <summary>

@@ -8,7 +8,8 @@ namespace LORVINOR.Forms
     /// </summary>
     public enum AnalyticsSource
     {
-        PerkTab
+        PerkTab,
+        Deeplink
     }
 
     public partial interface IOnboardRouter

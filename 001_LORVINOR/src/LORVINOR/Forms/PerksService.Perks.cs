@@ -85,11 +85,11 @@ namespace LORVINOR.Forms
         public async Task<bool> HasNewPerks() => (await GetPerks()).Any(p => p.Perk.IsNew);
 
         /// <summary>
-        /// A link to a perk (its id last in the link) opens the perk's details.
+        /// A link to a perk (its id in the link's pfxId parameter, else last in the link) opens the perk's details.
         /// </summary>
         public async Task<bool> HandleHomePerkLink(LinkIntent data)
         {
-            var perkId = data?.RawData?.TrimEnd('/').Split('/').LastOrDefault();
+            var perkId = data?.Params.GetValueOrDefault(BaseLinkHandler.PFX_ID_PARAM) ?? data?.RawData?.TrimEnd('/').Split('/').LastOrDefault();
             return !string.IsNullOrEmpty(perkId) && await OpenPerkAsync(perkId);
         }
 

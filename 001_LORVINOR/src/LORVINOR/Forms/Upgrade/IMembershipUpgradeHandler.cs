@@ -33,5 +33,18 @@ namespace LORVINOR.Forms.Upgrade
         PFXServicesResponse<BffExtendedClub> BffExtendedClubResp { get; }
 
         bool IsUpdateAvailableAndCanShared { get; }
+
+        /// <summary>
+        /// Shows the member the QR code of the feature (their digital ID), from where it was asked for.
+        /// </summary>
+        Task PresentQRCode(UpgradeFeatureEnum feature, string entryPoint, string source);
+    }
+
+    /// <summary>
+    /// The features that a better plan opens to the member.
+    /// </summary>
+    public enum UpgradeFeatureEnum
+    {
+        DigitalId
     }
 }

@@ -11,7 +11,7 @@ namespace LORVINOR.Forms.Upgrade
     /// Opens the subscription offer dialog for members the service reports as eligible; ineligible
     /// members are sent to identity verification by the verified variant.
     /// </summary>
-    public class MembershipUpgradeHandler : IMembershipUpgradeHandler
+    public partial class MembershipUpgradeHandler : IMembershipUpgradeHandler
     {
         private readonly IPFX                   _pfx;
         private readonly IUserManager           _userManager;
