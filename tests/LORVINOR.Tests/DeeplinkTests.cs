@@ -267,12 +267,12 @@ public class DeeplinkTests
         var pages = run.Run([.. Jamie, "open https://app.example.com/bc-guest-selfservice", "show", "back",
             "open https://app.example.com/bc-guest-provider-service", "show", "back",
             "open https://app.example.com/virtual-fitness-trainer?pfxId=p2", "show", "back",
-            "open https://app.example.com/fitness-and-training", "show"]).Split("\n== ");
+            "open https://app.example.com/fitness-and-training", "back", "show"]).Split("\n== ");
 
         Assert.Contains(pages, p => p.StartsWith("DXBlackCardGuestPassListPage"));
         Assert.Contains(pages, p => p.StartsWith("DXGuestPassPage"));
         Assert.Contains(pages, p => p.StartsWith("PerkDetailsPage: Summit Running Shoes"));
-        Assert.Contains(pages, p => p.StartsWith("HomePage: Home\n[Menu]\n[Filter]\n[All workouts]"));
+        Assert.StartsWith("HomePage: Home\n[Menu]\n[Filter]\n[All workouts]", pages[^1]);
     }
 
     [Fact]
@@ -311,5 +311,21 @@ public class DeeplinkTests
         Assert.Contains("(system) open https://example.org/guests", classic);
         Assert.DoesNotContain("(system) open", blackCard);
         Assert.StartsWith("\n== HomePage: Home", AppRun.LastPage(blackCard));
+    }
+
+    [Fact]
+    public void A_club_tour_link_opens_the_tour_page_once_the_visitor_has_signed_in_and_says_so_when_tours_are_off()
+    {
+        using var run = new AppRun();
+        run.Environment["IOS_HOST_QUIET_MS"] = "2000";
+        const string tour = "(system) open https://www.example.com/club-tour?deeplink=https%3A%2F%2Fapp.example.com%2Fclub-tour";
+
+        var visitor = run.Run(["tap Explore the app", "open https://app.example.com/club-tour", "show", .. SignInTests.SignIn[1..], "show"]);
+        run.Environment["LORVINOR_ScheduleTour"] = "false";
+        var off = run.Run("open https://app.example.com/club-tour", "show");
+
+        Assert.True(visitor.IndexOf("== SignInPage: Log in") < visitor.IndexOf(tour));
+        Assert.StartsWith("\n== HomePage: Home", AppRun.LastPage(visitor));
+        Assert.StartsWith("\n== DXPopupPage: Club tours\nClub tours\nTours can't be scheduled right now.", AppRun.LastPage(off));
     }
 }

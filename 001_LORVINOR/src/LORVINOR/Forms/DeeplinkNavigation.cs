@@ -196,6 +196,11 @@ namespace LORVINOR.Forms
         /// </summary>
         public static bool IsOnKeyTag() => Shell.Current?.Navigation is { } navigation
             && (navigation.ModalStack.LastOrDefault() ?? navigation.NavigationStack.LastOrDefault()) is DXKeytagPage;
+
+        /// <summary>
+        /// Shows the page over the one shown.
+        /// </summary>
+        public static Task PushOnCurrent(Page page) => Shell.Current.Navigation.PushAsync(page);
     }
 
     /// <summary>

@@ -34,7 +34,7 @@ public partial class DeeplinkService
         new KeytagLinkHandler(), new ContactClubLinkHandler(), new WorkoutsLinkHandler(),
         new PFBlackCardPerksLinkHandler(), new UpgradeBundlesMembershipLinkHandler(), new UpgradePFPlusBundlesMembershipLinkHandler(),
         new OpenAppStoreLinkHandler(), new ExercisesLinkHandler(), new BradeNor.Services.DeepLinks.ProgramLinkHandler(),
-        new CategoryWorkoutsLinkHandler()];
+        new CategoryWorkoutsLinkHandler(), new ClubTourLinkHandler()];
 
     /// <summary>
     /// The link's deeplink path (else its own path) names the intent type; a link of no type, or of a type
@@ -46,12 +46,20 @@ public partial class DeeplinkService
         BradeNor.Settings.ParsedDeeplink = url;
         if (!parameters.TryGetValue(BaseBranchIOService.BranchProperty.DeeplinkPath, out var path))
             path = Uri.TryCreate(url, UriKind.Absolute, out var uri) ? uri.AbsolutePath : null;
-        var name = LinkIntent.NameOf(path);
-        // Intent types are named in words or with underscores (BC_GUEST_SELFSERVICE); a link's name has neither.
-        var type = Enum.GetValues<IntentTypes>().FirstOrDefault(t => string.Equals(t.ToString().Replace("_", ""), name, StringComparison.OrdinalIgnoreCase));
+        var type = TypeOf(path);
         var handler = _linkHandlers.GetValueOrDefault(type);
         if (type == IntentTypes.None || handler is null || !await handler.HandleLink(new LinkIntent(url, null) { Type = type }))
             Log.Information("Deeplink not handled: {Url}", url);
+    }
+
+    /// <summary>
+    /// The intent type a link's path names.
+    /// </summary>
+    internal static IntentTypes TypeOf(string path)
+    {
+        var name = LinkIntent.NameOf(path);
+        // Intent types are named in words or with underscores (BC_GUEST_SELFSERVICE); a link's name has neither.
+        return Enum.GetValues<IntentTypes>().FirstOrDefault(t => string.Equals(t.ToString().Replace("_", ""), name, StringComparison.OrdinalIgnoreCase));
     }
 
     LinkIntent _linkToHandle;
