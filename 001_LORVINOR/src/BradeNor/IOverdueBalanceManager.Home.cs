@@ -7,6 +7,6 @@ namespace BradeNor
         /// <summary>
         /// The member's overdue balances changed.
         /// </summary>
-        event EventHandler<OverdueBalanceChangedEventArgs> BalancesChanged;
+        event EventHandler<OverdueBalanceChangedEventArgs> OverdueBalanceChanged;
     }
 }

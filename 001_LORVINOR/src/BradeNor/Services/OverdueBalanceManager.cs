@@ -1,14 +1,11 @@
-using PF.AppMonitoring;
 using LORVINOR.Core;
 using BradeNor.Extensions;
-using BradeNor.Models.DTO;
 using BradeNor.Platforms.CrossPlatform;
 using BradeNor.ResourceObjects;
 using BradeNor.Services;
 using LORVINOR.Core.AnalyticsService;
 using LORVINOR.Core.Crashlytics;
 using BradeNor.Models;
-using AnalyticsParam = BradeNor.Constants.AnalyticsParam;
 using LORVINOR.Core.Interfaces.Cache;
 
 
@@ -101,10 +98,7 @@ namespace BradeNor.Services
 
         private void RaiseOverdueBalanceChanged(bool isClubAccountPastDue)
         {
-            var eventArgs = new OverdueBalanceChangedEventArgs
-            {
-                IsClubAccountPastDue = isClubAccountPastDue
-            };
+            var eventArgs = new OverdueBalanceChangedEventArgs(isClubAccountPastDue);
 
             // The event name passed here must match the event declared above, or weak handlers
             // will not be found.
@@ -143,7 +137,7 @@ namespace BradeNor.Services
         /// Track getOverduePayment PFX call
         /// </summary>
         /// <param name="response"></param>
-        private void TrackGetOverduePayment(PFXServicesResponse<PF.Models.DTO.PFX.MobileService.PfxOverduePayments> response)
+        private void TrackGetOverduePayment(PFXServicesResponse<LORVINOR.Models.DTO.PFX.MobileService.PfxOverduePayments> response)
         {
             // Sent as a mobile-service call, though the path is built from the member-service base
             // path.

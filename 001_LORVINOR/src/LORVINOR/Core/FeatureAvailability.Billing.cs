@@ -28,5 +28,7 @@ namespace LORVINOR.Core
         public bool IsBillingInfoSectionAvailable => LiveFeatureConfigEnabled(nameof(Feature.BillingInfoSection));
 
         public bool IsLinkToMemberContractVisible => LiveFeatureConfigEnabled(nameof(Feature.LinkToMemberContract));
+
+        public bool IsOverdueBalance2024Implementation() => LiveFeatureConfigEnabled("OverdueBalance2024");
     }
 }

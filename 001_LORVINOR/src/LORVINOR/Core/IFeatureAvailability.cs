@@ -7,6 +7,11 @@ namespace LORVINOR.Core
     {
         event EventHandler FeaturesUpdated;
 
+        /// <summary>
+        /// Whether the overdue balance shows as it does since 2024 (the OverdueBalance2024 feature).
+        /// </summary>
+        bool IsOverdueBalance2024Implementation();
+
         HeaderData HeaderData { get; }
 
         bool WorkoutsFeatureEnabled { get; }

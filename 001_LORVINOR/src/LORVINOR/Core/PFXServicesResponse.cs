@@ -43,6 +43,11 @@ namespace LORVINOR.Core
 
         public bool Ok => HasValue;
 
+        /// <summary>
+        /// The HTTP answer the backend gave, when it is kept.
+        /// </summary>
+        public PFXHttpResponse HttpResponse { get; set; }
+
         public T Result => Response;
 
         public T Payload => Response;

@@ -127,6 +127,8 @@ namespace LORVINOR.Core
             services.AddSingleton<IMobileService, MobileService>();
             services.AddSingleton<LORVINOR.Forms.Upgrade.IMembershipUpgradeHandler, LORVINOR.Forms.Upgrade.MembershipUpgradeHandler>();
             services.AddSingleton<BradeNor.IOverdueBalanceManager, BradeNor.Services.OverdueBalanceManager>();
+            services.AddSingleton<LORVINOR.Core.AnalyticsService.IAnalyticsService, LORVINOR.Core.AnalyticsService.AnalyticsService>();
+            services.AddSingleton<LORVINOR.Core.Crashlytics.ICrashlyticsService, LORVINOR.Core.Crashlytics.CrashlyticsService>();
             services.AddSingleton<BradeNor.Services.IDocumentLoaderService, BradeNor.Services.DocumentLoaderService>();
             services.AddSingleton<LORVINOR.Core.Services.Upgrade.IUpgradeService, LORVINOR.Core.Services.Upgrade.UpgradeService>();
             services.AddSingleton<IInClubJoinHelper, InClubJoinHelper>();

@@ -23,6 +23,13 @@ namespace LORVINOR.Core.Interfaces.Cache
         /// The data kept under the key, while it has not expired.
         /// </summary>
         Task<CacheData<T>> GetData<T>(string key, CancellationToken token = default);
+
+        /// <summary>
+        /// The value kept under the key; a new one, then kept, when there is none.
+        /// </summary>
+        T GetOrCreate<T>(string key) where T : new();
+
+        void Remove(string key);
     }
 
     public class CacheService : ICacheService
@@ -48,5 +55,16 @@ namespace LORVINOR.Core.Interfaces.Cache
 
         public Task<CacheData<T>> GetData<T>(string key, CancellationToken token = default) =>
             Task.FromResult(new CacheData<T> { Data = Barrel.Current.IsExpired(key) ? default : Barrel.Current.Get<T>(key) });
+
+        public T GetOrCreate<T>(string key) where T : new()
+        {
+            if (!Barrel.Current.IsExpired(key))
+                return Barrel.Current.Get<T>(key);
+            var value = new T();
+            Barrel.Current.Add(key, value, TimeSpan.FromDays(365));
+            return value;
+        }
+
+        public void Remove(string key) => Barrel.Current.Empty(key);
     }
 }

@@ -41,9 +41,9 @@ namespace LORVINOR.Forms.DX.LeftSideMenu.ViewModels
             // Same remove-then-add pattern as above so the balance handler stays attached once;
             // skipped entirely when no overdue balance manager exists.
             if (_overdueBalanceManager != null)
-                _overdueBalanceManager.BalancesChanged -= OnOverdueBalanceChanged;
+                _overdueBalanceManager.OverdueBalanceChanged -= OnOverdueBalanceChanged;
             if (_overdueBalanceManager != null)
-                _overdueBalanceManager.BalancesChanged += OnOverdueBalanceChanged;
+                _overdueBalanceManager.OverdueBalanceChanged += OnOverdueBalanceChanged;
         }
 
         protected override void OnDisappearing()
@@ -52,7 +52,7 @@ namespace LORVINOR.Forms.DX.LeftSideMenu.ViewModels
             // notification and balance changes.
             NotificationHubManager.Instance.PropertyChanged -= NotificationHubManager_PropertyChanged;
             if (_overdueBalanceManager != null)
-                _overdueBalanceManager.BalancesChanged -= OnOverdueBalanceChanged;
+                _overdueBalanceManager.OverdueBalanceChanged -= OnOverdueBalanceChanged;
         }
 
         public override void OnPageCleanup()

@@ -1,9 +1,0 @@
-using BradeNor.Models;
-
-namespace BradeNor.Services
-{
-    public partial class OverdueBalanceManager
-    {
-        public event EventHandler<OverdueBalanceChangedEventArgs> BalancesChanged;
-    }
-}
