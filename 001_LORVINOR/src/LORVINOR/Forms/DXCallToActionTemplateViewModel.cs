@@ -3,7 +3,7 @@ using Microsoft.Maui.Controls;
 using LORVINOR.Core;
 using LORVINOR.Core.Services;
 using LORVINOR.Models.DTO.PFX.MobileService;
-using LORVINOR.Screens;
+using BradeNor;
 using System;
 using System.Windows.Input;
 
@@ -37,7 +37,7 @@ namespace LORVINOR.Forms
         /// A null link does nothing; otherwise opening the URL is tried, with any result left to
         /// the system launcher.
         /// </summary>
-        public ICommand LinkExecutedCommand => new ExtendedCommand(async (url) =>
+        public ICommand LinkExecutedCommand => new ExtendedCommand<object>(async (url) =>
         {
             var link = (string)url;
             if (link == null)
@@ -45,7 +45,7 @@ namespace LORVINOR.Forms
                 return;
             }
             await Launcher.TryOpenAsync(link);
-        });
+        }, this);
 
         public bool IsLoading
         {

@@ -3,13 +3,18 @@ namespace LORVINOR.Forms;
 public enum CTAButtonStyle
 {
 	Default,
-	White
+	White,
+	Main,
+	Positive,
+	Dismiss,
+	Custom
 }
 
 public enum CTAType
 {
 	CTAWithButton,
-	FullyClickableCTA
+	FullyClickableCTA,
+	FullImage
 }
 
 public enum DocumentLocation

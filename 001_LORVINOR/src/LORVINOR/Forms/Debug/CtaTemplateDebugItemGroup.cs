@@ -1,6 +1,6 @@
-using LORVINOR.Forms.DX.Home.Dashboard.ViewModels;
-
 namespace LORVINOR.Forms.Debug;
+
+using DXCallToActionTemplateViewModel = LORVINOR.Forms.DX.Home.Dashboard.ViewModels.DXCallToActionTemplateViewModel;
 
 /// <summary>
 /// A group type for call-to-action templates, used as T in CtaDebugViewModelBase.

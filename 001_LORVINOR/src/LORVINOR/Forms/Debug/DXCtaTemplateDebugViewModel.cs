@@ -1,6 +1,6 @@
-using LORVINOR.Forms.DX.Home.Dashboard.ViewModels;
-
 namespace LORVINOR.Forms.Debug;
+
+using DXCallToActionTemplateViewModel = LORVINOR.Forms.DX.Home.Dashboard.ViewModels.DXCallToActionTemplateViewModel;
 
 public class DXCtaTemplateDebugViewModel : CtaDebugViewModelBase<CtaTemplateDebugItemGroup, DXCallToActionTemplateViewModel>
 {
