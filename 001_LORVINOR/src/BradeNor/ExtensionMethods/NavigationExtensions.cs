@@ -1,5 +1,6 @@
 using LORVINOR.Features.Support.ViewModels;
 using LORVINOR.Features.Support.Views;
+using LORVINOR.Core;
 
 namespace BradeNor.ExtensionMethods
 {

@@ -7,6 +7,11 @@ namespace LORVINOR.Core
     {
         public static T GetService<T>() => BradeNor.DependencyContainer.Resolve<T>();
 
+        /// <summary>
+        /// The app's services.
+        /// </summary>
+        public static IServiceProvider Current => IPlatformApplication.Current?.Services;
+
         public static T GetRequiredService<T>() => BradeNor.DependencyContainer.Resolve<T>();
     }
 }
