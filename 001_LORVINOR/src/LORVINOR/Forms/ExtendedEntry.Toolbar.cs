@@ -3,7 +3,7 @@ using LORVINOR.Utilities;
 namespace LORVINOR.Forms
 {
     /// <summary>
-    /// The Done and Next buttons of the entry's keyboard toolbar.
+    /// The Done and Next buttons of the entry's keyboard toolbar, and its clear command.
     /// </summary>
     public partial class ExtendedEntry
     {
@@ -25,5 +25,10 @@ namespace LORVINOR.Forms
         public string DoneButtonText { get; set; } = "Done";
 
         public string NextButtonText { get; set; } = "Next";
+
+        /// <summary>
+        /// What clearing the entry runs.
+        /// </summary>
+        public System.Windows.Input.ICommand ClearCommand { get; set; }
     }
 }
