@@ -1,6 +1,5 @@
 using LORVINOR.Forms;
 using LORVINOR.Forms.Extensions;
-using BradeNor.Components;
 using BradeNor.CustomControls.NavigationBar;
 using BradeNor.Extensions;
 using Application = Microsoft.Maui.Controls.Application;
