@@ -5,12 +5,9 @@ using Microsoft.Maui;
 using Microsoft.Maui.Controls;
 using LORVINOR.Core;
 using LORVINOR.Core.Interfaces;
-using LORVINOR.Core.Interfaces.Cache;
-using LORVINOR.Core.Interfaces.Perks;
 using LORVINOR.Core.Interfaces.Events;
-using LORVINOR.Core.Interfaces.Rewards;
 using LORVINOR.Forms;
-using LORVINOR.Models.DBUsers;
+using LORVINOR.Utilities;
 
 /// <summary>
 /// Implements the <see cref="IPreviewModeService" />.

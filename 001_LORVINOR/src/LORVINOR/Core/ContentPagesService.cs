@@ -22,6 +22,13 @@ namespace LORVINOR.Core
 
         public object CurrentPage => Shell.Current?.CurrentPage;
 
+        /// <summary>
+        /// Whether content is asked for as it will be published.
+        /// </summary>
+        public bool IsPreviewModeHeaderSet { get; private set; }
+
+        public void SetPreviewModeHeader(bool isPreviewMode) => IsPreviewModeHeaderSet = isPreviewMode;
+
         public ContentfulPage GetPageBy(PageType pageType) => ContentPages.FirstOrDefault(p => p.Type == pageType);
 
         public ContentfulPage GetPageBy(string name) => ContentPages.FirstOrDefault(p => p.Name == name);

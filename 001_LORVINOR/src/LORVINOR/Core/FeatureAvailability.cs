@@ -47,6 +47,12 @@ namespace LORVINOR.Core
 
         public bool PeakFreeMonth(string pfxClubId) => (bool)LORVINOR.Forms.CheckFeatureFlagService.Get(LORVINOR.Forms.FeatureFlagKeys.PEAK_FREE_MONTH);
 
+        public bool IsPreviewMode { get; private set; }
+
+        public void SetPreviewMode(bool isPreviewMode) => IsPreviewMode = isPreviewMode;
+
+        public async Task FetchFeaturesAsync() => Update((await BradeNor.DependencyContainer.Resolve<IPFX>().GetHomeScreen()).Response);
+
         public string CountryCode => IPFApp.Current?.Services.GetService<IUserManager>()?.CurrentUserDetails?.Country;
     }
 }

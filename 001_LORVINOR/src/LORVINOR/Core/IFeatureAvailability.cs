@@ -12,6 +12,16 @@ namespace LORVINOR.Core
         /// </summary>
         bool IsOverdueBalance2024Implementation();
 
+        /// <summary>
+        /// Whether the features are read as they show in preview mode.
+        /// </summary>
+        void SetPreviewMode(bool isPreviewMode);
+
+        /// <summary>
+        /// Reads the member's features from the backend again.
+        /// </summary>
+        Task FetchFeaturesAsync();
+
         HeaderData HeaderData { get; }
 
         bool WorkoutsFeatureEnabled { get; }

@@ -6,5 +6,10 @@ namespace LORVINOR.Core.Interfaces
     public interface IHeaderManageable
     {
         Task SetCurrentPageAsync(string pageName);
+
+        /// <summary>
+        /// Whether the app's requests for content ask for it as it will be published (preview mode).
+        /// </summary>
+        void SetPreviewModeHeader(bool isPreviewMode);
     }
 }
