@@ -7,6 +7,21 @@ namespace LORVINOR.Core
     {
         event EventHandler FeaturesUpdated;
 
+        /// <summary>
+        /// Whether the overdue balance shows as it does since 2024 (the OverdueBalance2024 feature).
+        /// </summary>
+        bool IsOverdueBalance2024Implementation();
+
+        /// <summary>
+        /// Whether the features are read as they show in preview mode.
+        /// </summary>
+        void SetPreviewMode(bool isPreviewMode);
+
+        /// <summary>
+        /// Reads the member's features from the backend again.
+        /// </summary>
+        Task FetchFeaturesAsync();
+
         HeaderData HeaderData { get; }
 
         bool WorkoutsFeatureEnabled { get; }
