@@ -9,6 +9,12 @@ namespace Realms
     {
     }
 
+    /// <summary>The property that identifies an object of its type in a realm.</summary>
+    [AttributeUsage(AttributeTargets.Property)]
+    public class PrimaryKeyAttribute : Attribute
+    {
+    }
+
     public class Realm
     {
         readonly Dictionary<Type, IList> _objects = new();
@@ -24,12 +30,35 @@ namespace Realms
                 return Objects<T>().ToList().AsQueryable();
         }
 
-        public T Add<T>(T item) where T : RealmObject
+        /// <summary>Adds the object; with update, it takes the place of the one of its primary key.</summary>
+        public T Add<T>(T item, bool update = false) where T : RealmObject
         {
             lock (_objects)
-                Objects<T>().Add(item);
+            {
+                var objects = Objects<T>();
+                if (update && KeyOf(item) is { } key)
+                    objects.RemoveAll(o => Equals(KeyOf(o), key));
+                objects.Add(item);
+            }
             return item;
         }
+
+        /// <summary>The object of that type whose primary key is the one given; null when there is none.</summary>
+        public T Find<T>(string primaryKey) where T : RealmObject
+        {
+            lock (_objects)
+                return Objects<T>().FirstOrDefault(o => primaryKey is not null && Equals(KeyOf(o), primaryKey));
+        }
+
+        /// <summary>Removes every object of every type.</summary>
+        public void RemoveAll()
+        {
+            lock (_objects)
+                _objects.Clear();
+        }
+
+        static object KeyOf(object item) =>
+            item.GetType().GetProperties().FirstOrDefault(p => p.IsDefined(typeof(PrimaryKeyAttribute), true))?.GetValue(item);
 
         public void Write(Action action)
         {

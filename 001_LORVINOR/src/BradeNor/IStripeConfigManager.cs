@@ -15,4 +15,13 @@ public interface IStripeConfigManager
     /// Keeps the Stripe sign-in page the join flow reached.
     /// </summary>
     void SetStripeSignInUrl(string url);
+
+    /// <summary>
+    /// The Stripe settings the join flow runs with: the test scenario while the test settings are on, else none.
+    /// </summary>
+    StripeConfigurationResult CurrentStripeConfigurationResult { get; }
 }
+
+public record StripeConfigurationResult(StripeConfigurationResponseModel StripeConfigurationResponseModel);
+
+public record StripeConfigurationResponseModel(string CS);

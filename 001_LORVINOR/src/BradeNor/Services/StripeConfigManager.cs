@@ -21,6 +21,9 @@ public class StripeConfigManager : IStripeConfigManager
 
     public void SetStripeSignInUrl(string url) => _stripeSignInUrl = url;
 
+    public StripeConfigurationResult CurrentStripeConfigurationResult =>
+        _isTurnedOn && !string.IsNullOrEmpty(_stripeTestScenario) ? new(new(_stripeTestScenario)) : null;
+
     private bool _isTurnedOn;
     private string? _overrideJoinFlowUrl;
     private string? _stripeTestScenario;

@@ -29,6 +29,10 @@ namespace LORVINOR.Core
 
         public bool FormatLocalizationDataFromWeightService => configuration.GetValue(nameof(FormatLocalizationDataFromWeightService), true);
 
+        public string JoinFlowEndPoint => configuration[nameof(JoinFlowEndPoint)];
+
+        public string GetApiBase() => configuration["ApiServerBaseUri"];
+
         const string SavedSettingsKey = "AppConfigSettings";
 
         public object Settings => this;

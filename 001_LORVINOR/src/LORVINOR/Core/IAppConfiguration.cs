@@ -42,6 +42,16 @@ namespace LORVINOR.Core
         string ReferralProgramGroup { get; }
 
         /// <summary>
+        /// The web join flow's address.
+        /// </summary>
+        string JoinFlowEndPoint { get; }
+
+        /// <summary>
+        /// The member backend's address (the ApiServerBaseUri setting).
+        /// </summary>
+        string GetApiBase();
+
+        /// <summary>
         /// Whether an activity's duration is given in minutes (else in hours).
         /// </summary>
         bool FormatLocalizationDataFromWeightService { get; }

@@ -20,6 +20,11 @@ namespace LORVINOR.Core
         string HsspKeytag { get; }
 
         /// <summary>
+        /// The member's id at the club's entry: their keytag's code.
+        /// </summary>
+        string CurrentEntrySid { get; }
+
+        /// <summary>
         /// The club the member's screens show, as analytics names it: their home club.
         /// </summary>
         string LocationPreview { get; }

@@ -81,6 +81,7 @@ namespace LORVINOR.Core
             // home and menus
             services.AddSingleton<IFeatureAvailability, FeatureAvailability>();
             services.AddSingleton<IAppConfiguration, AppConfiguration>();
+            services.AddSingleton<IAuthService, AuthService>();
             services.AddSingleton<AppInboxService>();
             services.AddSingleton<IAppInboxService>(sp => sp.GetRequiredService<AppInboxService>());
             services.AddSingleton<INotificationCounterService>(sp => sp.GetRequiredService<AppInboxService>());

@@ -12,6 +12,11 @@ namespace LORVINOR.Core
 
         public string Id { get; set; }
 
+        /// <summary>
+        /// The member's id in the club's membership system: their membership's.
+        /// </summary>
+        public string emsMemberId => UserData?.Memberships.FirstOrDefault()?.Barcode;
+
         public string FirstName { get; set; }
 
         public string LastName { get; set; }

@@ -20,6 +20,8 @@ namespace LORVINOR.Core
 
         public string HsspKeytag => RecoveryUser?.HsspKeytag;
 
+        public string CurrentEntrySid => User?.Keytag;
+
         public string LocationPreview => User?.PrimaryClubId;
 
         public List<MarketingProgramSettingObject> MarketingProgramSettingObjects => ProjectFusionSettings.Setting.BffClub.ClubAttributes.MarketingSettings.ProgramSettings;

@@ -112,6 +112,8 @@ namespace LORVINOR.Forms
 
         protected void RaisePropertyChanged([CallerMemberName] string propertyName = "") => OnPropertyChanged(propertyName);
 
+        protected void NotifyPropertyChanged(string propertyName) => OnPropertyChanged(propertyName);
+
         /// <summary>
         /// Runs the task; an exception is logged and goes no further.
         /// </summary>

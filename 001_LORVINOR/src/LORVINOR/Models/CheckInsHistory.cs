@@ -3,10 +3,23 @@ using BradeNor;
 namespace LORVINOR.Models
 {
     /// <summary>
-    /// One month of the member's check-ins, as the backend answers it.
+    /// One month of the member's check-ins, as the backend answers it; the app keeps it in its realm as its club's.
     /// </summary>
-    public class CheckInsHistory
+    public class CheckInsHistory : Realms.RealmObject
     {
+        /// <summary>
+        /// The club whose history it is, in lower case, as the realm finds it.
+        /// </summary>
+        [Realms.PrimaryKey]
+        public string ClubId { get; set; }
+
+        /// <summary>
+        /// Whether the check-ins debug page's made-up check-ins stand in the history, and how many it asked for.
+        /// </summary>
+        public bool UseDebugService { get; set; }
+
+        public int DebugCheckInsCount { get; set; }
+
         public int Year { get; set; }
 
         public int Month { get; set; }

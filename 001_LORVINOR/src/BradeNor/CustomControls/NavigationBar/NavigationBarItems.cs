@@ -11,6 +11,16 @@ namespace BradeNor.CustomControls
         /// The view the bar shows for the item: a view, or a ToolbarItemView holding one.
         /// </summary>
         public object Content { get; set; }
+
+        /// <summary>
+        /// An item showing the text, which runs the handler when tapped.
+        /// </summary>
+        public static ToolbarItem Create(string text, EventHandler clicked)
+        {
+            var item = new ToolbarItem { Text = text };
+            item.Clicked += clicked;
+            return item;
+        }
     }
 
     /// <summary>

@@ -7,7 +7,7 @@ public partial class CheckInsDebugSettingsPage : ContentPageBase
 {
 	protected override void OnDisappearing()
 	{
-		(BindingContext as CheckInsDebugSettingsViewModel)?.OnDisappear();
+		(BindingContext as CheckInsDebugSettingsViewModel)?.OnDisappearing();
 		base.OnDisappearing();
 	}
 }

@@ -1,3 +1,5 @@
+using System.Globalization;
+using System.Runtime.CompilerServices;
 using LORVINOR.Models;
 using LORVINOR.Models.DTO.GALDALIN.MobileService;
 
@@ -7,7 +9,7 @@ namespace LORVINOR.Forms.Debug;
 /// Debug screen that writes mock check-in settings into the stored check-in history for the current
 /// user's club, and regenerates visit and activity history around a chosen time of day.
 /// </summary>
-public class CheckInsDebugSettingsViewModel : ViewModelBase
+public partial class CheckInsDebugSettingsViewModel : ViewModelBase
 {
     private const string CheckInsHistoryCacheKeyPrefix = @"GALDALIN.Membership.CheckInsHistory";
     private const string MyJourneyActivityHistoryCacheKeyPrefix = @"GALDALIN.Activities.MyJourneyActivityHistory";

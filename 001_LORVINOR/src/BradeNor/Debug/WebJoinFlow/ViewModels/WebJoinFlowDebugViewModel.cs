@@ -7,7 +7,7 @@ using LORVINOR.Forms;
 
 namespace BradeNor.Debug.WebJoinFlow.ViewModels;
 
-public class WebJoinFlowDebugViewModel : ViewModelBase
+public partial class WebJoinFlowDebugViewModel : ViewModelBase
 {
     private readonly IUserManager _userManager;
     private readonly IAppConfiguration _appConfiguration;
@@ -37,7 +37,7 @@ public class WebJoinFlowDebugViewModel : ViewModelBase
     private async Task<AuthToken> GetToken()
     {
         // Without a user the token is empty, and the email falls back to the placeholder address.
-        if (_userManager.HasUser)
+        if (_userManager.HasUser<User>())
         {
             var authTokenResponse = await _authService.AuthTokenWithMP(_userManager.CurrentUser.emsMemberId);
             // First() throws when the response holds no tokens; async void means the exception is
@@ -53,10 +53,10 @@ public class WebJoinFlowDebugViewModel : ViewModelBase
     {
         var version = DeviceInfo.VersionString;
         // On Android the build slot takes the OS version string; other platforms send
-        // DeviceInfo.Build.
+        // the app's build.
         var build = DeviceInfo.Current.Platform == DevicePlatform.Android
             ? DeviceInfo.Current.VersionString
-            : DeviceInfo.Build;
+            : AppInfo.BuildString;
 
         var token = HttpUtility.UrlEncode(authToken.JWTToken);
         var email = HttpUtility.UrlEncode(authToken.User?.EmailAddress ?? "test.user@mail.example");

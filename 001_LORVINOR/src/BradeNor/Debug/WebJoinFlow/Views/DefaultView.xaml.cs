@@ -5,7 +5,6 @@ using BradeNor.Debug.WebJoinFlow.ViewModels;
 
 namespace BradeNor.Debug.WebJoinFlow.Views;
 
-[XamlFilePath("Features/Debug/WebJoinFlow/Views/DefaultView.xaml")]
 public partial class DefaultView : ExtendedScrollView
 {
     /// <summary>

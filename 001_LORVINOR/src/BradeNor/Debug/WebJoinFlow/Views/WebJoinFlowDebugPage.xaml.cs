@@ -3,12 +3,10 @@ using System.Diagnostics.CodeAnalysis;
 using Microsoft.Maui.Controls.Xaml;
 using LORVINOR.Forms;
 using BradeNor.Debug.WebJoinFlow.ViewModels;
-using IToolbarItem = LORVINOR.Forms.IToolbarItem;
-using ToolbarItem = BradeNor.Controls.ToolbarItems.ToolbarItem;
+using ToolbarItem = BradeNor.CustomControls.ToolbarItem;
 
 namespace BradeNor.Debug.WebJoinFlow.Views;
 
-[XamlFilePath("Features/Debug/WebJoinFlow/Views/WebJoinFlowDebugPage.xaml")]
 public partial class WebJoinFlowDebugPage : ContentPageBase
 {
     /// <summary>

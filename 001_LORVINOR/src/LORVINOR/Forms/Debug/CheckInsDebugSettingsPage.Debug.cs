@@ -1,0 +1,10 @@
+namespace LORVINOR.Forms.Debug;
+
+public partial class CheckInsDebugSettingsPage
+{
+    public CheckInsDebugSettingsPage()
+    {
+        InitializeComponent();
+        BindingContext = new CheckInsDebugSettingsViewModel();
+    }
+}
