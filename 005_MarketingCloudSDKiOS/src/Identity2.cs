@@ -83,7 +83,7 @@ namespace MarketingCloudSDK.iOS {
     [Protocol]
     [BaseType (typeof (NSObject))]
     [DisableDefaultCtor]
-    interface MobilePushSDK_Intelligence {
+    partial interface MobilePushSDK_Intelligence {
         // -(void)sfmc_trackMessageOpened:(id _Nonnull)inboxMessage;
         [Export ("sfmc_trackMessageOpened:")]
         void Sfmc_trackMessageOpened (NSDictionary inboxMessage);
@@ -108,7 +108,7 @@ namespace MarketingCloudSDK.iOS {
     [Protocol]
     [BaseType (typeof (NSObject))]
     [DisableDefaultCtor]
-    interface MobilePushSDK_Location {
+    partial interface MobilePushSDK_Location {
 
         // - (void)setLocationDelegate:(id<MarketingCloudSDKLocationDelegate> _Nonnull)delegate;
         [Export ("sfmc_setLocationDelegate:")]

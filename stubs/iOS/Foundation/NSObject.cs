@@ -19,7 +19,7 @@ public partial class ExportAttribute : Attribute
     public string Selector { get; set; }
 }
 
-public partial class NSObject : ObjCRuntime.INativeObject, IDisposable
+public partial class NSObject : CoreFoundation.NativeObject
 {
     readonly Dictionary<string, NSObject> _values = new();
 
@@ -27,15 +27,10 @@ public partial class NSObject : ObjCRuntime.INativeObject, IDisposable
     protected NSObject(NSObjectFlag t) : this() { }
     protected internal NSObject(ObjCRuntime.NativeHandle handle) => Handle = handle;
 
-    public ObjCRuntime.NativeHandle Handle { get; protected set; }
-
     /// <summary>Key-value coding: stores the value under the key.</summary>
     public virtual void SetValueForKey(NSObject value, NSString key) => _values[key.ToString()] = value;
 
     public virtual NSObject ValueForKey(NSString key) => _values.TryGetValue(key.ToString(), out var v) ? v : null;
-
-    public void Dispose() { Dispose(true); GC.SuppressFinalize(this); }
-    protected virtual void Dispose(bool disposing) { }
 }
 
 public partial class NSString : NSObject

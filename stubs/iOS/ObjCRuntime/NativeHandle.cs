@@ -97,3 +97,17 @@ public struct BlockLiteral
 }
 
 public enum MarshalObjectiveCExceptionMode { Default, UnwindManagedCode, ThrowManagedException, Abort, Disable }
+
+/// <summary>
+/// The base of a binding's wrappers of native blocks handed to managed code: the block and its invoke
+/// function. The host's blocks carry a managed delegate and no native function, so invoke stays zero.
+/// </summary>
+public abstract class TrampolineBlockBase
+{
+    readonly IntPtr blockPtr;
+    protected readonly IntPtr invoke;
+
+    protected unsafe TrampolineBlockBase(BlockLiteral* block) => blockPtr = (IntPtr)block;
+
+    protected IntPtr BlockPointer => blockPtr;
+}
