@@ -26,6 +26,18 @@ public class PushNotificationTests
         Assert.DoesNotContain("Allow notifications header", again);
     }
 
+    [Fact]
+    public void At_launch_the_marketing_service_starts_with_the_marketing_SDK_and_takes_its_in_app_messages_and_links()
+    {
+        using var run = new AppRun();
+
+        run.Run();
+
+        Assert.Contains("Marketing service: the marketing SDK started, configured true", run.Log);
+        Assert.Contains("Marketing SDK: in-app message events go to InAppMessageDelegate", run.Log);
+        Assert.Contains("Marketing SDK: links go to URLHandlingDelegate", run.Log);
+    }
+
     class OpenedNotifications : IPushNotificationHandler
     {
         public List<NotificationResponse> Opened { get; } = new();

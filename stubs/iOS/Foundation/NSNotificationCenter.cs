@@ -1,5 +1,6 @@
 // Stand-in for Foundation's notification center: observers are kept by name and called, on the
-// posting thread, when a notification of that name is posted.
+// posting thread, when a notification of that name is posted (an observer of no name gets every one
+// from its object).
 using ObjCRuntime;
 
 namespace Foundation;
@@ -72,7 +73,7 @@ public partial class NSNotificationCenter : NSObject
         var notification = new NSNotification(aName, anObject, aUserInfo);
         List<Observer> matching;
         lock (_observers)
-            matching = _observers.Where(o => o.Name == (string)aName && (o.Sender is null || o.Sender == anObject)).ToList();
+            matching = _observers.Where(o => (o.Name is null || o.Name == (string)aName) && (o.Sender is null || o.Sender == anObject)).ToList();
         foreach (var observer in matching)
             observer.Handler(notification);
     }

@@ -77,6 +77,7 @@ namespace LORVINOR.Core
             services.AddSingleton<IHttpMetric, LORVINOR.iOS.Services.Firebase.HttpMetricIOS>();
             services.AddSingleton<BradeNor.Services.IDeviceInfoService, LORVINOR.iOS.Services.DeviceInfoService>();
             services.AddSingleton<LORVINOR.Core.AnalyticsService.Firebase.IFirebaseAnalyticsProvider, LORVINOR.iOS.Services.Firebase.FirebaseAnalyticsProviderIOS>();
+            services.AddSingleton(_ => LORVINOR.iOS.Services.Salesforce.SalesforceService.Instance);
 
             // home and menus
             services.AddSingleton<IFeatureAvailability, FeatureAvailability>();

@@ -54,6 +54,10 @@ public partial class AppDelegate : MauiUIApplicationDelegate
             service.IsFromPushNotification = false;
 
         service.OnApplicationReady();
+
+        // The marketing service takes the SDK's in-app messages and links, and learns whether the SDK started configured.
+        InAppMessageDelegate.Initialize(MauiUIApplicationDelegate.Current.Services.GetService<ISalesforceService>(), isLaunchedByPushNotifiaction);
+        MessagingCenter.Send<object, bool>(this, "MCInitializeComplete", result);
     }
 
     /// <summary>

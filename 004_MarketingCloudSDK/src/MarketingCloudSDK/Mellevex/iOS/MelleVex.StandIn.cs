@@ -1,7 +1,8 @@
 // Stand-in for the marketing SDK's native library and for the generated classes of its binding that the
 // first commit lacks: the SDK object (MelleVex), its push module and configuration, and the classes that
 // the app and the generated code derive from. Nothing native happens: the push module keeps what it is
-// given, and starting the SDK checks the push configuration, completes at once and calls back.
+// given, and starting the SDK checks the push configuration, completes at once and calls back; the
+// delegates of its in-app messages and links are kept and logged.
 using Foundation;
 using MarketingCloudSDK.iOS;
 using ObjCRuntime;
@@ -47,8 +48,17 @@ namespace MarketingCloudSDK.Mellevex.iOS {
 			new PushConfig { Completion = completion };
 	}
 
+	/// <summary>In-app messages: the delegate that the SDK tells when it shows or closes one.</summary>
 	public class MelleVexInApp : NSObject {
-		public MelleVexInAppMessageEventDelegate InAppMessageEventDelegate { get; set; }
+		MelleVexInAppMessageEventDelegate inAppMessageEventDelegate;
+
+		public MelleVexInAppMessageEventDelegate InAppMessageEventDelegate {
+			get => inAppMessageEventDelegate;
+			set {
+				inAppMessageEventDelegate = value;
+				Serilog.Log.Information ("Marketing SDK: in-app message events go to {Delegate}", value?.GetType ().Name);
+			}
+		}
 	}
 
 	public class PushInterface : MobilePushSDK {
@@ -106,7 +116,16 @@ namespace MarketingCloudSDK.iOS {
 
 		public PushConfigBuilder Configuration { get; internal set; }
 
-		public MarketingCloudSDK.Mellevex.iOS.MelleVexURLHandlingDelegate UrlHandler { get; set; }
+		MarketingCloudSDK.Mellevex.iOS.MelleVexURLHandlingDelegate urlHandler;
+
+		/// <summary>What the links of the SDK's notifications and in-app messages are handed to.</summary>
+		public MarketingCloudSDK.Mellevex.iOS.MelleVexURLHandlingDelegate UrlHandler {
+			get => urlHandler;
+			set {
+				urlHandler = value;
+				Serilog.Log.Information ("Marketing SDK: links go to {Delegate}", value?.GetType ().Name);
+			}
+		}
 
 		public Action<string> ApplicationOpenedWithUrl { get; set; }
 

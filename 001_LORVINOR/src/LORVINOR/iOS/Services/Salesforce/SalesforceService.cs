@@ -3,13 +3,14 @@ using CoreFoundation;
 using Foundation;
 using Microsoft.Maui.Controls;
 using Mobile_SDK_Xamarin.Library;
+using LORVINOR.Core;
 using LORVINOR.Core.Salesforce;
 using UIKit;
 using UserNotifications;
 
 namespace LORVINOR.iOS.Services.Salesforce;
 
-public class SalesforceService : SalesforceServiceBase, ISalesforceService
+public partial class SalesforceService : SalesforceServiceBase, ISalesforceService
 {
 	/// <summary>
 	/// The single instance is created when the type is first used; the constructor is private.
