@@ -28,5 +28,25 @@ namespace LORVINOR.Core
             foreach (var (name, value) in properties)
                 this[name] = value;
         }
+
+        /// <summary>
+        /// Adds the value under the name, unless it is null or empty text.
+        /// </summary>
+        public AnalyticsProperties AddNonEmpty(string name, object value)
+        {
+            if (!string.IsNullOrEmpty(value?.ToString()))
+                this[name] = value;
+            return this;
+        }
+
+        /// <summary>
+        /// Adds the properties of the context that these do not hold yet.
+        /// </summary>
+        public AnalyticsProperties Enrich(IEnumerable<KeyValuePair<string, object>> context)
+        {
+            foreach (var (name, value) in context)
+                TryAdd(name, value);
+            return this;
+        }
     }
 }

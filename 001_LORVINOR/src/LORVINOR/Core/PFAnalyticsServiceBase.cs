@@ -9,10 +9,14 @@ namespace LORVINOR.Core
     {
         public string AnalyticsUserId { get; private set; }
 
+        /// <summary>
+        /// The member's analytics id, which crash reports name too.
+        /// </summary>
         public void SetAnalyticsUserId(string userId)
         {
             AnalyticsUserId = userId;
             Log.Information("Analytics user id set");
+            IPlatformApplication.Current?.Services.GetService<Crashlytics.Firebase.FirebaseCrashlyticsProvider>()?.SetUserId(userId);
         }
 
         public Task TrackEventAsync(string eventName, Dictionary<string, string> properties)

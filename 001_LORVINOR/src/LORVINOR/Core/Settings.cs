@@ -78,6 +78,9 @@ namespace LORVINOR.Core
             services.AddSingleton<BradeNor.Services.IDeviceInfoService, LORVINOR.iOS.Services.DeviceInfoService>();
             services.AddSingleton<LORVINOR.Core.AnalyticsService.Firebase.IFirebaseAnalyticsProvider, LORVINOR.iOS.Services.Firebase.FirebaseAnalyticsProviderIOS>();
             services.AddSingleton(_ => LORVINOR.iOS.Services.Salesforce.SalesforceService.Instance);
+            services.AddSingleton<Crashlytics.Firebase.FirebaseCrashlyticsProvider, LORVINOR.iOS.Services.Firebase.FirebaseCrashlyticsProviderIOS>();
+            services.AddSingleton<IRemoteConfiguration, LORVINOR.iOS.Services.Firebase.FirebaseRemoteConfiguration>();
+            services.AddSingleton<ILocalize, LORVINOR.iOS.Services.LocalizeiOS>();
 
             // home and menus
             services.AddSingleton<IFeatureAvailability, FeatureAvailability>();

@@ -10,11 +10,17 @@ namespace LORVINOR.Forms.Services
         public event EventHandler DataFetchCompleted;
 
         /// <summary>
-        /// On each state the app enters, the backend's deprecation data for iOS is read and checked; the
-        /// listeners are told once it is fetched.
+        /// How long a fetch of the remote configuration is reused, in seconds.
+        /// </summary>
+        const long RemoteConfigCacheExpiration = 3600;
+
+        /// <summary>
+        /// On each state the app enters, the remote configuration is fetched and made active, and the backend's
+        /// deprecation data for iOS is read and checked; the listeners are told once both are fetched.
         /// </summary>
         private async void OnStateEntered(object sender, EventArg<StateChangeEventArgument> e)
         {
+            await DependencyContainer.Resolve<IRemoteConfiguration>().FetchAndActivate(RemoteConfigCacheExpiration);
             var response = await DependencyContainer.Resolve<IPFX>().GetClientDeprecation(OsType.iOS);
             if (response.Response is not { } deprecation)
                 return;
