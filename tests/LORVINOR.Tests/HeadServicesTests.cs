@@ -1,7 +1,11 @@
+using System.Text.Json;
+using LORVINOR.Core;
+
 namespace LORVINOR.Tests;
 
 /// <summary>
-/// The iOS head's services as the app reaches them: crash reporting and the remote configuration.
+/// The iOS head's services as the app reaches them: crash reporting, the remote configuration and the
+/// member's country found from the location.
 /// </summary>
 public class HeadServicesTests
 {
@@ -29,5 +33,31 @@ public class HeadServicesTests
 
         Assert.Contains("Welcome back", home);
         Assert.DoesNotContain("[My perks]", home);
+    }
+
+    [Fact]
+    public void At_start_the_country_where_the_device_is_becomes_the_apps_country_code_kept_encoded()
+    {
+        using var run = new AppRun();
+        run.Environment["IOS_HOST_LOCATION"] = "43.65,-79.38";
+        run.Environment["IOS_HOST_LOCATION_AUTH"] = "authorized";
+
+        run.Run("show");
+
+        var keychain = JsonSerializer.Deserialize<Dictionary<string, string>>(File.ReadAllText(Path.Combine(run.DataFolder, "Keychain.json")))!;
+        Assert.NotEqual("CA", keychain["app_country_code"]);
+        Assert.Equal("CA", SupportedCountry.GetDecryptedCountryCode(keychain["app_country_code"]));
+    }
+
+    [Fact]
+    public void A_country_code_kept_encoded_decodes_to_itself_and_neither_side_changes_a_code_already_in_its_form()
+    {
+        var encoded = SupportedCountry.GetEncryptedCountryCode("MX");
+
+        Assert.NotEqual("MX", encoded);
+        Assert.Equal("MX", SupportedCountry.GetDecryptedCountryCode(encoded));
+        Assert.Equal(encoded, SupportedCountry.GetEncryptedCountryCode(encoded));
+        Assert.Equal("MX", SupportedCountry.GetDecryptedCountryCode("MX"));
+        Assert.Null(SupportedCountry.GetEncryptedCountryCode(null));
     }
 }

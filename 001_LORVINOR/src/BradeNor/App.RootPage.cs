@@ -43,6 +43,8 @@ namespace BradeNor
             window.Deactivated += OnDeactivated;
             Connectivity.ConnectivityChanged += OnConnectivityChanged;
             Services.GetRequiredService<IStateMachine>().StateEntered += HandleStateChange;
+            // The member's country, which the app keeps as its country code, is found anew at each start.
+            _ = Services.GetRequiredService<IUserLocationService>().GetUserCountryLocationAsync();
             return window;
         }
 

@@ -46,7 +46,10 @@ public class FavoriteClubs
 
 public record Place(string Id, string Name, string Region, string Country, List<string> PostalCodes, double Latitude, double Longitude);
 
-public record Feature(string Id, string Type, string Text, [property: JsonPropertyName("place_name")] string PlaceName, double[] Center);
+public record Feature(string Id, string Type, string Text, [property: JsonPropertyName("place_name")] string PlaceName, double[] Center, List<FeatureContext> Context);
+
+/// <summary>A place around a geocoded one: its country ("country.ID", with its code in lower case).</summary>
+public record FeatureContext(string Id, [property: JsonPropertyName("short_code")] string ShortCode);
 
 public record HomeClubRequest(string ClubId);
 
@@ -270,7 +273,8 @@ public class Clubs : IEndpoints
         });
 
         // The geocoding web API: "{text}.json" finds places by name or postal code, "{lon},{lat}.json"
-        // the place nearest to a position. Answers GeoJSON features with their centre as [lon, lat].
+        // the place nearest to a position. Answers GeoJSON features with their centre as [lon, lat] and
+        // their country in their context.
         app.MapGet("/geocoding/v5/mapbox.places/{search}", (string search, string country, Store store) =>
         {
             var text = Uri.UnescapeDataString(search.EndsWith(".json") ? search[..^5] : search).Trim();
@@ -286,7 +290,8 @@ public class Clubs : IEndpoints
                 return Results.Ok(new
                 {
                     Type = "FeatureCollection",
-                    Features = places.Select(p => new Feature(p.Id, "Feature", p.Name, $"{p.Name}, {p.Region}", [p.Longitude, p.Latitude]))
+                    Features = places.Select(p => new Feature(p.Id, "Feature", p.Name, $"{p.Name}, {p.Region}", [p.Longitude, p.Latitude],
+                        [new FeatureContext($"country.{p.Country}", p.Country.ToLowerInvariant())]))
                 });
             }
         });

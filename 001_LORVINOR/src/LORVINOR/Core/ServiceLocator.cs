@@ -13,5 +13,7 @@ namespace LORVINOR.Core
         public static IServiceProvider Current => IPlatformApplication.Current?.Services;
 
         public static T GetRequiredService<T>() => BradeNor.DependencyContainer.Resolve<T>();
+
+        public static T Resolve<T>() => BradeNor.DependencyContainer.Resolve<T>();
     }
 }

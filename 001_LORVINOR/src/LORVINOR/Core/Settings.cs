@@ -81,6 +81,7 @@ namespace LORVINOR.Core
             services.AddSingleton<Crashlytics.Firebase.FirebaseCrashlyticsProvider, LORVINOR.iOS.Services.Firebase.FirebaseCrashlyticsProviderIOS>();
             services.AddSingleton<IRemoteConfiguration, LORVINOR.iOS.Services.Firebase.FirebaseRemoteConfiguration>();
             services.AddSingleton<ILocalize, LORVINOR.iOS.Services.LocalizeiOS>();
+            services.AddSingleton<IUserLocationService, LORVINOR.Forms.Services.UserLocationService>();
 
             // home and menus
             services.AddSingleton<IFeatureAvailability, FeatureAvailability>();

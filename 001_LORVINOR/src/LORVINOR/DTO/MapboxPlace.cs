@@ -30,6 +30,28 @@ namespace LORVINOR.DTO
 
         [JsonIgnore, XmlIgnore]
         public bool IsHistory => false;
+
+        /// <summary>
+        /// The places the place lies in, its country among them.
+        /// </summary>
+        public List<MapboxContext> Context { get; set; } = [];
+
+        /// <summary>
+        /// The code of the place's country (upper case); null where the answer names none.
+        /// </summary>
+        [JsonIgnore, XmlIgnore]
+        public string CountryCode => Context?.FirstOrDefault(c => c.Id?.StartsWith("country", StringComparison.Ordinal) == true)?.ShortCode?.ToUpperInvariant();
+    }
+
+    /// <summary>
+    /// A place around a geocoded place; a country's id starts with "country".
+    /// </summary>
+    public class MapboxContext
+    {
+        public string Id { get; set; }
+
+        [JsonProperty("short_code")]
+        public string ShortCode { get; set; }
     }
 
     /// <summary>

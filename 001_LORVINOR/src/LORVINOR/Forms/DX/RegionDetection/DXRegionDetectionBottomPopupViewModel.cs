@@ -47,7 +47,7 @@ public class DXRegionDetectionBottomPopupViewModel : ViewModelBase
         SupportedCountries = response.Response ?? new List<SupportedCountry>();
         _autoDetectedCountry = SupportedCountries.FirstOrDefault(c => c.CountryCode == RegionInfo.CurrentRegion.TwoLetterISORegionName);
         Regions = SupportedCountries.Select(c => new DXRegionItemModel(c)).ToList();
-        SelectHandler(_regions.FirstOrDefault(r => r.Region.CountryCode == _autoDetectedCountry.CountryCode));
+        SelectHandler(_regions.FirstOrDefault(r => r.Region.CountryCode == _autoDetectedCountry?.CountryCode));
     }
 
     private void SelectHandler(DXRegionItemModel arg)
