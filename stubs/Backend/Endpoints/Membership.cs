@@ -96,6 +96,7 @@ public class MembershipEndpoints : IEndpoints
                 var upgrades = MembershipOf(store, m) is { } s ? UpgradesOf(store, s) : new List<Plan>();
                 return Results.Ok(new
                 {
+                    MasterDescId = "UpgradeNow",
                     Offers = upgrades.Select(p => new { Code = "MILABEX", ProductId = p.Id, p.Name, p.MonthlyFee, p.AnnualFee, p.Benefits })
                 });
             }

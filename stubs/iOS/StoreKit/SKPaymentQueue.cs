@@ -48,6 +48,9 @@ public partial class SKPaymentQueue : NSObject
 
     public static SKPaymentQueue DefaultQueue { get; } = new();
 
+    /// <summary>Whether the device may make payments: it may (each payment is still answered unpaid).</summary>
+    public static bool CanMakePayments => true;
+
     /// <summary>Only a test sets this: the store then takes payments as paid.</summary>
     public bool ApprovesPayments { get; set; }
 

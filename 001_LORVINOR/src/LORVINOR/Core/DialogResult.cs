@@ -48,6 +48,23 @@ namespace LORVINOR.Core
         public override bool Equals(object obj) => obj is DialogResult other && other.GenericResult == GenericResult;
 
         public override int GetHashCode() => GenericResult.GetHashCode();
+
+        /// <summary>
+        /// An alert's OK button, and a confirmation given: the affirmative result.
+        /// </summary>
+        public static DialogResult OK => Affirmative;
+
+        public static DialogResult Confirmed => Affirmative;
+
+        /// <summary>
+        /// A confirmation's answer: affirmative when confirmed.
+        /// </summary>
+        public static implicit operator DialogResult(bool confirmed) => confirmed ? Affirmative : Negative;
+
+        /// <summary>
+        /// Whether the member took the affirmative button.
+        /// </summary>
+        public static implicit operator bool(DialogResult result) => result == Affirmative;
     }
 
     public enum GenericDialogResult

@@ -22,5 +22,13 @@ namespace LORVINOR.Core
         /// Which of the debug page's addresses the HTTP connection check asks next.
         /// </summary>
         public const string NEXT_URL_TO_GET_CONNECTION_INFO = "next_url_to_get_connection_info";
+
+        public static class ServerConfig
+        {
+            /// <summary>
+            /// Whether the inbox reads the debug page's marketing service mock.
+            /// </summary>
+            public const string IsMockInboxServiceEnabled = "is_mock_inbox_service_enabled";
+        }
     }
 }

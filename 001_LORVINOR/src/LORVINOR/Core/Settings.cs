@@ -87,16 +87,12 @@ namespace LORVINOR.Core
             services.AddSingleton<IFeatureAvailability, FeatureAvailability>();
             services.AddSingleton<IAppConfiguration, AppConfiguration>();
             services.AddSingleton<IAuthService, AuthService>();
+            services.AddSingleton<LORVINOR.Core.Managers.IUserInformationManager, LORVINOR.Core.Managers.UserInformationManager>();
             services.AddSingleton<AppInboxService>();
             services.AddSingleton<IAppInboxService>(sp => sp.GetRequiredService<AppInboxService>());
             services.AddSingleton<INotificationCounterService>(sp => sp.GetRequiredService<AppInboxService>());
             services.AddSingleton<INavigationService, NavigationService>();
-            // The sign-in and location services are optional: no class implements them here.
-            services.AddSingleton<IDeeplinkService>(sp => new DeeplinkService(sp.GetRequiredService<IUserManager>(), sp.GetRequiredService<BradeNor.IDialogService>(),
-                sp.GetRequiredService<IFeatureAvailability>(), sp.GetRequiredService<LORVINOR.Forms.Upgrade.IMembershipUpgradeHandler>(), sp.GetRequiredService<IDeviceService>(),
-                sp.GetRequiredService<INavigationService>(), sp.GetService<IAuthService>(), sp.GetRequiredService<IOnboardRouter>(), sp.GetRequiredService<IPerksService>(),
-                sp.GetRequiredService<Interfaces.IDayPassCheckerService>(), sp.GetRequiredService<IKVPStoreService>(), sp.GetRequiredService<LORVINOR.Forms.DX.Workouts.IWorkoutsService>(),
-                sp.GetRequiredService<IPFX>(), sp.GetService<Interfaces.IUserLocationService>(), sp.GetRequiredService<BradeNor.IBlackCardGuestManager>(), sp.GetRequiredService<IEssentialsService>()));
+            services.AddSingleton<IDeeplinkService, DeeplinkService>();
             services.AddSingleton<IDeprecationService, LORVINOR.Forms.Services.DeprecationService>();
             services.AddSingleton<ContentPagesService>();
             services.AddSingleton<IContentfulService>(sp => sp.GetRequiredService<ContentPagesService>());

@@ -49,6 +49,11 @@ namespace LORVINOR.Forms
         Task PopModalAsync();
 
         /// <summary>
+        /// Goes back from the page on top.
+        /// </summary>
+        Task NavigateBackAsync();
+
+        /// <summary>
         /// Runs the action at the tab bar root (the member's home): at once when it shows, else once the pages over it
         /// have closed.
         /// </summary>

@@ -32,6 +32,8 @@ public partial class NavigationService : INavigationService
         });
     }
 
+    public Task NavigateBackAsync() => MainThread.InvokeOnMainThreadAsync(() => Shell.Current.Navigation.PopAsync());
+
     public Task CollapsePopupAsync() => MainThread.InvokeOnMainThreadAsync(() => Shell.Current.Navigation.PopAsync());
 
     /// <summary>

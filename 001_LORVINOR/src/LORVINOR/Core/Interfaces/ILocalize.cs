@@ -5,5 +5,10 @@ namespace LORVINOR.Core.Interfaces
     /// </summary>
     public interface ILocalize
     {
+        /// <summary>
+        /// The call to action of a subscription configuration: the app's text of its description id, in the
+        /// device's language.
+        /// </summary>
+        Task<string> GetConfigurationCTA(string masterDescId);
     }
 }

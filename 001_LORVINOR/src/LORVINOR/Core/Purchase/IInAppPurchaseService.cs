@@ -7,7 +7,7 @@ namespace LORVINOR.Core.Purchase
     /// Buying and restoring subscriptions through the device's app store. A purchase ends in
     /// SubscriptionFinished with its state and the plan bought.
     /// </summary>
-    public interface IInAppPurchaseService
+    public partial interface IInAppPurchaseService
     {
         event Action<PurchaseState, AbstractBffSubscription> SubscriptionFinished;
 

@@ -24,6 +24,15 @@ public abstract partial class DebugViewModelBase
     protected IDebugHandler DebugHandler { get; }
 
     /// <summary>
+    /// Whether the page is busy loading (the view model's busy state).
+    /// </summary>
+    public State ViewState
+    {
+        get => IsBusy ? State.Loading : State.Normal;
+        set => IsBusy = value == State.Loading;
+    }
+
+    /// <summary>
     /// Sends the page's request; a subclass says what it sends and how it reads the answer.
     /// </summary>
     protected virtual Task SendAsync() => Task.CompletedTask;
@@ -43,6 +52,15 @@ public abstract partial class DebugViewModelBase
             LogException(ex);
         }
     }
+}
+
+/// <summary>
+/// Whether a debug page shows what it has or is loading.
+/// </summary>
+public enum State
+{
+    Normal,
+    Loading
 }
 
 /// <summary>

@@ -1,3 +1,5 @@
+using System.Runtime.CompilerServices;
+using LORVINOR.Core;
 using LORVINOR.Core.Constants;
 using LORVINOR.Core.Inbox;
 using LORVINOR.Core.Mocks;
@@ -16,7 +18,7 @@ public class InboxMessagesDebugSettingsViewModel : ViewModelBase
     /// Both services are static so every instance of this page reuses the same real and mocked
     /// service objects.
     /// </summary>
-    private static ISalesforceService DefaultSalesforceService = new SalesforceService();
+    private static ISalesforceService DefaultSalesforceService = LORVINOR.iOS.Services.Salesforce.SalesforceService.Instance;
     private static SalesforceServiceMock MockedSalesforceService = new SalesforceServiceMock();
 
     [MethodImpl(MethodImplOptions.NoInlining)]

@@ -5,7 +5,7 @@ using UIKit;
 
 namespace LORVINOR.iOS.Services
 {
-    public class LocalizeiOS : ILocalize
+    public partial class LocalizeiOS : ILocalize
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public LocalizeiOS()

@@ -5,8 +5,6 @@ using LORVINOR.Utilities;
 using RenvaLor;
 using Microsoft.Extensions.DependencyInjection;
 using LORVINOR.Core.Constants;
-using LORVINOR.Core.Utilities;
-using LORVINOR.Core.Interfaces.LocalServices;
 using LORVINOR.Models.DTO.PFX.MobileService;
 using System.Collections.ObjectModel;
 using LORVINOR.Core.Interfaces.Services;
@@ -15,13 +13,11 @@ using System.Windows.Input;
 using LORVINOR.Core.Managers;
 using BradeNor;
 using UIKit;
-using LORVINOR.Core.Mobile;
 using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Storage;
-using LORVINOR.Core.Managers.Navigation;
 
 namespace LORVINOR.Forms.Debug.KeytagDebug;
 

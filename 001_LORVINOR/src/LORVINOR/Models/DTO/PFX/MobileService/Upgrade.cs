@@ -31,6 +31,11 @@ namespace LORVINOR.Models.DTO.PFX.MobileService
     /// </summary>
     public class SubscriptionConfiguration
     {
+        /// <summary>
+        /// The id of the configuration's description: the app's text of its call to action.
+        /// </summary>
+        public string MasterDescId { get; set; }
+
         public List<SubscriptionOffer> Offers { get; set; } = new();
     }
 

@@ -1,0 +1,10 @@
+namespace LORVINOR.Forms.Debug;
+
+public partial class InboxMessagesDebugSettingsPage
+{
+    public InboxMessagesDebugSettingsPage()
+    {
+        InitializeComponent();
+        BindingContext = new InboxMessagesDebugSettingsViewModel();
+    }
+}
