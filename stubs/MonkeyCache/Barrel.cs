@@ -36,6 +36,13 @@ namespace MonkeyCache
                 File.Delete(PathOf(k));
         }
 
+        /// <summary>Removes every entry.</summary>
+        public void EmptyAll()
+        {
+            foreach (var path in Directory.GetFiles(_folder, "*.json"))
+                File.Delete(path);
+        }
+
         /// <summary>Every stored entry, expired or not.</summary>
         public List<Banana> GetBananas() =>
             Directory.GetFiles(_folder, "*.json")

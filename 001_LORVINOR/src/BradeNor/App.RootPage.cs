@@ -80,6 +80,11 @@ namespace BradeNor
             : Services.GetRequiredService<IStateMachine>().IsExploring ? RootPages.UnauthHome
             : RootPages.Login;
 
+        /// <summary>
+        /// The home is built anew, so it reads what the app keeps again.
+        /// </summary>
+        public void ResetHomePageFlags() => _ = MoveToRootPage(anew: true);
+
         static Page CreateRootPage(RootPages rootPage) => rootPage switch
         {
             RootPages.Home => CreateHomePage(ActivatorUtilities.CreateInstance<DXDashboardViewModel>(Services), true),

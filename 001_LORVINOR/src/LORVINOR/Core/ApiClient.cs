@@ -17,7 +17,7 @@ namespace LORVINOR.Core
 
         public ApiClient(IConfiguration configuration)
         {
-            _http = new HttpClient { BaseAddress = new Uri(configuration["ApiServerBaseUri"]), Timeout = TimeSpan.FromSeconds(30) };
+            _http = new HttpClient(new HttpClientHandler { CookieContainer = LORVINOR.Forms.ServiceHelper.Cookies }) { BaseAddress = new Uri(configuration["ApiServerBaseUri"]), Timeout = TimeSpan.FromSeconds(30) };
         }
 
         public Task<PFXResponse<T>> GetAsync<T>(string path) => SendAsync<T>(HttpMethod.Get, path, null);

@@ -43,6 +43,11 @@ namespace LORVINOR.Forms
 		void ShowSettingsRedirectPopup(string title, string description);
 
 		/// <summary>
+		/// Whether the app may notify the member, asking them when they haven't allowed it.
+		/// </summary>
+		Task<bool> CheckAndRequestNotificationPermission();
+
+		/// <summary>
 		/// Whether the permission is granted, asking the member for it when it has not been decided.
 		/// </summary>
 		Task<bool> CheckPermissionAsync<TPermission>() where TPermission : BasePlatformPermission, new();

@@ -5,32 +5,43 @@ namespace LORVINOR.Forms
     public partial class TemporaryControlsViewModel : ViewModelBase
     {
         /// <summary>
-        /// A debug page the picker offers, by its title.
+        /// A debug page the picker offers, by its title, and the hub's command that opens it.
         /// </summary>
-        public record Screen(string Title, Func<Page> CreatePage);
+        public record Screen(string Title, ICommand Command, object Parameter = null);
 
-        public List<Screen> Screens { get; } =
+        List<Screen> _screens;
+
+        public List<Screen> Screens => _screens ??=
         [
-            new("HTTP connection info", () => new Debug.HttpConnectionInfoPage()),
-            new("Common CTA debug", () => new CommonCtaDebugPage()),
-            new("Deep links test", () => new BradeNor.Debug.DeepLinks.DeepLinksTestPage("https://app.example.com/")),
-            new("App config settings", () => new BradeNor.Debug.AppConfigSettings.Views.AppConfigSettingsPage()),
-            new("Cache", () => new BradeNor.Debug.CacheDebug.CacheDebugPage()),
-            new("Stripe debug", () => new BradeNor.Features.Debug.Stripe.Views.StripeDebugPage()),
-            new("Common logs", () => new Debug.CommonLogsView()),
-            new("Feature toggles", () => new BradeNor.Debug.FeatureToggles.FeatureTogglesPage()),
-            new("Animations", () => new AnimationsTestPage()),
-            new("Documents debug", () => new BradeNor.Features.Debug.DocumentsDebugPage()),
-            new("Payment history generator", () => new BradeNor.Debug.PaymentHistoryGeneratorPage()),
-            new("Proxy", () => new BradeNor.Debug.ProxyDebug.ProxyDebugPage()),
-            new("Border benchmark", () => new BradeNor.Debug.Benchmarks.BorderBenchmarkPage()),
-            new("Clip benchmark", () => new BradeNor.Debug.Benchmarks.ClipBenchmarkPage()),
+            new("HTTP connection info", ConnectionInfoCommand),
+            new("Common CTA debug", OpenCtaDebugCommand),
+            new("Deep links test", DeepLinksTestCommand, "https://app.example.com/"),
+            new("App config settings", AppConfigSettingsCommand),
+            new("Cache", CacheDebugCommand),
+            new("Stripe debug", StripeCommand),
+            new("Common logs", new Command(async () => await Shell.Current.Navigation.PushAsync(new Debug.CommonLogsView()))),
+            new("Logs", OpenLogsCommand),
+            new("Feature toggles", ShowFeatureTogglesPageCommand),
+            new("Animations", OpenAnimationsPageCommand),
+            new("Documents debug", DocumentsDebugSettingsCommand),
+            new("Payment history generator", PaymentHistoryGeneratorCommand),
+            new("Proxy", ProxyDebugCommand),
+            new("Border benchmark", BorderBenchmarkCommand),
+            new("Clip benchmark", ClipBenchmarkCommand),
+            new("In-club join indicator", InClubJoinIndicatorDebugCommand),
+            new("Keytag debug", ShowKeytagDebugPageCommand),
+            new("Inbox messages debug", InboxMessagesDebugSettingsCommand),
+            new("Image resizing test", ImageResizingTestCommand),
+            new("Check-ins debug", CheckInsDebugSettingsCommand),
+            new("Location debug", LocationDebugPageCommand),
+            new("Update personal information", OpenPersonalInfoPageCommand),
+            new("Web join flow", WebJoinFlowHtmlCommand),
+            new("Program details", ShowProgramDetailsCommand),
+            new("Page result", PageResultCommand),
         ];
 
-        public ICommand MemoryReportCommand { get; } =
-            new Command(async () => await Shell.Current.Navigation.PushAsync(new BradeNor.Debug.MemoryReport.MemoryReportDebugPage()));
+        BradeNor.IDialogService DialogService => BradeNor.DependencyContainer.Resolve<BradeNor.IDialogService>();
 
-        public ICommand SelectedScreenCommand { get; } =
-            new Command<Screen>(async screen => await Shell.Current.Navigation.PushAsync(screen.CreatePage()));
+        public ICommand SelectedScreenCommand { get; } = new Command<Screen>(screen => screen.Command.Execute(screen.Parameter));
     }
 }

@@ -1,17 +1,6 @@
 using LORVINOR.Core;
-using LORVINOR.Features.FeatureToggle;
-using LORVINOR.Features.Gift;
-using LORVINOR.Features.Humm;
-using LORVINOR.Features.Images;
-using LORVINOR.Features.Inbox;
-using LORVINOR.Features.Locations;
-using LORVINOR.Features.Payment;
-using LORVINOR.Features.Recommendations;
-using LORVINOR.Features.Scanner;
-using LORVINOR.Features.Search;
-using LORVINOR.Features.ServiceDowntime;
-using LORVINOR.Features.Share;
 using LORVINOR.Utilities;
+using BradeNor.Resources;
 using System.Windows.Input;
 
 namespace LORVINOR.Forms
@@ -60,14 +49,14 @@ namespace LORVINOR.Forms
 
         public TemporaryControlsViewModel()
         {
-            ShowFeatureTogglesPageCommand = new Command(async () => await Shell.Current.Navigation.PushAsync(new FeatureToggleDebugPage()));
-            AppConfigSettingsCommand = new Command(async () => await Shell.Current.Navigation.PushAsync(new AppConfigDebugPage()));
+            ShowFeatureTogglesPageCommand = new Command(async () => await Shell.Current.Navigation.PushAsync(new BradeNor.Debug.FeatureToggles.FeatureTogglesPage()));
+            AppConfigSettingsCommand = new Command(async () => await Shell.Current.Navigation.PushAsync(new BradeNor.Debug.AppConfigSettings.Views.AppConfigSettingsPage()));
             ClearCacheCommand = new Command(async () => await ClearCache());
             ClearSecureStoreCommand = new Command(async () => await ClearSecureStore());
-            OpenCtaDebugCommand = new Command(async () => await Shell.Current.Navigation.PushAsync(new CtaDebugPage()));
-            OpenLogsCommand = new Command(async () => await Shell.Current.Navigation.PushAsync(new LogsPage()));
-            InClubJoinIndicatorDebugCommand = new Command(async () => await Shell.Current.Navigation.PushAsync(new InClubJoinIndicatorDebugPage()));
-            ConnectionInfoCommand = new Command(async () => await Shell.Current.Navigation.PushAsync(new DebugConnectionInfoPage()));
+            OpenCtaDebugCommand = new Command(async () => await Shell.Current.Navigation.PushAsync(new CommonCtaDebugPage()));
+            OpenLogsCommand = new Command(async () => await Shell.Current.Navigation.PushAsync(new CommonLogsPage()));
+            InClubJoinIndicatorDebugCommand = new Command(async () => await Shell.Current.Navigation.PushAsync(new InClubJoinIndicator()));
+            ConnectionInfoCommand = new Command(async () => await Shell.Current.Navigation.PushAsync(new Debug.HttpConnectionInfoPage()));
             // TestCrashHandler runs synchronously inside an async lambda that never awaits, so its
             // exception faults the lambda instead of reaching the caller as a direct throw.
             TestCrashCommand = new Command(async () => TestCrashHandler());
@@ -75,32 +64,32 @@ namespace LORVINOR.Forms
             // The keytag page is built through ContentPageRouter with a parameter dictionary. The
             // buyer identity verification buttons are shown according to the feature toggle read
             // when the command runs.
-            ShowKeytagDebugPageCommand = new Command(async () => await Shell.Current.Navigation.PushAsync(ContentPageRouter.GetPageFor<KeytagDebugPage>(new()
+            ShowKeytagDebugPageCommand = new Command(async () => await Shell.Current.Navigation.PushAsync(ContentPageRouter.GetPageFor<Debug.KeytagDebug.KeytagDebugPage>(new()
             {
                 { QDKeyConstants.SHOW_BUYER_IDENTITY_VERIFICATION_BUTTONS, ToggleFeatures.IsBuyerIdentityVerificationEnabled() }
             })));
-            InboxMessagesDebugSettingsCommand = new Command(async () => await Shell.Current.Navigation.PushAsync(new InboxMessagesDebugPage()));
-            DocumentsDebugSettingsCommand =new Command(async () => await Shell.Current.Navigation.PushAsync(new InboxDocumentDebugPage()));
+            InboxMessagesDebugSettingsCommand = new Command(async () => await Shell.Current.Navigation.PushAsync(new Debug.InboxMessagesDebugSettingsPage()));
+            DocumentsDebugSettingsCommand =new Command(async () => await Shell.Current.Navigation.PushAsync(new BradeNor.Features.Debug.DocumentsDebugPage()));
             // Takes the deep-link path from the command parameter and passes it to the test page.
-            DeepLinksTestCommand = new Command<string>(async (path) => await Shell.Current.Navigation.PushAsync(new DeepLinksTestPage(path)));
-            ImageResizingTestCommand = new Command(async () => await Shell.Current.Navigation.PushAsync(new ImageResizingTestPage()));
-            CheckInsDebugSettingsCommand = new Command(async () => await Shell.Current.Navigation.PushAsync(new CheckInsDebugPage()));
-            PaymentHistoryGeneratorCommand = new Command(async () => await Shell.Current.Navigation.PushAsync(new PaymentHistoryGeneratorPage()));
-            LocationDebugPageCommand = new Command(async () => await Shell.Current.Navigation.PushAsync(new LocationDebugPage()));
-            OpenAnimationsPageCommand = new Command(async () => await Shell.Current.Navigation.PushAsync(new AnimationsDebugPage()));
-            OpenPersonalInfoPageCommand = new Command(async () => await Shell.Current.Navigation.PushAsync(new UpdatePersonalInformationDebugPage()));
+            DeepLinksTestCommand = new Command<string>(async (path) => await Shell.Current.Navigation.PushAsync(new BradeNor.Debug.DeepLinks.DeepLinksTestPage(path)));
+            ImageResizingTestCommand = new Command(async () => await Shell.Current.Navigation.PushAsync(new BradeNor.Debug.ImageResizing.CMSIImageResizingTestPage()));
+            CheckInsDebugSettingsCommand = new Command(async () => await Shell.Current.Navigation.PushAsync(new Debug.CheckInsDebugSettingsPage()));
+            PaymentHistoryGeneratorCommand = new Command(async () => await Shell.Current.Navigation.PushAsync(new BradeNor.Debug.PaymentHistoryGeneratorPage()));
+            LocationDebugPageCommand = new Command(async () => await Shell.Current.Navigation.PushAsync(new Debug.LocationDebugPage()));
+            OpenAnimationsPageCommand = new Command(async () => await Shell.Current.Navigation.PushAsync(new AnimationsTestPage()));
+            OpenPersonalInfoPageCommand = new Command(async () => await Shell.Current.Navigation.PushAsync(new BradeNor.DX.PersonalDetails.Details.PersonalDetailsPage()));
             GenerateLocalNotificationCommand = new Command(() => LocalNotification());
-            BorderBenchmarkCommand = new Command(async () => await Shell.Current.Navigation.PushAsync(new BorderBenchmarkPage()));
-            ClipBenchmarkCommand= new Command(async () => await Shell.Current.Navigation.PushAsync(new ClipBenchmarkPage()));
-            WebJoinFlowHtmlCommand = new Command(async () => await Shell.Current.Navigation.PushAsync(new WebJoinFlowHtmlPage()));
-            CacheDebugCommand = new Command(async () => await Shell.Current.Navigation.PushAsync(new CacheDebugPage()));
-            ProxyDebugCommand = new Command(async () => await Shell.Current.Navigation.PushAsync(new ProxyDebugPage()));
+            BorderBenchmarkCommand = new Command(async () => await Shell.Current.Navigation.PushAsync(new BradeNor.Debug.Benchmarks.BorderBenchmarkPage()));
+            ClipBenchmarkCommand= new Command(async () => await Shell.Current.Navigation.PushAsync(new BradeNor.Debug.Benchmarks.ClipBenchmarkPage()));
+            WebJoinFlowHtmlCommand = new Command(async () => await Shell.Current.Navigation.PushAsync(new BradeNor.Debug.WebJoinFlow.Views.WebJoinFlowDebugPage()));
+            CacheDebugCommand = new Command(async () => await Shell.Current.Navigation.PushAsync(new BradeNor.Debug.CacheDebug.CacheDebugPage()));
+            ProxyDebugCommand = new Command(async () => await Shell.Current.Navigation.PushAsync(new BradeNor.Debug.ProxyDebug.ProxyDebugPage()));
             StripeCommand = new Command(async () => await CrossStripe.Current.Show());
-            ShowProgramDetailsCommand = new Command(async () => await Shell.Current.Navigation.PushAsync(new ProgramDetailsDebugPage()));
-            BssPopupSettingsCommand = new Command(async ()=> await Shell.Current.Navigation.PushAsync(new BssPopupSettingsDebugPage()));
-            BssErrorCodesMappingCommand = new Command(async () => await Shell.Current.Navigation.PushAsync(new BssErrorCodesMappingDebugPage()));
-            PageResultCommand = new Command(async () => await Shell.Current.Navigation.PushAsync(new PageResultDebugPage()));
-            MemoryReportCommand = new Command(async () => await Shell.Current.Navigation.PushAsync(new MemoryUsageDebugPage()));
+            ShowProgramDetailsCommand = new Command(async () => await Shell.Current.Navigation.PushAsync(new Debug.ProgramDetailsDebugPage()));
+            BssPopupSettingsCommand = new Command(async ()=> await Shell.Current.Navigation.PushAsync(new BradeNor.Debug.BssPopupDebugSettingsPage()));
+            BssErrorCodesMappingCommand = new Command(async () => await Shell.Current.Navigation.PushAsync(new BradeNor.Debug.Bss.ErrorCodeMappingDebugPage()));
+            PageResultCommand = new Command(async () => await Shell.Current.Navigation.PushAsync(new BradeNor.Debug.PushPageResult.TestPageResult()));
+            MemoryReportCommand = new Command(async () => await Shell.Current.Navigation.PushAsync(new BradeNor.Debug.MemoryReport.MemoryReportDebugPage()));
 
             // The store service is resolved once here and used by ClearSecureStore. A missing
             // registration gives null from GetService.
@@ -123,7 +112,7 @@ namespace LORVINOR.Forms
             if (permitted)
             {
                 result = await DialogService.ShowConfirmAsync("Quick local notification will be created. Do you want to cancel all existing notifications?",
-                    "New notification", Strings.Ok, Strings.Cancel);
+                    "New notification", Strings.General_OkText, Strings.Cancel);
             }
             else
             {
@@ -173,7 +162,7 @@ namespace LORVINOR.Forms
                 // The white-label entries are emptied by key prefix as a separate step after
                 // EmptyAll.
                 CrossCache.Current.Empty(QDConstants.CACHE_KEY_PREFIX_WHITE_LABEL);
-                LORVINOR.Core.Realm.GlobalRealm.EmptyAll();
+                LORVINOR.Core.GlobalRealm.EmptyAll();
                 ServiceHelper.RemoveAllCookies();
                 // The home page flags are reset before popping to root, so the home page rebuilds
                 // its state from the emptied stores.
@@ -194,7 +183,7 @@ namespace LORVINOR.Forms
 
             if (result)
             {
-                _kvpStoreService.RemoveAll();
+                _kvpStoreService.RemoveAllData();
                 await Shell.Current.Navigation.PopToRootAsync();
             }
         }
@@ -236,17 +225,17 @@ namespace LORVINOR.Forms
             // missing, index stays -1 and the indexer below throws ArgumentOutOfRangeException.
             if (index == -1)
             {
-                index = _languages.FindIndex(l => l.Code.Equals("en"));
+                index = _languages.FindIndex(l => l.LanguageCode.Equals("en"));
             }
 
             // Labels keep the order of _languages, so a picker index maps straight back to
             // _languages[index].
-            Languages.ReplaceRange(_languages.Select(l => $"{l.DisplayName} ({l.Code})"));
+            Languages.Replace(_languages.Select(l => $"{l.Name} ({l.LanguageCode})"));
 
             // The backing fields are set directly, so SetProperty is bypassed and no change
             // notification is raised for the initial selection.
             _selectedIndex = index;
-            _selectedLanguage = _languages[index].Code;
+            _selectedLanguage = _languages[index].LanguageCode;
         }
     }
 }

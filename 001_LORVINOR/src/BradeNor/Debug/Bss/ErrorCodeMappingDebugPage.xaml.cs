@@ -1,8 +1,5 @@
 using LORVINOR.Core;
-using LORVINOR.Core.Services.Api;
-using LORVINOR.Core.Services.Bss;
 using LORVINOR.Forms;
-using BradeNor.Dependency;
 
 namespace BradeNor.Debug.Bss;
 

@@ -3,7 +3,6 @@ using System.Threading.Tasks;
 
 using FFImageLoading;
 using FFImageLoading.Maui;
-using FFImageLoading.Work;
 
 using Microsoft.Maui;
 using Microsoft.Maui.Controls;
@@ -78,7 +77,7 @@ public partial class CMSIImageResizingTestPage : ContentPageBase
 
             // Each load gets a new cache key, so a changed size or crop is never served from an
             // earlier cached result.
-            var cimageSource = new ImageResizingSource { ResizingCacheKey = UriCachingWebUrl.CreateWebUrl(), PreserveAspectRatio = false };
+            var cimageSource = new ImageResizingSource { ResizingCacheKey = UriCachingWebUrl.CreateWebUrl(UrlEntry.Text), PreserveAspectRatio = false };
 
             if (width > 0)
                 cimageSource.ResizingWidth = width;
