@@ -115,4 +115,44 @@ public class DebugTests
         Assert.Contains("== BorderBenchmarkPage", output);
         Assert.StartsWith("ClipBenchmarkPage", output.Split("\n== ")[^1]);
     }
+
+    [Fact]
+    public void The_keytag_debug_page_shows_a_typed_users_keytag_and_the_location_debug_page_the_offers_fees_and_calls_to_action()
+    {
+        using var run = InternalBuild();
+        var pages = run.Run([.. Menu, "tap Debug", "type screen Keytag debug", "type Login jamie.chen@example.com", "type Password Lift4Life",
+            "tap Show keytag", "show", "back", "type screen Location debug", "show"]).Split("\n== ");
+
+        Assert.Contains(pages, p => p.StartsWith("KeytagDebugPage") && p.Contains("[Pick file]\njamie.chen@example.com\n1000002\nBlack Card"));
+        Assert.StartsWith("LocationDebugPage: Location debug\n- Localized subscriptions prices:\n- black-card:24.99\n- CTA:\n- Upgrade now", pages[^1]);
+    }
+
+    [Fact]
+    public void The_web_join_flow_page_shares_the_join_flow_and_the_inbox_and_check_ins_debug_pages_sync_the_inbox_and_make_up_visits()
+    {
+        using var run = InternalBuild();
+        var output = run.Run([.. Menu, "tap Debug", "type screen Web join flow", "back", "type screen Inbox messages debug", "tap Mock inbox service", "back",
+            "type screen Check-ins debug", "tap Generate check-ins", "back", "type screen Logs", "back", "type screen Check-ins debug", "tap Mock check-ins service",
+            "type Check-ins count 3", "tap Generate check-ins", "back"]);
+
+        Assert.Contains("(system) share Share It  https://www.example.com/join/", output);
+        Assert.Contains("?render=inapp", output);
+        Assert.Contains("Inbox synced through SalesforceServiceMock", run.Log);
+        Assert.Contains("Tiles data uploaded: 0 visits", run.Log);
+        Assert.Contains("Tiles data uploaded: 5 visits", run.Log);
+    }
+
+    [Fact]
+    public void The_image_resizing_page_resets_its_sizes_and_the_hub_opens_the_in_club_join_personal_details_program_page_result_and_logs_pages()
+    {
+        using var run = InternalBuild();
+        var output = run.Run([.. Menu, "tap Debug", "type screen Image resizing test", "type Width 40", "type Crop width 10", "type Quality 50", "tap Reset", "show",
+            "tap Auto size", "back", "type screen In-club join indicator", "back", "type screen Update personal information", "back",
+            "type screen Program details", "back", "type screen Page result", "back", "type screen Logs"]);
+
+        Assert.Contains("== CMSIImageResizingTestPage: Image resizing test\n<Url: >\n<Width: >\n<Height: >\n<Quality: 100>\n(Auto size: off)\n<Crop width: >", output);
+        foreach (var page in new[] { "InClubJoinIndicator", "PersonalDetailsPage", "ProgramDetailsDebugPage", "TestPageResult" })
+            Assert.Contains($"== {page}", output);
+        Assert.StartsWith("CommonLogsPage", output.Split("\n== ")[^1]);
+    }
 }

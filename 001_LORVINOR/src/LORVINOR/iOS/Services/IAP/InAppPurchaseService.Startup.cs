@@ -17,7 +17,7 @@ namespace LORVINOR.iOS.Services.IAP
         public async Task<Dictionary<string, string>> GetSubscriptionIdAndFees()
         {
             var response = await BradeNor.DependencyContainer.Resolve<IPFX>().MobileService.GetSubscriptionConfiguration(SubscriptionProductType.MilaBex);
-            return (response.Response?.Offers ?? []).ToDictionary(o => o.ProductId, o => o.MonthlyFee.ToString("C", CultureInfo.CurrentCulture));
+            return (response.Response?.Offers ?? []).ToDictionary(o => o.ProductId, o => o.MonthlyFee.ToString("0.00", CultureInfo.InvariantCulture));
         }
     }
 }
