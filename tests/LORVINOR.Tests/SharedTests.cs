@@ -1,7 +1,7 @@
 namespace LORVINOR.Tests;
 
 /// <summary>
-/// Services the areas share: the device's permissions, the check of the app's version.
+/// Services the areas share: the device's permissions, the check of the app's version, the setup after sign-in.
 /// </summary>
 public class SharedTests
 {
@@ -38,5 +38,17 @@ public class SharedTests
         Assert.Contains("This version of the app is no longer supported", output);
         Assert.Contains("(system) app quit", output);
         Assert.DoesNotContain("? nothing to tap: Menu", output);
+    }
+
+    [Fact]
+    public void After_sign_in_the_app_asks_the_store_for_a_purchase_to_complete_which_it_has_not_paid()
+    {
+        using var run = new AppRun();
+
+        var page = AppRun.LastPage(run.Run([.. SignInTests.SignIn, "show"]));
+
+        Assert.StartsWith("\n== HomePage", page);
+        Assert.Contains("Restoring purchases from CheckPurchaseResult", run.Log);
+        Assert.Contains("The store has no paid purchase to complete", run.Log);
     }
 }

@@ -21,6 +21,11 @@ public static partial class Analytics
     public static void LogEvent(string eventName, params (string Name, object Value)[] parameters) =>
         TrackEvent(eventName, parameters.ToDictionary(p => p.Name, p => p.Value));
 
+    /// <summary>
+    /// Counts one more occurrence of what the designator names.
+    /// </summary>
+    public static void CreateDataPoint(string designator) => TrackEvent(designator);
+
     public static void LogEvent(string eventName, Exception exception) =>
         Log.Error(exception, "Analytics event {Event}", eventName);
 

@@ -10,6 +10,11 @@ namespace BradeNor.Resources {
                 return ResourceManager.GetString("NewUpdateAccept", resourceCulture);
             }
         }
+        internal static string UpgradeCompletedMessage {
+            get {
+                return ResourceManager.GetString("UpgradeCompletedMessage", resourceCulture);
+            }
+        }
         internal static string UnsupportedSoftwareMessage {
             get {
                 return ResourceManager.GetString("UnsupportedSoftwareMessage", resourceCulture);

@@ -10,6 +10,65 @@ namespace LORVINOR.Core
         public static IntentManager IntentManager { get; } = new();
 
         public static UserPropertiesService Analytics { get; } = new();
+
+        public static LORVINOR.Core.Purchase.PurchaseFlow PurchaseFlow { get; } = new();
+
+        public static FlowDialogService DialogService { get; } = new();
+
+        public static ILocalizationResourceManager LocalizationResourceManager => BradeNor.Resources.LocalizationResourceManager.Instance;
+
+        const string HasDigitalMembershipKey = "persisted_has_dm";
+
+        /// <summary>
+        /// Keeps on the device that the member holds the digital membership, for its content offline.
+        /// </summary>
+        public static Task InitiateDigitalMembership()
+        {
+            Preferences.Set(HasDigitalMembershipKey, true);
+            return Task.CompletedTask;
+        }
+    }
+
+    /// <summary>
+    /// An alert of a flow: its title, message and the button that goes on.
+    /// </summary>
+    public class FlowAlertDTO
+    {
+        public string Title { get; set; }
+        public string Message { get; set; }
+        public string PrimaryActionButtonTitle { get; set; }
+        public System.Windows.Input.ICommand PrimaryActionButtonCommand { get; set; }
+    }
+
+    /// <summary>
+    /// Shows a flow's alert; its button runs its command.
+    /// </summary>
+    public class FlowDialogService
+    {
+        public async Task ShowFlowAlertAsync(FlowAlertDTO alert)
+        {
+            var result = await BradeNor.DependencyContainer.Resolve<BradeNor.IDialogService>().ShowAlert(alert.Title, alert.Message, alert.PrimaryActionButtonTitle);
+            if (result == DialogResult.Affirmative && alert.PrimaryActionButtonCommand?.CanExecute(null) == true)
+                alert.PrimaryActionButtonCommand.Execute(null);
+        }
+
+        public Task HideFlowAlertAsync() => BradeNor.DependencyContainer.Resolve<BradeNor.IDialogService>().CloseTopBottomPopup();
+    }
+
+    /// <summary>
+    /// Refreshes the app's content from the backend when the copy it keeps is a day old.
+    /// </summary>
+    public static class TridionContentHydrator
+    {
+        const string RefreshedKey = "content_refreshed_at";
+
+        public static async Task RefreshContentAsNeeded()
+        {
+            if (DateTime.UtcNow - Preferences.Get(RefreshedKey, DateTime.MinValue) < TimeSpan.FromDays(1))
+                return;
+            Preferences.Set(RefreshedKey, DateTime.UtcNow);
+            await BradeNor.DependencyContainer.Resolve<IFeatureAvailability>().FetchFeaturesAsync();
+        }
     }
 
     /// <summary>
@@ -19,6 +78,11 @@ namespace LORVINOR.Core
     {
         Func<IReadOnlyDictionary<string, string>, Task> _handler;
         IReadOnlyDictionary<string, string> _pending;
+
+        /// <summary>
+        /// Takes the app to the path of one of its links.
+        /// </summary>
+        public void NavigateTo(string path) => NavigateTo(new Dictionary<string, string> { ["path"] = path });
 
         public void NavigateTo(Dictionary<string, string> parameters)
         {

@@ -13,6 +13,12 @@ namespace LORVINOR.Core
         bool IsOverdueBalance2024Implementation();
 
         /// <summary>
+        /// Whether the app shows the feature to the member: when their plan includes it.
+        /// </summary>
+        AppFeatures.FeatureAction IsAvailableFor(AppFeatures.AppFeature feature) =>
+            IsIncluded(feature.ToString()) ? AppFeatures.FeatureAction.Show : AppFeatures.FeatureAction.Hide;
+
+        /// <summary>
         /// Whether the features are read as they show in preview mode.
         /// </summary>
         void SetPreviewMode(bool isPreviewMode);

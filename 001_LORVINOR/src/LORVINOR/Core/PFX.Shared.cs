@@ -6,3 +6,11 @@ namespace LORVINOR.Core
             _api.GetAsync<ClientDeprecation>($"client-deprecation?os={os}");
     }
 }
+
+namespace LORVINOR.Core
+{
+    public partial class PFX
+    {
+        public PFXV7Client V7Client => new(_api);
+    }
+}

@@ -85,6 +85,9 @@ namespace LORVINOR.Core
             services.AddSingleton<IAppInboxService>(sp => sp.GetRequiredService<AppInboxService>());
             services.AddSingleton<INotificationCounterService>(sp => sp.GetRequiredService<AppInboxService>());
             services.AddSingleton<INavigationService, NavigationService>();
+            services.AddSingleton<IAfterLoginInitializationService>(sp => new AfterLoginInitializationService(sp.GetRequiredService<IUserManager>(),
+                sp.GetRequiredService<IFeatureAvailability>(), sp.GetRequiredService<IPFX>(), sp.GetRequiredService<LORVINOR.Core.Purchase.IInAppPurchaseService>(),
+                sp.GetRequiredService<INavigationService>(), sp.GetService<IUserLocationService>()));
             services.AddSingleton<IDeeplinkService, DeeplinkService>();
             services.AddSingleton<IDeprecationService, LORVINOR.Forms.Services.DeprecationService>();
             services.AddSingleton<ContentPagesService>();

@@ -1,17 +1,14 @@
 using System.Runtime.CompilerServices;
+using BradeNor;
 using LORVINOR.Core;
 using LORVINOR.Core.AppFeatures;
-using LORVINOR.Core.CrossAppEvents;
-using LORVINOR.Core.Enums;
 using LORVINOR.Core.Interfaces;
 using LORVINOR.Core.Purchase;
-using LORVINOR.Core.Purchase.Extensions;
 using LORVINOR.Extensions;
 using LORVINOR.Forms.Converters;
 using LORVINOR.Forms.Screens.Upgrade;
 using LORVINOR.Models;
 using LORVINOR.Models.DTO.PFX.MobileService;
-using LORVINOR.Models.DX;
 using LORVINOR.Utilities;
 using LORVINOR.Utilities.Logging;
 
@@ -121,7 +118,7 @@ public partial class AfterLoginInitializationService : IAfterLoginInitialization
         _inAppPurchaseService.SubscriptionFinished -= HandlePaymentResponse;
         _inAppPurchaseService.SupplementaryPurchaseFinished -= HandlePaymentResponse;
 
-        if (state != PurchaseState.SUCCESS)
+        if (state != PurchaseState.Success)
             return;
         // Only a successful digital membership creation goes further; any other outcome just
         // leaves the handler detached.
@@ -198,7 +195,7 @@ public partial class AfterLoginInitializationService : IAfterLoginInitialization
                 PrimaryActionButtonCommand = new Command(async () =>
                 {
                     // Apple keys open the Apple Watch path; every other key opens Wear OS.
-                    CoreServices.IntentManager.NavigateTo(key == WearableKey.APPLE ? Constants.URL.Path.APPLE_WATCH : Constants.URL.Path.WEAR_OS);
+                    CoreServices.IntentManager.NavigateTo(key == WearableKey.Apple ? Constants.URL.Path.APPLE_WATCH : Constants.URL.Path.WEAR_OS);
                     await CoreServices.DialogService.HideFlowAlertAsync();
                 }),
             }

@@ -10,11 +10,13 @@ namespace LORVINOR.Forms
         public const string TYPE_USER_PROPERTY = "user_property";
         public const string CallbackActionClick = "click";
         public const string CallbackClickContextNav = "nav";
+        public const string DIGITAL_MEMBERSHIP_PROP = "digital_membership";
     }
 
     public static class AnalyticsDesignators
     {
         public const string BRANCHIO_PING_EVENT = "branch_io_ping";
         public const string BRANCHIO_ERROR_EVENT = "branch_io_error";
+        public const string DIGITAL_MEMBERSHIPS_RC_RESTORED_PURCHASE_AFTER_AUTH = "digital_memberships_rc_restored_purchase_after_auth";
     }
 }

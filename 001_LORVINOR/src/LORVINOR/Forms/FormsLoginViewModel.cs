@@ -36,7 +36,7 @@ namespace LORVINOR.Forms
 
         /// <summary>
         /// After a good sign-in the app is told first, so it shows the member's home before the
-        /// signed-in state's own steps run.
+        /// signed-in state's own steps run; then what the app sets up after a sign-in.
         /// </summary>
         async Task LoginAsync()
         {
@@ -63,6 +63,7 @@ namespace LORVINOR.Forms
 
             (Application.Current as IAuthenticationManagerDelegate)?.OnLoginCompleted(LoginCompletionStatus.Success);
             _stateMachine.MoveToState(new LoggedInState(new User { UserData = response.Response }));
+            await BradeNor.DependencyContainer.Resolve<IAfterLoginInitializationService>().InitializeServices();
         }
     }
 }

@@ -52,6 +52,11 @@ namespace LORVINOR.Forms
         /// The page on screen, when it is one of the app's base pages.
         /// </summary>
         PFBasePage CurrentView { get; }
+
+        /// <summary>
+        /// Shows the app's page of that type, made with the data it opens with, over the one the member sees.
+        /// </summary>
+        void PresentLocalScreen<TPage>(object data) where TPage : Page;
     }
 
     /// <summary>

@@ -42,6 +42,9 @@ public partial class NavigationService : INavigationService
     /// </summary>
     public PFBasePage CurrentView => Shell.Current?.CurrentPage as PFBasePage;
 
+    public void PresentLocalScreen<TPage>(object data) where TPage : Page =>
+        MainThread.BeginInvokeOnMainThread(() => Shell.Current.Navigation.PushModalAsync((Page)Activator.CreateInstance(typeof(TPage), data)));
+
     /// <summary>
     /// The home page, when it is the page on screen.
     /// </summary>

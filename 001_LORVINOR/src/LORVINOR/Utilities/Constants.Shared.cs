@@ -17,6 +17,33 @@ namespace LORVINOR.Utilities
         /// </summary>
         public static string URL_STORE => PFConfigurationManager.GetAppSetting("ShareAppUrl");
 
+        /// <summary>
+        /// Kept on the device while the member holds the digital membership.
+        /// </summary>
+        public const string PERSISTED_HAS_DM_KEY = "persisted_has_dm";
+
+        /// <summary>
+        /// The member's digital membership, as analytics tells it.
+        /// </summary>
+        public static class DMStatus
+        {
+            public const string ACTIVE = "active";
+            public const string HIDE = "hide";
+            public const string INELIGIBLE = "ineligible";
+        }
+
+        public static class URL
+        {
+            /// <summary>
+            /// The paths of the app's links to the wearables' pages.
+            /// </summary>
+            public static class Path
+            {
+                public const string APPLE_WATCH = "wearables/apple-watch";
+                public const string WEAR_OS = "wearables/wear-os";
+            }
+        }
+
         public static class GeneralConstants
         {
             /// <summary>

@@ -11,6 +11,11 @@ namespace LORVINOR.Core.Purchase
     {
         event Action<PurchaseState, AbstractBffSubscription> SubscriptionFinished;
 
+        /// <summary>
+        /// A purchase besides the member's subscription (an add-on) ended.
+        /// </summary>
+        event Action<PurchaseState, AbstractBffSubscription> SupplementaryPurchaseFinished;
+
         void Initialize();
 
         void Shutdown();

@@ -13,6 +13,8 @@ namespace LORVINOR.iOS.Services.IAP
 
         public event Action<PurchaseState, AbstractBffSubscription> SubscriptionFinished;
 
+        public event Action<PurchaseState, AbstractBffSubscription> SupplementaryPurchaseFinished;
+
         /// <summary>
         /// Why the last purchase ended as it did; null when it went through.
         /// </summary>

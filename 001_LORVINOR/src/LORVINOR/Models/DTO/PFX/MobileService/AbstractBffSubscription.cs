@@ -9,4 +9,12 @@ namespace LORVINOR.Models.DTO.PFX.MobileService
 
         public string displayName { get; set; }
     }
+
+    /// <summary>
+    /// The digital membership the backend created from a purchase, with its order.
+    /// </summary>
+    public class BffDigitalMembershipCreatedResponse : AbstractBffSubscription
+    {
+        public string OrderId { get; set; }
+    }
 }
