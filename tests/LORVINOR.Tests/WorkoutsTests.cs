@@ -24,6 +24,19 @@ public class WorkoutsTests
     }
 
     [Fact]
+    public void A_member_whose_plan_includes_workouts_finds_those_picked_for_them_on_their_home_whose_see_all_lists_the_library()
+    {
+        using var run = new AppRun();
+
+        var output = run.Run([.. SignInTests.SignInAs("drew.ellis@example.com", "Stream2026"), "show", "tap See all", "tap Core Crusher", "show"]);
+
+        var home = output.Split("\n== ").Last(p => p.StartsWith("HomePage"));
+        Assert.Contains("Workouts for you\n[See all]\nDumbbell Upper Body\nUPPER BODY\nLower Body Burn\n", home);
+        Assert.Contains("== DXWorkoutsPage: All workouts\n[Full Body Starter]", output);
+        Assert.Contains("== WorkoutDetailsPage\nCore Crusher", AppRun.LastPage(output));
+    }
+
+    [Fact]
     public void A_member_without_a_fitness_profile_has_no_workouts_picked_so_their_landing_leaves_that_row_out()
     {
         using var run = new AppRun();

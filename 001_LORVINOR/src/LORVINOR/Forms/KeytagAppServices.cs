@@ -47,6 +47,11 @@ namespace LORVINOR.Forms
         /// Closes the modal page on top.
         /// </summary>
         Task PopModalAsync();
+
+        /// <summary>
+        /// Opens a page of the type with the view model, once the view model is set up.
+        /// </summary>
+        Task Push<TViewModel, TPage>(TViewModel viewModel, Action<TViewModel> setUp) where TViewModel : ViewModelBase where TPage : Page, new();
     }
 
     /// <summary>

@@ -10,6 +10,7 @@ namespace LORVINOR.Models
     {
         public string Id { get; set; }
         public string DefaultId => Id;
+        public string AssetID => Id;
         public string Name { get; set; }
         public string Trainer { get; set; }
         public TrainingType TrainingType { get; set; }
@@ -35,6 +36,9 @@ namespace LORVINOR.Models
         public string VideoUrl { get; set; }
         /// <summary>The collections the workout is in.</summary>
         public List<string> Category { get; set; } = new();
+        /// <summary>The workout's record in the device's database, while the member has one in progress.</summary>
+        [Newtonsoft.Json.JsonIgnore]
+        public Realms.RealmObject RealmRecord { get; set; }
     }
 
     /// <summary>

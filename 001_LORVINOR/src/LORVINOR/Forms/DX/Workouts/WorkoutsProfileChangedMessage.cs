@@ -6,3 +6,10 @@ namespace LORVINOR.Forms.DX.Workouts;
 public class WorkoutsProfileChangedMessage
 {
 }
+
+/// <summary>
+/// The workouts screen's tab changed (sent under <c>Constants.Messages.ChangeWorkoutsTabMessage</c> with the tab's workouts).
+/// </summary>
+public class ToggleWorkoutsTabMessage
+{
+}

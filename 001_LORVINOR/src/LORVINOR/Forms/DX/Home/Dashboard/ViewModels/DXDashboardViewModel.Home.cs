@@ -110,6 +110,7 @@ namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels
                 {
                     DashboardLayoutEntryKind.Section when entry.Index < DashboardSectionsViewModels.Count => DashboardSectionsViewModels[entry.Index].ParentSectionViewModel,
                     DashboardLayoutEntryKind.CallToAction => new DXCtaCardViewModel(entry.Template),
+                    DashboardLayoutEntryKind.Workouts => DashboardSectionsViewModels.Select(s => s.ParentSectionViewModel).OfType<DXWorkoutsSectionViewModel>().FirstOrDefault(),
                     DashboardLayoutEntryKind.DayPass when _featureAvailability.IsIncluded("DayPass") => new DXDayPassSectionViewModel(_navigationService, PageData),
                     DashboardLayoutEntryKind.NoWifi when _networkStatusRefreshView.IsOffline => new DXNoWifiSectionViewModel(),
                     _ => null

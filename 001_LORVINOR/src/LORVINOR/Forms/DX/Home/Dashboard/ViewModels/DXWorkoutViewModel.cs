@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using LORVINOR.Core.Utils;
 using LORVINOR.Models;
-using LORVINOR.Models.Enums;
 using static LORVINOR.Core.ApplicationConstants.Values.AnalyticValues.Events;
 using static LORVINOR.Core.Const.WorkoutsConst;
 using static LORVINOR.Core.Utils.BrandSpecificLogicProvider;
@@ -12,7 +11,7 @@ namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels
     /// <summary>
     /// Read-only tile projection of a PredefinedRoutine for the dashboard workout rows.
     /// </summary>
-    public class DXWorkoutViewModel
+    public partial class DXWorkoutViewModel
     {
         private readonly PredefinedRoutine _source;
 
@@ -57,7 +56,7 @@ namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels
 
         public string BackgroundImage => _source.BackgroundImage;
 
-        public bool IsNewWorkout => _source.Tags?.Any(tag => Constants.NewWorkoutTags.IsNewWorkout(tag.Name)) is true;
+        public bool IsNewWorkout => _source.Tags?.Any(tag => NewWorkoutTags.IsNewWorkout(tag.Name)) is true;
 
         /// <summary>
         /// Uses the first tag containing "REC" or equal to NEW_RELEASES, with underscores turned

@@ -9,7 +9,6 @@ using LORVINOR.Forms.DX.Perks;
 using LORVINOR.Forms.DX.ReferFriend;
 using LORVINOR.Forms.DX.Workouts;
 using LORVINOR.Models;
-using LORVINOR.Models.Enums;
 using BradeNor;
 using static LORVINOR.Core.ApplicationConstants.Values;
 using static LORVINOR.Core.ApplicationConstants.Values.AnalyticValues.Events;
@@ -108,7 +107,7 @@ namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels
                 // feature check throws inside the continuation and the section is not updated.
                 _featureAvailability.IsFeatureAvailableAsync(PFFeatures.AdaptiveWorkoutsV2).ContinueWith(task =>
                 {
-                    var isAdaptiveWorkoutsV2Available = task.Result.IsAvailable;
+                    var isAdaptiveWorkoutsV2Available = task.Result.Enabled;
                     bool isContentEmpty;
                     if (isAdaptiveWorkoutsV2Available)
                     {
@@ -155,7 +154,7 @@ namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels
         {
             _featureAvailability.IsFeatureAvailableAsync(PFFeatures.AdaptiveWorkoutsV2).ContinueWith(task =>
             {
-                var isAdaptiveWorkoutsV2Available = task.Result.IsAvailable;
+                var isAdaptiveWorkoutsV2Available = task.Result.Enabled;
 
                 if (!isAdaptiveWorkoutsV2Available)
                 {
@@ -205,7 +204,7 @@ namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels
             }
 
             var viewModels = routines.Select(r => new DXWorkoutViewModel(r));
-            WorkoutsCollection.AddRange(viewModels);
+            Workouts.AddRange(viewModels);
         }
 
         #endregion

@@ -8,7 +8,7 @@ namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels
     /// Dashboard section listing workouts with a show-all action. Derived sections may override the
     /// commands, the show-all flag and RefreshData.
     /// </summary>
-    public class DXWorkoutsSectionViewModelBase : ViewModelBase, IHomeSection
+    public partial class DXWorkoutsSectionViewModelBase : ViewModelBase, IHomeSection
     {
         readonly IUserManager _userManager;
         readonly ICommand _showAllCommand;

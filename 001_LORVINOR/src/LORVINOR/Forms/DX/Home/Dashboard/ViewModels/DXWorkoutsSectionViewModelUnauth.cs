@@ -2,18 +2,15 @@ using System.Linq;
 using LORVINOR.Core;
 using LORVINOR.Models;
 using static LORVINOR.Core.ApplicationConstants.Values;
-using static LORVINOR.Core.ApplicationConstants.Values.AnalyticValues.Events.Labels;
 using static LORVINOR.Core.ApplicationConstants.Values.AnalyticValues.Events.Sections;
 using static LORVINOR.Core.ApplicationConstants.Values.AnalyticValues.Screens;
 using static LORVINOR.Core.Utils.BrandSpecificLogicProvider;
 using LORVINOR.Core.Utils;
-using LG = PFLocalization.Resources.AppResources;
-using R = PFLocalization.Resources.ResourceIDs.Application;
 using static LORVINOR.Core.ApplicationConstants.Values.AnalyticValues.Events;
 
 namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels
 {
-    public class DXWorkoutsSectionViewModelUnauth : DXWorkoutsSectionViewModelBase
+    public partial class DXWorkoutsSectionViewModelUnauth : DXWorkoutsSectionViewModelBase
     {
         private readonly IAppConfiguration _appConfiguration;
 

@@ -12,9 +12,19 @@ namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels
 
     public partial class DXWorkoutsSectionViewModel
     {
+        /// <summary>
+        /// The workouts picked for the member: the section asks for them at once, and hears when they change.
+        /// </summary>
         public DXWorkoutsSectionViewModel(INavigationService navigationService, PageData pageData)
         {
+            _navigationService = navigationService;
+            _workoutsService = BradeNor.DependencyContainer.Resolve<LORVINOR.Forms.DX.Workouts.IWorkoutsService>();
+            _featureAvailability = BradeNor.DependencyContainer.Resolve<LORVINOR.Core.IFeatureAvailability>();
+            SubscribeToChanges();
+            _ = LoadRecommendedWorkoutsAsync();
         }
+
+        async Task LoadRecommendedWorkoutsAsync() => RecommendedWorkoutsLoaded((await _workoutsService.GetWorkoutsForYou()).Routines, false);
     }
 
     public partial class DXDayPassSectionViewModel : DXDayPassSectionViewModelBase

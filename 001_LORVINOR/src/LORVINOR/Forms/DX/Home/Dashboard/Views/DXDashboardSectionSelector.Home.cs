@@ -39,6 +39,8 @@ public partial class DXDashboardSectionSelector
         DXBenefitsSectionViewModelBase => _dxBenefitsSectionView,
         DXTheLatestSectionViewModelBase => _dxTheLatestSectionView,
         DXTutorialsSectionViewModel => _dxTutorialsSectionView,
+        DXWorkoutsSectionViewModelBase => _dxWorkoutsSectionView,
+        DXWorkoutsTutorialsLockedViewModel => _dxWorkoutsTutorialsLockedView,
         DXVirtualTourViewModelBase => _dxVirtualTourView,
         DXJustForYouSectionViewModelBase => _dxJustForYouSectionView,
         DXMembershipPlansSectionViewModel => _dxMembershipPlansSectionView,
