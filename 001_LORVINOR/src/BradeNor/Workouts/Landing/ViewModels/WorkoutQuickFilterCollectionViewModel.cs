@@ -1,15 +1,10 @@
 using CommunityToolkit.Mvvm.Messaging;
 using LORVINOR.Forms.DX.Workouts.ViewModels.TabsContent;
 using LORVINOR.Models;
-using BradeNor.Constants;
-using BradeNor.Navigation;
-using BradeNor.Workouts.Routines.Messaging;
-using BradeNor.Workouts.Routines.Pages;
-using BradeNor.Workouts.Routines.ViewModels;
 
 namespace BradeNor.Workouts.Landing.ViewModels;
 
-public class WorkoutQuickFilterCollectionViewModel : WorkoutQuickFilterCollectionViewModelBase
+public partial class WorkoutQuickFilterCollectionViewModel : WorkoutQuickFilterCollectionViewModelBase
 {
 	private async Task ProcessUpdatedWorkoutQuickFilterAsync(
 		double totalAvailableWidth,

@@ -11,7 +11,10 @@ namespace BradeNor.Workouts.Landing.ViewModels
 		{
 			SelectCommand = selectCommand;
 			_excludedFilters = [.. excludedFilters];
-			QuickFilterChips = Enum.GetValues<QuickFilterType>().Except(_excludedFilters).Select(t => new WorkoutQuickFilterViewModel(t)).ToList();
+			QuickFilterChips = CreateQuickFilterChips();
 		}
+
+		protected List<WorkoutQuickFilterViewModel> CreateQuickFilterChips() =>
+			Enum.GetValues<QuickFilterType>().Except(_excludedFilters).Select(t => new WorkoutQuickFilterViewModel(t)).ToList();
 	}
 }

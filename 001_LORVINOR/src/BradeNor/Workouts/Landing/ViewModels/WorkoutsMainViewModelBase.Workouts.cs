@@ -29,7 +29,7 @@ public abstract partial class WorkoutsMainViewModelBase
         });
         FilterCommand = new Command(() => _ = WorkoutsNavigation.OpenFilterAsync(UserInterestManager.GetHomeL3Filters()));
         TutorialsCommand = new Command(() => _ = Navigation.PushAsync(new TutorialListPage()));
-        QuickFilter = new WorkoutQuickFilterCollectionViewModelBase(new Command<WorkoutQuickFilterViewModel>(SelectQuickFilter));
+        QuickFilter = new WorkoutQuickFilterCollectionViewModel(new Command<WorkoutQuickFilterViewModel>(SelectQuickFilter));
         PropertyChanged += (_, e) =>
         {
             if (e.PropertyName == nameof(CollectionsToDisplay))
@@ -38,6 +38,20 @@ public abstract partial class WorkoutsMainViewModelBase
     }
 
     protected IWorkoutsService WorkoutsService { get; }
+
+    /// <summary>
+    /// What decides how the landing's rows show their cards: the member's plan and the kind of workouts.
+    /// </summary>
+    public MainWorkoutsCollection WorkoutCollection { get; } = new();
+
+    /// <summary>
+    /// Whether the member is on the free plan, whose premium workouts are locked.
+    /// </summary>
+    public bool IsFreePlan => TrainerManager.FreemiumEnabled;
+
+    public bool IsPremiumIntroWorkouts { get; protected set; }
+
+    public bool IsCardioWorkouts { get; protected set; }
 
     /// <summary>
     /// Each row's "see all" opens all the row's workouts.
@@ -80,4 +94,17 @@ public abstract partial class WorkoutsMainViewModelBase
         else
             _ = WorkoutsNavigation.OpenListAsync(null, chip.Text, focusArea is null ? null : new() { [GroupType.FocusArea] = [focusArea] });
     }
+}
+
+/// <summary>
+/// How the landing's rows show their cards: locked for a member on the free plan, as premium intro
+/// workouts, or as cardio ones.
+/// </summary>
+public class MainWorkoutsCollection
+{
+    public bool IsFreePlan { get; set; }
+
+    public bool IsPremiumIntroWorkouts { get; set; }
+
+    public bool IsCardioWorkouts { get; set; }
 }

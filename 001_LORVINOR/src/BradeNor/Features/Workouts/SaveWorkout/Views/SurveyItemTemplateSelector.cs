@@ -16,7 +16,7 @@ public partial class SurveyItemTemplateSelector : DataTemplateSelector
 
 	public SurveyItemTemplateSelector()
 	{
-		VoteTemplate = new DataTemplate(() => new SurveyRateView());
+		VoteTemplate = new DataTemplate(() => new SurveyVoteView());
 
 		EmailTemplate = new DataTemplate(() => new SurveyEmailView());
 	}

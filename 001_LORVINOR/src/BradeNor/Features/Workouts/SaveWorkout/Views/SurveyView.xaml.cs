@@ -30,7 +30,7 @@ public partial class SurveyView : Grid
                 {
                     Highlighted = IndicatorItemData.DatabindingStyleOverride.ToEquatable(new List<(BindableProperty, object?)>
                     {
-                        (IndicatorItem.BackgroundProperty, IndicatorItemData.SelectedColor),
+                        (IndicatorItemView.BackgroundProperty, IndicatorItemData.SelectedColor),
                     }),
                 };
 

@@ -5,7 +5,7 @@ namespace LORVINOR.Forms.DX.ActivityHistory.Converters
     /// <summary>
     /// Maps an activity type to a row background color.
     /// </summary>
-    public class ActivityTypeToBackgroundColorConverter : IValueConverter
+    public partial class ActivityTypeToBackgroundColorConverter : IValueConverter
     {
     }
 }

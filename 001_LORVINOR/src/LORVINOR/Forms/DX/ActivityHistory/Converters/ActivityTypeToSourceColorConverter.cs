@@ -5,7 +5,7 @@ namespace LORVINOR.Forms.DX.ActivityHistory.Converters
     /// <summary>
     /// Maps an activity type to the color of the source label.
     /// </summary>
-    public class ActivityTypeToSourceColorConverter : IValueConverter
+    public partial class ActivityTypeToSourceColorConverter : IValueConverter
     {
     }
 }

@@ -20,6 +20,11 @@ public partial class PredefinedRoutineViewModel
 
     public ICommand Command { get; }
 
+    /// <summary>
+    /// How the card's row shows its cards.
+    /// </summary>
+    public WorkoutCollectionDisplayType DisplayType => _displayType;
+
     public PredefinedRoutineViewModel Self => this;
 
     /// <summary>
