@@ -52,6 +52,11 @@ namespace LORVINOR.Forms
         /// Opens a page of the type with the view model, once the view model is set up.
         /// </summary>
         Task Push<TViewModel, TPage>(TViewModel viewModel, Action<TViewModel> setUp) where TViewModel : ViewModelBase where TPage : Page, new();
+
+        /// <summary>
+        /// The page on screen, when it is one of the app's base pages.
+        /// </summary>
+        PFBasePage CurrentView { get; }
     }
 
     /// <summary>
