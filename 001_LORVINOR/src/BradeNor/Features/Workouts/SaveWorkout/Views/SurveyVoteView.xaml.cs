@@ -16,7 +16,7 @@ public partial class SurveyVoteView : Grid
     private void SetValueHandler(bool value)
     {
         SetValueAction?.Invoke(value);
-        ViewModel.Value = value;
+        ViewModel.IsThumbUp = value;
         // The two thumbs are always opposite: true selects up, false selects down.
         ThumbUp.IsSelected = value;
         ThumbDown.IsSelected = !value;

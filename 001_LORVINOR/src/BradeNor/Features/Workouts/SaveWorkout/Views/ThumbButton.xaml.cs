@@ -10,7 +10,7 @@ public class ThumbButton : TouchableBorder
     public bool IsSelected
     {
         // The selected state uses the Active100 resource color; unselected uses Light80.
-        set => Content.BorderColor = value ? ResourcesExtension.GetColor("Active100") : ResourcesExtension.GetColor("Light80");
+        set => ((Frame)Content).BorderColor = value ? ResourcesExtension.GetColor("Active100") : ResourcesExtension.GetColor("Light80");
     }
 
     public ThumbButton()

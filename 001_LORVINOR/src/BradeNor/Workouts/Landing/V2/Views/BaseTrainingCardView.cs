@@ -90,7 +90,7 @@ public abstract partial class BaseTrainingCardView : Grid
     }
     
 
-    private void ResetTouchBehavior() => Touch.Reset();
+    private void ResetTouchBehavior() => Touch.ResetTouchBehavior();
 
     protected BaseTrainingCardView()
     {

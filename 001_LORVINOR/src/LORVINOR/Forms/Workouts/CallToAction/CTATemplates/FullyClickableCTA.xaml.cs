@@ -1,7 +1,3 @@
-using LORVINOR.Core.Interfaces.DX.ContentGateway;
-using LORVINOR.Core.ServiceLocator;
-using LORVINOR.Forms.ContentGateway.ConcreteViewModels;
-
 namespace LORVINOR.Forms.Workouts.CallToAction.CTATemplates;
 
 public partial class FullyClickableCTA : CMSCachedImage
