@@ -22,6 +22,8 @@ public class HomeTests
         Assert.Contains("New classes this month", home);
         Assert.Contains("[Using the smith machine]", home);
         Assert.Contains("Virtual tour", home);
+        // A classic plan doesn't include the workouts section.
+        Assert.DoesNotContain("Workouts for you", home);
         // A classic plan doesn't include guest passes: the benefits section shows them locked.
         Assert.Contains("[Invite guest]\nUnlock access", home);
     }

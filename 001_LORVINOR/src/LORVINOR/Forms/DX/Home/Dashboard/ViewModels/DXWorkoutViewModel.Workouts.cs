@@ -1,4 +1,3 @@
-using LORVINOR.Forms.DX;
 using Realms;
 
 namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels
