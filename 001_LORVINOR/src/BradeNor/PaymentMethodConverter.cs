@@ -1,6 +1,7 @@
 using Microsoft.Maui.Controls;
-using LORVINOR.Core;
-using LORVINOR.Maui.StateHandlers;
+using System.Globalization;
+using LORVINOR.Forms.BillingInfo.Extensions;
+using LORVINOR.Models.DTO.PFX.CdeService;
 
 namespace BradeNor
 {
@@ -9,5 +10,13 @@ namespace BradeNor
     /// </summary>
     public class PaymentMethodConverter : IValueConverter
     {
+        /// <summary>
+        /// A method on file reads as its details ("Visa ending in 1111, expires 08/29"); anything else as nothing.
+        /// </summary>
+        public object Convert(object value, Type targetType, object parameter, CultureInfo culture) =>
+            (value as PfxPaymentMethod)?.GetDetails();
+
+        public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture) =>
+            throw new NotSupportedException();
     }
 }

@@ -16,6 +16,11 @@ public partial class ContentPageBase
 
     public TransitionType TransitionType { get; set; }
 
+    /// <summary>
+    /// Whether the page has been cleaned up.
+    /// </summary>
+    protected bool IsDisposed { get; private set; }
+
     public BackButtonBehavior BackButtonBehavior
     {
         get => Shell.GetBackButtonBehavior(this);

@@ -275,6 +275,7 @@ public partial class ContentPageBase : ContentPage, ICleanupable, IFlowControlle
 
     protected virtual void OnPageCleanup()
     {
+        IsDisposed = true;
     }
 
     #region Custom Controls

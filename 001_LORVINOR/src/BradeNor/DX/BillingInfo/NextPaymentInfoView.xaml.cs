@@ -1,7 +1,4 @@
 using System.Runtime.CompilerServices;
-using LORVINOR.Forms.Support;
-using BradeNor.DX.Shared.Helpers;
-using BradeNor.Resources.Localization;
 
 namespace BradeNor.DX.BillingInfo;
 

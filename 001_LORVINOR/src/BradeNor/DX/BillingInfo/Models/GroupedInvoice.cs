@@ -1,12 +1,11 @@
-using LORVINOR.Forms.PaymentHistory.Models;
-using PF.Utilities;
+using LORVINOR.Utilities;
 
 namespace BradeNor.DX.BillingInfo.Models
 {
     /// <summary>
     /// One titled group of invoice items, suitable as a grouped list section.
     /// </summary>
-    public class GroupedInvoice : SmartObservableCollection<InvoiceItem>
+    public partial class GroupedInvoice : SmartObservableCollection<InvoiceItem>
     {
         /// <summary>
         /// Heading shown for this group; nothing here sets or checks it, so it may be null.

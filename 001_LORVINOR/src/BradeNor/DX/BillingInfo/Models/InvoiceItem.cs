@@ -7,7 +7,7 @@ namespace BradeNor.DX.BillingInfo.Models
     /// <summary>
     /// One invoice row built from a service invoice.
     /// </summary>
-    public class InvoiceItem
+    public partial class InvoiceItem
     {
         private string _description;
         /// <summary>

@@ -1,6 +1,4 @@
 using System.Runtime.CompilerServices;
-using BradeNor.DX.Shared.Services.Interfaces;
-using BradeNor.DX.Shared.Database;
 
 namespace BradeNor.DX.BillingInfo.MX.Views;
 

@@ -1,7 +1,5 @@
 using System.Runtime.CompilerServices;
 using PF.Models.DTO.PFX.CdeService;
-using BradeNor.DX.Shared.Services.Interfaces;
-using BradeNor.Resources.Localization;
 
 namespace BradeNor.DX.BillingInfo.ZN.ViewModels;
 

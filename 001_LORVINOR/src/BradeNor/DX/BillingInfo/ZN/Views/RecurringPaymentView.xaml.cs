@@ -1,7 +1,6 @@
 using System.CodeDom.Compiler;
 using Microsoft.Maui.Controls.Xaml;
 using Microsoft.Maui.Graphics;
-using PF.Types;
 
 namespace BradeNor.DX.BillingInfo.ZN.Views
 {

@@ -7,12 +7,8 @@ using CommunityToolkit.Mvvm.Messaging;
 using LORVINOR.Forms;
 using LORVINOR.Forms.BillingInfo.Models;
 
-using BradeNor.Cache;
 using BradeNor.Services;
 using BradeNor.DX.BillingInfo.ZN.ViewModels;
-using BradeNor.Messages;
-using BradeNor.Utilities;
-using BradeNor.ViewModels;
 
 namespace BradeNor.DX.BillingInfo.ZN.Views
 {

@@ -2,17 +2,11 @@ using System.CodeDom.Compiler;
 using Microsoft.Maui.Controls.Xaml;
 using Microsoft.Maui.Graphics;
 
-using PF.Commands;
 using PF.Extensions;
+
 using LORVINOR.Forms;
-using LORVINOR.Forms.Core.ViewControls;
-using LORVINOR.Forms.QuickPayment.Models;
-using PF.Clients;
-using PF.Types;
-using BradeNor.CustomControls.ValidationEntry;
 
 using BradeNor.DX.BillingInfo.ZN.ViewModels;
-using BradeNor.Resources.Strings;
 
 namespace BradeNor.DX.BillingInfo.ZN.Views
 {

@@ -6,8 +6,6 @@ using Microsoft.Maui.Graphics;
 using LORVINOR.Forms.CustomControls;
 
 using BradeNor.DX.BillingInfo.ZN.ViewModels;
-using BradeNor.Messages;
-using BradeNor.Resources.Strings;
 
 namespace BradeNor.DX.BillingInfo.MX.Views.BillingInfoTab
 {

@@ -4,7 +4,6 @@ using Microsoft.Maui.Graphics;
 
 using BradeNor.DX.BillingInfo.ZN.ViewModels;
 using CommunityToolkit.Mvvm.Messaging;
-using BradeNor.Messages;
 
 namespace BradeNor.DX.BillingInfo.MX.Views.BillingInfoTab
 {

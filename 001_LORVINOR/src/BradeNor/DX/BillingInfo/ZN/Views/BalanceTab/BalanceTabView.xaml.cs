@@ -6,7 +6,6 @@ using Microsoft.Maui.Graphics;
 using LORVINOR.Forms.CustomControls;
 
 using BradeNor.DX.BillingInfo.ZN.ViewModels;
-using BradeNor.Messages;
 
 namespace BradeNor.DX.BillingInfo.ZN.Views.BalanceTab
 {
