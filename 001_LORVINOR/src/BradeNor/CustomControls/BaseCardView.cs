@@ -29,4 +29,14 @@ public abstract class BaseCardView : ExtendedBorder
     public Color CardBorderColor { set => SetValue(CardBorderColorProperty, value); }
     public Color CardColor { set => SetValue(CardColorProperty, value); }
     public bool HasBorder { set => SetValue(HasBorderProperty, value); }
+
+    /// <summary>
+    /// Gives the card its colours once its markup is loaded: its fill, and its stroke when it has a border.
+    /// </summary>
+    protected void Init()
+    {
+        BackgroundColor = (Color)GetValue(CardColorProperty);
+        if ((bool)GetValue(HasBorderProperty))
+            Stroke = (Color)GetValue(CardBorderColorProperty);
+    }
 }

@@ -1,3 +1,4 @@
+using BradeNor.Logging;
 using Color = Microsoft.Maui.Graphics.Color;
 
 namespace BradeNor.CustomControls;

@@ -41,7 +41,7 @@ namespace BradeNor.BillingInfo.Views
         {
             // Only the history collection and the load state affect the rendered rows; other
             // property changes are ignored.
-            if (e.PropertyName is not (nameof(PaymentHistoryViewModel.PaymentHistory) or nameof(PaymentHistoryViewModel.State)))
+            if (e.PropertyName is not (nameof(PaymentHistoryViewModel.BillingHistory) or nameof(PaymentHistoryViewModel.PageState)))
             {
                 return;
             }
@@ -51,12 +51,12 @@ namespace BradeNor.BillingInfo.Views
             HistoryView.Children.Clear();
 
             // In any state other than Loaded the list stays empty.
-            if (((PaymentHistoryViewModel)HistoryView.BindingContext).State is not PaymentListState.Loaded)
+            if (((PaymentHistoryViewModel)HistoryView.BindingContext).PageState is not ContentViewState.Success)
             {
                 return;
             }
 
-            foreach (PaymentHistoryItemViewModel payment in ((PaymentHistoryViewModel)HistoryView.BindingContext).PaymentHistory)
+            foreach (PaymentHistoryItemViewModel payment in ((PaymentHistoryViewModel)HistoryView.BindingContext).BillingHistory)
             {
                 HistoryView.Add(new PaymentHistoryItemView { BindingContext = payment });
             }

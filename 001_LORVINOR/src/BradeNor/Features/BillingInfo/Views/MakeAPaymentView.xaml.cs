@@ -9,7 +9,6 @@ using LORVINOR.Forms.BillingInfo.Models;
 
 namespace BradeNor.Features.BillingInfo.Views;
 
-[XamlFilePath("Features/BillingInfo/Views/MakeAPaymentView.xaml")]
 public partial class MakeAPaymentView : ExtendedScrollView
 {
     #region Construction

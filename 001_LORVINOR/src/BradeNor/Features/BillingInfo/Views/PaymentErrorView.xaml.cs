@@ -6,7 +6,6 @@ using BradeNor.CustomControls;
 
 namespace BradeNor.Features.BillingInfo.Views;
 
-[XamlFilePath("Features/BillingInfo/Views/PaymentErrorView.xaml")]
 public partial class PaymentErrorView : ExtendedBorder
 {
     /// <summary>
