@@ -62,16 +62,16 @@ namespace LORVINOR.Forms
 
         void Back() => Shell.Current.Navigation.PopAsync();
 
-        void SetPayment(PaymentMethod value)
+        void SetPayment(LORVINOR.Models.DTO.PFX.CdeService.PaymentMethod value)
         {
             _currentPaymentMethod = value;
             RaisePropertyChanged(nameof(IsCardPaymentSelected));
             RaisePropertyChanged(nameof(IsBankPaymentSelected));
         }
 
-        void SetPaymentBank() => CurrentPaymentMethod = PaymentMethod.BankAccount;
+        void SetPaymentBank() => CurrentPaymentMethod = LORVINOR.Models.DTO.PFX.CdeService.PaymentMethod.BankAccount;
 
-        void SetPaymentCreditCard() => CurrentPaymentMethod = PaymentMethod.Card;
+        void SetPaymentCreditCard() => CurrentPaymentMethod = LORVINOR.Models.DTO.PFX.CdeService.PaymentMethod.Card;
 
         static string Required(string value, string error) => string.IsNullOrWhiteSpace(value) ? error : string.Empty;
 

@@ -58,12 +58,12 @@ namespace LORVINOR.Forms
         private bool _isVisibleCardPayment;
         private bool _isVisibleBankPayment;
 
-        private PaymentMethod _currentPaymentMethod;
+        private LORVINOR.Models.DTO.PFX.CdeService.PaymentMethod _currentPaymentMethod;
 
         private readonly string[] AccountTypes;
         private Action<bool> _saveDataHandle;
 
-        public PaymentMethod CurrentPaymentMethod
+        public LORVINOR.Models.DTO.PFX.CdeService.PaymentMethod CurrentPaymentMethod
         {
             set => SetPayment(value);
         }
@@ -71,9 +71,9 @@ namespace LORVINOR.Forms
         /// <summary>
         /// Both flags read the selected method, so exactly one of them is true at a time.
         /// </summary>
-        public bool IsCardPaymentSelected => _currentPaymentMethod == PaymentMethod.Card;
+        public bool IsCardPaymentSelected => _currentPaymentMethod == LORVINOR.Models.DTO.PFX.CdeService.PaymentMethod.Card;
 
-        public bool IsBankPaymentSelected => _currentPaymentMethod == PaymentMethod.BankAccount;
+        public bool IsBankPaymentSelected => _currentPaymentMethod == LORVINOR.Models.DTO.PFX.CdeService.PaymentMethod.BankAccount;
 
         public bool IsVisibleBankLayout
         {
@@ -225,10 +225,10 @@ namespace LORVINOR.Forms
 
             // Set default selected tab (Bank or Card)
             CurrentPaymentMethod =
-                preferences.PaymentMethod == PaymentMethod.BankAccount &&
-                paymentMethods.Any(x => x.PaymentMethod == PaymentMethod.BankAccount)
-                    ? PaymentMethod.BankAccount
-                    : PaymentMethod.Card;
+                preferences.PaymentMethod == LORVINOR.Models.DTO.PFX.CdeService.PaymentMethod.BankAccount &&
+                paymentMethods.Any(x => x.PaymentMethod == LORVINOR.Models.DTO.PFX.CdeService.PaymentMethod.BankAccount)
+                    ? LORVINOR.Models.DTO.PFX.CdeService.PaymentMethod.BankAccount
+                    : LORVINOR.Models.DTO.PFX.CdeService.PaymentMethod.Card;
 
             #endregion
         }
@@ -297,7 +297,7 @@ namespace LORVINOR.Forms
         private async void SaveBillingHandle()
         {
             // Check all entries not empty and entry values are valid
-            if (_isVisibleBankLayout && _currentPaymentMethod == PaymentMethod.BankAccount)
+            if (_isVisibleBankLayout && _currentPaymentMethod == LORVINOR.Models.DTO.PFX.CdeService.PaymentMethod.BankAccount)
                 if (string.IsNullOrEmpty(_firstNameBank) || _firstNameBankError != string.Empty ||
                     string.IsNullOrEmpty(_lastNameBank) || _lastNameBankError != string.Empty ||
                     string.IsNullOrEmpty(_accountType) ||
@@ -332,10 +332,10 @@ namespace LORVINOR.Forms
                     CardExpiryDate = _expires,
                     CardNumber = _numberCard.SpacesRemoved(),
                     CardSecurityCode = _securityCode,
-                    PaymentMethod = PaymentMethod.Card
+                    PaymentMethod = LORVINOR.Models.DTO.PFX.CdeService.PaymentMethod.Card
                 } : new Payment()
                 {
-                    PaymentMethod = PaymentMethod.BankAccount,
+                    PaymentMethod = LORVINOR.Models.DTO.PFX.CdeService.PaymentMethod.BankAccount,
                     FirstName = _firstNameBank,
                     LastName = _lastNameBank,
                     AccountType = _pfxService.GetMappingValue(AccountTypeSource, _accountType),
@@ -351,7 +351,7 @@ namespace LORVINOR.Forms
             // selected.
             if (_isVisibleCardPayment)
             {
-                payment.PaymentMethod = PaymentMethod.Card;
+                payment.PaymentMethod = LORVINOR.Models.DTO.PFX.CdeService.PaymentMethod.Card;
                 payment.CardExpiryDate = _expires;
                 payment.CardNumber = _numberCard.SpacesRemoved();
                 payment.CardSecurityCode = _securityCode;
@@ -361,7 +361,7 @@ namespace LORVINOR.Forms
             }
             else
             {
-                payment.PaymentMethod = PaymentMethod.BankAccount;
+                payment.PaymentMethod = LORVINOR.Models.DTO.PFX.CdeService.PaymentMethod.BankAccount;
                 payment.FirstName = _firstNameBank;
                 payment.LastName = _lastNameBank;
                 payment.AccountType = _pfxService.GetMappingValue(AccountTypeSource, _accountType);
@@ -374,7 +374,7 @@ namespace LORVINOR.Forms
 
             // Exactly one of BankPayment and CardPayment is set, matching the method of the
             // payment being sent; the other stays null.
-            if ((await _pfxService.BffRepository.AddCustomerPayment(HomePageViewModel.CustomerGuid, new BffPaymentInformation() { PaymentMethods = new BffPaymentMethods() { PaymentMethod = payment.PaymentMethod, BillingInformation = billingInfo.BillingData, BankPayment = payment.PaymentMethod == PaymentMethod.BankAccount ? payment : null, CardPayment = payment.PaymentMethod == PaymentMethod.Card ? payment : null } })).IsSuccess)
+            if ((await _pfxService.BffRepository.AddCustomerPayment(HomePageViewModel.CustomerGuid, new BffPaymentInformation() { PaymentMethods = new BffPaymentMethods() { PaymentMethod = payment.PaymentMethod, BillingInformation = billingInfo.BillingData, BankPayment = payment.PaymentMethod == LORVINOR.Models.DTO.PFX.CdeService.PaymentMethod.BankAccount ? payment : null, CardPayment = payment.PaymentMethod == LORVINOR.Models.DTO.PFX.CdeService.PaymentMethod.Card ? payment : null } })).IsSuccess)
                 NotifySaveCommand();
         }
 

@@ -6,6 +6,8 @@ using LORVINOR.Models.DTO.PFX.CdeService;
 
 namespace LORVINOR.Forms.BillingInfo.Extensions
 {
+    using PaymentMethod = LORVINOR.Models.DTO.PFX.CdeService.PaymentMethod;
+
     /// <summary>
     /// Texts of payment methods and their slots.
     /// </summary>
