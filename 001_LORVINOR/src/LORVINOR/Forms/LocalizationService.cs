@@ -8,6 +8,16 @@ namespace LORVINOR.Forms
     public static partial class LocalizationService
     {
         public static DXLocalizationService DXLocalizationService { get; } = new();
+
+        /// <summary>
+        /// The texts the screens share, by their resource name.
+        /// </summary>
+        public static CommonTexts Common { get; } = new();
+    }
+
+    public class CommonTexts
+    {
+        public string this[string name] => Strings.ResourceManager.GetString(name);
     }
 
     /// <summary>

@@ -2,7 +2,7 @@ using LORVINOR.Forms;
 
 namespace BradeNor.BillingInfo.ViewModels
 {
-    public class AddCreditCardViewModel : AddPaymentBaseViewModel
+    public partial class AddCreditCardViewModel : AddPaymentBaseViewModel
     {
         /// <summary>
         /// Shows or hides the card/bank chooser.
@@ -32,8 +32,8 @@ namespace BradeNor.BillingInfo.ViewModels
         private void SelectPaymentHandler(PaymentMethod method)
         {
             // Exactly one form is visible; any method other than BankAccount shows the card form.
-            IsBankPaymentSelected = method is PaymentMethod.BankAccount;
-            IsCardPaymentSelected = method is not PaymentMethod.BankAccount;
+            IsBankPaymentSelected = method is PaymentMethod.Bank;
+            IsCardPaymentSelected = method is not PaymentMethod.Bank;
         }
 
         protected override void ResetSecurityCode()

@@ -4,6 +4,7 @@ using CommunityToolkit.Mvvm.Input;
 using LORVINOR.Core;
 using LORVINOR.Forms;
 using LORVINOR.Forms.DX;
+using BradeNor.BillingInfo.Views;
 
 namespace BradeNor.BillingInfo.ViewModels
 {
@@ -52,7 +53,58 @@ namespace BradeNor.BillingInfo.ViewModels
         public string MainErrorText
         {
             get => _mainErrorText;
-            set => SetProperty(ref _mainErrorText, value);
+            set
+            {
+                SetProperty(ref _mainErrorText, value);
+                IsMainErrorVisible = !string.IsNullOrEmpty(value);
+            }
+        }
+
+        /// <summary>
+        /// Shows or hides the backend's error over the form.
+        /// </summary>
+        public virtual bool IsMainErrorVisible
+        {
+            set
+            {
+                if (MainError is not null)
+                    MainError.IsVisible = value;
+            }
+        }
+
+        /// <summary>
+        /// The page's views the form shows and hides: its chooser of card or bank, its two forms, the
+        /// backend's error with its separator, and the scroll view that holds them.
+        /// </summary>
+        public View SelectPaymentMethodView { protected get; set; }
+
+        public View BankAccountView { protected get; set; }
+
+        public View CreditCardView { protected get; set; }
+
+        public View MainError { protected get; set; }
+
+        public View MainErrorSeparator { protected get; set; }
+
+        public ScrollView ScrollView { protected get; set; }
+
+        public CreditCardEditView CreditCardForm { protected get; set; }
+
+        /// <summary>
+        /// Whether the page is on the screen.
+        /// </summary>
+        protected bool Appearing { get; private set; }
+
+        public override void PageAppearing()
+        {
+            base.PageAppearing();
+            Appearing = true;
+        }
+
+        public override void PageDisappearing()
+        {
+            base.PageDisappearing();
+            Appearing = false;
         }
 
         public ICommand SelectCreditCardCommand { get; }

@@ -13,11 +13,20 @@ public partial class AddCreditCardPage : ContentPageBase
     public AddCreditCardPage(PaymentSlot slot, Action paymentMethodAdded)
     {
         InitializeComponent();
-        BindingContext = new AddPaymentBaseViewModel(slot, true, paymentMethodAdded, DependencyContainer.Resolve<LORVINOR.Core.IPFX>());
+        BindingContext = new AddCreditCardViewModel(slot, paymentMethodAdded, DependencyContainer.Resolve<LORVINOR.Core.IPFX>())
+        {
+            SelectPaymentMethodView = SelectPaymentMethodView,
+            CreditCardView = CreditCardEditView,
+            BankAccountView = BankAccountView,
+            MainError = MainError,
+            MainErrorSeparator = MainErrorSeparator,
+            ScrollView = ScrollView,
+            CreditCardForm = CreditCardEditView,
+        };
         ViewModel.ErrorViewModel.PropertyChanged += ScrollToErrorView;
     }
 
-    AddPaymentBaseViewModel ViewModel => (AddPaymentBaseViewModel)BindingContext;
+    AddCreditCardViewModel ViewModel => (AddCreditCardViewModel)BindingContext;
 
     protected override async void OnAppearing()
     {

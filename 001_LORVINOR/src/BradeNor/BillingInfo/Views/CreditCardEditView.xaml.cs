@@ -14,4 +14,11 @@ public partial class CreditCardEditView : VerticalStackLayout
     /// Scrolls the page to the first field whose check failed.
     /// </summary>
     public void ScrollToError() => this.ScrollToFirstError();
+
+    /// <summary>
+    /// The security code as entered; setting it replaces what the member typed.
+    /// </summary>
+    public string SecurityCode { set => SecurityCodeEntry.Text = value; }
+
+    public string SecurityCodeError { set => SecurityCodeErrorLabel.Text = value; }
 }
