@@ -1,31 +1,20 @@
 using LORVINOR.Core;
 using LORVINOR.Core.Constants;
-using LORVINOR.Core.Enums.MAP;
 using LORVINOR.Core.PFXModels.Constants;
 using LORVINOR.Forms;
 using LORVINOR.Forms.BillingInfo.Models;
-using LORVINOR.Forms.Constants.MAP;
 using LORVINOR.Forms.DX;
-using LORVINOR.Forms.DX.Forms;
-using LORVINOR.Forms.DX.Utils;
-using LORVINOR.Forms.Helpers;
-using LORVINOR.MobileApp.Services;
 using LORVINOR.Models;
 using LORVINOR.Models.DTO.PFX.MobileService;
-using LORVINOR.Models.DTO.PFX.MobileService.BSS;
-using LORVINOR.Models.DTO.Requests.MAP;
-using LORVINOR.Models.Enums.MAP;
-using LORVINOR.Models.Utils;
 using BradeNor.DX.BillingInfo.Models;
 using CommunityToolkit.Mvvm.Messaging;
-using LORVINOR.Framework.Contracts.Services;
 
 namespace BradeNor.DX.BillingInfo.Utils;
 
 /// <summary>
 /// Turns service error codes into user-facing messages, with one lookup table per payment flow.
 /// </summary>
-public static class BillingHelper
+public static partial class BillingHelper
 {
     #region Private Static Members
     /// <summary>
