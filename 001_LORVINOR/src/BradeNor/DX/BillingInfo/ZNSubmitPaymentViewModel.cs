@@ -2,13 +2,9 @@ using System.Collections.ObjectModel;
 using System.Runtime.CompilerServices;
 using System.Windows.Input;
 using LORVINOR.Forms;
-using LORVINOR.Forms.Support;
 using PF.Models.DTO.PFX.CdeService;
+using PaymentMethod = PF.Models.DTO.PFX.CdeService.PaymentMethod;
 using BradeNor.DX.BillingInfo.Models;
-using BradeNor.DX.Shared.Diagnostics;
-using BradeNor.DX.Shared.Extensions;
-using BradeNor.DX.Shared.Navigation;
-using BradeNor.Resources.Localization;
 
 namespace BradeNor.DX.BillingInfo;
 
@@ -21,8 +17,8 @@ public class ZNSubmitPaymentViewModel : ViewModelBase
 	private PaymentMethod _selectedPayment;
 
 	public PaymentMethod SelectedPayment { set => _selectedPayment = value; }
-	public decimal TotalAmount { set => OutputPropertyChanged(); }
-	public ObservableCollection<GroupedInvoice> Invoices { set => OutputPropertyChanged(); }
+	public decimal TotalAmount { set => RaisePropertyChanged(); }
+	public ObservableCollection<GroupedInvoice> Invoices { set => RaisePropertyChanged(); }
 
 	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.NoInlining)]
 	private void PrepareInvoices(IEnumerable<GroupedInvoice> invoices)

@@ -2,16 +2,13 @@
 using System.Windows.Input;
 using CommunityToolkit.Mvvm.Input;
 using LORVINOR.Core;
-using LORVINOR.Core.HelperExtensions;
 using LORVINOR.Core.Interfaces;
-using LORVINOR.Core.Interfaces.ServicesAdapter;
 using LORVINOR.Core.Services;
 using LORVINOR.Forms;
 using PF.Models.DTO.PFX.CdeService;
-using PF.Utilities;
+using LORVINOR.Utilities;
+using PaymentMethod = PF.Models.DTO.PFX.CdeService.PaymentMethod;
 using BradeNor.DX.BillingInfo.ZN.ViewModels;
-using BradeNor.DX.BillingInfo.ZN.Helpers;
-using BradeNor.ViewModels;
 
 namespace BradeNor.DX.Membership.Views;
 

@@ -2,10 +2,6 @@ using System.Runtime.CompilerServices;
 using System.Windows.Input;
 using LORVINOR.Core;
 using LORVINOR.Forms;
-using LORVINOR.Forms.Support;
-using BradeNor.DX.Shared.Database;
-using BradeNor.DX.Shared.Navigation;
-using BradeNor.DX.Shared.Services.Interfaces;
 
 namespace BradeNor.DX.BillingInfo.ZN.ViewModels;
 
@@ -23,17 +19,17 @@ public class BalanceTabViewModel : ViewModelBase
 		// returned task is not awaited, so PageAppearing returns before the balance arrives.
 		MainThread.InvokeOnMainThreadAsync(async () =>
 		{
-			var response = await _overdueBalanceManager.GetOverdueBalanceAsync();
+			var response = await _overdueBalanceManager.GetCachedOverduePaymentsAsync();
 
 			// The total is read from the manager's PaymentsResponse, not from the local response
 			// value.
-			var balance = _overdueBalanceManager.PaymentsResponse.PaymentTotal;
+			var balance = _overdueBalanceManager.CachedOverduePayments.OverallTotal;
 
 			// A missing, zero or negative total hides the tab content, and TotalBalance keeps its
 			// earlier value.
 			if (!balance.HasValue || balance.Value <= 0)
 			{
-				State = ContentViewState.Hidden;
+				State = ContentViewState.Collapsed;
 				return;
 			}
 
@@ -48,9 +44,9 @@ public class BalanceTabViewModel : ViewModelBase
 
 	public ICommand MakePaymentCommand { [global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.NoInlining)] get; }
 
-	public ContentViewState State { set { _state = value; OutputPropertyChanged(); } }
+	public ContentViewState State { set { _state = value; RaisePropertyChanged(); } }
 
-	public decimal TotalBalance { set => OutputPropertyChanged(); }
+	public decimal TotalBalance { set => RaisePropertyChanged(); }
 
 	public string BalanceText { [global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.NoInlining)] get; }
 }
