@@ -7,6 +7,11 @@ namespace LORVINOR.Core
         /// </summary>
         public const AppState LandingState = AppState.None;
 
+        /// <summary>
+        /// The key of the messages that attach a fee's tooltip.
+        /// </summary>
+        public const string FeeTooltipKey = "FeeTooltip";
+
         public static class Strings
         {
             public const string YesButton = "Yes";

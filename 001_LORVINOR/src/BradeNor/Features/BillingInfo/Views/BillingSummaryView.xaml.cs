@@ -64,7 +64,7 @@ namespace BradeNor.Features.BillingInfo.Views
 				args.RemovedOnTapped = true;
 				// The tooltip is sent as a message keyed by FeeTooltipKey together with the
 				// binding context.
-				await ((BindingContext, LORVINOR.Forms.Constants.PFConstants.FeeTooltipKey)
+				await ((BindingContext, LORVINOR.Core.PFConstants.FeeTooltipKey)
 					.ToAttachTooltipPFIconMessage(tooltipType, args))
 					.TrySend();
 			}
