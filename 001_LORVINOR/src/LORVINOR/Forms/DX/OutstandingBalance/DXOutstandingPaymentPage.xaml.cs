@@ -14,8 +14,8 @@ namespace LORVINOR.Forms.DX.OutstandingBalance
             var cursorPosition = Expires.CursorPosition;
             InitViewModel(viewModel =>
             {
-                viewModel.Expires = viewModel.Expires.FormatDate();
-                Expires.Text = viewModel.Expires;
+                viewModel.ExpireDate.Value = viewModel.ExpireDate.Value.FormatDate();
+                Expires.Text = viewModel.ExpireDate.Value;
             });
             Expires.CursorPosition = cursorPosition;
             
