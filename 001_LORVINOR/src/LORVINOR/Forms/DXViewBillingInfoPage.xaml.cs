@@ -1,5 +1,4 @@
 using System.ComponentModel;
-using LORVINOR.Forms.Strings;
 
 namespace LORVINOR.Forms;
 

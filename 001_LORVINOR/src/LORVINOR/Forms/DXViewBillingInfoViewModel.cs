@@ -9,7 +9,7 @@ namespace LORVINOR.Forms;
 /// <summary>
 /// Account screen with two tabs, card or bank billing details and the outstanding balance.
 /// </summary>
-public class DXViewBillingInfoViewModel : ViewModelBase
+public partial class DXViewBillingInfoViewModel : ViewModelBase
 {
     private string cardNumber;
     private string cardPostalCode;
