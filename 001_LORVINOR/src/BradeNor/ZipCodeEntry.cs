@@ -1,4 +1,5 @@
 using LORVINOR.Forms;
+using LORVINOR.Utilities;
 
 namespace BradeNor;
 
