@@ -13,7 +13,7 @@ public static partial class Settings
 /// <summary>
 /// Settings kept in the device's preferences; a value read is a copy, written back by assigning it.
 /// </summary>
-public class StoredSettings
+public partial class StoredSettings
 {
     const string LimitersKey = "task_limiters";
 

@@ -2,10 +2,8 @@ using LORVINOR.Core;
 using LORVINOR.Core.Interfaces;
 using LORVINOR.Forms;
 using LORVINOR.Forms.BillingInfo.Models;
-using LORVINOR.Forms.Menu;
 using LORVINOR.Models.DTO.PFX.CdeService;
 using LORVINOR.Resources;
-using BradeNor.AppConfig;
 using BradeNor.BillingInfo.ViewModels;
 using BradeNor.Features.BillingInfo.Models;
 using System;
@@ -102,7 +100,7 @@ public partial class BillingServiceManager : IBillingServiceManager
 
         // The primary item is added even when there is no primary alert, so that the LPM popup
         // still appears.
-        if (primaryAlert != BillingAlert.None || displayLpmPopup)
+        if (primaryAlert != BillingAlert.NoAlert || displayLpmPopup)
         {
             var alertItem = new BillingAlertItemViewModel(
                     primaryAlert,
@@ -111,7 +109,7 @@ public partial class BillingServiceManager : IBillingServiceManager
             Alerts.Add(alertItem);
         }
 
-        if (alternateAlert != BillingAlert.None)
+        if (alternateAlert != BillingAlert.NoAlert)
         {
             var alertItem = new BillingAlertItemViewModel(
                 alternateAlert,
@@ -137,24 +135,24 @@ public partial class BillingServiceManager : IBillingServiceManager
 
         // Matches on both the alert name and the validation level as strings. SingleOrDefault
         // throws if more than one history entry matches.
-        var alertHistory = alertDisplayHistory.AlertsDisplayHistory.SingleOrDefault(s => s.Alert.ToString() == popupModel.StatusType && s.ValidationLevel.ToString() == popupModel.ValidationLevel);
+        var alertHistory = alertDisplayHistory.AlertsDisplayHistory.SingleOrDefault(s => s.Type.ToString() == popupModel.StatusType && s.ValidationLevel.ToString() == popupModel.ValidationLevel);
 
         if (alertHistory != null)
         {
             alertHistory.TimesDisplayed++;
-            alertHistory.LastDisplayed = alertDisplayHistory.LastUpdated;
+            alertHistory.DisplayedLastTime = alertDisplayHistory.LastUpdated;
         }
         else
         {
             // Enum.TryParse ignores case here. A status type that cannot be parsed is recorded as
-            // BillingAlert.None.
+            // BillingAlert.NoAlert.
             ResetAlertDisplayHistory(new AlertDisplayHistory
             {
-                Alert = Enum.TryParse<BillingAlert>(popupModel.StatusType, true, out var alertType) ? alertType : BillingAlert.None,
+                Type = Enum.TryParse<BillingAlert>(popupModel.StatusType, true, out var alertType) ? alertType : BillingAlert.NoAlert,
                 AlertCategory = FeatureFlagConstants.BillingAlert,
                 Family = popupModel.LifePlanMembers ? FeatureFlagConstants.PrimaryMemberPrepayFamily : FeatureFlagConstants.SecondaryMemberPrepayFamily,
                 ValidationLevel = popupModel.ValidationLevel,
-                LastDisplayed = alertDisplayHistory.LastUpdated,
+                DisplayedLastTime = alertDisplayHistory.LastUpdated,
                 TimesDisplayed = 1
             });
         }
@@ -188,7 +186,7 @@ public partial class BillingServiceManager : IBillingServiceManager
         // Takes the first entry in the history list, not the alert being tracked. An empty list
         // yields the default BillingAlert value.
         List<KeyValuePair<string, string>> alertDisplayTypes =
-            new() { new(AlertDisplayHistoryType, GetPopupHistory().AlertsDisplayHistory.Select(s => s.Alert).FirstOrDefault().ToString()) };
+            new() { new(AlertDisplayHistoryType, GetPopupHistory().AlertsDisplayHistory.Select(s => s.Type).FirstOrDefault().ToString()) };
 
         // A new ViewProperties object is created when missing so that the additional properties
         // can be appended to it.

@@ -10,6 +10,11 @@ namespace LORVINOR.Core
         }
 
         /// <summary>
+        /// What the screen adds to the event, when it adds anything.
+        /// </summary>
+        public AnalyticsViewProperties ViewProperties { get; set; }
+
+        /// <summary>
         /// The address of the page the event is about.
         /// </summary>
         public Uri Uri
@@ -28,5 +33,13 @@ namespace LORVINOR.Core
             foreach (var (name, value) in properties)
                 this[name] = value;
         }
+    }
+
+    /// <summary>
+    /// Values a screen adds to an event it sends.
+    /// </summary>
+    public class AnalyticsViewProperties
+    {
+        public IEnumerable<KeyValuePair<string, string>> AdditionalProperties { get; set; } = [];
     }
 }

@@ -7,7 +7,7 @@ namespace BradeNor.BillingInfo.ViewModels;
 /// <summary>
 /// Wraps one payment method with the alert raised for it.
 /// </summary>
-public class BillingAlertItemViewModel
+public partial class BillingAlertItemViewModel
 {
     private readonly string _title;
     private readonly string _actionText;

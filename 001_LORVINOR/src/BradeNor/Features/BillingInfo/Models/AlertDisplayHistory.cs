@@ -8,7 +8,7 @@ namespace BradeNor.Features.BillingInfo.Models
     /// <summary>
     /// Record of how often and when one billing alert was shown for a payment method.
     /// </summary>
-    public class AlertDisplayHistory
+    public partial class AlertDisplayHistory
     {
 		string? _paymentMethodId;
 		public string? PaymentMethodId
@@ -26,12 +26,14 @@ namespace BradeNor.Features.BillingInfo.Models
 		int _timesDisplayed;
 		public int TimesDisplayed
 		{
+			get => _timesDisplayed;
 			set => _timesDisplayed = value;
 		}
 
 		BillingAlert _type;
 		public BillingAlert Type
 		{
+			get => _type;
 			set => _type = value;
 		}
 	}

@@ -17,6 +17,13 @@ namespace LORVINOR.Forms.BillingInfo.Models
         BackupCreditCardIsExpiring,
         InClubCreditCardIsExpiring,
         DraftPending,
-        PaymentExpired
+        PaymentExpired,
+        PaymentMethodExpiredHardFail,
+        PaymentMethodExpiredSoftFail,
+        PrimaryPaymentMethodDeclined,
+        BackupPaymentMethodDeclined,
+        PrepayPaymentMethodDeclined,
+        ClosedPaymentMethodHardFail,
+        ClosedPaymentMethodSoftFail
     }
 }

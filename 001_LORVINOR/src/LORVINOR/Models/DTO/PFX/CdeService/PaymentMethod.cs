@@ -101,3 +101,16 @@ namespace LORVINOR.Models.DTO.PFX.CdeService
         public string ConfirmationNumber { get; set; }
     }
 }
+
+namespace LORVINOR.Models.DTO.PFX.CdeService
+{
+    /// <summary>
+    /// What went wrong with a payment method on file.
+    /// </summary>
+    public enum PfxPaymentMethodStatus
+    {
+        Expired,
+        Declined,
+        Closed
+    }
+}
