@@ -5,10 +5,10 @@ namespace BradeNor
     /// <summary>
     /// Outcome holder for a URI decision: cancel, or hand off to the device.
     /// </summary>
-    public class DecisionHandlerDelegate
+    public partial class DecisionHandlerDelegate
     {
         private string _uri;
-        public string Uri { set => _uri = value; }
+        public string Uri { get => _uri; set => _uri = value; }
         private bool _cancel;
         public bool Cancel { set => _cancel = value; }
         private bool _offloadOntoDevice;

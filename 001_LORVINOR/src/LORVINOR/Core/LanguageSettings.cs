@@ -6,7 +6,7 @@ namespace LORVINOR.Core
     /// <summary>
     /// A language the app speaks.
     /// </summary>
-    public class Language
+    public partial class Language
     {
         public string Name { get; set; }
 

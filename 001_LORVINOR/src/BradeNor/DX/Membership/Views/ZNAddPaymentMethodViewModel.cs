@@ -6,10 +6,12 @@ using LORVINOR.Core;
 using LORVINOR.Forms;
 using BradeNor.Platforms.iOS.Services;
 using BradeNor.PXS;
+using PaymentMethod = PF.Models.DTO.PFX.CdeService.PaymentMethod;
+using PaymentType = PF.Models.DTO.PFX.CdeService.PaymentType;
 
 namespace BradeNor.DX.Membership.Views;
 
-public class ZNAddPaymentMethodViewModel : ViewModelBase
+public partial class ZNAddPaymentMethodViewModel : ViewModelBase
 {
     private readonly string CheckoutSuccessCode;
     private readonly string errorMessageQueryParam;
@@ -41,17 +43,17 @@ public class ZNAddPaymentMethodViewModel : ViewModelBase
     public async void HandleNavigationAttempt(DecisionHandlerDelegate handler)
 	{
 		var forbiddenUrl = "zeronettry\\.com";
-		var containsZeroNetUrl = Regex.IsMatch(handler.URL, forbiddenUrl, RegexOptions.IgnoreCase);
-		var isSuccessUrl = handler.URL.Contains(_callbackDeeplink, StringComparison.OrdinalIgnoreCase);
+		var containsZeroNetUrl = Regex.IsMatch(handler.Uri, forbiddenUrl, RegexOptions.IgnoreCase);
+		var isSuccessUrl = handler.Uri.Contains(_callbackDeeplink, StringComparison.OrdinalIgnoreCase);
 		// Key is null when no code matches, which is what hasError tests.
-		var errorType = _znErrorsCodesMapping.FirstOrDefault(x => x.Value.Any(code => handler.URL.Contains(code))).Key;
+		var errorType = _znErrorsCodesMapping.FirstOrDefault(x => x.Value.Any(code => handler.Uri.Contains(code))).Key;
 		var hasError = errorType != null;
 
 		// Pages on this domain other than the success callback and the listed page are treated as
 		// failures and blocked.
-		if (containsZeroNetUrl && !isSuccessUrl && !handler.URL.Contains("/JanusOSR/public-html-files/unsecure/Aav/index.v2.html"))
+		if (containsZeroNetUrl && !isSuccessUrl && !handler.Uri.Contains("/JanusOSR/public-html-files/unsecure/Aav/index.v2.html"))
 		{
-			var decodedUrl = System.Web.HttpUtility.ParseQueryString(handler.URL);
+			var decodedUrl = System.Web.HttpUtility.ParseQueryString(handler.Uri);
 			var messageToEncode = decodedUrl.Get("messageToEncode");
 			// The literal "None" means no message; any other value, including null, passes
 			// through.
@@ -132,7 +134,7 @@ public class ZNAddPaymentMethodViewModel : ViewModelBase
 		if (response.StatusCode == 200 && string.IsNullOrEmpty(response.HasBankError))
 		{
 			var paymentMethods = new ObservableCollection<PaymentMethod>(response.Data.PaymentMethods);
-			var bankMethod = paymentMethods.FirstOrDefault(pm => pm.PaymentType == PaymentType.Bank);
+			var bankMethod = paymentMethods.FirstOrDefault(pm => pm.PaymentType == PaymentType.BANK_ACCOUNT);
 
 			if (bankMethod != null)
 			{

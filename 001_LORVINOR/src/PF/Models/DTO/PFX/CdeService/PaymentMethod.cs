@@ -9,6 +9,11 @@ namespace PF.Models.DTO.PFX.CdeService
         /// One of the <see cref="PaymentType"/> names.
         /// </summary>
         public string PaymentType { get; set; }
+
+        /// <summary>
+        /// The club software's id of the bank account, for a bank account.
+        /// </summary>
+        public string intptyBankId { get; set; }
     }
 
     /// <summary>
