@@ -34,11 +34,23 @@ public class PerksTests
     }
 
     [Fact]
+    public void A_member_opens_a_featured_perk_from_their_home_and_all_perks_from_its_last_tile()
+    {
+        using var run = new AppRun();
+
+        var output = run.Run([.. Alex, "tap Fresh Press Juices", "back", "tap Perks explore all perks"]);
+
+        Assert.Contains("Featured perks\n[Show all]\n[Fresh Press Juices]\n[Summit Running Shoes]\n[Perks explore all perks]", output);
+        Assert.Contains("== PerkDetailsPage: Fresh Press Juices", output);
+        Assert.StartsWith("\n== PerksPage", AppRun.LastPage(output));
+    }
+
+    [Fact]
     public void A_visitor_sees_the_perks_from_their_home_and_joins_from_them()
     {
         using var run = new AppRun();
 
-        var output = run.Run("tap Explore the app", "tap Explore PF perks", "show", "tap Join today");
+        var output = run.Run("tap Explore the app", "tap Show all", "show", "tap Join today");
 
         var pages = output.Split("\n== ");
         Assert.StartsWith("PerksUnAuthPage", pages[^2]);

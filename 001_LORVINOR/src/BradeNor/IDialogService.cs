@@ -45,6 +45,11 @@ namespace BradeNor
         Task ConfirmAsync(string message) => ShowAlert(null, message, "OK");
 
         /// <summary>
+        /// The message with OK and Cancel; answers Positive for OK.
+        /// </summary>
+        Task<DialogResult> ShowDialog(string message) => ShowAlert(null, message, Resources.Strings.OK, Resources.Strings.Cancel);
+
+        /// <summary>
         /// An alert over the whole screen, with an image and one button.
         /// </summary>
         Task AlertFullscreen(string title, ImageSource imageSource = null, string buttonText = null, string message = null);

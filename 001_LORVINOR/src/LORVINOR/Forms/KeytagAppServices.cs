@@ -47,6 +47,11 @@ namespace LORVINOR.Forms
         /// Closes the modal page on top.
         /// </summary>
         Task PopModalAsync();
+
+        /// <summary>
+        /// Shows the page modally over the app.
+        /// </summary>
+        Task PushModalAsync(Page page);
     }
 
     /// <summary>

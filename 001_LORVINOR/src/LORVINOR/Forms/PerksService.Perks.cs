@@ -27,6 +27,11 @@ namespace LORVINOR.Forms
         /// Opens the perk's details as the backend gives them now; a perk no longer offered says so.
         /// </summary>
         Task<bool> OpenPerkAsync(string perkId);
+
+        /// <summary>
+        /// The perks the member's home features, loaded anew from the backend when asked.
+        /// </summary>
+        Task<List<OrderedPerk>> GetUserPerks(object caller, bool reload);
     }
 
     /// <summary>
@@ -36,6 +41,11 @@ namespace LORVINOR.Forms
     {
         static readonly TimeSpan CacheTime = TimeSpan.FromHours(1);
         internal static List<BffPerkCategory> Categories { get; private set; }
+
+        /// <summary>
+        /// How many perks the member was offered when they were last loaded.
+        /// </summary>
+        internal static int OfferedCount { get; private set; }
 
         public async Task<List<OrderedPerk>> GetPerks()
         {
@@ -51,6 +61,7 @@ namespace LORVINOR.Forms
                 perks = response.Response;
                 Barrel.Current.Add(nameof(PerksService), perks, CacheTime);
             }
+            OfferedCount = perks.Count;
             return perks.Select(p => new OrderedPerk { Perk = new Perk(p) }).ToList();
         }
 
@@ -74,6 +85,13 @@ namespace LORVINOR.Forms
 
         public async Task<List<OrderedPerk>> GetFeaturedPerks() =>
             (await GetPerks()).Where(p => p.Perk.Item.IsFeatured).ToList();
+
+        public Task<List<OrderedPerk>> GetUserPerks(object caller, bool reload)
+        {
+            if (reload)
+                Barrel.Current.Empty(nameof(PerksService));
+            return GetFeaturedPerks();
+        }
 
         public Task ClearCacheIfNeeded()
         {

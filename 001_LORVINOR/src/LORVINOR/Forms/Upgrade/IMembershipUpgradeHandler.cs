@@ -13,6 +13,11 @@ namespace LORVINOR.Forms.Upgrade
         Task<bool> TryToUpgradeVerifiedAsync(string entryPoint);
 
         /// <summary>
+        /// Offers the upgrade from the marketing tactic that led to it (<see cref="PFMarketingCloud.Tactic"/>).
+        /// </summary>
+        Task DoUpgrade(string tactic) => TryToUpgradeAsync(tactic);
+
+        /// <summary>
         /// Offers the upgrade a link asks for; the caller completes the completion.
         /// </summary>
         Task OnAppDeeplinkAsync(LinkIntent data, TaskCompletionSource<bool> completion);

@@ -57,5 +57,22 @@ namespace LORVINOR.Models.Perks
         public List<string> Categories => Perk.Categories;
 
         public string DigitalExperiences => Perk.Item.Type;
+
+        /// <summary>
+        /// A tile that stands in a row of perks for no perk of a partner (explore all, no perks, rejoin).
+        /// </summary>
+        public bool IsPlaceholder { get; private init; }
+
+        /// <summary>
+        /// The last tile of the home's perks: it leads to all of them.
+        /// </summary>
+        public static OrderedPerk CreateStarterPerk() => Placeholder("starter", BradeNor.Resources.Strings.Perks_ExploreAllPerks);
+
+        public static OrderedPerk CreateNoPerksAvailablePerk() => Placeholder("no-perks", BradeNor.Resources.Strings.Perks_NoPerksAvailable);
+
+        public static OrderedPerk CreateResubscribePerk() => Placeholder("resubscribe", BradeNor.Resources.Strings.Perks_Resubscribe);
+
+        static OrderedPerk Placeholder(string id, string title) =>
+            new() { Perk = new Perk(new BffPerk { Id = id, Title = title }), IsPlaceholder = true };
     }
 }

@@ -1,4 +1,5 @@
-
+using BradeNor;
+using LORVINOR.Forms.DX.Perks.ViewModels;
 using LORVINOR.Forms.Upgrade;
 
 namespace LORVINOR.Forms.DX.Perks.Utils
@@ -12,20 +13,27 @@ namespace LORVINOR.Forms.DX.Perks.Utils
         Task HandleUserNavigation(bool inactive, Func<Task> navigate);
     }
 
-    public partial class FFPerkMemberBehaviour
-    {
-        public Task HandleUserNavigation(bool inactive, Func<Task> navigate) => PerkNavigation.HandleAsync(inactive, navigate);
-    }
-
     public partial class PerkMemberBehaviour
     {
-        public Task HandleUserNavigation(bool inactive, Func<Task> navigate) => PerkNavigation.HandleAsync(inactive, navigate);
-    }
-
-    static class PerkNavigation
-    {
-        public static Task HandleAsync(bool inactive, Func<Task> navigate) =>
+        public Task HandleUserNavigation(bool inactive, Func<Task> navigate) =>
             inactive ? PlanUpgrade.OfferAsync("Perks") : navigate();
+
+        /// <summary>
+        /// A perk tile opens the perk's details, as the backend gives them now.
+        /// </summary>
+        public Task OpenPerkHandler(BasePerkTileViewModel model) =>
+            HandleUserNavigation(model.Inactive, () => DependencyContainer.Resolve<IPerksService>().OpenPerkAsync(model.Id));
+
+        /// <summary>
+        /// A perk's link opens in the browser; an inactive perk's offers the upgrade first.
+        /// </summary>
+        public Task OpenPerkLink(bool inactive, string url)
+        {
+            if (inactive)
+                return ShowNoExpiredPartnerPromo(inactive, url);
+            DeeplinkService.OpenBrowser(url);
+            return Task.CompletedTask;
+        }
     }
 
     public static class TimerExtensions

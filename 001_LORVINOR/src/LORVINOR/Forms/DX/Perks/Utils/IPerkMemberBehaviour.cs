@@ -3,7 +3,7 @@ using LORVINOR.Forms.DX.Perks.ViewModels;
 
 namespace LORVINOR.Forms.DX.Perks.Utils
 {
-    public interface IPerkMemberBehaviour
+    public partial interface IPerkMemberBehaviour
     {
         Task OpenPerkHandler(BasePerkTileViewModel model);
 

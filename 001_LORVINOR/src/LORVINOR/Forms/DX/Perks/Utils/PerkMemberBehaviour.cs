@@ -1,6 +1,5 @@
 using LORVINOR.Core;
 using LORVINOR.Core.Services;
-using LORVINOR.Core.Utils.Extensions;
 using LORVINOR.Forms.DX.Perks.ViewModels;
 using LORVINOR.Forms.DX.Views;
 using LORVINOR.Forms.Upgrade;
@@ -12,7 +11,7 @@ namespace LORVINOR.Forms.DX.Perks.Utils
     /// Shows expired-account and promo dialogs for perks and starts the perks upgrade flow when the
     /// member accepts.
     /// </summary>
-    public class PerkMemberBehaviour : IPerkMemberBehaviour
+    public partial class PerkMemberBehaviour : IPerkMemberBehaviour
     {
         #region Fields and Constructors
 

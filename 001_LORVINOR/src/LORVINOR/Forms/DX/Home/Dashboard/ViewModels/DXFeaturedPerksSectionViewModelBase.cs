@@ -11,7 +11,7 @@ namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels;
 /// This provides the featured perks carousel; subclasses load data through LoadPerksData, capped by
 /// MAX_PERKS_COUNT.
 /// </summary>
-public abstract class DXFeaturedPerksSectionViewModelBase : ViewModelBase
+public abstract partial class DXFeaturedPerksSectionViewModelBase : ViewModelBase
 {
     /// <summary>
     /// The subclasses that fill FeaturedPerks apply this limit of 6 tiles.

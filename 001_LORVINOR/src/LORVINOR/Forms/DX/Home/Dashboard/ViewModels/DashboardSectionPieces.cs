@@ -24,11 +24,26 @@ namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels
         }
     }
 
-    public partial class FeaturedPerksSectionViewModel : ViewModelBase
+    /// <summary>
+    /// The member's featured perks on their home, loaded each time the home refreshes its sections.
+    /// </summary>
+    public partial class FeaturedPerksSectionViewModel : IHomeSection
     {
         public FeaturedPerksSectionViewModel(INavigationService navigationService, PageData pageData)
+            : base(BradeNor.DependencyContainer.Resolve<LORVINOR.Forms.DX.Perks.Utils.IPerkMemberBehaviour>())
         {
+            _perksService = BradeNor.DependencyContainer.Resolve<IPerksService>();
+            _perkBehaviour = BradeNor.DependencyContainer.Resolve<LORVINOR.Forms.DX.Perks.Utils.IPerkMemberBehaviour>();
         }
+
+        /// <summary>
+        /// The tiles the section shows.
+        /// </summary>
+        IEnumerable<LORVINOR.Forms.DX.Perks.ViewModels.BasePerkTileViewModel> Source => Perks;
+
+        protected override Task LoadPerksData() => LoadPerksAsync();
+
+        public void RefreshData() => _ = RunSafeAsyncTask(LoadPerksData);
     }
 
     /// <summary>

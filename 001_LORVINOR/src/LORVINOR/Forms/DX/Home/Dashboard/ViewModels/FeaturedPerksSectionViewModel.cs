@@ -4,19 +4,16 @@ using System.Linq;
 using System.Reflection.Metadata;
 using System.Threading.Tasks;
 using LORVINOR.Core;
-using LORVINOR.Core.Utils;
 using LORVINOR.Forms.DX.Perks.Utils;
 using LORVINOR.Forms.DX.Perks.ViewModels;
-using LORVINOR.Models.Enums;
 using LORVINOR.Models.Perks;
 using BradeNor;
 using Realms;
 using static LORVINOR.Forms.DX.Perks.Utils.PerkExtensions;
-using LG = PFLocalization.Resources.AppResources;
 
 namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels
 {
-    public class FeaturedPerksSectionViewModel : DXFeaturedPerksSectionViewModelBase
+    public partial class FeaturedPerksSectionViewModel : DXFeaturedPerksSectionViewModelBase
     {
         private readonly IPerksService _perksService;
         private readonly IPerkMemberBehaviour _perkBehaviour;

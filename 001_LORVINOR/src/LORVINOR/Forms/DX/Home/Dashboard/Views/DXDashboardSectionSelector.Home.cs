@@ -20,17 +20,6 @@ public partial class DXDashboardSectionSelector
     });
 
     /// <summary>
-    /// The visitor's perks section: its button opens the perks a visitor sees.
-    /// </summary>
-    static readonly DataTemplate UnauthPerks = new(() =>
-    {
-        var open = new Button { Text = BradeNor.Resources.Strings.ExplorePFPerksText };
-        open.SetBinding(Button.CommandProperty, nameof(DXPerksSectionViewModelUnAuth.ShowPerksUnauthCommand));
-        open.SetBinding(VisualElement.IsVisibleProperty, nameof(DXPerksSectionViewModelUnAuth.IsVisible));
-        return open;
-    });
-
-    /// <summary>
     /// Each section shows in its template; a section without one (of a part of the app not in it
     /// yet) shows nothing.
     /// </summary>
@@ -44,7 +33,7 @@ public partial class DXDashboardSectionSelector
         DXMembershipPlansSectionViewModel => _dxMembershipPlansSectionView,
         FeaturedPerksSectionViewModel => _featurePerksSectionView,
         DXDayPassSectionViewModelBase => _dxDayPassSectionView,
-        DXPerksSectionViewModelUnAuth => UnauthPerks,
+        DXPerksSectionViewModelUnAuth => _dXUnauthPerksSectionView,
         DXCtaCardViewModel => CallToActionCard,
         _ => null
     } ?? Empty;

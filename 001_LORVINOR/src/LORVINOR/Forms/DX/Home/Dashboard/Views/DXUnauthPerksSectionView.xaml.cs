@@ -11,13 +11,16 @@ public partial class DXUnAuthPerksSectionView : VerticalStackLayout
     /// assignment adds another row and nothing is ever removed.
     /// </summary>
     public static readonly BindableProperty LabelProperty =
-        BindableProperty.Create(nameof(Label), typeof(string), typeof(DXUnAuthPerksSectionView));
+        BindableProperty.Create(nameof(Label), typeof(string), typeof(DXUnAuthPerksSectionView),
+            propertyChanged: (view, _, value) => ((DXUnAuthPerksSectionView)view).Label = (string)value);
 
     public static readonly BindableProperty IsShowAllVisibleProperty =
-        BindableProperty.Create(nameof(IsShowAllVisible), typeof(bool), typeof(DXUnAuthPerksSectionView));
+        BindableProperty.Create(nameof(IsShowAllVisible), typeof(bool), typeof(DXUnAuthPerksSectionView),
+            propertyChanged: (view, _, value) => ((DXUnAuthPerksSectionView)view).IsShowAllVisible = (bool)value);
 
     public static readonly BindableProperty ShowAllCommandProperty = BindableProperty.Create(nameof(ShowAllCommand),
-        typeof(ICommand), typeof(DXUnAuthPerksSectionView));
+        typeof(ICommand), typeof(DXUnAuthPerksSectionView),
+        propertyChanged: (view, _, value) => ((DXUnAuthPerksSectionView)view).ShowAllCommand = (ICommand)value);
 
     public DXUnAuthPerksSectionView() => InitializeComponent();
 
@@ -43,7 +46,7 @@ public partial class DXUnAuthPerksSectionView : VerticalStackLayout
     }
 }
 
-public class DXWorkoutTemplateSelector : DataTemplateSelector
+public partial class DXWorkoutTemplateSelector : DataTemplateSelector
 {
     DataTemplate _defaultTemplate;
     DataTemplate _emptyTemplate;
@@ -59,7 +62,7 @@ public class DXWorkoutTemplateSelector : DataTemplateSelector
     }
 }
 
-public class FeaturedPerksTileSelector : DataTemplateSelector
+public partial class FeaturedPerksTileSelector : DataTemplateSelector
 {
     DataTemplate _defaultTemplate;
     DataTemplate _emptyTemplate;

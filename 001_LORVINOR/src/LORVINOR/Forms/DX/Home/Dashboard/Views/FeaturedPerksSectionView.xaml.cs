@@ -1,7 +1,6 @@
 using System.Linq;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Controls.Xaml;
-using LORVINOR.Forms.DX.Combo.Helpers;
 using LORVINOR.Forms.DX.Home.Dashboard.ViewModels;
 using LORVINOR.Forms.DX.Perks.ViewModels;
 using LORVINOR.Utilities;

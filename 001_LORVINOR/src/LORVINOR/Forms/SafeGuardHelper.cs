@@ -1,0 +1,22 @@
+using Serilog;
+
+namespace LORVINOR.Forms
+{
+    /// <summary>
+    /// Runs work on the main thread, where a failure is logged instead of ending the app.
+    /// </summary>
+    public static class SafeGuardHelper
+    {
+        public static void InvokeOnMainDispatcher(Action action) => MainThread.BeginInvokeOnMainThread(() =>
+        {
+            try
+            {
+                action();
+            }
+            catch (Exception e)
+            {
+                Log.Error(e, "Work on the main thread failed");
+            }
+        });
+    }
+}
