@@ -5,6 +5,12 @@ namespace PanCardView
 {
     public class CardsView : CarouselView
     {
+        /// <summary>The width of each card: the cards beside the current one show in the rest.</summary>
+        public double ItemWidth
+        {
+            get => Width - PeekAreaInsets.Left - PeekAreaInsets.Right;
+            set => PeekAreaInsets = new Thickness(Math.Max(0, (Width - value) / 2), 0);
+        }
     }
 }
 

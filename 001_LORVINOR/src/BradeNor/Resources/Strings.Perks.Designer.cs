@@ -13,5 +13,13 @@ namespace BradeNor.Resources {
         internal static string Perks_Resubscribe => ResourceManager.GetString("Perks_Resubscribe", resourceCulture);
 
         internal static string ShowAll => ResourceManager.GetString("ShowAll", resourceCulture);
+
+        internal static string Filtering_Sort_Selected => ResourceManager.GetString("Filtering_Sort_Selected", resourceCulture);
+
+        internal static string Filtering_SortCaption_Points => ResourceManager.GetString("Filtering_SortCaption_Points", resourceCulture);
+
+        internal static string Filtering_SortCaption_Starts => ResourceManager.GetString("Filtering_SortCaption_Starts", resourceCulture);
+
+        internal static string Filtering_SortCaption_New => ResourceManager.GetString("Filtering_SortCaption_New", resourceCulture);
     }
 }

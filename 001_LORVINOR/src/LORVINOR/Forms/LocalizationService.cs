@@ -8,6 +8,14 @@ namespace LORVINOR.Forms
     public static partial class LocalizationService
     {
         public static DXLocalizationService DXLocalizationService { get; } = new();
+
+        public static string Filtering_Sort_Selected => Strings.Filtering_Sort_Selected;
+
+        public static string Filtering_SortCaption_Points => Strings.Filtering_SortCaption_Points;
+
+        public static string Filtering_SortCaption_Starts => Strings.Filtering_SortCaption_Starts;
+
+        public static string Filtering_SortCaption_New => Strings.Filtering_SortCaption_New;
     }
 
     /// <summary>

@@ -47,6 +47,11 @@ namespace LORVINOR.Forms
         /// </summary>
         internal static int OfferedCount { get; private set; }
 
+        /// <summary>
+        /// The featured perks' carousel reports each move of its cards (their translation).
+        /// </summary>
+        public static event EventHandler<double> PerksCardProcessorChange;
+
         public async Task<List<OrderedPerk>> GetPerks()
         {
             var perks = Barrel.Current.IsExpired(nameof(PerksService)) ? null : Barrel.Current.Get<List<BffPerk>>(nameof(PerksService));

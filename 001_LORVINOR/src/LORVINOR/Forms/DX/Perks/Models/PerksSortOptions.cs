@@ -40,6 +40,16 @@ namespace LORVINOR.Forms.DX.Perks.Models
         [EnumHelper(StringResourceId = "Perks_SortTypeLeastPopular")]
         ByPopularityAscending,
 
-        Random
+        Random,
+
+        PointsCostLowestFirst,
+
+        PointsCostHighestFirst,
+
+        EndingSoon,
+
+        StartingSoon,
+
+        RecentlyAdded
     }
 }

@@ -1,6 +1,5 @@
 using System.ComponentModel;
-using LORVINOR.Forms.DX.Notifications.Helper;
-using LORVINOR.Forms.DX.Perks.ViewModels;
+using LORVINOR.Forms.DX.Perks.ViewModels.Landing;
 
 namespace LORVINOR.Forms.DX.Perks.Views.Landing;
 
@@ -15,7 +14,7 @@ public partial class CategoriesSectionView : ContentView
     {
         base.OnBindingContextChanged( );
         // Scrolling runs only when a category is already active on the new context.
-        if ( BindingContext is PerksLandingViewModel vm && vm.ActiveCategory is not null )
+        if ( BindingContext is PerksViewModel vm && vm.SelectedCategory is not null )
         {
             UpdateScroll( );
         }
@@ -23,7 +22,7 @@ public partial class CategoriesSectionView : ContentView
 
     void ViewModelPropertyChanged( object sender, PropertyChangedEventArgs e )
     {
-        if ( e.PropertyName == nameof(PerksLandingViewModel.ActiveCategory) )
+        if ( e.PropertyName == nameof(PerksViewModel.SelectedCategory) )
             UpdateScroll( );
     }
 
@@ -33,9 +32,9 @@ public partial class CategoriesSectionView : ContentView
         // when it was queued.
         Dispatcher.Dispatch( () =>
         {
-            if ( BindingContext is PerksLandingViewModel { ActiveCategory: not null } vm )
+            if ( BindingContext is PerksViewModel { SelectedCategory: not null } vm )
             {
-                var category = vm.ActiveCategory;
+                var category = vm.SelectedCategory;
             }
         } );
     }

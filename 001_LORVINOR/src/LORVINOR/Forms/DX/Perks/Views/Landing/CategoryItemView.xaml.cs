@@ -1,7 +1,4 @@
 using LORVINOR.Forms.DX.CustomControls;
-using LORVINOR.Forms.DX.Extensions.Resources;
-using LORVINOR.Forms.DX.Extensions.Resources.Fonts;
-using LORVINOR.Forms.DX.Extensions.Resources.Styles;
 using LORVINOR.Forms.DX.Perks.ViewModels.Landing;
 using LORVINOR.Forms.DX.Perks.Views.Landing;
 using System.Windows.Input;

@@ -1,7 +1,5 @@
 using LORVINOR.Forms.DX.CustomControls;
-using LORVINOR.Forms.DX.Extensions.Resources.Styles;
 using LORVINOR.Forms.DX.Perks.ViewModels.Landing;
-using BradeNor.Extensions.Resources.Colors;
 using System.Windows.Input;
 
 namespace LORVINOR.Forms.DX.Perks.Views.Landing;

@@ -1,16 +1,8 @@
-using Microsoft.Maui.Platform;
 using LORVINOR.Forms.DX.CustomControls;
-using LORVINOR.Forms.DX.Extensions.Resources.Colors;
-using LORVINOR.Forms.DX.Extensions.Resources.Fonts;
-using LORVINOR.Forms.DX.Extensions.Resources.Styles;
-using LORVINOR.Forms.DX.Features.DealerLocator.Pages;
-using LORVINOR.Forms.DX.Features.Profile.Pages;
 using LORVINOR.Forms.DX.Perks.Models;
 using LORVINOR.Forms.DX.Perks.ViewModels;
 using LORVINOR.Forms.DX.Perks.ViewModels.Landing;
 using LORVINOR.Forms.DX.Perks.Views.FilterAndSort;
-using BradeNor.Extensions.Resources.Colors;
-using BradeNor.ViewModels;
 
 namespace LORVINOR.Forms.DX.Perks.Views.Landing;
 

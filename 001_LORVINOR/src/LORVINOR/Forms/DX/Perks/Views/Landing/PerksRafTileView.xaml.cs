@@ -1,11 +1,5 @@
 using Microsoft.Maui.Platform;
 using LORVINOR.Forms.DX.CustomControls;
-using LORVINOR.Forms.DX.Extensions.Resources.Colors;
-using LORVINOR.Forms.DX.Extensions.Resources.Dimensions;
-using LORVINOR.Forms.DX.Extensions.Resources.Fonts;
-using LORVINOR.Forms.DX.Extensions.Resources.Styles;
-using LORVINOR.Forms.DX.Features.Perks.Pages;
-using BradeNor.DataServices.Data;
 
 namespace LORVINOR.Forms.DX.Perks.Views.Landing;
 

@@ -1,6 +1,5 @@
 using CommunityToolkit.Mvvm.Messaging;
 using LORVINOR.Forms.DX.CustomControls;
-using LORVINOR.Forms.DX.Perks.Messages;
 using LORVINOR.Forms.DX.Perks.ViewModels;
 using LORVINOR.Forms.DX.Perks.ViewModels.Landing;
 
