@@ -1,6 +1,4 @@
-using LORVINOR.Forms.DX.Extensions.Resources.Styles;
 using LORVINOR.Forms.DX.Perks.ViewModels.Filters;
-using BradeNor.Extensions.Resources.Colors;
 
 namespace LORVINOR.Forms.DX.Perks.Views.FilterAndSort;
 
