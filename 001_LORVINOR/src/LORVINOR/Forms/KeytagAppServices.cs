@@ -52,6 +52,11 @@ namespace LORVINOR.Forms
         /// Shows the page modally over the app.
         /// </summary>
         Task PushModalAsync(Page page);
+
+        /// <summary>
+        /// The page on screen, when it is one of the app's base pages.
+        /// </summary>
+        PFBasePage CurrentView { get; }
     }
 
     /// <summary>
