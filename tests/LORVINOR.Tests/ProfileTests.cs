@@ -73,6 +73,29 @@ public class FitnessProfileTests
     }
 
     [Fact]
+    public void A_motivation_picked_on_the_motivation_edit_of_about_me_is_kept_by_the_backend()
+    {
+        using var run = new AppRun();
+
+        var output = run.Run([.. SignInTests.SignIn, "tap My journey", "tap Motivation empty", "tap Motivation item stay active",
+            "tap Complete profile", "tap Motivation empty", "show"]);
+
+        Assert.Contains("== DXFitnessMotivationPage: Motivation title\n( ) Motivation item get stronger\n", output);
+        // The edit opened again shows the motivation as the backend answered the save.
+        Assert.Contains("( ) Motivation item be healthier\n(o) Motivation item stay active\n", AppRun.LastPage(output));
+    }
+
+    [Fact]
+    public void The_target_row_of_about_me_opens_the_fitness_target_edit()
+    {
+        using var run = new AppRun();
+
+        var page = AppRun.LastPage(run.Run([.. SignInTests.SignIn, "tap My journey", "tap About target", "show"]));
+
+        Assert.StartsWith("\n== DXFitnessProfileEdit", page);
+    }
+
+    [Fact]
     public void A_height_typed_in_centimetres_is_converted_to_inches_when_the_unit_changes()
     {
         using var run = new AppRun();

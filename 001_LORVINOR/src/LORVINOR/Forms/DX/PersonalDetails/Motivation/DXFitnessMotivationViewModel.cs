@@ -1,31 +1,15 @@
 using System.Windows.Input;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
-using LORVINOR.Forms.DX.PersonalDetails.PersonalInfoCollection;
 using Microsoft.Extensions.Logging;
-using LORVINOR.Forms.Helpers;
-using LORVINOR.Logging.Abstractions;
-using LORVINOR.Services.Abstractions.Features;
-using LORVINOR.Services.Abstractions;
-using LORVINOR.Services.Abstractions.Network;
-using LORVINOR.Services.Abstractions.Onboarding;
-using LORVINOR.Services.Abstractions.Routines;
-using LORVINOR.Services.Abstractions.Runtime.Platforms;
-using Plugin.Maui.Apptentive.Library;
-using North.Content.Workout.Models.Responses;
-using North.Content.Workout.Services.Abstractions.Features;
-using North.Content.Workout.Services.Abstractions.Network;
-using North.Content.Workout.Services.Abstractions.User;
-using LORVINOR.Services.Helpers;
 using CommunityToolkit.Maui.Core;
-using North.Content.Workout.Extensions;
 
 namespace LORVINOR.Forms.DX.PersonalDetails.Motivation;
 
 /// <summary>
 /// Motivation list with one optional custom, typed-in entry kept alongside the standard items.
 /// </summary>
-public class DXFitnessMotivationViewModel : DXFitnessRadioListBaseViewModel
+public partial class DXFitnessMotivationViewModel : DXFitnessRadioListBaseViewModel
 {
     private DXFitnessProfileSelectionItemViewModel _customMotivation;
 
@@ -83,7 +67,7 @@ public class DXFitnessMotivationViewModel : DXFitnessRadioListBaseViewModel
         );
     }
 
-    protected override void LoadData()
+    public override void LoadData()
     {
         RawRadioData = new List<FitnessProfileItem>(DXRadioListViewModelHelper.MotivationsFitnessProfileItems);
         if (IsSelfReported)
