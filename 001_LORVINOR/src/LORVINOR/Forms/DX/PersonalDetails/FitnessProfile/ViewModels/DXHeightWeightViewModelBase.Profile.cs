@@ -31,4 +31,19 @@ public abstract partial class DXHeightWeightViewModelBase
     /// None when the card is edited from the fitness profile page.
     /// </summary>
     protected IProfileBuilderCards ProfileBuilderViewModel { get; set; }
+
+    /// <summary>
+    /// Whether the member is typing the value in.
+    /// </summary>
+    public PhysicalMeasurementState CurrentState => _isEntryFocused ? PhysicalMeasurementState.Typing : PhysicalMeasurementState.Viewing;
+
+    /// <summary>
+    /// Back in the foreground while typing, the entry takes the focus again.
+    /// </summary>
+    public System.Windows.Input.ICommand ForegroundEventCommand => _focusEntryCommand;
+
+    /// <summary>
+    /// The app came back to the foreground: what the device offers may have changed.
+    /// </summary>
+    public void OnAppLifecycleEvent() => UpdateWearableEnabled();
 }

@@ -1,27 +1,14 @@
 using CommunityToolkit.Maui.Behaviors;
 using CommunityToolkit.Maui.Core.Extensions;
-using CommunityToolkit.Maui.Core.Views;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Maui.Graphics.Text;
-using North.UI.Bottombar;
-using North.UI.Forms.Abstractions;
-using North.UI.Forms.Forms.Onboarding;
-using North.UI.Forms.Forms.Onboarding.FitnessProfile.Views;
-using North.Content.Workout.Models.Responses;
-using North.UI.Forms.Forms.Onboarding.PersonalInfoCollection.Height.ViewModels;
-using North.UI.Forms.Forms.Onboarding.PersonalInfoCollection.Weight.ViewModels;
-using North.UI.Forms.Forms.Persistence;
-using North.Content.Workout.Services.Abstractions;
-using North.UI.Helpers;
-using North.UI.MultiPageAuth;
-using North.UI.Navbar;
 
 namespace LORVINOR.Forms.DX.PersonalDetails.FitnessProfile.Views;
 
 /// <summary>
 /// Shared page for height and weight input that resizes its layout around the keyboard.
 /// </summary>
-public abstract class DXHeightWeightBasePage : FitnessProfileBuilderPageBase
+public abstract partial class DXHeightWeightBasePage : FitnessProfileBuilderPageBase
 {
     public DXHeightWeightBasePage(string appleHealthTooltipShownKey)
     {
