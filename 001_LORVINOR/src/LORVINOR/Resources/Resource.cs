@@ -22,5 +22,7 @@ namespace LORVINOR.Resources
         public static string InboxEmptyText => Strings.ResourceManager.GetString(nameof(InboxEmptyText));
 
         public static string ForEveryFriendYouReferItWillBeExtended => Strings.ResourceManager.GetString(nameof(ForEveryFriendYouReferItWillBeExtended));
+
+        public static string ThePostalCodeYouEnteredIsNotValidInFinance => Strings.ResourceManager.GetString(nameof(ThePostalCodeYouEnteredIsNotValidInFinance));
     }
 }

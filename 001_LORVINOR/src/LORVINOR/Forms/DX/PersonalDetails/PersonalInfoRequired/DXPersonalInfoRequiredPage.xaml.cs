@@ -1,11 +1,7 @@
 using CommunityToolkit.Maui.Views;
 using Microsoft.Maui.Controls.PlatformConfiguration;
 using Microsoft.Maui.Controls.Shapes;
-using LORVINOR.Forms.DX.PersonalDetails.DateOfBirth;
 using LORVINOR.Forms.DX.PersonalDetails.FitnessProfileBuilder.Views;
-using LORVINOR.Forms.DX.PersonalDetails.PersonalInfoCollection;
-using North.UI.DX.Helpers;
-using North.UI.DX.Models;
 
 namespace LORVINOR.Forms.DX.PersonalDetails.PersonalInfoRequired;
 
@@ -33,7 +29,7 @@ public partial class DXPersonalInfoRequiredPage : LORVINOR.Forms.ContentPageBase
             0,
             Math.Max(
                 StatusBarHeight + IosHelper.GetScaledMainPageTopPadding(),
-                LORVINOR.Forms.Infra.UI.Metrics.GetMainPageTopPadding(On<iOS>())
+                LORVINOR.Forms.Infra.UI.Metrics.GetMainPageTopPadding(On<Microsoft.Maui.Controls.PlatformConfiguration.iOS>())
             ),
             0,
             Math.Max(DeviceDisplay.MainDisplayInfo.Height - ShadowContainer.Y - 2000, 0)

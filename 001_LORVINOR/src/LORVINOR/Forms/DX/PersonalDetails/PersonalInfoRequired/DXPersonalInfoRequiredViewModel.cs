@@ -44,7 +44,7 @@ public partial class DXPersonalInfoRequiredViewModel : BasePersonalInfoRequiredV
     {
         // Runs each field's click-time validation; _entryFields must already be non-null here, or
         // this throws NullReferenceException.
-        _entryFields.ForEach(x => x.ValidateOnClick());
+        _entryFields.ForEach(x => x.Validate());
     }
 
     #endregion
