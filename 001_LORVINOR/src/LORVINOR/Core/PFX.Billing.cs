@@ -58,7 +58,7 @@ namespace LORVINOR.Core
     /// <summary>
     /// The member backend's services by their subject.
     /// </summary>
-    public class PFXServices(ApiClient api, List<BffMemberhipInfo> membershipCache)
+    public partial class PFXServices(ApiClient api, List<BffMemberhipInfo> membershipCache)
     {
         public MembershipService Membership { get; } = new(api, membershipCache);
 

@@ -110,6 +110,16 @@ namespace LORVINOR.Core
             /// Where the changed details came from.
             /// </summary>
             public DataSourceType UserDetailsChangedType { get; init; } = DataSourceType.Server;
+
+            /// <summary>
+            /// What happened to the details: they were loaded.
+            /// </summary>
+            public UserDetailsChangedAction Action { get; init; } = UserDetailsChangedAction.Loaded;
+        }
+
+        public enum UserDetailsChangedAction
+        {
+            Loaded
         }
 
         class LoginResponse

@@ -1,4 +1,3 @@
-using LORVINOR.Core.Enums;
 using LORVINOR.Forms;
 
 namespace LORVINOR.Forms;

@@ -35,9 +35,9 @@ public class DXAvatarViewModel : DXAvatarViewModelBase
     /// </summary>
     private void LoadProfileName()
     {
-        ProfileName = UserManager.Instance.UserDetails.FH==null?
-            UserManager.Instance.UserDetails.UserName:
-            UserManager.Instance.UserDetails.FH.Fullname;
+        ProfileName = UserManager.Instance.CurrentUserDetails.FH==null?
+            UserManager.Instance.CurrentUserDetails.UserName:
+            UserManager.Instance.CurrentUserDetails.FH.Fullname;
     }
 
     private void SubscribeForServices()
