@@ -126,6 +126,29 @@ public class ClubsTests
     }
 
     [Fact]
+    public void A_favourite_clubs_support_page_shows_its_phone_which_the_member_calls()
+    {
+        using var run = new AppRun();
+
+        var output = run.Run([.. FindAClub, "tap Contact club", "tap Call"]);
+
+        Assert.Contains("== DXClubSupportPage: Contact club\nBrooklyn Heights\n130 Court St, Brooklyn , NY\n(718) 555-0155\n[Call]", output);
+        Assert.Contains("(system) open tel:(718)5550155", output);
+    }
+
+    [Fact]
+    public void A_visitor_without_a_home_club_is_told_once_over_the_club_details_and_back_leaves_them()
+    {
+        using var run = new AppRun();
+
+        var output = run.Run("tap Explore the app", "tap Log in to see how busy your club is", "tap General ok", "back", "show");
+
+        Assert.Single(output.Split("== DXPopupPage: General error occurred title").Skip(1));
+        Assert.Contains("== ClubDetailsPage: Club details", output);
+        Assert.StartsWith("\n== HomePage", AppRun.LastPage(output));
+    }
+
+    [Fact]
     public void Joining_a_club_lists_its_plans_with_their_fees_and_the_comparison_of_their_benefits()
     {
         using var run = new AppRun();
@@ -138,20 +161,22 @@ public class ClubsTests
     }
 
     [Fact]
-    public void A_promo_code_lists_the_plans_sold_under_it_and_an_unknown_one_keeps_the_clubs_plans()
+    public void A_promo_code_lists_the_plans_sold_under_it_and_an_empty_or_unknown_one_is_refused_over_the_clubs_plans()
     {
         using var run = new AppRun();
 
-        var output = run.Run([.. SignInTests.SignIn, "tap Menu", "tap Link your gym membership", "tap Select a club",
+        var output = run.Run([.. SignInTests.SignIn, "tap Menu", "tap Link your gym membership", "tap Select a club", "tap Apply", "show",
             "type PromoCode SUMMER", "tap Apply", "show", "type PromoCode NOPE", "tap Apply", "show"]);
 
+        Assert.Contains("<Promo code: >\n[Apply]\nThis promo code is not valid", output);
         var promo = output[output.LastIndexOf("<Promo code: SUMMER>", StringComparison.Ordinal)..output.IndexOf("<Promo code: NOPE>", StringComparison.Ordinal)];
         Assert.Contains("Promo code applied \"SUMMER\"", promo);
         Assert.Contains("Black Card Summer\n$19.99 / month", promo);
         Assert.DoesNotContain("[Join Classic]", promo);
+        Assert.DoesNotContain("This promo code is not valid", promo);
         var unknown = AppRun.LastPage(output);
-        Assert.Contains("[Join Classic]", unknown);
-        Assert.Contains("[Join Black Card]", unknown);
+        Assert.Contains("This promo code is not valid", unknown);
+        InOrder(unknown, "Compare plans", "[Join Classic]", "[Join Black Card]");
         Assert.DoesNotContain("Black Card Summer", unknown);
     }
 }
