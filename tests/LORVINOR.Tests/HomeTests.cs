@@ -42,6 +42,17 @@ public class HomeTests
     }
 
     [Fact]
+    public void A_tap_on_a_just_for_you_tile_is_tracked_and_opens_what_the_tile_names()
+    {
+        using var run = new AppRun();
+
+        var output = run.Run([.. SignIn("alex.morgan@example.com", "Summer2024"), "tap Tutorials home learn how to use equipment"]);
+
+        Assert.StartsWith("\n== TutorialListPage", AppRun.LastPage(output));
+        Assert.Contains("section_action {\"section\":\"just_for_you\",\"name\":\"Tutorials home learn how to use equipment\"", run.Log);
+    }
+
+    [Fact]
     public void A_visitor_who_explores_the_app_gets_the_visitors_home_now_and_at_the_next_start()
     {
         using var run = new AppRun();

@@ -18,6 +18,11 @@ public interface ICommonServices
     /// The tracking of what the member does on the app's screens.
     /// </summary>
     IAppEventsService AppEventsService { get; }
+
+    /// <summary>
+    /// Runs work on the main thread, logging a failure.
+    /// </summary>
+    LORVINOR.Forms.SafeGuardHelper SafeGuardHelper { get; }
 }
 
 /// <summary>
@@ -26,4 +31,14 @@ public interface ICommonServices
 public interface IAppEventsService
 {
     void TrackGAEvent(GAEventAction action, string label = null);
+
+    /// <summary>
+    /// The action with its label and the value it carried.
+    /// </summary>
+    void TrackGAEvent(GAEventAction action, string label, string value);
+
+    /// <summary>
+    /// The action as the member did it (a click), with its label and the kind of view tapped.
+    /// </summary>
+    void TrackGAEvent(GAEventAction action, string eventAction, string label, string component);
 }

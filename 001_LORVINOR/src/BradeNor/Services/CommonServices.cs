@@ -14,6 +14,8 @@ public class CommonServices : ICommonServices
     public PFServices PF { get; } = new();
 
     public IAppEventsService AppEventsService { get; } = new AppEventsService();
+
+    public SafeGuardHelper SafeGuardHelper { get; } = new();
 }
 
 /// <summary>
@@ -23,4 +25,11 @@ public class AppEventsService : IAppEventsService
 {
     public void TrackGAEvent(GAEventAction action, string label = null) =>
         Analytics.LogEvent("section_action", ("section", action.Section), ("name", action.Name), ("screen", action.ScreenName), ("label", label));
+
+    public void TrackGAEvent(GAEventAction action, string label, string value) =>
+        Analytics.LogEvent("section_action", ("section", action.Section), ("name", action.Name), ("screen", action.ScreenName), ("label", label), ("value", value));
+
+    public void TrackGAEvent(GAEventAction action, string eventAction, string label, string component) =>
+        Analytics.LogEvent("section_action", ("section", action.Section), ("name", action.Name), ("screen", action.ScreenName), ("action", eventAction),
+            ("label", label), ("component", component));
 }

@@ -10,6 +10,11 @@ namespace LORVINOR.Core
         Task<int?> GetUnreadMessageCountAsync();
 
         /// <summary>
+        /// The unread messages among those the inbox keeps on the device (as it last read them).
+        /// </summary>
+        Task<int?> GetUnreadMessageCountCoreDataAsync() => Task.FromResult<int?>(AppMessages?.Count(m => !m.Read));
+
+        /// <summary>
         /// Raised when messages are read, deleted or come.
         /// </summary>
         event EventHandler<AppInboxStateChangedEventArgs> InboxStateChanged;

@@ -23,6 +23,16 @@ namespace LORVINOR.Core.Utils
             public static bool GetFreemiumPersonalizedWorkoutsToggle() => Configuration.GetValue("PersonalizedConfig:FreemiumPersonalizedWorkouts", true);
         }
 
+        public static class AppRemoteConfigProvider
+        {
+            static IConfiguration Configuration => BradeNor.DependencyContainer.Resolve<IConfiguration>();
+
+            /// <summary>
+            /// Whether the remote configuration's toggle of the key is on (the app's settings give its value).
+            /// </summary>
+            public static bool GetToggle(string key) => Configuration.GetValue($"RemoteConfig:{key}", true);
+        }
+
         public static class Constants
         {
             public static class Messages

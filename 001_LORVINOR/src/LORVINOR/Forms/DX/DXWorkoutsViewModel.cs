@@ -38,7 +38,7 @@ namespace LORVINOR.Forms.DX
         /// <summary>
         /// Shows the tab's workouts; the position is where on the dashboard the member came from.
         /// </summary>
-        public void SelectedTab(DXWorkoutPlanTabType tab, int positionOnScreen)
+        public void SelectedTab(DXWorkoutPlanTabType tab, int positionOnScreen = 0)
         {
             Tab = tab;
             Analytics.LogEvent("workouts_tab", ("tab", tab.ToString()), ("position", positionOnScreen + 1));

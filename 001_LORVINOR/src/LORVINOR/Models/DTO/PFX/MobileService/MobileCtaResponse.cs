@@ -20,6 +20,16 @@ namespace LORVINOR.Models.DTO.PFX.MobileService
         /// What fills the tile behind its content: its kind, image and animation.
         /// </summary>
         public ResponseFieldBackground ResponseFieldBackground { get; set; }
+
+        /// <summary>
+        /// The tile's first line of text.
+        /// </summary>
+        public string Title1 { get; set; }
+
+        /// <summary>
+        /// The workouts' tab the tile's challenge opens.
+        /// </summary>
+        public LORVINOR.Forms.DX.DXWorkoutPlanTabType ChallengeID { get; set; }
     }
 
     public class CtaContentResponse

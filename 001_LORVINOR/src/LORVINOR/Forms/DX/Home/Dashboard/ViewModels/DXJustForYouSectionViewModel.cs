@@ -70,8 +70,8 @@ namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels
             // depends on it.
             _items = new()
             {
-                new JustForYouSectionItemViewModel { ReferAFriend = new JustForYouReferAFriendFeaturedPopularHomeService(new ReferAFriendCheckerService(UserManager.Instance, FeatureAvailability), new ReferAFriendService(), ImageService.Instance, new FeaturedPopularService(), new PlatformUtils(), FeatureAvailability, UserManager.Instance, new NavigationService())},
-                new JustForYouSectionItemViewModel { TutorialCard = ModuleManager.Container.Resolve<ITutorialCardService>()},
+                new JustForYouReferFriendSectionViewModel { ReferAFriend = new JustForYouReferAFriendFeaturedPopularHomeService(new ReferAFriendCheckerService(UserManager.Instance, FeatureAvailability), new ReferAFriendService(), ImageService.Instance, new FeaturedPopularService(), new PlatformUtils(), FeatureAvailability, UserManager.Instance, new NavigationService())},
+                new JustForYouTutorialsSectionViewModel { TutorialCard = ModuleManager.Container.Resolve<ITutorialCardService>()},
                 new JustForYouSectionItemViewModel { CTA = ModuleManager.Container.Resolve<IJustForYouService>()},
                 new JustForYouSectionItemViewModel { FFPerk = ModuleManager.Container.Resolve<IFFPerkService>()},
             };

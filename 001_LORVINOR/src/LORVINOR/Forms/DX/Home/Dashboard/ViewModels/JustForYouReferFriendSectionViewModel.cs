@@ -7,6 +7,7 @@ using static LORVINOR.Core.ApplicationConstants.Values.AnalyticValues.Events.Lab
 using static LORVINOR.Core.ApplicationConstants.Values.ApplicationRemoteConfigKeys;
 using static LORVINOR.Core.ApplicationConstants.Values;
 using Microsoft.Extensions.DependencyInjection;
+using LORVINOR.Forms.DX.ReferFriend;
 
 namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels;
 
@@ -26,7 +27,7 @@ public partial class JustForYouReferFriendSectionViewModel :
     /// Needs both the remote EnableReferAFriendV2 toggle and support reported by the checker; both
     /// are read on every access.
     /// </summary>
-    public override bool IsVisible => AppRemoteConfigProvider.GetToggle(EnableReferAFriendV2) && _referAFriendChecker.IsReferAFriendSupported;
+    public override bool IsVisible => AppRemoteConfigProvider.GetToggle(EnableReferAFriendV2) && _referAFriendChecker.CanReferFriend;
 
     public override string Title => LG.ReferAFriendTitle;
     public override string LeftIcon => LORVINOR.Core.ApplicationConstants.Values.ResourceSharedImages.ForYouReferralProgram;

@@ -13,12 +13,11 @@ using static LORVINOR.Core.ApplicationConstants.Values.AnalyticValues.Events;
 using static LORVINOR.Core.ApplicationConstants.Values.AnalyticValues.Events.Placements;
 using static LORVINOR.Core.ApplicationConstants.Values.AnalyticValues.Events.Sections;
 using static LORVINOR.Core.ApplicationConstants.Values.AnalyticValues.Screens;
-using static LORVINOR.Core.ApplicationConstants.Remote;
 using static LORVINOR.Core.Utils.BrandSpecificLogicProvider;
 
 namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels.UnAuthenticated;
 
-public class DXHeroViewModelUnAuth : DXHeroViewModelBase
+public partial class DXHeroViewModelUnAuth : DXHeroViewModelBase
 {
     /// <summary>
     /// The model is set before the image, so the image update sees the new item.
