@@ -40,10 +40,14 @@ namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels
     public partial class FeaturedPerksSectionViewModel : IHomeSection
     {
         public FeaturedPerksSectionViewModel(INavigationService navigationService, PageData pageData)
-            : base(BradeNor.DependencyContainer.Resolve<LORVINOR.Forms.DX.Perks.Utils.IPerkMemberBehaviour>())
+            : this(BradeNor.DependencyContainer.Resolve<LORVINOR.Forms.DX.Perks.Utils.IPerkMemberBehaviour>())
+        {
+        }
+
+        FeaturedPerksSectionViewModel(LORVINOR.Forms.DX.Perks.Utils.IPerkMemberBehaviour perkBehaviour) : base(perkBehaviour)
         {
             _perksService = BradeNor.DependencyContainer.Resolve<IPerksService>();
-            _perkBehaviour = BradeNor.DependencyContainer.Resolve<LORVINOR.Forms.DX.Perks.Utils.IPerkMemberBehaviour>();
+            _perkBehaviour = perkBehaviour;
         }
 
         /// <summary>
