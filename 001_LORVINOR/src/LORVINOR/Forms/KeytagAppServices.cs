@@ -49,6 +49,11 @@ namespace LORVINOR.Forms
         Task PopModalAsync();
 
         /// <summary>
+        /// Shows the page modally over the app.
+        /// </summary>
+        Task PushModalAsync(Page page);
+
+        /// <summary>
         /// Opens a page of the type with the view model, once the view model is set up.
         /// </summary>
         Task Push<TViewModel, TPage>(TViewModel viewModel, Action<TViewModel> setUp) where TViewModel : ViewModelBase where TPage : Page, new();
