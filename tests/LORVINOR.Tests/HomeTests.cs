@@ -22,6 +22,8 @@ public class HomeTests
         Assert.Contains("New classes this month", home);
         Assert.Contains("[Using the smith machine]", home);
         Assert.Contains("Virtual tour", home);
+        // A classic plan doesn't include the workouts section.
+        Assert.DoesNotContain("Workouts for you", home);
         // A classic plan doesn't include guest passes: the benefits section shows them locked.
         Assert.Contains("[Invite guest]\nUnlock access", home);
     }
@@ -39,6 +41,17 @@ public class HomeTests
         Assert.DoesNotContain(-1, tiles);
         Assert.Equal(tiles.Order(), tiles);
         Assert.Contains("(system) open https://www.example.com/training-plan", output);
+    }
+
+    [Fact]
+    public void A_tap_on_a_just_for_you_tile_is_tracked_and_opens_what_the_tile_names()
+    {
+        using var run = new AppRun();
+
+        var output = run.Run([.. SignIn("alex.morgan@example.com", "Summer2024"), "tap Tutorials home learn how to use equipment"]);
+
+        Assert.StartsWith("\n== TutorialListPage", AppRun.LastPage(output));
+        Assert.Contains("section_action {\"section\":\"just_for_you\",\"name\":\"Tutorials home learn how to use equipment\"", run.Log);
     }
 
     [Fact]

@@ -1,4 +1,5 @@
 using LORVINOR.Core;
+using LORVINOR.Core.Purchase;
 using Microsoft.Extensions.DependencyInjection;
 
 namespace LORVINOR.Forms;

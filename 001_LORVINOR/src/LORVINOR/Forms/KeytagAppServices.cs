@@ -60,9 +60,24 @@ namespace LORVINOR.Forms
         void ScheduleOnTabbarsRoot(Action action);
 
         /// <summary>
+        /// Shows the page modally over the app.
+        /// </summary>
+        Task PushModalAsync(Page page);
+
+        /// <summary>
+        /// Opens a page of the type with the view model, once the view model is set up.
+        /// </summary>
+        Task Push<TViewModel, TPage>(TViewModel viewModel, Action<TViewModel> setUp) where TViewModel : ViewModelBase where TPage : Page, new();
+
+        /// <summary>
         /// The page on screen, when it is one of the app's base pages.
         /// </summary>
         PFBasePage CurrentView { get; }
+
+        /// <summary>
+        /// Shows the app's page of that type, made with the data it opens with, over the one the member sees.
+        /// </summary>
+        void PresentLocalScreen<TPage>(object data) where TPage : Page;
     }
 
     /// <summary>
