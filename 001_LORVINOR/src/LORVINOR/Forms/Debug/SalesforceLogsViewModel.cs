@@ -1,8 +1,6 @@
 using Microsoft.Maui.ApplicationModel.DataTransfer;
 using Microsoft.Maui.Controls;
-using LORVINOR.Core.Interfaces.LocalServices;
 using LORVINOR.Core.Services.MarketingCloud;
-using LORVINOR.Core.Utilities;
 using LORVINOR.Forms.Utilities;
 using LORVINOR.Utilities;
 
