@@ -15,9 +15,25 @@ namespace BradeNor
         /// </summary>
         public event EventHandler<string> OnNavigationCompleted;
 
+        /// <summary>
+        /// Raised with each request the web view is about to send; a handler may cancel it.
+        /// </summary>
+        public event EventHandler<DecisionHandlerDelegate> OnNavigationStarted;
+
+        /// <summary>
+        /// Raised with the address a page asks to open in a new window.
+        /// </summary>
+        public event EventHandler<string> OnWKUIDelegateCreateWebViewRequested;
+
         public FormsWebView()
         {
             Navigated += (_, e) => OnNavigationCompleted?.Invoke(this, e.Url);
+            Navigating += (_, e) =>
+            {
+                var decision = new DecisionHandlerDelegate { Uri = e.Url, Request = new NavigationRequest { Url = e.Url } };
+                OnNavigationStarted?.Invoke(this, decision);
+                e.Cancel = decision.IsCancelled;
+            };
         }
 
         public IReadOnlyList<string> Callbacks => _callbacks;

@@ -220,6 +220,11 @@ namespace LORVINOR.Forms
     public static class Current
     {
         public static IUserManager UserManager => DependencyContainer.Resolve<IUserManager>();
+
+        /// <summary>
+        /// Writes the message to the app's debug log.
+        /// </summary>
+        public static void Log(string message) => Serilog.Log.Debug(message);
     }
 
     /// <summary>

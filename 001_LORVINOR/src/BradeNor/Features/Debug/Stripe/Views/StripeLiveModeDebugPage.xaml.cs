@@ -1,19 +1,12 @@
 using LORVINOR.Core.Services;
 using LORVINOR.Forms;
 using BradeNor.Features.Membership;
-using BradeNor.Features.Settings;
-using BradeNor.Platforms.IOS;
-using BradeNor.Services.DocumentPicking;
-using BradeNor.Services.DocumentPicking.DX;
-using BradeNor.Services.FileViewer;
-using BradeNor.Services.FileViewer.IOS;
 using System;
 using System.Linq;
 using System.Text;
 
 namespace BradeNor.Features.Debug.Stripe.Views
 {
-    [XamlFilePath("Features/Debug/Stripe/Views/StripeLiveModeDebugPage.xaml")]
     public partial class StripeLiveModeDebugPage : ContentPageBase
     {
         private void FormsWebView_OnOnNavigationStarted(object sender, DecisionHandlerDelegate e)
