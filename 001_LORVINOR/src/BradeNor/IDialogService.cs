@@ -56,6 +56,12 @@ namespace BradeNor
         Task<DialogResult> ShowDialog(string message) => ShowAlert(null, message, Resources.Strings.OK, Resources.Strings.Cancel);
 
         /// <summary>
+        /// The title and message with the two buttons; answers Positive for the first.
+        /// </summary>
+        Task<DialogResult> ShowDialog(string title, string message, string okText, string cancelText, bool isDialogCancelable = true) =>
+            ShowAlert(title, message, okText, cancelText);
+
+        /// <summary>
         /// An alert over the whole screen, with an image and one button.
         /// </summary>
         Task AlertFullscreen(string title, ImageSource imageSource = null, string buttonText = null, string message = null);

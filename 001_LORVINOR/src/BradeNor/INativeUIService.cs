@@ -50,6 +50,11 @@ namespace BradeNor
         void ShowTooltip(DXTooltip virtualTooltip);
         void HideTooltip();
         void ShowSnackbar(string text, SnackbarType snackbarType = SnackbarType.Regular);
+
+        /// <summary>
+        /// Closes the page on top.
+        /// </summary>
+        Task PopPage() => MainThread.InvokeOnMainThreadAsync(() => Shell.Current.Navigation.PopAsync());
         /// <summary>
         /// Returns an int? so that no choice can be given as null.
         /// </summary>

@@ -4,7 +4,6 @@ using LORVINOR.Forms;
 
 namespace BradeNor.Debug;
 
-[XamlFilePath("Debug/Bss/BssPopupDebugSettingsPage.xaml")]
 public partial class BssPopupDebugSettingsPage : ContentPageBase
 {
 }

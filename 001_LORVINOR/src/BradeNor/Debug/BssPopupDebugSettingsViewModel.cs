@@ -13,7 +13,7 @@ namespace BradeNor.Debug;
 /// Debug editor for billing popup display settings and display history kept in the key-value store.
 /// Edits are held in memory until SaveAlerts writes them.
 /// </summary>
-public class BssPopupDebugSettingsViewModel : ViewModelBase
+public partial class BssPopupDebugSettingsViewModel : ViewModelBase
 {
     /// <summary>
     /// The key's text is its own name. SaveAlerts stores the settings list under it only after
@@ -423,7 +423,7 @@ public class BssPopupDebugSettingsViewModel : ViewModelBase
                     alert => alert.ToString() == history.AlertName)).
                 ToList();
 
-            await _kvpStore.SetValue(BillingAlert.AlertDisplayHistory, _histories);
+            _kvpStore.SetValue(BillingAlert.AlertDisplayHistory, _histories);
         }
 
         if (!IsSelectedSettingsEmpty)
@@ -436,13 +436,13 @@ public class BssPopupDebugSettingsViewModel : ViewModelBase
                     alert => alert.ToString() == setting.AlertName)).
                 ToList();
 
-            await _kvpStore.SetValue(BillingAlert.AlertDisplaySettings, _settings);
+            _kvpStore.SetValue(BillingAlert.AlertDisplaySettings, _settings);
         }
 
         if (_isRemoteSettingsChanged)
         {
             // Written after the settings merge above, so the override key stores the merged list.
-            await _kvpStore.SetValue(BssRemoteSettingsOverrideDebugKey, _settings);
+            _kvpStore.SetValue(BssRemoteSettingsOverrideDebugKey, _settings);
         }
 
         var result = await _dialogService.ShowDialog(

@@ -54,6 +54,8 @@ namespace LORVINOR.Core
         /// </summary>
         public static DialogResult OK => Affirmative;
 
+        public static DialogResult Ok => Affirmative;
+
         public static DialogResult Confirmed => Affirmative;
 
         /// <summary>

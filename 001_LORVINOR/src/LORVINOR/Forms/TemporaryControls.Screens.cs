@@ -38,6 +38,7 @@ namespace LORVINOR.Forms
             new("Web join flow", WebJoinFlowHtmlCommand),
             new("Program details", ShowProgramDetailsCommand),
             new("Page result", PageResultCommand),
+            new("BSS popup settings", BssPopupSettingsCommand),
         ];
 
         BradeNor.IDialogService DialogService => BradeNor.DependencyContainer.Resolve<BradeNor.IDialogService>();

@@ -7,7 +7,7 @@ namespace BradeNor.Features.BillingInfo.Models
     /// Limits for re-showing one alert: a display count, a gap in days between displays, and a
     /// total lifetime in days.
     /// </summary>
-    public class AlertDisplaySettings
+    public partial class AlertDisplaySettings
     {
 		string _name;
 		public string Name
@@ -21,6 +21,7 @@ namespace BradeNor.Features.BillingInfo.Models
 		int _displayLimit;
 		public int DisplayLimit
 		{
+			get => _displayLimit;
 			set => _displayLimit = value;
 		}
 
@@ -30,6 +31,7 @@ namespace BradeNor.Features.BillingInfo.Models
 		int _daysBetweenDisplays;
 		public int DaysBetweenDisplays
 		{
+			get => _daysBetweenDisplays;
 			set => _daysBetweenDisplays = value;
 		}
 
@@ -39,6 +41,7 @@ namespace BradeNor.Features.BillingInfo.Models
 		int _maxLifetimeDays;
 		public int MaxLifetimeDays
 		{
+			get => _maxLifetimeDays;
 			set => _maxLifetimeDays = value;
 		}
 	}
