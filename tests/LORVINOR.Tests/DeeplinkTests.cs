@@ -328,4 +328,15 @@ public class DeeplinkTests
         Assert.StartsWith("\n== HomePage: Home", AppRun.LastPage(visitor));
         Assert.StartsWith("\n== DXPopupPage: Club tours\nClub tours\nTours can't be scheduled right now.", AppRun.LastPage(off));
     }
+
+    [Fact]
+    public void A_billing_tab_link_opens_the_members_billing_marked_for_their_attention()
+    {
+        using var run = new AppRun();
+
+        var page = AppRun.LastPage(run.Run([.. SignInTests.SignIn, "open https://app.example.com/billing-tab", "show"]));
+
+        Assert.StartsWith("\n== BillingInfoAndBalancePage: ⚠ My billing info and balance", page);
+        Assert.Contains("Analytics event deeplink_BillingTab {\"opened\":true}", run.Log);
+    }
 }

@@ -34,7 +34,7 @@ public partial class DeeplinkService
         new KeytagLinkHandler(), new ContactClubLinkHandler(), new WorkoutsLinkHandler(),
         new PFBlackCardPerksLinkHandler(), new UpgradeBundlesMembershipLinkHandler(), new UpgradePFPlusBundlesMembershipLinkHandler(),
         new OpenAppStoreLinkHandler(), new ExercisesLinkHandler(), new BradeNor.Services.DeepLinks.ProgramLinkHandler(),
-        new CategoryWorkoutsLinkHandler(), new ClubTourLinkHandler()];
+        new CategoryWorkoutsLinkHandler(), new ClubTourLinkHandler(), new BradeNor.Services.DeepLinks.BillingTabLinkHandler()];
 
     /// <summary>
     /// The link's deeplink path (else its own path) names the intent type; a link of no type, or of a type

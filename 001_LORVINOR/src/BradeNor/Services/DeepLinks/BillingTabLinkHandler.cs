@@ -1,11 +1,9 @@
 using LORVINOR.Core.Constants;
-using LORVINOR.Core.Services.Analytics;
-using LORVINOR.Core.Services.Config;
 using BradeNor.Services.DeepLinks.LinkHandlers;
 
 namespace BradeNor.Services.DeepLinks
 {
-    public class BillingTabLinkHandler : BaseCountrySpecificLinkHandler
+    public partial class BillingTabLinkHandler : BaseCountrySpecificLinkHandler
     {
         protected override async Task Process(string url)
         {

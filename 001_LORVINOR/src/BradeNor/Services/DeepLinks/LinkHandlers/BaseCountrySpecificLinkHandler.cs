@@ -3,13 +3,8 @@ namespace BradeNor.Services.DeepLinks.LinkHandlers;
 using Microsoft.Maui.Controls;
 using LORVINOR.Core;
 using LORVINOR.Core.Controllers.CountrySpecific;
-using LORVINOR.Core.Data;
 using LORVINOR.Core.Interfaces;
-using LORVINOR.Core.Interfaces.Perks;
-using LORVINOR.Core.Interfaces.Rewards;
 using LORVINOR.Forms;
-using LORVINOR.Models.DBUsers;
-using LORVINOR.Models.DTO;
 using LORVINOR.Models.DTO.PFX.MobileService;
 using BradeNor.Resources;
 
