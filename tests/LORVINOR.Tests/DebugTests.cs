@@ -155,4 +155,17 @@ public class DebugTests
             Assert.Contains($"== {page}", output);
         Assert.StartsWith("CommonLogsPage", output.Split("\n== ")[^1]);
     }
+
+    [Fact]
+    public void The_bss_popup_settings_page_overrides_the_remote_settings_and_the_error_codes_page_makes_up_a_payments_refusal()
+    {
+        using var run = InternalBuild();
+        var output = run.Run([.. Menu, "tap Debug", "type screen BSS popup settings", "tap Override remote settings", "tap Override", "show", "back",
+            "type screen BSS error codes mapping", "tap MakeAPayment", "type ErrorCodeOverride Card declined", "tap Go to billing", "type Amount 10",
+            "type FirstName Alex", "type LastName Morgan", "type ExpireDate 11/30", "type SecurityCode 123", "type PostalCode 02139",
+            "type CardNumber 4242424242424242", "tap I agree to the payment terms", "tap Submit payment", "show"]);
+
+        Assert.Contains("== BssPopupDebugSettingsPage: BSS popup settings\nBSS remote settings [Overriden]:", output);
+        Assert.StartsWith("\n== MakeAPaymentPage: Make a payment\nCard declined", AppRun.LastPage(output));
+    }
 }

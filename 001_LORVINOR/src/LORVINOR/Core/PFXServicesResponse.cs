@@ -13,6 +13,15 @@ namespace LORVINOR.Core
     /// <summary>
     /// The backend's answer to a call that failed: its message.
     /// </summary>
+    /// <summary>
+    /// How the backend's answer was read.
+    /// </summary>
+    public enum ResponseEntity
+    {
+        None,
+        JsonDeserialized
+    }
+
     public class PFXServiceError
     {
         public string ErrorCode { get; set; }
@@ -41,7 +50,29 @@ namespace LORVINOR.Core
                 Error = new PFXServiceError { Message = response.ExtendedData };
         }
 
+        /// <summary>
+        /// An answer the app makes up itself (the billing debug page's), told by its members alone.
+        /// </summary>
+        public PFXServicesResponse() : base(PFXResponseCodes.Success, default, null)
+        {
+        }
+
         public bool Ok => HasValue;
+
+        public System.Net.HttpStatusCode StatusCode { get; init; } = System.Net.HttpStatusCode.OK;
+
+        public ResponseEntity ResponseEntity { get; init; }
+
+        public Exception Exception { get; init; }
+
+        public string ContentString { get; init; }
+
+        T _content;
+
+        /// <summary>
+        /// The value answered: the backend's, or the one the answer was made up with.
+        /// </summary>
+        public T Content { get => _content ?? Response; init => _content = value; }
 
         /// <summary>
         /// The HTTP answer the backend gave, when it is kept.
@@ -68,12 +99,18 @@ namespace LORVINOR.Core
             _ => Models.ResultType.BadRequest
         };
 
-        public ServiceResultStatus Status => ResponseCode switch
+        ServiceResultStatus? _status;
+
+        public ServiceResultStatus Status
         {
-            PFXResponseCodes.Success => ServiceResultStatus.Success,
-            PFXResponseCodes.NetworkError => ServiceResultStatus.NetworkError,
-            _ => ServiceResultStatus.Failure
-        };
+            get => _status ?? ResponseCode switch
+            {
+                PFXResponseCodes.Success => ServiceResultStatus.Success,
+                PFXResponseCodes.NetworkError => ServiceResultStatus.NetworkError,
+                _ => ServiceResultStatus.Failure
+            };
+            init => _status = value;
+        }
 
         public bool IsSuccess => Status == ServiceResultStatus.Success;
 
@@ -81,7 +118,7 @@ namespace LORVINOR.Core
 
         public T Data => Response;
 
-        public PFXServiceError Error { get; }
+        public PFXServiceError Error { get; init; }
 
         public T ResponseContent => Response;
     }

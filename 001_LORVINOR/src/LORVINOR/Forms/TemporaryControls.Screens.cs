@@ -39,6 +39,7 @@ namespace LORVINOR.Forms
             new("Program details", ShowProgramDetailsCommand),
             new("Page result", PageResultCommand),
             new("BSS popup settings", BssPopupSettingsCommand),
+            new("BSS error codes mapping", BssErrorCodesMappingCommand),
         ];
 
         BradeNor.IDialogService DialogService => BradeNor.DependencyContainer.Resolve<BradeNor.IDialogService>();

@@ -51,7 +51,7 @@ namespace BradeNor.BillingInfo.ViewModels
                 return;
             }
 
-            var result = await PfxService.MakePaymentAsync(amount, CardPayload());
+            var result = await GetPaymentResult(new BffPayment(amount, CardPayload()) { CdeService = CdeServices });
             TrackPaymentResult(result);
             if (!result.IsSuccess)
             {
@@ -61,6 +61,19 @@ namespace BradeNor.BillingInfo.ViewModels
 
             OnPaidHandle(result.Data);
         }
+
+        /// <summary>
+        /// The backend charges the card.
+        /// </summary>
+        public virtual Task<PFXServicesResponse<PfxPaymentResponse>> GetPaymentResult(BffPayment bffPayment) =>
+            PfxService.MakePaymentAsync(bffPayment.Amount, bffPayment.Card);
+
+        /// <summary>
+        /// The card the billing debug page pays with, and the card data service it makes the answer up on.
+        /// </summary>
+        public LORVINOR.Forms.BillingInfo.Models.Card CurrentCard { get; set; }
+
+        public Features.Bss.Models.PFX.CdeService CdeServices { get; set; }
 
         void RecordPaymentResult(AnalyticsProperties analyticsProperties) =>
             Analytics.TrackEvent("payment_result", analyticsProperties);

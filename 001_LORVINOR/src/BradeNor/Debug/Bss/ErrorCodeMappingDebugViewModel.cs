@@ -8,7 +8,7 @@ using BradeNor.Features.Bss.Models;
 
 namespace BradeNor.Debug.Bss;
 
-public class ErrorCodeMappingDebugViewModel : ViewModelBase
+public partial class ErrorCodeMappingDebugViewModel : ViewModelBase
 {
     /// <summary>
     /// Static, so the chosen override survives leaving and reopening this page.
@@ -149,7 +149,7 @@ public class ErrorCodeMappingDebugViewModel : ViewModelBase
                     var errorResponse = new LORVINOR.Core.PFXServicesResponse<PfxPaymentResponse>
                     {
                         StatusCode = System.Net.HttpStatusCode.BadRequest,
-                        Status = LORVINOR.Core.ResponseStatus.Error,
+                        Status = LORVINOR.Core.ServiceResultStatus.Failure,
                         ResponseEntity = LORVINOR.Core.ResponseEntity.JsonDeserialized,
                         Exception = new(),
                         ContentString = $"{errorContent}",
@@ -159,7 +159,7 @@ public class ErrorCodeMappingDebugViewModel : ViewModelBase
 
                     await Navigation.PushBillingAsync(new BradeNor.Debug.Bss.DebugViewModels.MakeAPaymentViewModelFake()
                     {
-                        CurrentCard = new LORVINOR.Forms.BillingInfo.Models.Card() { CardType = LORVINOR.Forms.BillingInfo.Models.CardTypes.Amex },
+                        CurrentCard = new LORVINOR.Forms.BillingInfo.Models.Card() { CardType = LORVINOR.Core.CreditCardType.Amex },
                         CdeServices = cdeService,
                     });
                     break;
@@ -176,7 +176,7 @@ public class ErrorCodeMappingDebugViewModel : ViewModelBase
                     var errorResponse = new LORVINOR.Core.PFXServicesResponse<BffAddPaymentMethodResponse>
                     {
                         StatusCode = System.Net.HttpStatusCode.BadRequest,
-                        Status = LORVINOR.Core.ResponseStatus.Error,
+                        Status = LORVINOR.Core.ServiceResultStatus.Failure,
                         ResponseEntity = LORVINOR.Core.ResponseEntity.JsonDeserialized,
                         Exception = new(),
                         ContentString = $"{errorContent}",
@@ -184,9 +184,9 @@ public class ErrorCodeMappingDebugViewModel : ViewModelBase
                     };
                     cdeService.CdeResponse = errorResponse;
 
-                    await Navigation.PushBillingAsync(new BradeNor.Debug.Bss.DebugViewModels.AddPaymentViewModelFake()
+                    await Navigation.PushBillingAsync(new BradeNor.Debug.Bss.DebugViewModels.AddCreditCardViewModelFake()
                     {
-                        CardType = LORVINOR.Forms.BillingInfo.Models.CardTypes.Amex,
+                        CardType = LORVINOR.Core.CreditCardType.Amex,
                         CdeServices = cdeService,
                     });
                     break;
@@ -223,7 +223,7 @@ public class ErrorCodeItem
 /// <summary>
 /// Each group is a list of its items, which grouped list views can display directly.
 /// </summary>
-public class ErrorCodeGroup : List<ErrorCodeItem>
+public partial class ErrorCodeGroup : List<ErrorCodeItem>
 {
     string _name;
     public string Name { get => _name; private set => _name = value; }

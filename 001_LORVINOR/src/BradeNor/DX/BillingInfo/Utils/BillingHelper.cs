@@ -130,7 +130,7 @@ public static partial class BillingHelper
 /// A value type: copies are independent, so changing a copy taken from a map leaves the stored
 /// entry as it was.
 /// </summary>
-public struct BssErrorModel
+public partial struct BssErrorModel
 {
     private string _errorText;
     /// <summary>

@@ -1,14 +1,11 @@
 using LORVINOR.Core;
-using LORVINOR.Core.Billing;
-using LORVINOR.Core.RestApi;
 using LORVINOR.Core.Services;
-using LORVINOR.Core.Services.BillingInfo;
 
 namespace BradeNor.Debug.Bss.DebugViewModels;
 
 /// <summary>
 /// Test double for the billing bank-account screen, used only from debug pages.
 /// </summary>
-public class AddBankAccountViewModelFake : BillingInfo.ViewModels.AddBankAccountViewModel
+public partial class AddBankAccountViewModelFake : BillingInfo.ViewModels.AddBankAccountViewModel
 {
 }

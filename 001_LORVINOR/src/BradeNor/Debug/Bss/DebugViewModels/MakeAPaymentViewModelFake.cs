@@ -8,7 +8,7 @@ namespace BradeNor.Debug.Bss.DebugViewModels;
 /// <summary>
 /// Inherits the real payment view model but routes the payment result through the fake service.
 /// </summary>
-public class MakeAPaymentViewModelFake : BradeNor.BillingInfo.ViewModels.MakeAPaymentViewModel
+public partial class MakeAPaymentViewModelFake : BradeNor.BillingInfo.ViewModels.MakeAPaymentViewModel
 {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public override async Task<PFXServicesResponse<PfxPaymentResponse>> GetPaymentResult(BffPayment bffPayment)

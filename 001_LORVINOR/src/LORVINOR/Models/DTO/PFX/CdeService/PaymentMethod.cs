@@ -114,3 +114,44 @@ namespace LORVINOR.Models.DTO.PFX.CdeService
         Closed
     }
 }
+
+namespace LORVINOR.Models.DTO.PFX.CdeService
+{
+    /// <summary>
+    /// The billing service's refusal of a payment: its code and message.
+    /// </summary>
+    public class PfxPaymentResponseError : PfxPaymentResponse
+    {
+        public string Code { get; set; }
+
+        public string Message { get; set; }
+
+        public override string ToString() => $"{Code}: {Message}";
+    }
+
+    /// <summary>
+    /// The billing service's answer to a payment method added.
+    /// </summary>
+    public class BffAddPaymentMethodResponse
+    {
+    }
+
+    public class BffAddPaymentMethodResponseError : BffAddPaymentMethodResponse
+    {
+        public string Code { get; set; }
+
+        public string Message { get; set; }
+
+        public bool IsSuccessErrorCode { get; set; }
+
+        public override string ToString() => $"{Code}: {Message}";
+    }
+
+    /// <summary>
+    /// A payment to make: the amount, the card, and the card data service that charges it.
+    /// </summary>
+    public record BffPayment(decimal Amount, LORVINOR.Forms.PaymentPayload Card)
+    {
+        public BradeNor.Features.Bss.Models.PFX.CdeService CdeService { get; init; }
+    }
+}

@@ -1,0 +1,10 @@
+namespace BradeNor.Debug.Bss;
+
+public partial class ErrorCodeMappingDebugPage
+{
+    public ErrorCodeMappingDebugPage()
+    {
+        InitializeComponent();
+        BindingContext = new ErrorCodeMappingDebugViewModel();
+    }
+}
