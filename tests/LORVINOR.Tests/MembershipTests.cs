@@ -175,4 +175,16 @@ public class MembershipTests
         Assert.Contains("Classic", membership);
         Assert.Contains("[Upgrade]", membership);
     }
+
+    [Fact]
+    public void A_non_member_is_offered_the_plans_on_their_home_with_their_renewal_offer_and_a_plan_leads_to_finding_a_club()
+    {
+        using var run = new AppRun();
+
+        var output = run.Run([.. SignInTests.SignInAs("sam.taylor@example.com", "Cardio123"), "show", "tap BlackCard", "show"]);
+
+        var home = output[output.LastIndexOf("== HomePage", StringComparison.Ordinal)..];
+        Assert.Contains("Membership plans title\n[Classic]\nUnlimited access to your home club\n[BlackCard]\nEvery club, and bring a guest every visit\nCome back with no enrollment fee", home);
+        Assert.StartsWith("\n== ChooseAClubPage: Find a club", AppRun.LastPage(output));
+    }
 }

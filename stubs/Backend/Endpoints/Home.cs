@@ -104,7 +104,8 @@ public class Home : IEndpoints
             lock (store)
             {
                 var plan = MembershipOf(store, m).Plan;
-                return Results.Ok(new { Ctas = MemberCtas(store, plan) });
+                var renewalOffers = store.Get<RenewalOffer>("renewalOffers").Where(o => o.MemberId == m.Id).ToDictionary(o => o.MembershipType, o => o.Offer);
+                return Results.Ok(new { Ctas = MemberCtas(store, plan), RenewalOffers = renewalOffers });
             }
         });
 

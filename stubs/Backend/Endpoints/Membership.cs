@@ -39,6 +39,14 @@ public class Document
     public string AgreementSuffix { get; set; }
 }
 
+/// <summary>An offer to a member to come back to a plan (by its membership type).</summary>
+public class RenewalOffer
+{
+    public string MemberId { get; set; }
+    public string MembershipType { get; set; }
+    public string Offer { get; set; }
+}
+
 public record UpgradeRequest(string ProductId);
 
 public class MembershipEndpoints : IEndpoints

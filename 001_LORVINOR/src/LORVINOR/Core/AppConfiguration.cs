@@ -29,6 +29,9 @@ namespace LORVINOR.Core
 
         public bool FormatLocalizationDataFromWeightService => configuration.GetValue(nameof(FormatLocalizationDataFromWeightService), true);
 
+        public LORVINOR.Forms.DX.Membership.MembershipPlans MembershipPlans =>
+            configuration.GetSection(nameof(MembershipPlans)).Get<LORVINOR.Forms.DX.Membership.MembershipPlans>() ?? new();
+
         const string SavedSettingsKey = "AppConfigSettings";
 
         public object Settings => this;

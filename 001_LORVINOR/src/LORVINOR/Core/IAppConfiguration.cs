@@ -52,6 +52,11 @@ namespace LORVINOR.Core
         object Settings { get; }
 
         /// <summary>
+        /// The membership plans the app offers (its MembershipPlans setting).
+        /// </summary>
+        LORVINOR.Forms.DX.Membership.MembershipPlans MembershipPlans { get; }
+
+        /// <summary>
         /// Changes a setting now and keeps the change for the app's next starts.
         /// </summary>
         void SaveSetting(string name, string value);

@@ -61,6 +61,11 @@ namespace LORVINOR.Core
         /// </summary>
         MemberInfo CurrentUserInfo { get; }
 
+        /// <summary>
+        /// Whether the member's info has been read.
+        /// </summary>
+        bool HasCurrentUserInfo { get; }
+
         Task RefreshUserInfo();
     }
 

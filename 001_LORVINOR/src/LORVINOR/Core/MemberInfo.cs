@@ -10,6 +10,11 @@ namespace LORVINOR.Core
     {
         public List<HomeCta> Ctas { get; set; } = [];
 
+        /// <summary>
+        /// The offers the member has to come back to a plan, by the plan's type name.
+        /// </summary>
+        public Dictionary<string, string> RenewalOffers { get; set; } = [];
+
         public DXCallToActionTemplateViewModel NewHeroCTA(int positionOnScreen) =>
             DXCallToActionTemplateViewModel.From(Ctas.FirstOrDefault(cta => cta.Hero && cta.Position == positionOnScreen));
 

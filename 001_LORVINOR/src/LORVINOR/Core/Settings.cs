@@ -124,6 +124,7 @@ namespace LORVINOR.Core
 
             // membership and documents
             services.AddSingleton<IMobileService, MobileService>();
+            services.AddSingleton<LORVINOR.Forms.Helpers.IPlanOffersUtils, LORVINOR.Forms.Helpers.PlanOffersUtils>();
             services.AddSingleton<LORVINOR.Forms.Upgrade.IMembershipUpgradeHandler, LORVINOR.Forms.Upgrade.MembershipUpgradeHandler>();
             services.AddSingleton<BradeNor.IOverdueBalanceManager, BradeNor.Services.OverdueBalanceManager>();
             services.AddSingleton<BradeNor.Services.IDocumentLoaderService, BradeNor.Services.DocumentLoaderService>();

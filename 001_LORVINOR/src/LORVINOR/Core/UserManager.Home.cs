@@ -14,6 +14,8 @@ namespace LORVINOR.Core
     public static class ModuleManager
     {
         public static ModuleContainer Container { get; } = new();
+
+        public static T Resolve<T>() => Container.Resolve<T>();
     }
 
     public class ModuleContainer

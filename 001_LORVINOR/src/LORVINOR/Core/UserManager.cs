@@ -70,6 +70,8 @@ namespace LORVINOR.Core
 
         public MemberInfo CurrentUserInfo { get; private set; }
 
+        public bool HasCurrentUserInfo => CurrentUserInfo is not null;
+
         public async Task RefreshUserInfo()
         {
             var response = await _api.GetAsync<MemberInfo>("home/member-info");

@@ -40,6 +40,17 @@ namespace LORVINOR.Forms
         protected INavigation Navigation => Application.Current?.Windows.FirstOrDefault()?.Page?.Navigation;
 
         /// <summary>
+        /// Records a tap of the button on the view model's screen, with the page it leads to.
+        /// </summary>
+        protected void SendButtonClickDataAppProperties(string buttonName, string pageName) =>
+            PFAnalytics.TrackEvent("button_click", new Dictionary<string, string>
+            {
+                ["button_name"] = buttonName,
+                ["page_name"] = pageName,
+                ["screen_name"] = TrackingScreenName
+            });
+
+        /// <summary>
         /// Runs once, the first time the page appears.
         /// </summary>
         protected virtual Task Initialize() => Task.CompletedTask;

@@ -18,5 +18,15 @@ namespace LORVINOR.Core.Interfaces
         string BarCode { get; }
 
         string PfxClubId { get; }
+
+        /// <summary>
+        /// Whether the member is in a day-pass programme of a club.
+        /// </summary>
+        bool IsAllowed { get; }
+
+        /// <summary>
+        /// Whether any club offers the member a day pass of the type.
+        /// </summary>
+        bool IsDayPassPopularClubsHasContent(LORVINOR.Forms.DX.Home.Models.DayPassType dayPassType);
     }
 }

@@ -114,6 +114,19 @@ namespace LORVINOR.Forms.Services
             }
         }
 
+        public bool IsAllowed => DayPassProgramsSettings is not null;
+
+        /// <summary>
+        /// The clubs of the member's day-pass programmes are where they may use an in-studio day pass.
+        /// </summary>
+        public bool IsDayPassPopularClubsHasContent(LORVINOR.Forms.DX.Home.Models.DayPassType dayPassType) =>
+            dayPassType == LORVINOR.Forms.DX.Home.Models.DayPassType.InStudio &&
+            _userManager.MarketingProgramSettingObjects?.Any(x => x is
+            {
+                MarketingProgramName: MobileAppParameterNames.DayPassPrefix or MobileAppParameterNames.DPNoOverlapPrefix,
+                PfxClubId.Length: > 0
+            }) == true;
+
         public string BarCode
         {
             [MethodImpl(MethodImplOptions.NoInlining)]

@@ -6,7 +6,7 @@ namespace LORVINOR.Forms.DX.Membership
     /// Holds one country's plan list; the lowercase property names match the keys of the source
     /// data.
     /// </summary>
-    public class MembershipPlans
+    public partial class MembershipPlans
     {
         private string _country;
         private MembershipPlanConfig[] _plans;
@@ -27,7 +27,7 @@ namespace LORVINOR.Forms.DX.Membership
     /// <summary>
     /// Settings for one plan type in one country: fees, descriptions, footnotes and amenities.
     /// </summary>
-    public class MembershipPlanConfig
+    public partial class MembershipPlanConfig
     {
         private string _type;
         private string _homeDescription;

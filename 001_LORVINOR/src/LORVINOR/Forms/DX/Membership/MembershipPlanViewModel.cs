@@ -9,7 +9,7 @@ namespace LORVINOR.Forms.DX.Membership
     /// Display model for one plan, built from a MembershipPlanConfig; it holds the text, brushes
     /// and colours used by the plan card and the tab.
     /// </summary>
-    public class MembershipPlanViewModel
+    public partial class MembershipPlanViewModel
     {
         /// <summary>
         /// This field is static and shared by every instance and subclass, so all plans use the

@@ -1,17 +1,12 @@
 using LORVINOR.Core;
 using LORVINOR.Core.Interfaces;
 using LORVINOR.Core.Services;
-using LORVINOR.Core.Services.Interfaces;
-using LORVINOR.Core.UserInfo.Messages;
-using LORVINOR.Forms.Constants;
-using LORVINOR.Forms.DX.Home.Dashboard.ViewModels.Interfaces;
 using LORVINOR.Forms.Helpers;
 using LORVINOR.Forms.Services;
-using LORVINOR.Models.DTO.PFX.PerfectFit;
 
 namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels
 {
-    public class DXDayPassSectionViewModel : DXDayPassSectionViewModelBase, IHomeSection
+    public partial class DXDayPassSectionViewModel : DXDayPassSectionViewModelBase, IHomeSection
     {
         private readonly IDayPassCheckerService _dayPassCheckerService;
 

@@ -4,26 +4,15 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows.Input;
 using FFImageLoading;
-using FFImageLoading.Cache;
-using FFImageLoading.Config;
 using LORVINOR.Core;
 using LORVINOR.Core.Services;
-using LORVINOR.Core.Services.Interfaces;
-using LORVINOR.Core.Types;
-using LORVINOR.Core.UserInfo;
-using LORVINOR.Forms.Billing;
-using LORVINOR.Forms.Constants;
-using LORVINOR.Forms.DX.Helpers;
-using LORVINOR.Forms.DX.Home.Dashboard.ViewModels.Interfaces;
 using LORVINOR.Forms.DX.Membership;
 using LORVINOR.Forms.Helpers;
-using LORVINOR.Models.Dto;
-using LORVINOR.Models.DTO.Shared;
 using BradeNor;
 
 namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels
 {
-    public class DXMembershipPlansSectionViewModel : ViewModelBase, IHomeSection
+    public partial class DXMembershipPlansSectionViewModel : ViewModelBase, IHomeSection
     {
         private readonly IAppConfiguration _appConfiguration;
         public ObservableCollection<MembershipPlanViewModel> MembershipPlans { get; } = new();
@@ -60,8 +49,8 @@ namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels
         private async void ShowSelectedHandler(MembershipType selectedPlan)
         {
             SendButtonClickDataAppProperties(selectedPlan.GetAnalyticsPageName()
-                .ToLowerInvariant().Replace( string.Empty, string.Empty)+"_membership", selectedPlan.GetAnalyticsPageName()
-                .ToLowerInvariant().Replace( string.Empty, string.Empty));
+                .ToLowerInvariant().Replace( " ", string.Empty)+"_membership", selectedPlan.GetAnalyticsPageName()
+                .ToLowerInvariant().Replace( " ", string.Empty));
 
             await NavigationService.ChangePageFlow(() => NavigationService.GoToSelectedMembershipPlan());
         }

@@ -3,11 +3,15 @@ namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels
     // The dashboard builds each of its sections with (navigation service, page data); these are the
     // constructors of the sections whose own files belong to other parts of the app.
 
-    public partial class DXMembershipPlansSectionViewModel : ViewModelBase
+    public partial class DXMembershipPlansSectionViewModel
     {
         public DXMembershipPlansSectionViewModel(INavigationService navigationService, PageData pageData)
         {
+            _appConfiguration = BradeNor.DependencyContainer.Resolve<LORVINOR.Core.IAppConfiguration>();
+            FeatureAvailability = BradeNor.DependencyContainer.Resolve<LORVINOR.Core.IFeatureAvailability>();
         }
+
+        private LORVINOR.Core.IFeatureAvailability FeatureAvailability { get; }
     }
 
     public partial class DXWorkoutsSectionViewModel
@@ -17,10 +21,11 @@ namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels
         }
     }
 
-    public partial class DXDayPassSectionViewModel : DXDayPassSectionViewModelBase
+    public partial class DXDayPassSectionViewModel
     {
         public DXDayPassSectionViewModel(INavigationService navigationService, PageData pageData)
         {
+            _dayPassCheckerService = BradeNor.DependencyContainer.Resolve<LORVINOR.Core.Interfaces.IDayPassCheckerService>();
         }
     }
 
@@ -61,6 +66,7 @@ namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels
         protected DXDayPassSectionViewModelBase()
         {
             _featureAvailability = BradeNor.DependencyContainer.Resolve<LORVINOR.Core.IFeatureAvailability>();
+            _userManager = BradeNor.DependencyContainer.Resolve<LORVINOR.Core.IUserManager>();
             OpenDayPassCommand = new AsyncCommand(() => Shell.Current.Navigation.PushAsync(new DX.DayPass.Views.DXDayPassInfoPage()));
         }
 
@@ -68,5 +74,12 @@ namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels
         /// Shown where the member may buy a day pass.
         /// </summary>
         public override bool IsVisible => _featureAvailability.IsIncluded("DayPass");
+
+        protected readonly LORVINOR.Core.IUserManager _userManager;
+
+        /// <summary>
+        /// The section shows, or hides, as the member's day pass stands now.
+        /// </summary>
+        protected void InitDayPassFlowForInStudioUsers() => OnPropertyChanged(nameof(IsVisible));
     }
 }

@@ -1,0 +1,16 @@
+namespace LORVINOR.Core
+{
+    public partial interface IFeatureAvailability
+    {
+        /// <summary>
+        /// Whether the app offers plans of the type; the app's configuration turns a type off
+        /// (MembershipPlanBlackCard: false).
+        /// </summary>
+        bool MembershipPlanEnabled(LORVINOR.Forms.MembershipType membershipType);
+    }
+
+    public partial class FeatureAvailability
+    {
+        public bool MembershipPlanEnabled(LORVINOR.Forms.MembershipType membershipType) => !IsFeatureFreezed($"MembershipPlan{membershipType}");
+    }
+}
