@@ -1,4 +1,5 @@
 using System.Windows.Input;
+using Microsoft.Maui.Layouts;
 using LORVINOR.Forms.DX.ClubInfo.ViewModels;
 
 namespace BradeNor.DX.Membership.Views;

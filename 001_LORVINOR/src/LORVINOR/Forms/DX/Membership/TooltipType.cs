@@ -9,6 +9,7 @@ namespace LORVINOR.Forms.DX.Membership
         None,
         StartupFee,
         AnnualFee,
-        Commitment
+        Commitment,
+        ZeroEnrollmentFee
     }
 }

@@ -5,7 +5,7 @@ namespace LORVINOR.Forms.DX.Upgrade.Views.Selectors;
 /// <summary>
 /// Picks between the standard and Mexican footnote templates.
 /// </summary>
-public class AmenityFootnoteSelector : DataTemplateSelector
+public partial class AmenityFootnoteSelector : DataTemplateSelector
 {
     private DataTemplate _standartTemplate;
 
