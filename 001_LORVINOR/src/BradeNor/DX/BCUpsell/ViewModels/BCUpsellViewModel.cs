@@ -1,5 +1,5 @@
 using BradeNor.CustomControls.Popup;
-using BradeNor.Resources.Strings;
+using BradeNor.Resources;
 
 namespace BradeNor.DX.BCUpsell.ViewModels;
 
