@@ -7,6 +7,12 @@ namespace LORVINOR.Core
     {
         Home,
         Workouts,
-        MyJourney
+        MyJourney,
+
+        /// <summary>
+        /// The tabs the way-to-rock page opens its pages on: the workouts' categories and the dashboard.
+        /// </summary>
+        Talent,
+        Palatine
     }
 }

@@ -31,6 +31,11 @@ namespace LORVINOR.Core
         Task<AppState> GetAppState();
 
         /// <summary>
+        /// The state the app is in with the context of the club software the member joins through.
+        /// </summary>
+        Task<StateMachineState> GetState();
+
+        /// <summary>
         /// Enters the state and tells the listeners.
         /// </summary>
         void MoveToState(object state);
@@ -57,5 +62,20 @@ namespace LORVINOR.Core
         /// </summary>
         Task GoToAuthorizedAsync();
 
+    }
+
+    /// <summary>
+    /// The app's state, with the club and the club software's client the member joins with.
+    /// </summary>
+    public record StateMachineState(AppState AppState, AppSolutionContext AppSolutionContext);
+
+    /// <summary>
+    /// The club the member joins and their client id in the club's own software.
+    /// </summary>
+    public class AppSolutionContext
+    {
+        public string ClubNumber { get; set; }
+
+        public string CrmClientId { get; set; }
     }
 }

@@ -66,6 +66,11 @@ namespace LORVINOR.Core
         /// </summary>
         bool HasCurrentUserInfo { get; }
 
+        /// <summary>
+        /// Keeps the member's club and their client id in the club's own software.
+        /// </summary>
+        Task UpdateZeroNinetyFiveClientInformation(string clubNumber, string crmClientId);
+
         Task RefreshUserInfo();
     }
 

@@ -38,6 +38,13 @@ namespace LORVINOR.Core
         public Task<AppState> GetAppState() => Task.FromResult(AppState);
 
         /// <summary>
+        /// The club and club software client of the member's join, as the join flow keeps them.
+        /// </summary>
+        public AppSolutionContext AppSolutionContext { get; } = new();
+
+        public Task<StateMachineState> GetState() => Task.FromResult(new StateMachineState(AppState, AppSolutionContext));
+
+        /// <summary>
         /// Enters the state and tells the listeners; an <see cref="AppState"/> also becomes the app's state.
         /// </summary>
         public void MoveToState(object state)

@@ -72,6 +72,17 @@ namespace LORVINOR.Core
 
         public bool HasCurrentUserInfo => CurrentUserInfo is not null;
 
+        /// <summary>
+        /// The member's club and client id in the club's own software, once the join confirmed them.
+        /// </summary>
+        public AppSolutionContext ZeroNinetyFiveClient { get; private set; }
+
+        public Task UpdateZeroNinetyFiveClientInformation(string clubNumber, string crmClientId)
+        {
+            ZeroNinetyFiveClient = new AppSolutionContext { ClubNumber = clubNumber, CrmClientId = crmClientId };
+            return Task.CompletedTask;
+        }
+
         public async Task RefreshUserInfo()
         {
             var response = await _api.GetAsync<MemberInfo>("home/member-info");

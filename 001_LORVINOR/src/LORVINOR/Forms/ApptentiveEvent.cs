@@ -20,7 +20,8 @@ namespace LORVINOR.Forms
         member_guest_pass_swipe_button_tapped,
         member_guest_pass_swipe_unlock_button_tapped,
         member_guest_pass_unlock_barcode_tapped,
-        member_promotional_guest_pass_cancel_button_tapped
+        member_promotional_guest_pass_cancel_button_tapped,
+        membership_way_to_rock_tab_tapped
     }
 
     /// <summary>
@@ -40,5 +41,7 @@ namespace LORVINOR.Forms
     public static class ApptentiveKeys
     {
         public const string ErrorKey = "error";
+
+        public const string TypeKey = "type";
     }
 }

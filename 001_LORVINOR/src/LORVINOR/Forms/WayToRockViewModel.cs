@@ -1,9 +1,7 @@
-using LORVINOR.Analytics;
 using LORVINOR.Core;
 using LORVINOR.Models;
-using LORVINOR.Workouts;
 using System.Windows.Input;
-using ApptentiveKeys = LORVINOR.Core.ApptentiveKeys;
+using ApptentiveKeys = LORVINOR.Forms.ApptentiveKeys;
 
 namespace LORVINOR.Forms;
 

@@ -1,6 +1,5 @@
 using Microsoft.Maui.Controls;
 
-using PF.DataDefinitions;
 using LORVINOR.Forms;
 
 namespace BradeNor.DX.ChooseClub.Views.Zenoti;
