@@ -1,4 +1,4 @@
-using CommunityToolkit.Maui.Core.Primitives;
+using Microsoft.Maui.Controls.Shapes;
 using Microsoft.Maui.Layouts;
 using LORVINOR.Resources;
 
@@ -143,7 +143,7 @@ public partial class CrowdMeterIndicator : ContentView
         }
         // Forces the layout to be redone now so that the new widths show without waiting for
         // another layout pass.
-        ItemsLayout.ForceLayout();
+        ItemsLayout.InvalidateMeasure();
     }
 
     void UpdateItemsGradientColor(int value)
