@@ -9,7 +9,6 @@ using LORVINOR.Core.Interfaces;
 using LORVINOR.Core.Interfaces.Mapbox;
 using LORVINOR.Core.ServiceProviders;
 using LORVINOR.Models.DTO.PFX.MobileService;
-using BradeNor.Abstractions;
 using BradeNor.DX.ChooseClub.Models;
 
 namespace BradeNor.DX.CustomControls;
@@ -49,7 +48,7 @@ public partial class DXMapView : ContentView
     public DXMapView()
     {
         InitializeComponent();
-        Debug.WriteLine("Hello World!");
+        System.Diagnostics.Debug.WriteLine("Hello World!");
 
         _mapboxHandlingService = new MapboxHandlingService();
     }
