@@ -6,7 +6,7 @@ namespace BradeNor.DX.ChooseClub.Models;
 /// <summary>
 /// Carries the chosen club card and its position in the list.
 /// </summary>
-public class ClubSelectedEventArgs : EventArgs
+public partial class ClubSelectedEventArgs : EventArgs
 {
     public ClubSelectedEventArgs(ClubCardViewModel selectedClub, int index)
     {
@@ -26,7 +26,7 @@ public class ClubSelectedEventArgs : EventArgs
 /// <summary>
 /// Map centre and zoom level after the map moves.
 /// </summary>
-public class MapPositionChangedEventArgs : EventArgs
+public partial class MapPositionChangedEventArgs : EventArgs
 {
     public MapPositionChangedEventArgs(LatLong coords, double zoomLevel)
     {
@@ -45,11 +45,58 @@ public class MapPositionChangedEventArgs : EventArgs
 /// <summary>
 /// Wraps the zoom option that was requested.
 /// </summary>
-public class MapZoomChangedEventArgs : EventArgs
+public partial class MapZoomChangedEventArgs : EventArgs
 {
     public MapZoomChangedEventArgs(ZoomOption option)
     {
         Option = option;
     }
     public ZoomOption Option { get; }
+}
+
+public partial class ClubSelectedEventArgs
+{
+    /// <summary>
+    /// A club chosen on the map, wherever it stands in the list.
+    /// </summary>
+    public ClubSelectedEventArgs(ClubCardViewModel selectedClub) : this(selectedClub, -1)
+    {
+    }
+
+    public ClubCardViewModel ClubCard => SelectedClub;
+
+    /// <summary>
+    /// Set by a listener that has dealt with the choice, so later ones leave it.
+    /// </summary>
+    public bool IsHandled { get; set; }
+}
+
+public partial class MapPositionChangedEventArgs
+{
+    /// <summary>
+    /// A move of the map's centre that keeps its zoom.
+    /// </summary>
+    public MapPositionChangedEventArgs(LatLong coords) : this(coords, double.NaN)
+    {
+    }
+}
+
+public partial class MapZoomChangedEventArgs
+{
+    /// <summary>
+    /// A zoom to the level given.
+    /// </summary>
+    public MapZoomChangedEventArgs(double zoomLevel) => ZoomLevel = zoomLevel;
+
+    public double? ZoomLevel { get; }
+}
+
+/// <summary>
+/// A zoom by a number of levels from the map's own (+1 in, -1 out).
+/// </summary>
+public class MapZoomDeltaChangedEventArgs : MapZoomChangedEventArgs
+{
+    public MapZoomDeltaChangedEventArgs(double delta) : base(delta > 0 ? ZoomOption.ZoomIn : ZoomOption.ZoomOut) => Delta = delta;
+
+    public double Delta { get; }
 }

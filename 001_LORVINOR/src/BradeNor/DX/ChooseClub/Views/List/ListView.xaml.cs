@@ -1,6 +1,4 @@
 using BradeNor.DX.ChooseClub.ViewModels;
-using BradeNor.DX.Utils;
-using PFX.Generated.BradeNorServiceClient;
 
 namespace BradeNor.DX.ChooseClub.Views.List;
 
@@ -32,5 +30,5 @@ public partial class ListView : ContentView
     /// Without animation, so the new results start at the first item.
     /// </summary>
     private void ViewModelOnClubsReset() =>
-        View.ScrollTo(0, animated: false);
+        View.ScrollTo(0, animate: false);
 }

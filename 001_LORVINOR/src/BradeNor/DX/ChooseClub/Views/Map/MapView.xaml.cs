@@ -1,12 +1,8 @@
 using LORVINOR.Models.DTO.PFX.MobileService;
 using LORVINOR.Resources;
 using LORVINOR.Services;
-using BradeNor.Core.MarketingModule;
-using BradeNor.Core.ModalService;
 using BradeNor.DX.ChooseClub.Models;
 using BradeNor.DX.ChooseClub.ViewModels;
-using BradeNor.DX.Utils;
-using PFX.Generated.BradeNorServiceClient;
 #nullable enable
 
 namespace BradeNor.DX.ChooseClub.Views.Map;
