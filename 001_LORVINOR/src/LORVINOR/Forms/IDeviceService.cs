@@ -5,7 +5,7 @@ namespace LORVINOR.Forms
     /// <summary>
     /// What the device offers the app: calling, messaging.
     /// </summary>
-    public interface IDeviceService
+    public partial interface IDeviceService
     {
         IPhoneDialer PhoneDialer { get; }
 

@@ -1,4 +1,5 @@
 using LORVINOR.Core;
+using LORVINOR.Forms;
 
 namespace BradeNor.DX.ChooseClub.Utils;
 
