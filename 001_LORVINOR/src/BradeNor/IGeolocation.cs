@@ -10,7 +10,7 @@ namespace BradeNor
     /// Default interface members: implementers inherit the permission check and lookup without
     /// writing them.
     /// </summary>
-    public interface IGeolocation
+    public partial interface IGeolocation
     {
         private const string LocationRequestTag = "LocationRequest";
 

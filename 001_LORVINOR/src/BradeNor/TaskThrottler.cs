@@ -53,12 +53,29 @@ namespace BradeNor
             {
                 if (wait > TimeSpan.Zero)
                     await Task.Delay(wait, pending.Token);
+                IsRunning = true;
+                StateChanged?.Invoke(this, EventArgs.Empty);
                 await work(pending.Token);
             }
             catch (OperationCanceledException) when (pending.IsCancellationRequested)
             {
             }
+            finally
+            {
+                if (IsRunning)
+                {
+                    IsRunning = false;
+                    StateChanged?.Invoke(this, EventArgs.Empty);
+                }
+            }
         }
+
+        /// <summary>
+        /// Whether throttled work runs now; StateChanged tells when it starts and when it ends.
+        /// </summary>
+        public bool IsRunning { get; private set; }
+
+        public event EventHandler StateChanged;
 
         public void Stop() => Interlocked.Exchange(ref _pending, null)?.Cancel();
     }

@@ -2,7 +2,7 @@ using LORVINOR.Core;
 
 namespace LORVINOR.Forms;
 
-public interface IConfiguredLocalizationService
+public partial interface IConfiguredLocalizationService
 {
     /// <summary>
     /// The screen is required because one key may resolve differently per screen.

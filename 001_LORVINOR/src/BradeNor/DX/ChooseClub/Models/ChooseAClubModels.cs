@@ -100,3 +100,8 @@ public class MapZoomDeltaChangedEventArgs : MapZoomChangedEventArgs
 
     public double Delta { get; }
 }
+
+/// <summary>
+/// A place clubs are searched around; IsMyLocation where it is the member's own.
+/// </summary>
+public record DXClubLocation(double Latitude, double Longitude, bool IsMyLocation = false) : ILocation;

@@ -2,9 +2,7 @@ using System.Windows.Input;
 using Microsoft.Maui.ApplicationModel;
 using Microsoft.Maui.Networking;
 using LORVINOR.Core;
-using PF.DTO;
 using LORVINOR.Forms;
-using PF.Utilities;
 using BradeNor.DX.ChooseClub.Models;
 using BradeNor.DX.ChooseClub.Utils;
 
@@ -213,10 +211,7 @@ public partial class MapStateViewModel : ViewModelBase
         _actionAfterClubUpdate = null;
     }
 
-    /// <summary>
-    /// A missing coordinate becomes 0, which places the map at latitude 0, longitude 0.
-    /// </summary>
-    public void UpdateSearchLocation(ILocation location) => _ = SetMapLocationAsync(location.Latitude ?? 0, location.Longitude ?? 0,
+    public void UpdateSearchLocation(ILocation location) => _ = SetMapLocationAsync(location.Latitude, location.Longitude,
                                                                                     resetSelectedClub: true,
                                                                                     setMapCenter: true,
                                                                                     resetRequestQuery: false);
