@@ -71,7 +71,25 @@ namespace LORVINOR.Core
         /// </summary>
         Task UpdateZeroNinetyFiveClientInformation(string clubNumber, string crmClientId);
 
-        Task RefreshUserInfo();
+        /// <summary>
+        /// Reads the member's info anew; answers whether the backend gave it.
+        /// </summary>
+        Task<LORVINOR.Core.Models.ResultType> RefreshUserInfo();
+
+        /// <summary>
+        /// The member's account data, from the backend where the app has none yet.
+        /// </summary>
+        Task<UserData> GetUserData();
+
+        /// <summary>
+        /// The billing of the member's membership: its agreement.
+        /// </summary>
+        CurrentBillingInfo CurrentBilling { get; }
+
+        /// <summary>
+        /// What the member's membership is: none, or one on a promotion.
+        /// </summary>
+        CurrentMembershipInfo CurrentMembership { get; }
     }
 
     public class EmailStatus
@@ -80,4 +98,14 @@ namespace LORVINOR.Core
 
         public bool Verified { get; set; }
     }
+
+    /// <summary>
+    /// The billing of a membership, by its agreement's number.
+    /// </summary>
+    public record CurrentBillingInfo(string Id);
+
+    /// <summary>
+    /// Whether the member has no gym membership, and whether theirs came with a promotion.
+    /// </summary>
+    public record CurrentMembershipInfo(bool IsNonMember, bool IsPromotional);
 }

@@ -186,5 +186,20 @@ namespace LORVINOR.Core
         public string Plan { get; set; }
 
         public string HomeClub { get; set; }
+
+        /// <summary>
+        /// The agreement the membership is billed under.
+        /// </summary>
+        public string BillingId { get; set; }
+
+        /// <summary>
+        /// Whether the membership may be linked as it is to an annual one.
+        /// </summary>
+        public bool CanLinkCurrentMembership { get; set; }
+
+        /// <summary>
+        /// Whether an annual add-on may be added to the membership now.
+        /// </summary>
+        public bool IsAddAnnualActive { get; set; }
     }
 }

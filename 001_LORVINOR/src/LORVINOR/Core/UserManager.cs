@@ -83,12 +83,26 @@ namespace LORVINOR.Core
             return Task.CompletedTask;
         }
 
-        public async Task RefreshUserInfo()
+        public async Task<LORVINOR.Core.Models.ResultType> RefreshUserInfo()
         {
             var response = await _api.GetAsync<MemberInfo>("home/member-info");
             if (response.HasValue)
                 CurrentUserInfo = response.Response;
+            return response.HasValue ? LORVINOR.Core.Models.ResultType.Success
+                : response.ResponseCode == PFXResponseCodes.NetworkError ? LORVINOR.Core.Models.ResultType.ConnectionError
+                : LORVINOR.Core.Models.ResultType.BadRequest;
         }
+
+        public async Task<UserData> GetUserData()
+        {
+            if (CurrentUserDetails is null)
+                await RefreshUserDetailsFromServer();
+            return CurrentUserDetails;
+        }
+
+        public CurrentBillingInfo CurrentBilling => new(CurrentUserDetails?.MembershipInformation?.AgreementInformation?.AgreementNumber);
+
+        public CurrentMembershipInfo CurrentMembership => new(CurrentUserDetails?.MembershipInformation is null, !string.IsNullOrEmpty(User?.PromoCode));
 
         readonly System.Collections.Concurrent.ConcurrentQueue<string> _deeplinks = new();
 

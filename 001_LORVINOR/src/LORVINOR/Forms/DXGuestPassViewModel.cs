@@ -139,7 +139,7 @@ public partial class DXGuestPassViewModel : ViewModelBase
         catch (Exception ex)
         {
             IsBusy = false;
-            Debug.WriteLine(ex.Message);
+            System.Diagnostics.Debug.WriteLine(ex.Message);
             _ = _pfxService.ShowToastAsync(ToastMessageType.Information, LocalStrings.InfoMessageTryAgain);
         }
     });

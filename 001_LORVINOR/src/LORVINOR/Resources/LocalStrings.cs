@@ -9,6 +9,20 @@ namespace LORVINOR.Resources
     {
         public static string AddFlow => Strings.ResourceManager.GetString(nameof(AddFlow));
 
+        public static string AlertChooseMembership => Strings.ResourceManager.GetString(nameof(AlertChooseMembership));
+
+        public static string ErrorBlackCardPromotionalGuestPass => Strings.ResourceManager.GetString(nameof(ErrorBlackCardPromotionalGuestPass));
+
+        public static string GuestPassBillingMessageBody => Strings.ResourceManager.GetString(nameof(GuestPassBillingMessageBody));
+
+        public static string GuestPassBillingMessageTitle => Strings.ResourceManager.GetString(nameof(GuestPassBillingMessageTitle));
+
+        public static string InfoGuestPassPromotional => Strings.ResourceManager.GetString(nameof(InfoGuestPassPromotional));
+
+        public static string InfoMessageTryAgain => Strings.ResourceManager.GetString(nameof(InfoMessageTryAgain));
+
+        public static string Resolve => Strings.ResourceManager.GetString(nameof(Resolve));
+
         public static string Cancel => Strings.ResourceManager.GetString(nameof(Cancel));
 
         public static string Confirmation => Strings.ResourceManager.GetString(nameof(Confirmation));

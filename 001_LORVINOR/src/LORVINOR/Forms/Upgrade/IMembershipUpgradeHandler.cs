@@ -33,5 +33,10 @@ namespace LORVINOR.Forms.Upgrade
         PFXServicesResponse<BffExtendedClub> BffExtendedClubResp { get; }
 
         bool IsUpdateAvailableAndCanShared { get; }
+
+        /// <summary>
+        /// The page that offers the member's memberships their upgrade; null when none may upgrade.
+        /// </summary>
+        Task<Page> GetMembershipFx(List<LORVINOR.Core.UserMembership> memberships);
     }
 }

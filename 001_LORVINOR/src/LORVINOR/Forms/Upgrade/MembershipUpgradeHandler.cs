@@ -52,6 +52,12 @@ namespace LORVINOR.Forms.Upgrade
         public bool IsUpdateAvailableAndCanShared => BffExtendedClubResp?.Ok == true;
 
         /// <summary>
+        /// The upgrade page, where the member has a membership the backend lets them upgrade.
+        /// </summary>
+        public async Task<Page> GetMembershipFx(List<UserMembership> memberships) =>
+            memberships?.Count > 0 && (await GetUpgradeEligibilityAsync().ConfigureAwait(false)).CanUpgrade ? new UpgradePage() : null;
+
+        /// <summary>
         /// The upgrade offered to the member, entered from the locked content.
         /// </summary>
         public Task ShowMembershipBenefitsPageAsync(LORVINOR.Core.AnalyticsProperties trackingData) =>
