@@ -3,7 +3,7 @@ using LORVINOR.Core;
 
 namespace BradeNor
 {
-    public interface IDialogService : ICoreDialogService
+    public partial interface IDialogService : ICoreDialogService
     {
         /// <summary>
         /// The result tells whether the tooltip was shown.

@@ -77,6 +77,11 @@ namespace BradeNor
 
         public event EventHandler StateChanged;
 
+        /// <summary>
+        /// As ExecuteAsync, for work that takes no cancellation.
+        /// </summary>
+        public Task ThrottleAsync(Func<Task> work) => ExecuteAsync(_ => work());
+
         public void Stop() => Interlocked.Exchange(ref _pending, null)?.Cancel();
     }
 }

@@ -7,7 +7,7 @@ namespace LORVINOR.DTO
     /// <summary>
     /// A place as the geocoding web API answers it; its centre is [longitude, latitude].
     /// </summary>
-    public class MapboxPlace : IGeoPlace
+    public partial class MapboxPlace : IGeoPlace
     {
         public string Id { get; set; }
 

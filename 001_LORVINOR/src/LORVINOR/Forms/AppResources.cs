@@ -22,5 +22,9 @@ namespace LORVINOR.Forms
         public static string SettingsCapital => BradeNor.Resources.Strings.General_GoToSettingsText;
         public static string NotNow => BradeNor.Resources.Strings.NotNow;
         public static string OK => BradeNor.Resources.Strings.OK;
+        public static string Error_UnsavedChanges => BradeNor.Resources.Strings.ResourceManager.GetString(nameof(Error_UnsavedChanges));
+        public static string UnsavedChangesMessage => BradeNor.Resources.Strings.ResourceManager.GetString(nameof(UnsavedChangesMessage));
+        public static string DiscardChanges => BradeNor.Resources.Strings.ResourceManager.GetString(nameof(DiscardChanges));
+        public static string Cancel => BradeNor.Resources.Strings.ResourceManager.GetString(nameof(Cancel));
     }
 }

@@ -3,7 +3,7 @@ using System.Linq;
 
 namespace LORVINOR.Forms;
 
-public class DXPickerEntryWithErrorViewModel<T> : DXEntryWithErrorViewModel<T>
+public partial class DXPickerEntryWithErrorViewModel<T> : DXEntryWithErrorViewModel<T>
 {
     private List<T>? source;
 
@@ -19,6 +19,7 @@ public class DXPickerEntryWithErrorViewModel<T> : DXEntryWithErrorViewModel<T>
 
     public T SelectedItem
     {
+        get => Value;
         set
         {
             Value = value;

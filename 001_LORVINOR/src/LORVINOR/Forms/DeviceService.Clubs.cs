@@ -15,6 +15,8 @@ namespace LORVINOR.Forms
 
         public Task OpenLinkInDefaultBrowser(string url) => Browser.Default.OpenAsync(url, BrowserLaunchMode.External);
 
+        public Task OpenUrl(string url) => ((IDeviceService)this).LaunchUri(url);
+
         public PermissionStatus CheckDevicePermission<TPermission>() where TPermission : Permissions.BasePermission, new() =>
             Permissions.CheckStatusAsync<TPermission>().GetAwaiter().GetResult();
 

@@ -20,6 +20,11 @@ namespace LORVINOR.Forms
         Task OpenLinkInDefaultBrowser(string url);
 
         /// <summary>
+        /// Has the system open the address, as LaunchUri does.
+        /// </summary>
+        Task OpenUrl(string url);
+
+        /// <summary>
         /// Whether the member has granted the app the permission.
         /// </summary>
         PermissionStatus CheckDevicePermission<TPermission>() where TPermission : Permissions.BasePermission, new();

@@ -11,6 +11,11 @@ namespace LORVINOR.Forms
         void ForceHideKeyboard(IVisualTreeElement layout = null);
 
         /// <summary>
+        /// The keyboard closes: the inputs of the page on screen lose the focus.
+        /// </summary>
+        void ForceCloseKeyboard() => ForceHideKeyboard(Shell.Current?.CurrentPage ?? Application.Current?.Windows.FirstOrDefault()?.Page);
+
+        /// <summary>
         /// The inputs of the page on screen lose the focus.
         /// </summary>
         Task HideKeyboardAsync()

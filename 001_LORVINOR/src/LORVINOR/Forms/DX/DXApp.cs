@@ -24,6 +24,16 @@ namespace LORVINOR.Forms.DX
     public static class StateInfo
     {
         public static string ChatPhoneNumberFormatted => DXApp.ContactDetails.NumberForDisplay;
+
+        /// <summary>
+        /// The member site's privacy policy and terms, as the app's content pages name them.
+        /// </summary>
+        public static string UrlPrivacyPolicy => ContentPageUrl("Privacy");
+
+        public static string UrlTermsAndConditions => ContentPageUrl("TermsOfUse");
+
+        static string ContentPageUrl(string name) =>
+            BradeNor.DependencyContainer.Resolve<LORVINOR.Core.ContentPagesService>().GetPageBy(name)?.Url;
     }
 
     /// <summary>

@@ -4,8 +4,6 @@ using System.Windows.Input;
 using CommunityToolkit.Mvvm.Input;
 using LORVINOR.Core;
 using LORVINOR.Forms.DX.PersonalDetails.PersonalInfoRequired;
-using LORVINOR.Forms.DX.PersonalDetails.ViewModels;
-using LORVINOR.Localization;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Dispatching;
 using LORVINOR.Models;
@@ -23,7 +21,7 @@ namespace LORVINOR.Forms.DX.Membership;
 /// View model for the required personal-details step, adding address suggestions, a state picker
 /// and an unsaved-changes check on back navigation.
 /// </summary>
-public class ZNPersonalInfoRequiredViewModel : BasePersonalInfoRequiredViewModel
+public partial class ZNPersonalInfoRequiredViewModel : BasePersonalInfoRequiredViewModel
 {
     private bool _isAutofillActive;
     private MapboxPlace _selectedPlace;
@@ -34,7 +32,7 @@ public class ZNPersonalInfoRequiredViewModel : BasePersonalInfoRequiredViewModel
     private readonly IKeyboardHelperService _keyboardHelper;
     private readonly IPFX _pfxService;
     private readonly IMapboxService _mapboxService;
-    private readonly List<MexicoState> _states;
+    private readonly List<MexicoState?> _states;
     /// <summary>
     /// Snapshot of address line 1, city, zip code, state and country code, compared by position in
     /// the back command.
