@@ -9,7 +9,9 @@ namespace LORVINOR.Core
     {
         ShowPaymentMethodRoutingNumber,
         BillingInfoSection,
-        LinkToMemberContract
+        LinkToMemberContract,
+        PurchaseBottomSheet,
+        UpgradeMembership
     }
 
     public partial interface IFeatureAvailability

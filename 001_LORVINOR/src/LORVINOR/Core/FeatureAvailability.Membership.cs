@@ -7,10 +7,17 @@ namespace LORVINOR.Core
         /// (MembershipPlanBlackCard: false).
         /// </summary>
         bool MembershipPlanEnabled(LORVINOR.Forms.MembershipType membershipType);
+
+        /// <summary>
+        /// Whether the app's configuration turns the feature on for the member (Features:Name).
+        /// </summary>
+        bool DoesUserHaveFeatureAvailable(Feature feature);
     }
 
     public partial class FeatureAvailability
     {
         public bool MembershipPlanEnabled(LORVINOR.Forms.MembershipType membershipType) => !IsFeatureFreezed($"MembershipPlan{membershipType}");
+
+        public bool DoesUserHaveFeatureAvailable(Feature feature) => LiveFeatureConfigEnabled(feature.ToString());
     }
 }

@@ -57,6 +57,16 @@ namespace LORVINOR.Core
         LORVINOR.Forms.DX.Membership.MembershipPlans MembershipPlans { get; }
 
         /// <summary>
+        /// The plans page's plans by country: the MembershipPlans setting's plans, as tabs with their amenities.
+        /// </summary>
+        IReadOnlyDictionary<LORVINOR.Models.Enums.MembershipPageConfigurationType, List<LORVINOR.Forms.DX.Membership.MembershipPageItem>> MembershipPageDetails { get; }
+
+        /// <summary>
+        /// The footnotes of the plans' amenities, numbered in the order the plans list them.
+        /// </summary>
+        LORVINOR.Forms.DX.Membership.CommonMembershipPageDetails CommonMembershipPageDetails { get; }
+
+        /// <summary>
         /// Changes a setting now and keeps the change for the app's next starts.
         /// </summary>
         void SaveSetting(string name, string value);

@@ -6,7 +6,7 @@ using LORVINOR.Models.DTO.PFX.MobileService;
 
 namespace LORVINOR.Forms;
 
-public interface IAmenitiesService
+public partial interface IAmenitiesService
 {
     /// <summary>
     /// The screen the amenities are read for, such as "Upgrade".

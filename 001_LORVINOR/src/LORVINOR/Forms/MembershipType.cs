@@ -16,5 +16,11 @@ namespace LORVINOR.Forms
         ClubSpotMember,
         RetailedMemberGold,
         RetailedMemberSilver,
+        Digital,
+        Premium,
+        Basic,
+        Dre_m,
+        Dre_m_DT,
+        Dre__m_DT,
     }
 }

@@ -3,18 +3,16 @@ using LORVINOR.Core;
 using LORVINOR.Core.Interfaces;
 using LORVINOR.Forms.DX.Upgrade.Models;
 using LORVINOR.Utilities;
-using LORVINOR.Models.Navigation;
 using LORVINOR.Forms.DX.Upgrade.Upgrade_Association_And_Upgrade;
 using System.Linq;
 using LORVINOR.Core.Services;
-using LORVINOR.Forms.DX.PdfViewer;
 using LORVINOR.Forms.DX.Utilities.BottomSheets.Models;
 using LORVINOR.Forms.DX.Utilities.BottomSheets.UserControls;
-using LORVINOR.Forms.Native;
 using LORVINOR.Models;
 using LORVINOR.Models.DTO.PFX.MobileService;
 using LORVINOR.Models.Enums;
 using BradeNor;
+using BradeNor.Resources;
 
 namespace LORVINOR.Forms.DX.Membership;
 
@@ -115,10 +113,10 @@ public class DXMembershipPlansViewModel : ViewModelBase
         MemberCardBackground = membershipType == MembershipType.Digital ? Application.Current?.Resources["Primary600"] as GradientBrush : plan.TabDescr.BckGroundImageBrush;
         MemberCardTitle = plan.TabDescr.HeaderText;
         // Color.FromArgb parses the configured hex strings.
-        BorderColor = Color.FromArgb(plan.TabDescr.BorderColor);
+        BorderColor = plan.TabDescr.BorderColor;
         TitleColor = Color.FromArgb(plan.TabDescr.HeaderColor);
-        TextColor = Color.FromArgb(plan.TabDescr.TextColor);
-        PriceColor = Color.FromArgb(plan.TabDescr.PriceColor);
+        TextColor = plan.TabDescr.TextColor;
+        PriceColor = plan.TabDescr.PriceColor;
         MemberCardPrice = plan.TabDescr.PriceText;
         MembershipTitle = plan.TabDescr.HeaderText;
         MemberDescr = plan.TabDescr.TextDescription;

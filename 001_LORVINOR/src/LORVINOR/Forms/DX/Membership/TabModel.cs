@@ -7,7 +7,7 @@ namespace LORVINOR.Forms.DX.Membership
     /// Tab entry for one membership plan; inherits the plan's display fields and adds tab index,
     /// selection state and tab colours.
     /// </summary>
-    public class TabModel : MembershipPlanViewModel, INotifyPropertyChanged
+    public partial class TabModel : MembershipPlanViewModel, INotifyPropertyChanged
     {
         private int _index;
         private string _membershipPlanPrice;

@@ -3,7 +3,7 @@ namespace LORVINOR.Models.DTO.PFX.MobileService
     /// <summary>
     /// The amenities of a club, by the plan that includes them.
     /// </summary>
-    public class Amenities
+    public partial class Amenities
     {
         public List<string> Classic { get; set; } = [];
 
