@@ -12,6 +12,11 @@ namespace LORVINOR.Core
         /// Whether the app's configuration turns the feature on for the member (Features:Name).
         /// </summary>
         bool DoesUserHaveFeatureAvailable(Feature feature);
+
+        /// <summary>
+        /// Whether the feature's part of a page shows: as the app's configuration has the feature.
+        /// </summary>
+        bool CheckFeatureIsAvailableForDisplaying(Feature feature);
     }
 
     public partial class FeatureAvailability
@@ -19,5 +24,7 @@ namespace LORVINOR.Core
         public bool MembershipPlanEnabled(LORVINOR.Forms.MembershipType membershipType) => !IsFeatureFreezed($"MembershipPlan{membershipType}");
 
         public bool DoesUserHaveFeatureAvailable(Feature feature) => LiveFeatureConfigEnabled(feature.ToString());
+
+        public bool CheckFeatureIsAvailableForDisplaying(Feature feature) => DoesUserHaveFeatureAvailable(feature);
     }
 }

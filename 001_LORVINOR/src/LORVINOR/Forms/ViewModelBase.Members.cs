@@ -40,6 +40,22 @@ namespace LORVINOR.Forms
         protected INavigation Navigation => Application.Current?.Windows.FirstOrDefault()?.Page?.Navigation;
 
         /// <summary>
+        /// Runs the work with the view model busy (the page's loader shows) until it ends.
+        /// </summary>
+        protected async Task ExecuteWithLoader(Func<Task> work)
+        {
+            IsBusy = true;
+            try
+            {
+                await work();
+            }
+            finally
+            {
+                IsBusy = false;
+            }
+        }
+
+        /// <summary>
         /// Records a tap of the button on the view model's screen, with the page it leads to.
         /// </summary>
         protected void SendButtonClickDataAppProperties(string buttonName, string pageName) =>

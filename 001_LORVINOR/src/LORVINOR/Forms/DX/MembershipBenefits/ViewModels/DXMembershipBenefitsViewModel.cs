@@ -1,23 +1,15 @@
 using System.Windows.Input;
 using LORVINOR.Core;
 using LORVINOR.Core.Interfaces;
-using LORVINOR.Core.Providers.Notifications;
 using LORVINOR.Core.Services;
-using LORVINOR.Forms.DX.Navigation;
 using LORVINOR.Forms.DX.Upgrade.Models;
 using LORVINOR.Forms.DX.Upgrade.Upgrade_Association_And_Upgrade;
 using LORVINOR.Forms.DX.Utilities.PopupMsg;
-using LORVINOR.Forms.DX.Utilities.TopMessageBanner;
-using LORVINOR.Forms.DX.Utilities.TopMessageBanner.Enums;
-using LORVINOR.Forms.Native;
-using LORVINOR.Forms.ShowNativeAlert;
 using LORVINOR.Forms.Upgrade;
-using LORVINOR.Forms.WebPage.Forms;
 using LORVINOR.Models.DTO.PFX.MobileService;
-using LORVINOR.Models.Navigation;
-using LORVINOR.Services.UI;
 using LORVINOR.Utilities;
 using BradeNor;
+using BradeNor.Resources;
 using Serilog;
 
 namespace LORVINOR.Forms.DX.MembershipBenefits.ViewModels;
