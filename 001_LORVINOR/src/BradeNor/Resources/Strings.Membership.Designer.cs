@@ -4,6 +4,22 @@ namespace BradeNor.Resources {
 
         internal static string BCBanner_BecomeABusinessCustomer => ResourceManager.GetString("BCBanner_BecomeABusinessCustomer", resourceCulture);
 
+        internal static string AgreementScreenTitle => ResourceManager.GetString("AgreementScreenTitle", resourceCulture);
+
+        internal static string GeneralErrorTitle => ResourceManager.GetString("GeneralErrorTitle", resourceCulture);
+
+        internal static string TryAgainLater => ResourceManager.GetString("TryAgainLater", resourceCulture);
+
+        internal static string Okay => ResourceManager.GetString("Okay", resourceCulture);
+
+        internal static string Upgrade_Offer_BlackCard_FootNote1 => ResourceManager.GetString("Upgrade_Offer_BlackCard_FootNote1", resourceCulture);
+
+        internal static string Upgrade_Offer_BlackCard_Footnote1Text => ResourceManager.GetString("Upgrade_Offer_BlackCard_Footnote1Text", resourceCulture);
+
+        internal static string Upgrade_Offer_BlackCard_FootNote2 => ResourceManager.GetString("Upgrade_Offer_BlackCard_FootNote2", resourceCulture);
+
+        internal static string Upgrade_Offer_BlackCard_Footnote2Text => ResourceManager.GetString("Upgrade_Offer_BlackCard_Footnote2Text", resourceCulture);
+
         internal static string Native_BCGOnlyMsg => ResourceManager.GetString("Native_BCGOnlyMsg", resourceCulture);
 
         internal static string Native_PersonalTrainingToolkit => ResourceManager.GetString("Native_PersonalTrainingToolkit", resourceCulture);

@@ -64,7 +64,7 @@ public static class AmenityCode
 /// <summary>
 /// Footnote with a standard and an alternate index symbol and its message text.
 /// </summary>
-public class AmenityFootnoteItem
+public partial class AmenityFootnoteItem
 {
     public string StandartIndex { get; private set; }
     public string AlternateIndex { get; private set; }

@@ -19,5 +19,18 @@ namespace LORVINOR.Forms
         /// Shares the member's check-ins.
         /// </summary>
         Task ShareAsync(IEnumerable<BradeNor.CheckInModel> checkIns);
+
+        /// <summary>
+        /// Shares the member's visits of the month through the app the option names.
+        /// </summary>
+        Task GenerateShareCheckinAsync(ShareCheckinOption option);
+    }
+
+    /// <summary>
+    /// The apps a check-in is shared through.
+    /// </summary>
+    public enum ShareCheckinOption
+    {
+        WhatsApp
     }
 }

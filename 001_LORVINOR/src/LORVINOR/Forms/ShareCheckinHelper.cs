@@ -48,6 +48,19 @@ namespace LORVINOR.Forms
                 Text = string.Join(Environment.NewLine, checkIns.Where(c => !c.IsSalaryChange).Select(c => c.Text))
             });
 
+        /// <summary>
+        /// The member's visits of the month, counted from their history, go to the share sheet for the app.
+        /// </summary>
+        public async Task GenerateShareCheckinAsync(ShareCheckinOption option)
+        {
+            var history = await _pfxService.GetHistoryAsync(null, 1);
+            await Share.Default.RequestAsync(new ShareTextRequest
+            {
+                Title = $"{Strings.CheckIns} ({option})",
+                Text = $"{history.Response?.Count ?? 0} {Strings.CheckIns}"
+            });
+        }
+
         public Task PreviewDocument(string saveFileName, Stream stream) =>
             _shareService.Share(stream, saveFileName, ShareFileType.PDF);
 

@@ -50,3 +50,17 @@ public class TabsStripView : HorizontalStackLayout
         set => SetValue(CurrentIndexProperty, value);
     }
 }
+
+/// <summary>
+/// A grid that can highlight one of its rows: a band of the highlight colour behind the row.
+/// </summary>
+public class HighlightGrid : Grid
+{
+    public void AddHighlightBackground(int row)
+    {
+        var band = new BoxView { Color = Colors.LightGray };
+        SetRow((BindableObject)band, Math.Max(0, row));
+        SetColumnSpan((BindableObject)band, Math.Max(1, ColumnDefinitions.Count));
+        Children.Insert(0, band);
+    }
+}

@@ -5,7 +5,6 @@ using LORVINOR.Core.Services.UserProfile;
 using LORVINOR.Forms.DX.Upgrade.Enums;
 using LORVINOR.PFPayments.Models;
 using LORVINOR.PFPayments.Services;
-using LORVINOR.Common.PreAccountFlow.Utilities;
 using LORVINOR.Utilities;
 using LORVINOR.Common.PreAccountFlow.Enums;
 

@@ -12,8 +12,7 @@ using LORVINOR.Resources;
 using LORVINOR.Utilities;
 using LORVINOR.Utilities.Exceptions;
 using BradeNor;
-using BradeNor.Resources.i18n;
-using Wibci.LogicCommand;
+using BradeNor.Resources;
 using ApplePFView = LORVINOR.Core.Purchase.ApplePFView;
 
 namespace LORVINOR.Forms.DX.Upgrade.ViewModels;

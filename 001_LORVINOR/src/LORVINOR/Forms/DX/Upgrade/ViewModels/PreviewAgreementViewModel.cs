@@ -7,15 +7,14 @@ using LORVINOR.Resources;
 using LORVINOR.Utilities;
 using LORVINOR.Utilities.Exceptions;
 using BradeNor;
-using BradeNor.Resources.i18n;
-using Wibci.LogicCommand;
+using BradeNor.Resources;
 
 namespace LORVINOR.Forms.DX.Upgrade.ViewModels;
 
 /// <summary>
 /// Opens the offer terms PDF; subclasses supply the offer, services and share helper.
 /// </summary>
-public abstract class PreviewAgreementViewModel : ViewModelBase
+public abstract partial class PreviewAgreementViewModel : ViewModelBase
 {
     private readonly string _agreementScreenNameGA;
 

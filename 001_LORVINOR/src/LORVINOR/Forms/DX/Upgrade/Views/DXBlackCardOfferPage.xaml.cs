@@ -1,3 +1,4 @@
+using LORVINOR.Core;
 using LORVINOR.Common.PreAccountFlow.Enums;
 using LORVINOR.Core.Interfaces.Realm;
 using LORVINOR.Core.Services.FirebaseAnalytics;

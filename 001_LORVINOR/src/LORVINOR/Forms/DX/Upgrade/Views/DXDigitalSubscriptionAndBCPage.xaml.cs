@@ -1,3 +1,4 @@
+using LORVINOR.Core;
 using LORVINOR.Common.PreAccountFlow.Enums;
 using LORVINOR.Core.Services.FirebaseAnalytics;
 using LORVINOR.Core.Services.MasterDataSyncronisation;

@@ -1,3 +1,4 @@
+using LORVINOR.Core;
 using LORVINOR.Core.Services.MasterDataSyncronisation;
 using LORVINOR.Forms.DX.Upgrade.ViewModels;
 
