@@ -4,6 +4,28 @@ namespace BradeNor.Resources {
 
         internal static string BCBanner_BecomeABusinessCustomer => ResourceManager.GetString("BCBanner_BecomeABusinessCustomer", resourceCulture);
 
+        internal static string RestorePurchases => ResourceManager.GetString("RestorePurchases", resourceCulture);
+
+        internal static string CheckInOptionsShareOptionsInstagramText => ResourceManager.GetString("CheckInOptionsShareOptionsInstagramText", resourceCulture);
+
+        internal static string FidelityDigitalEcomOption => ResourceManager.GetString("FidelityDigitalEcomOption", resourceCulture);
+
+        internal static string FidelityDigitalWearablesOption => ResourceManager.GetString("FidelityDigitalWearablesOption", resourceCulture);
+
+        internal static string FidelityDigitalTicketsOption => ResourceManager.GetString("FidelityDigitalTicketsOption", resourceCulture);
+
+        internal static string LogicalStatsSectionPGTAFull => ResourceManager.GetString("LogicalStatsSectionPGTAFull", resourceCulture);
+
+        internal static string LogicalStatsSectionPGTA => ResourceManager.GetString("LogicalStatsSectionPGTA", resourceCulture);
+
+        internal static string FidelityDigitalChallenges => ResourceManager.GetString("FidelityDigitalChallenges", resourceCulture);
+
+        internal static string AppUpdateRequired => ResourceManager.GetString("AppUpdateRequired", resourceCulture);
+
+        internal static string AppUpdateExplanation => ResourceManager.GetString("AppUpdateExplanation", resourceCulture);
+
+        internal static string ExpiredVersionUpdateAlertBtn => ResourceManager.GetString("ExpiredVersionUpdateAlertBtn", resourceCulture);
+
         internal static string AgreementScreenTitle => ResourceManager.GetString("AgreementScreenTitle", resourceCulture);
 
         internal static string GeneralErrorTitle => ResourceManager.GetString("GeneralErrorTitle", resourceCulture);

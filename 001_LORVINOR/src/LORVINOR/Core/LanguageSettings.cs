@@ -72,6 +72,17 @@ namespace LORVINOR.Core
     {
         public static void AddChangeLanguageDeviceData(string language) =>
             Log.Information("Device data: language {Language}", language);
+
+        /// <summary>
+        /// The names the upgrade's taps and purchases are recorded under.
+        /// </summary>
+        public const string FidelityUpgradeTealiumClickMapKey = "fidelity_upgrade";
+
+        public const string FidelityMemberUpgradeTealiumClickMapKey = "fidelity_member_upgrade";
+
+        public const string FidelityMemberUpgradeAnnualTealiumClickMapKey = "fidelity_member_upgrade_annual";
+
+        public const string FidelityMemberUpgradeMonthlyTealiumClickMapKey = "fidelity_member_upgrade_monthly";
     }
 
     /// <summary>

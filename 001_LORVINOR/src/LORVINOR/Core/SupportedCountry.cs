@@ -5,7 +5,7 @@ namespace LORVINOR.Core
     /// <summary>
     /// A country the app serves members in.
     /// </summary>
-    public readonly struct SupportedCountry
+    public readonly partial struct SupportedCountry
     {
         [JsonConstructor]
         public SupportedCountry(string countryCode, string name)

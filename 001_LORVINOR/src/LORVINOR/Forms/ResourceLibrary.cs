@@ -29,5 +29,21 @@ namespace LORVINOR.Forms
         /// A font size for this device, from the size a style gives; a phone takes it as it is.
         /// </summary>
         public static nfloat DeviceFontSize(double size) => (nfloat)(DeviceInfo.Idiom == DeviceIdiom.Tablet ? size * 1.5 : size);
+
+        /// <summary>
+        /// The device the app runs on: its system.
+        /// </summary>
+        public static DeviceSystem Current => new(DeviceInfo.Platform == DevicePlatform.iOS ? AppMoments.iOS : AppMoments.Android);
+    }
+
+    public record DeviceSystem(AppMoments OS);
+
+    /// <summary>
+    /// The systems the app runs on.
+    /// </summary>
+    public enum AppMoments
+    {
+        iOS,
+        Android
     }
 }

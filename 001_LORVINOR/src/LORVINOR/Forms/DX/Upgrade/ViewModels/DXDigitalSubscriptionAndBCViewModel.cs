@@ -1,11 +1,12 @@
 using BradeNor.DataAccess.Clients;
 using LORVINOR.Core;
 using LORVINOR.Forms.ViewModels;
+using BradeNor;
 using System.Diagnostics;
 
 namespace LORVINOR.Forms.DX.Upgrade.ViewModels;
 
-public class DXDigitalSubscriptionAndBCViewModel : DXDigitalSubscriptionViewModelBase
+public partial class DXDigitalSubscriptionAndBCViewModel : DXDigitalSubscriptionViewModelBase
 {
     public async Task CheckSecondaryInsuranceAsync()
     {
@@ -40,7 +41,7 @@ public class DXDigitalSubscriptionAndBCViewModel : DXDigitalSubscriptionViewMode
             }
             catch (HttpRequestException e)
             {
-                Debug.WriteLine(e.Message);
+                System.Diagnostics.Debug.WriteLine(e.Message);
                 // Only HttpRequestException is caught; other exceptions reach the caller.
                 IsSecondaryAvailableCheck = "Secondary_Not_Available";
                 
@@ -48,7 +49,7 @@ public class DXDigitalSubscriptionAndBCViewModel : DXDigitalSubscriptionViewMode
         }
     }
 }
-public class DXUpgradePlanReviewViewModel : PreviewAgreementViewModel
+public partial class DXUpgradePlanReviewViewModel : PreviewAgreementViewModel
 {
     public bool IsChecked
     {

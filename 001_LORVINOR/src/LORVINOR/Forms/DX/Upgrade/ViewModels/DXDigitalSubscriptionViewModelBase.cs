@@ -3,17 +3,13 @@ using System.Windows.Input;
 using Newtonsoft.Json;
 using LORVINOR.Core;
 using LORVINOR.Core.Purchase;
-using LORVINOR.Forms.Fidelity.Catalog.Purchase;
-using LORVINOR.Forms.Fidelity.Catalog.ViewModels;
 using LORVINOR.Forms.DX.Upgrade.Models;
-using LORVINOR.Forms.Purchase.Fallback;
 using LORVINOR.Models.DTO.PFX.MobileService;
 using LORVINOR.Resources;
 using LORVINOR.Utilities;
 using LORVINOR.Utilities.Exceptions;
 using BradeNor;
 using BradeNor.Resources;
-using ApplePFView = LORVINOR.Core.Purchase.ApplePFView;
 
 namespace LORVINOR.Forms.DX.Upgrade.ViewModels;
 
