@@ -187,4 +187,16 @@ public class MembershipTests
         Assert.Contains("Membership plans title\n[Classic]\nUnlimited access to your home club\n[BlackCard]\nEvery club, and bring a guest every visit\nCome back with no enrollment fee", home);
         Assert.StartsWith("\n== ChooseAClubPage: Find a club", AppRun.LastPage(output));
     }
+
+    [Fact]
+    public void A_plan_type_the_settings_turn_off_is_not_offered_on_the_home()
+    {
+        using var run = new AppRun();
+        run.Environment["LORVINOR_MembershipPlanBlackCard"] = "false";
+
+        var home = AppRun.LastPage(run.Run([.. SignInTests.SignInAs("sam.taylor@example.com", "Cardio123"), "show"]));
+
+        Assert.Contains("Membership plans title\n[Classic]", home);
+        Assert.DoesNotContain("[BlackCard]", home);
+    }
 }
