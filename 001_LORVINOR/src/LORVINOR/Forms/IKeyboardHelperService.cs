@@ -13,7 +13,7 @@ namespace LORVINOR.Forms
         /// <summary>
         /// The keyboard closes: the inputs of the page on screen lose the focus.
         /// </summary>
-        void ForceCloseKeyboard() => ForceHideKeyboard(Shell.Current?.CurrentPage ?? Application.Current?.Windows.FirstOrDefault()?.Page);
+        void ForceCloseKeyboard() => HideKeyboardAsync();
 
         /// <summary>
         /// The inputs of the page on screen lose the focus.

@@ -1,5 +1,3 @@
-using LORVINOR.Core;
-
 namespace LORVINOR.Forms;
 
 public partial class NavigationService
@@ -14,9 +12,7 @@ public partial class NavigationService
     }
 
     /// <summary>
-    /// A plan chosen on the home is joined at a club: the member finds the club first, as the
-    /// join flow's change of club does.
+    /// A plan chosen on the home is bought at a club: the member finds the club first.
     /// </summary>
-    public static Task GoToSelectedMembershipPlan() =>
-        Shell.Current.Navigation.PushAsync(new BradeNor.DX.ChooseClub.Views.ChooseAClubPage(ChooserMode.FindAClub));
+    public static Task GoToSelectedMembershipPlan() => BradeNor.DependencyContainer.Resolve<IOnboardRouter>().RouteToPremiumPurchase();
 }

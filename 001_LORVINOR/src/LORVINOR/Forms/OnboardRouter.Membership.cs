@@ -42,7 +42,7 @@ namespace LORVINOR.Forms
         public OnboardContext OnboardContext => new(_preferredOnboard, _userRegistrationRegion);
 
         public Task RouteToPremiumPurchase() =>
-            Shell.Current.Navigation.PushAsync(new BradeNor.DX.ChooseClub.Views.ChooseAClubPage(ChooserMode.FindAClub));
+            StartFindAClub(DependencyContainer.Resolve<INavigationService>(), DependencyContainer.Resolve<IUserManager>());
 
         public Task RouteToPremiumPurchaseAssistedFullFlow() =>
             Shell.Current.Navigation.PushAsync(new BradeNor.DX.ChooseClub.Views.ChooseAClubPage(ChooserMode.SelectCurrentClub));
