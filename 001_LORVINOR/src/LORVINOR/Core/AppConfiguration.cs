@@ -6,7 +6,7 @@ namespace LORVINOR.Core
     /// <summary>
     /// The app's configuration, read from its settings.
     /// </summary>
-    public class AppConfiguration(IConfiguration configuration) : IAppConfiguration
+    public partial class AppConfiguration(IConfiguration configuration) : IAppConfiguration
     {
         public bool IsGetStartedEnabled => configuration.GetValue("IsGetStartedEnabled", true);
 
@@ -32,6 +32,9 @@ namespace LORVINOR.Core
         public string JoinFlowEndPoint => configuration[nameof(JoinFlowEndPoint)];
 
         public string GetApiBase() => configuration["ApiServerBaseUri"];
+
+        public LORVINOR.Forms.DX.Membership.MembershipPlans MembershipPlans =>
+            configuration.GetSection(nameof(MembershipPlans)).Get<LORVINOR.Forms.DX.Membership.MembershipPlans>() ?? new();
 
         const string SavedSettingsKey = "AppConfigSettings";
 

@@ -61,7 +61,35 @@ namespace LORVINOR.Core
         /// </summary>
         MemberInfo CurrentUserInfo { get; }
 
-        Task RefreshUserInfo();
+        /// <summary>
+        /// Whether the member's info has been read.
+        /// </summary>
+        bool HasCurrentUserInfo { get; }
+
+        /// <summary>
+        /// Keeps the member's club and their client id in the club's own software.
+        /// </summary>
+        Task UpdateZeroNinetyFiveClientInformation(string clubNumber, string crmClientId);
+
+        /// <summary>
+        /// Reads the member's info anew; answers whether the backend gave it.
+        /// </summary>
+        Task<LORVINOR.Core.Models.ResultType> RefreshUserInfo();
+
+        /// <summary>
+        /// The member's account data, from the backend where the app has none yet.
+        /// </summary>
+        Task<UserData> GetUserData();
+
+        /// <summary>
+        /// The billing of the member's membership: its agreement.
+        /// </summary>
+        CurrentBillingInfo CurrentBilling { get; }
+
+        /// <summary>
+        /// What the member's membership is: none, or one on a promotion.
+        /// </summary>
+        CurrentMembershipInfo CurrentMembership { get; }
     }
 
     public class EmailStatus
@@ -70,4 +98,14 @@ namespace LORVINOR.Core
 
         public bool Verified { get; set; }
     }
+
+    /// <summary>
+    /// The billing of a membership, by its agreement's number.
+    /// </summary>
+    public record CurrentBillingInfo(string Id);
+
+    /// <summary>
+    /// Whether the member has no gym membership, and whether theirs came with a promotion.
+    /// </summary>
+    public record CurrentMembershipInfo(bool IsNonMember, bool IsPromotional);
 }

@@ -7,7 +7,7 @@ namespace LORVINOR.Core
     /// A country the app serves members in; as the member's location country it is kept with its code
     /// encoded, until it expires.
     /// </summary>
-    public class SupportedCountry
+    public partial class SupportedCountry
     {
         /// <summary>
         /// How long the member's location country is kept before it is looked up again.

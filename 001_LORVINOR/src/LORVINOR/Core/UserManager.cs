@@ -70,12 +70,39 @@ namespace LORVINOR.Core
 
         public MemberInfo CurrentUserInfo { get; private set; }
 
-        public async Task RefreshUserInfo()
+        public bool HasCurrentUserInfo => CurrentUserInfo is not null;
+
+        /// <summary>
+        /// The member's club and client id in the club's own software, once the join confirmed them.
+        /// </summary>
+        public AppSolutionContext ZeroNinetyFiveClient { get; private set; }
+
+        public Task UpdateZeroNinetyFiveClientInformation(string clubNumber, string crmClientId)
+        {
+            ZeroNinetyFiveClient = new AppSolutionContext { ClubNumber = clubNumber, CrmClientId = crmClientId };
+            return Task.CompletedTask;
+        }
+
+        public async Task<LORVINOR.Core.Models.ResultType> RefreshUserInfo()
         {
             var response = await _api.GetAsync<MemberInfo>("home/member-info");
             if (response.HasValue)
                 CurrentUserInfo = response.Response;
+            return response.HasValue ? LORVINOR.Core.Models.ResultType.Success
+                : response.ResponseCode == PFXResponseCodes.NetworkError ? LORVINOR.Core.Models.ResultType.ConnectionError
+                : LORVINOR.Core.Models.ResultType.BadRequest;
         }
+
+        public async Task<UserData> GetUserData()
+        {
+            if (CurrentUserDetails is null)
+                await RefreshUserDetailsFromServer();
+            return CurrentUserDetails;
+        }
+
+        public CurrentBillingInfo CurrentBilling => new(CurrentUserDetails?.MembershipInformation?.AgreementInformation?.AgreementNumber);
+
+        public CurrentMembershipInfo CurrentMembership => new(CurrentUserDetails?.MembershipInformation is null, !string.IsNullOrEmpty(User?.PromoCode));
 
         readonly System.Collections.Concurrent.ConcurrentQueue<string> _deeplinks = new();
 

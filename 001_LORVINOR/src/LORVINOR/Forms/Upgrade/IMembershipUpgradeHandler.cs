@@ -43,6 +43,11 @@ namespace LORVINOR.Forms.Upgrade
         /// Shows the member the QR code of the feature (their digital ID), from where it was asked for.
         /// </summary>
         Task PresentQRCode(UpgradeFeatureEnum feature, string entryPoint, string source);
+
+        /// <summary>
+        /// The page that offers the member's memberships their upgrade; null when none may upgrade.
+        /// </summary>
+        Task<Page> GetMembershipFx(List<LORVINOR.Core.UserMembership> memberships);
     }
 
     /// <summary>

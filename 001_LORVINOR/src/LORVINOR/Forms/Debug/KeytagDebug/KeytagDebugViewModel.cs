@@ -2,7 +2,6 @@ using CommunityToolkit.Maui.Core.Extensions;
 using Newtonsoft.Json;
 using LORVINOR.Models;
 using LORVINOR.Utilities;
-using RenvaLor;
 using Microsoft.Extensions.DependencyInjection;
 using LORVINOR.Core.Constants;
 using LORVINOR.Models.DTO.PFX.MobileService;

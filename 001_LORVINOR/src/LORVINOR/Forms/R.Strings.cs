@@ -1,12 +1,12 @@
 using BradeNor.Resources;
 
-namespace RenvaLor
+namespace LORVINOR.Forms
 {
-    /// <summary>
-    /// The app's texts by their resource names.
-    /// </summary>
-    public static class R
+    public static partial class R
     {
+        /// <summary>
+        /// The app's texts by their resource names.
+        /// </summary>
         public static class String
         {
             public static class Text
