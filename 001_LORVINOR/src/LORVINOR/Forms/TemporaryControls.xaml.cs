@@ -112,7 +112,7 @@ namespace LORVINOR.Forms
             if (permitted)
             {
                 result = await DialogService.ShowConfirmAsync("Quick local notification will be created. Do you want to cancel all existing notifications?",
-                    "New notification", Strings.General_OkText, Strings.Cancel);
+                    "New notification", Strings.OK, Strings.Cancel);
             }
             else
             {
