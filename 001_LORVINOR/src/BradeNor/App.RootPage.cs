@@ -25,12 +25,17 @@ namespace BradeNor
         /// </summary>
         public AppColorTheme ActualTheme { get; } = new();
 
-        static IServiceProvider Services => IPlatformApplication.Current.Services;
+        static IServiceProvider AppServices => IPlatformApplication.Current.Services;
+
+        /// <summary>
+        /// The app's services.
+        /// </summary>
+        public IServiceProvider Services => AppServices;
 
         /// <summary>
         /// The app's service of that type; null when none is registered.
         /// </summary>
-        public static T GetService<T>() => Services.GetService<T>();
+        public static T GetService<T>() => AppServices.GetService<T>();
 
         /// <summary>
         /// The app's window is a <see cref="PFWindow"/>; the app's handlers listen to it, to the network
@@ -42,9 +47,9 @@ namespace BradeNor
             window.Activated += OnActivated;
             window.Deactivated += OnDeactivated;
             Connectivity.ConnectivityChanged += OnConnectivityChanged;
-            Services.GetRequiredService<IStateMachine>().StateEntered += HandleStateChange;
+            AppServices.GetRequiredService<IStateMachine>().StateEntered += HandleStateChange;
             // The member's country, which the app keeps as its country code, is found anew at each start.
-            _ = Services.GetRequiredService<IUserLocationService>().GetUserCountryLocationAsync();
+            _ = AppServices.GetRequiredService<IUserLocationService>().GetUserCountryLocationAsync();
             return window;
         }
 
@@ -76,20 +81,20 @@ namespace BradeNor
         /// home; anyone else the walkthrough.
         /// </summary>
         static RootPages GetRootPage() =>
-            Services.GetRequiredService<IAppAuthentication>().IsUserAuthenticated ? RootPages.Home
-            : Services.GetRequiredService<IStateMachine>().IsExploring ? RootPages.UnauthHome
+            AppServices.GetRequiredService<IAppAuthentication>().IsUserAuthenticated ? RootPages.Home
+            : AppServices.GetRequiredService<IStateMachine>().IsExploring ? RootPages.UnauthHome
             : RootPages.Login;
 
         static Page CreateRootPage(RootPages rootPage) => rootPage switch
         {
-            RootPages.Home => CreateHomePage(ActivatorUtilities.CreateInstance<DXDashboardViewModel>(Services), true),
-            RootPages.UnauthHome => CreateHomePage(ActivatorUtilities.CreateInstance<DXDashboardViewModelUnAuth>(Services), false),
+            RootPages.Home => CreateHomePage(ActivatorUtilities.CreateInstance<DXDashboardViewModel>(AppServices), true),
+            RootPages.UnauthHome => CreateHomePage(ActivatorUtilities.CreateInstance<DXDashboardViewModelUnAuth>(AppServices), false),
             _ => new DXAppWalkthroughPage()
         };
 
         static HomePage CreateHomePage(DXDashboardViewModelBase dashboard, bool authenticated) =>
-            new(new HomeViewModel(dashboard, authenticated, Services.GetRequiredService<IDeeplinkService>(),
-                Services.GetRequiredService<INotificationCounterService>(), Services.GetRequiredService<IAppInboxService>()));
+            new(new HomeViewModel(dashboard, authenticated, AppServices.GetRequiredService<IDeeplinkService>(),
+                AppServices.GetRequiredService<INotificationCounterService>(), AppServices.GetRequiredService<IAppInboxService>()));
     }
 
     public class AppUserDefaults

@@ -1,5 +1,5 @@
-// Stand-in for MAUI's iOS-only platform views and conversions (Microsoft.Maui.Platform, and the
-// compatibility navigation renderer): UIKit stand-in views that keep their values.
+// Stand-in for MAUI's iOS-only platform views and conversions (Microsoft.Maui.Platform): UIKit stand-in
+// views that keep their values.
 using Foundation;
 using Microsoft.Maui.Graphics;
 using UIKit;
@@ -49,22 +49,5 @@ namespace Microsoft.Maui.Platform
         public static DateTime ToDateTime(this NSDate date) => ((DateTime)date).ToLocalTime();
 
         public static NSDate ToNSDate(this DateTime date) => (NSDate)date;
-    }
-}
-
-namespace Microsoft.Maui.Controls.Handlers.Compatibility
-{
-    public partial class NavigationRenderer : UINavigationController
-    {
-        public Microsoft.Maui.Controls.VisualElement Element { get; private set; }
-
-        protected virtual void OnElementChanged(Microsoft.Maui.Controls.Platform.VisualElementChangedEventArgs e) { }
-
-        public void SetElement(Microsoft.Maui.Controls.VisualElement element)
-        {
-            var old = Element;
-            Element = element;
-            OnElementChanged(new Microsoft.Maui.Controls.Platform.VisualElementChangedEventArgs(old, element));
-        }
     }
 }

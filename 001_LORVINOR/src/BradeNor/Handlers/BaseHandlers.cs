@@ -25,3 +25,18 @@ public class BaseEntryHandler : ViewHandler<ExtendedEntry, MauiTextField>
 
     protected override MauiTextField CreatePlatformView() => new ExtendedMauiTextField();
 }
+
+/// <summary>
+/// The handler of the app's scroll views, on the iOS scroll view; its mapper maps the scroll view's
+/// properties for ExtendedScrollViewHandler.
+/// </summary>
+public class BaseScrollViewHandler : ViewHandler<IScrollView, UIKit.UIScrollView>, IScrollViewHandler
+{
+    public static readonly PropertyMapper<IScrollView, IScrollViewHandler> Mapper = new(ViewMapper);
+
+    public BaseScrollViewHandler() : base(Mapper)
+    {
+    }
+
+    protected override UIKit.UIScrollView CreatePlatformView() => new MauiScrollView();
+}

@@ -4,7 +4,7 @@ namespace BradeNor.Handlers;
 /// <summary>
 /// Adds nothing to PageHandler, so it behaves as the base handler.
 /// </summary>
-public class ContentPageBaseHandler : PageHandler
+public partial class ContentPageBaseHandler : PageHandler
 {
 	public ContentPageBaseHandler()
 	{

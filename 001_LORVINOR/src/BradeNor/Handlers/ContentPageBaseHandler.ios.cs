@@ -28,7 +28,7 @@ public partial class ContentPageBaseHandler : Microsoft.Maui.Handlers.PageHandle
             // Thickness takes left, top, right, bottom, so the order here differs from the order
             // the values are read.
             var view = (CurrentView as ContentPageBase);
-            view?.OnWindowInsetsChanged(new Thickness(left, top, right, bottom));
+            view?.NotifyWindowInsetsChanged(new Thickness(left, top, right, bottom));
         }
 
         public override void ViewWillAppear(bool animated)

@@ -16,8 +16,8 @@ public partial class ExtendedScrollViewHandler : BaseScrollViewHandler
     /// </summary>
     public ExtendedScrollViewHandler()
     {
-        Mapper.ReplaceMapping(nameof(ExtendedScrollView.Bounces), MapBounces);
-        Mapper.ReplaceMapping(nameof(ExtendedScrollView.ContentInsetAdjustmentBehavior),
+        Mapper.ReplaceMapping<IScrollView, IScrollViewHandler>(nameof(ExtendedScrollView.Bounces), MapBounces);
+        Mapper.ReplaceMapping<IScrollView, IScrollViewHandler>(nameof(ExtendedScrollView.ContentInsetAdjustmentBehavior),
             MapContentInsetAdjustmentBehavior);
     }
     
@@ -27,7 +27,7 @@ public partial class ExtendedScrollViewHandler : BaseScrollViewHandler
         
         if (VirtualView is ExtendedScrollView extendedScrollView)
         {
-            extendedScrollView.ScrollWithDurationRequested += OnScrollWithDurationRequested;
+            extendedScrollView.OnScrollToFastAnimationRequested += OnScrollWithDurationRequested;
         }
 
         platformView.WillEndDragging += Handle_WillEndDragging;
@@ -43,7 +43,7 @@ public partial class ExtendedScrollViewHandler : BaseScrollViewHandler
 
         if (VirtualView is ExtendedScrollView extendedScrollView)
         {
-            extendedScrollView.ScrollWithDurationRequested -= OnScrollWithDurationRequested;
+            extendedScrollView.OnScrollToFastAnimationRequested -= OnScrollWithDurationRequested;
         }
         
         platformView.WillEndDragging -= Handle_WillEndDragging;
@@ -56,7 +56,7 @@ public partial class ExtendedScrollViewHandler : BaseScrollViewHandler
     private void OnScrollWithDurationRequested (object sender, ScrollFastEventArgs e)
     {
         PlatformView.DecelerationRate = e.Decelerated ? UIScrollView.DecelerationRateFast : UIScrollView.DecelerationRateNormal;
-        (PlatformView as ExtendedMauiScrollView)?.ScrollToOffsetWithDuration(e.HorizontalOffset, e.VerticalOffset, (int)e.Duration);
+        (PlatformView as ExtendedMauiScrollView)?.ScrollToOffsetWithDuration(e.X, e.Y, (int)e.DurationRequested);
     }
     
     /// <summary>

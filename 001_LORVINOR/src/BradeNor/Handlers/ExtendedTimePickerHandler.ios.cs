@@ -5,6 +5,8 @@ using Microsoft.Maui.Platform;
 
 namespace BradeNor.Handlers;
 
+using Debug = System.Diagnostics.Debug;
+
 public class ExtendedTimePickerHandler : TimePickerHandler
 {
     /// <summary>
@@ -13,7 +15,7 @@ public class ExtendedTimePickerHandler : TimePickerHandler
     /// </summary>
     static ExtendedTimePickerHandler()
     {
-        Mapper.ReplaceMapping(nameof(ITimePicker.Time),
+        Mapper.ReplaceMapping<ITimePicker, ITimePickerHandler>(nameof(ITimePicker.Time),
             (handler, view) =>
             {
                 if (handler.PlatformView is MauiTimePicker timePicker)
@@ -35,7 +37,7 @@ public class ExtendedTimePickerHandler : TimePickerHandler
             {
                 Debug.WriteLine($"Hit the ExtendedTimePickerHandler EventMapper");
 
-                handler.PlatformView.EditingDidEnd += (_, _) =>
+                timePicker.EditingDidEnd += (_, _) =>
                 {
                     Debug.WriteLine($"Hit the ExtendedTimePickerHandler EditingDidEnd");
                     var newDate = (handler.PlatformView as MauiTimePicker)?.Picker.Date.ToDateTime();

@@ -10,18 +10,18 @@ public class ExtendedVirtualizeListViewHandler : ScrollViewHandler
     {
     }
 
-    protected override void ConnectHandler(UIScrollView platformView)
+    protected override void ConnectHandler(object platformView)
     {
         base.ConnectHandler(platformView);
 
-        platformView.WillEndDragging += Handle_WillEndDragging;
+        ((UIScrollView)platformView).WillEndDragging += Handle_WillEndDragging;
     }
 
-    protected override void DisconnectHandler(UIScrollView platformView)
+    protected override void DisconnectHandler(object platformView)
     {
         base.DisconnectHandler(platformView);
 
-        platformView.WillEndDragging -= Handle_WillEndDragging;
+        ((UIScrollView)platformView).WillEndDragging -= Handle_WillEndDragging;
     }
 
     /// <summary>

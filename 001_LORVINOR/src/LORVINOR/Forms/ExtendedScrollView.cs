@@ -1,6 +1,6 @@
 namespace LORVINOR.Forms;
 
-public class ExtendedScrollView : ScrollView
+public partial class ExtendedScrollView : ScrollView
 {
     #region Events
 
@@ -14,7 +14,7 @@ public class ExtendedScrollView : ScrollView
 
     #region Properties
 
-    public bool Bounces { set { } }
+    public bool Bounces { get; set; }
 
     public bool OverScroll { set { } }
 

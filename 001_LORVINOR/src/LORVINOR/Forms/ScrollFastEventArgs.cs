@@ -3,7 +3,7 @@ namespace LORVINOR.Forms;
 /// <summary>
 /// Target offsets plus requested scroll duration for a fast animated scroll.
 /// </summary>
-public class ScrollFastEventArgs : EventArgs
+public partial class ScrollFastEventArgs : EventArgs
 {
     public ScrollFastEventArgs(double x, double y, int durationRequested)
     {
