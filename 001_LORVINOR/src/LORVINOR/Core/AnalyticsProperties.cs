@@ -10,6 +10,11 @@ namespace LORVINOR.Core
         }
 
         /// <summary>
+        /// What the screen adds to the event, when it adds anything.
+        /// </summary>
+        public AnalyticsViewProperties ViewProperties { get; set; }
+
+        /// <summary>
         /// The address of the page the event is about.
         /// </summary>
         public Uri Uri
@@ -48,5 +53,13 @@ namespace LORVINOR.Core
                 TryAdd(name, value);
             return this;
         }
+    }
+
+    /// <summary>
+    /// Values a screen adds to an event it sends.
+    /// </summary>
+    public class AnalyticsViewProperties
+    {
+        public IEnumerable<KeyValuePair<string, string>> AdditionalProperties { get; set; } = [];
     }
 }

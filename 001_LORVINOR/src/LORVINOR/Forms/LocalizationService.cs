@@ -8,6 +8,24 @@ namespace LORVINOR.Forms
     public static partial class LocalizationService
     {
         public static DXLocalizationService DXLocalizationService { get; } = new();
+
+        /// <summary>
+        /// The texts the screens share, by their resource name.
+        /// </summary>
+        public static CommonTexts Common { get; } = new();
+
+        public static string Filtering_Sort_Selected => Strings.Filtering_Sort_Selected;
+
+        public static string Filtering_SortCaption_Points => Strings.Filtering_SortCaption_Points;
+
+        public static string Filtering_SortCaption_Starts => Strings.Filtering_SortCaption_Starts;
+
+        public static string Filtering_SortCaption_New => Strings.Filtering_SortCaption_New;
+    }
+
+    public class CommonTexts
+    {
+        public string this[string name] => Strings.ResourceManager.GetString(name);
     }
 
     /// <summary>
