@@ -22,7 +22,7 @@ namespace LORVINOR.Core
         public bool UserHasPFPlus() => CurrentUserDetails?.MembershipInformation?.MembershipType is MembershipType.PFPlus or MembershipType.IAPOnly;
     }
 
-    public readonly partial struct SupportedCountry
+    public partial class SupportedCountry
     {
         /// <summary>
         /// Whether the member's wearables give every stat of their workouts there (in the United States).
