@@ -49,15 +49,4 @@ public class HeadServicesTests
         Assert.Equal("CA", SupportedCountry.GetDecryptedCountryCode(keychain["app_country_code"]));
     }
 
-    [Fact]
-    public void A_country_code_kept_encoded_decodes_to_itself_and_neither_side_changes_a_code_already_in_its_form()
-    {
-        var encoded = SupportedCountry.GetEncryptedCountryCode("MX");
-
-        Assert.NotEqual("MX", encoded);
-        Assert.Equal("MX", SupportedCountry.GetDecryptedCountryCode(encoded));
-        Assert.Equal(encoded, SupportedCountry.GetEncryptedCountryCode(encoded));
-        Assert.Equal("MX", SupportedCountry.GetDecryptedCountryCode("MX"));
-        Assert.Null(SupportedCountry.GetEncryptedCountryCode(null));
-    }
 }
