@@ -48,5 +48,4 @@ public class HeadServicesTests
         Assert.NotEqual("CA", keychain["app_country_code"]);
         Assert.Equal("CA", SupportedCountry.GetDecryptedCountryCode(keychain["app_country_code"]));
     }
-
 }
