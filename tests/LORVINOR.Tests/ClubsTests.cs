@@ -80,6 +80,17 @@ public class ClubsTests
     }
 
     [Fact]
+    public void A_new_place_typed_after_a_search_is_suggested()
+    {
+        using var run = new AppRun();
+        run.Environment["IOS_HOST_QUIET_MS"] = "1500";
+
+        var page = AppRun.LastPage(run.Run([.. FindAClub, "type Search Bos", "tap Boston, Massachusetts", "type Search Chi", "show"]));
+
+        Assert.Contains("<Find a club search bar placeholder: Chi>\n[Search]\nChicago, Illinois", page);
+    }
+
+    [Fact]
     public void Favourites_follow_the_home_club_and_are_added_from_a_search_and_removed()
     {
         using var run = new AppRun();
@@ -112,16 +123,27 @@ public class ClubsTests
     }
 
     [Fact]
+    public void A_club_open_around_the_clock_shows_its_crowd_chart_hours_and_amenities()
+    {
+        using var run = new AppRun();
+
+        var page = AppRun.LastPage(run.Run([.. SignInTests.SignInAs("jamie.chen@example.com", "Lift4Life"), "tap Menu", "tap Club details", "show"]));
+
+        Assert.Contains("12:00am\n~11:00am\n11:00pm\n24hr\nAmenity classic training", page);
+    }
+
+    [Fact]
     public void A_clubs_support_page_offers_its_contacts_and_changing_the_club_makes_the_chosen_one_the_home_club()
     {
         using var run = new AppRun();
 
         var output = run.Run([.. FindAClub, "type Search New", "tap New York, New York", "tap Contact club", "show", "tap Change club",
-            "type Search Chicago", "tap Search", "tap Select club", "tap General ok", "back", "back", "tap Menu", "tap Club details", "show"]);
+            "type Search Chicago", "tap Search", "tap Select club", "tap General ok", "back", "back", "back", "tap Menu", "tap Club details", "show"]);
 
         var support = output[output.IndexOf("== DXClubSupportPage", StringComparison.Ordinal)..];
         InOrder(support, "Brooklyn Heights\n130 Court St", "[Call]", "[Change club]", "[Submit a request form]", "== ChooseAClubPage: Select a club");
         Assert.Contains("Home club\nChicago Loop", output);
+        Assert.Contains("Club capacity\nChicago Loop", output[output.LastIndexOf("== HomePage", StringComparison.Ordinal)..]);
         Assert.Contains("Chicago Loop\n55 W Monroe St", AppRun.LastPage(output));
     }
 
@@ -137,15 +159,14 @@ public class ClubsTests
     }
 
     [Fact]
-    public void A_visitor_without_a_home_club_is_told_once_over_the_club_details_and_back_leaves_them()
+    public void A_visitor_tapping_the_club_capacity_tile_is_taken_to_sign_in()
     {
         using var run = new AppRun();
 
-        var output = run.Run("tap Explore the app", "tap Log in to see how busy your club is", "tap General ok", "back", "show");
+        var output = run.Run("tap Explore the app", "tap Log in to see how busy your club is", "show");
 
-        Assert.Single(output.Split("== DXPopupPage: General error occurred title").Skip(1));
-        Assert.Contains("== ClubDetailsPage: Club details", output);
-        Assert.StartsWith("\n== HomePage", AppRun.LastPage(output));
+        Assert.DoesNotContain("General error occurred", output);
+        Assert.StartsWith("\n== FormsLogin", AppRun.LastPage(output));
     }
 
     [Fact]
@@ -158,6 +179,18 @@ public class ClubsTests
         Assert.Contains("== DXMembershipsPage", page);
         InOrder(page, "Chelsea", "Compare plans", "Free WiFi: yes | yes", "Bring a guest anytime: - | yes",
             "Classic\n$15.00 / month", "No commitment\n[Join Classic]", "Black Card\n$24.99 / month", "12 months\n[Join Black Card]");
+    }
+
+    [Fact]
+    public void Changing_the_club_of_the_plans_lists_the_plans_of_the_club_picked()
+    {
+        using var run = new AppRun();
+
+        var page = AppRun.LastPage(run.Run([.. SignInTests.SignIn, "tap Menu", "tap Link your gym membership", "tap Select a club", "tap Change club",
+            "type Search Chicago", "tap Search", "tap Select club", "tap General ok", "show"]));
+
+        Assert.StartsWith("\n== DXMembershipsPage: Membership plans\nChicago Loop", page);
+        Assert.Contains("[Join Black Card]", page);
     }
 
     [Fact]
@@ -178,5 +211,6 @@ public class ClubsTests
         Assert.Contains("This promo code is not valid", unknown);
         InOrder(unknown, "Compare plans", "[Join Classic]", "[Join Black Card]");
         Assert.DoesNotContain("Black Card Summer", unknown);
+        Assert.DoesNotContain("Promo code applied", unknown);
     }
 }

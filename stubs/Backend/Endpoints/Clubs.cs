@@ -111,7 +111,7 @@ public class Clubs : IEndpoints
                         new
                         {
                             StudyDayOfWeek = day.Key,
-                            TimeRange = new { StartTime = open.Count == 0 ? 0 : open.Min(h => int.Parse(h.Open[..2])), EndTime = open.Count == 0 ? 24 : open.Max(h => int.Parse(h.Close[..2])) },
+                            TimeRange = new { StartTime = open.Count == 0 ? 0 : open.Min(h => int.Parse(h.Open[..2])), EndTime = open.Count == 0 ? 23 : open.Max(h => Math.Min(23, int.Parse(h.Close[..2]))) },
                             ClubStatus = new { c.Status },
                             // The day's levels spread over its 24 hours; a busy hour carries a code.
                             HourlyResults = Enumerable.Range(0, 24).Select(hour => new

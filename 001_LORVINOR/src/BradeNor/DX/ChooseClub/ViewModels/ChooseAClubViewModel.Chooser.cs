@@ -5,6 +5,7 @@ using LORVINOR.Core;
 using LORVINOR.Core.Interfaces;
 using LORVINOR.Core.Interfaces.Services;
 using LORVINOR.Forms;
+using LORVINOR.Forms.DX.Home.Dashboard.ViewModels;
 using LORVINOR.Forms.Services;
 using LORVINOR.Models.DTO.PFX.MobileService;
 using BradeNor.DX.ChooseClub.Models;
@@ -273,6 +274,7 @@ public partial class ChooseAClubViewModel
         if (response.IsSuccess)
         {
             Authentication.User.ClubNumber = clubNumber;
+            CrossPlatformEventNotificationService.Send(new HomeScreenRefreshMessage());
             await _dialogs.ShowAlertAsync(Texts.HomeClubText, response.ResponseContent.Name, Texts.General_OkText, false, this);
             Close();
         }

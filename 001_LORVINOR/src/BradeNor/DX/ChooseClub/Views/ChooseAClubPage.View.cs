@@ -58,7 +58,7 @@ public partial class ChooseAClubPage : IChooseAClubView
 		{
 			if (value)
 				return;
-			SearchBar.Unfocus();
+			UnfocusSearchBar();
 			if (SearchBar.ItemsSource is SearchStateViewModel suggestions)
 			{
 				suggestions.IsSearchSuggestionsDisabled = true;

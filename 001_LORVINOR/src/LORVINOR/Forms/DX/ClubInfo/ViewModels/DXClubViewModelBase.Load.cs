@@ -29,16 +29,16 @@ public partial class DXClubViewModelBase
     }
 
     /// <summary>
-    /// Loads the club once: the one shown, else the one the preferences name, else the member's home club;
-    /// where there is none, the member is told once.
+    /// Loads the club once, and again once the preferences name another: the one shown, else the one the
+    /// preferences name, else the member's home club; where there is none, the member is told once.
     /// </summary>
     async Task LoadClubAsync()
     {
-        if (_dataLoaded)
+        var clubId = _shownClubId ?? Preferences.Get(LORVINOR.Core.PreferenceKeys.ME_PFX_CLUB_ID, PFXClubId);
+        if (_dataLoaded && (Club is null || Club.Id == clubId))
             return;
 
         IsLoading = true;
-        var clubId = _shownClubId ?? PFXClubId;
         var club = string.IsNullOrEmpty(clubId)
             ? (await PFXService.GetHomeClub()).ResponseContent
             : await PFXService.ClubsService.GetExtendedClubById(clubId);

@@ -95,7 +95,7 @@ public partial class DXMembershipsViewModel
         TrackEvent(AnalyticsEvent.Tap, new Dictionary<string, string> { ["click_text"] = header });
 
     private void ChangeClub() =>
-        _ = Navigation.PushAsync(new BradeNor.DX.ChooseClub.Views.ChooseAClubPage(ChooserMode.FindAClub));
+        _ = Navigation.PushAsync(new BradeNor.DX.ChooseClub.Views.ChooseAClubPage(ChooserMode.ChangeClub));
 
     private bool SetPropertyAndTrack<T>(ref T field, T value, [CallerMemberName] string propertyName = null) =>
         SetProperty(ref field, value, propertyName);

@@ -1,3 +1,5 @@
+using LORVINOR.Core;
+
 namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels;
 
 public partial class DXClubCapacitySectionViewModelBase
@@ -12,12 +14,14 @@ public partial class DXClubCapacitySectionViewModelBase
     private string _progressText;
 
     /// <summary>
-    /// A member checks in at their club with their keytag; the club's name opens its details.
+    /// A member checks in at their club with their keytag; the club's name opens its details, and takes a visitor to sign in.
     /// </summary>
     protected DXClubCapacitySectionViewModelBase()
     {
         KeyTagCommand = new AsyncCommand(() => Shell.Current.Navigation.PushAsync(new DXKeytagPage()));
-        OpenClubCommand = new AsyncCommand(() => Shell.Current.Navigation.PushAsync(new BradeNor.DX.ChooseClub.Views.ClubDetailsPage()));
+        OpenClubCommand = new AsyncCommand(() => AppProfile.NotMemberSession ? BradeNor.DependencyContainer.Resolve<IStateMachine>().NavigateToEmailAsync(true)
+            : string.IsNullOrWhiteSpace(DataProvider.CoreDataBase?.PrimaryClub?.Id) ? Task.CompletedTask
+            : Shell.Current.Navigation.PushAsync(new BradeNor.DX.ChooseClub.Views.ClubDetailsPage()));
     }
 
     /// <summary>
