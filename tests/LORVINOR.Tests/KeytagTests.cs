@@ -34,6 +34,16 @@ public class KeytagTests
     }
 
     [Fact]
+    public void A_member_without_a_keytag_links_their_membership_from_the_keytag_page()
+    {
+        using var run = new AppRun();
+
+        var output = run.Run([.. SignInTests.SignInAs("sam.taylor@example.com", "Cardio123"), "tap View my keytag", "tap Link your membership"]);
+
+        Assert.StartsWith("\n== DXLinkMembershipPreviewPage", AppRun.LastPage(output));
+    }
+
+    [Fact]
     public void The_keytag_page_closes_once_its_time_on_screen_is_up()
     {
         using var run = new AppRun();

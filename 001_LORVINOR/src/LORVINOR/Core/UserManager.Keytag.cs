@@ -72,7 +72,7 @@ namespace LORVINOR.Core
 
         public Task BeginActiveYMPOnboarding() => Browser.Default.OpenAsync($"{ServerURLS.JoinUrl}?keytag={Uri.EscapeDataString(User?.GuestKeytag ?? string.Empty)}");
 
-        public Task BeginGuestToCompetitorMemberOnboarding() => Browser.Default.OpenAsync(ServerURLS.LinkMembershipUrl);
+        public Task BeginGuestToCompetitorMemberOnboarding() => DependencyContainer.Resolve<IStateMachine>().GoToLinkMembershipPreviewAsync();
 
         public Task BeginYMPGuestOnboarding() => BeginProspectOnboarding();
 
