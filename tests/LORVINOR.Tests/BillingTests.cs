@@ -36,12 +36,23 @@ public class BillingTests
         var billing = output[output.LastIndexOf("== BillingInfoAndBalancePage", StringComparison.Ordinal)..];
         Assert.Contains("Your Recurring payment method has expired. Please update it.", billing);
         Assert.Contains("$0.00", billing);
-        Assert.Contains("$49.99", billing);
+        Assert.Contains("Next bill\n$24.99", billing);
         Assert.Contains("MasterCard ending in 4444, expires 01/24", billing);
         var summary = AppRun.LastPage(output);
         Assert.Contains("== BillingSummaryPage", summary);
         Assert.Contains("Mastercard", summary);
         Assert.Contains("Ending in 4444, expires 01/2024", summary);
+    }
+
+    [Fact]
+    public void A_past_due_balance_shows_with_its_payment_and_the_method_on_file()
+    {
+        using var run = NewRun();
+
+        var output = run.Run([.. SignIn("taylor.reed@example.com", "Rowing2025"), "tap Total balance", "show", "tap Billing summary"]);
+
+        Assert.Contains("Total balance\n$35.00\n[Make a payment]", output);
+        Assert.Contains("Ending in 1881, expires 05/2028", AppRun.LastPage(output));
     }
 
     [Fact]
@@ -148,10 +159,10 @@ public class BillingTests
         var year = output[output.LastIndexOf("== PaymentHistoryPage", StringComparison.Ordinal)..output.IndexOf("== PaymentHistoryDetailsPage", StringComparison.Ordinal)];
         Assert.True(year.IndexOf("February", StringComparison.Ordinal) is var february and >= 0 && february < year.IndexOf("January", StringComparison.Ordinal));
         var payments = output[output.IndexOf("== PaymentHistoryDetailsPage", StringComparison.Ordinal)..output.LastIndexOf("== PaymentHistoryDetailsPage", StringComparison.Ordinal)];
-        Assert.Contains("Wallet payment\nFeb 17, 2025\n$24.99\n(...4242)", payments.Replace("\r", ""));
+        Assert.Contains("Wallet payment\nFeb 17, 2025\n$15.00\n(...4242)", payments.Replace("\r", ""));
         Assert.DoesNotContain("Monthly dues\n", payments.Replace("\r", ""));
         var dues = AppRun.LastPage(output);
-        Assert.Contains("Monthly dues\nFeb 17, 2025\n$24.99", dues.Replace("\r", ""));
+        Assert.Contains("Monthly dues\nFeb 17, 2025\n$15.00", dues.Replace("\r", ""));
         Assert.DoesNotContain("Wallet payment", dues);
     }
 
@@ -166,7 +177,7 @@ public class BillingTests
         Assert.Contains("The end of the range comes before its start.", output);
         var file = output.Split('\n').Single(line => line.StartsWith("(system) share file ", StringComparison.Ordinal))["(system) share file ".Length..].Trim();
         var csv = File.ReadAllText(file).Replace("\r", "");
-        Assert.Contains("2025-01-17,MonthlyDues,Monthly dues,24.99\n2025-01-17,Payment,Payment,24.99", csv);
+        Assert.Contains("2025-01-17,MonthlyDues,Monthly dues,15.00\n2025-01-17,Payment,Payment,15.00", csv);
         Assert.DoesNotContain("Towel service", csv);
     }
 
@@ -182,7 +193,7 @@ public class BillingTests
 
         var success = output[output.LastIndexOf("== BssSuccessPage", StringComparison.Ordinal)..];
         Assert.Contains("Your payment of $10.00 was submitted.", success);
-        Assert.Contains("$49.98", AppRun.LastPage(output));
+        Assert.Contains("$30.00", AppRun.LastPage(output));
     }
 
     [Fact]

@@ -17,6 +17,7 @@ public class GuestPassTests
 
         var riley = AppRun.LastPage(list)[AppRun.LastPage(list).IndexOf("Riley Park")..AppRun.LastPage(list).IndexOf("Casey Reed")];
         Assert.DoesNotContain("Guest pass locked", riley);
+        Assert.Contains("[Invite guest]\n4\n", list);
         Assert.Contains("G200 0001", guest);
         Assert.DoesNotContain("Your keytag is locked", guest);
     }

@@ -81,7 +81,8 @@ public class MembershipTests
     {
         using var run = new AppRun();
 
-        var output = run.Run([.. Alex, "tap Menu", "tap My membership", "show", "tap Contracts and files", "tap Membership agreement - Classic"]);
+        var output = run.Run([.. Alex, "tap Menu", "tap My membership", "show", "tap Upgrade", "show", "tap Continue", "show", "tap Upgrade now", "show",
+            "tap Menu", "tap My membership", "show", "tap Contracts and files", "tap Membership agreement - Classic"]);
 
         var files = output[output.LastIndexOf("== DXContractsAndFilesPage", StringComparison.Ordinal)..];
         var contracts = files[..files.IndexOf("Other files", StringComparison.Ordinal)];
@@ -89,7 +90,10 @@ public class MembershipTests
         Assert.DoesNotContain("Club rules", contracts);
         Assert.Contains("Club rules", files[files.IndexOf("Other files", StringComparison.Ordinal)..]);
         Assert.StartsWith("\n== DXDocumentPreviewPage: Membership agreement - Classic", AppRun.LastPage(output));
-        Assert.Contains("%PDF", File.ReadAllText(Directory.GetFiles(run.DataFolder, "d1.pdf", SearchOption.AllDirectories).Single()));
+        var pdf = File.ReadAllText(Directory.GetFiles(run.DataFolder, "d1.pdf", SearchOption.AllDirectories).Single());
+        Assert.Contains("%PDF", pdf);
+        Assert.Contains("(Agreement: 4410027-01) '", pdf);
+        Assert.Contains("(Plan: Classic) '", pdf);
     }
 
     [Fact]

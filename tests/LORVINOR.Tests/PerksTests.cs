@@ -109,7 +109,7 @@ public class PerksTests
             "tap Filter", "tap Food & drink", "tap View Results"]);
 
         var pages = output.Split("\n== ").Where(p => p.StartsWith("PerksFilterAndSortPage")).ToList();
-        Assert.Contains("[Sort]\nPerks sort type newest \nGreen Bowl Salads\nHarbor Hotels\n15% off\nSummit Running Shoes", pages[0]);
+        Assert.Contains("[Sort]\nPerks sort type newest \nGreen Bowl Salads\nSummit Running Shoes\n25% off\nPerks black card exclusive\nFresh Press Juices\n25% off\nHarbor Hotels", pages[0]);
         Assert.Contains("[Clear all]\nPerks sort type oldest \nHarbor Hotels\n15% off\nFresh Press Juices\n25% off\nSummit Running Shoes\n25% off\nPerks black card exclusive\nGreen Bowl Salads", pages[^2]);
         // Filtering lists the perks of the chosen category; Clear all shows for the filter too.
         Assert.Contains("[Clear all]\nPerks sort type oldest \nFresh Press Juices\n25% off\nGreen Bowl Salads\n--", pages[^1]);

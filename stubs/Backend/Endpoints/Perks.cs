@@ -45,13 +45,13 @@ public class Perks : IEndpoints
     static bool Active(Store store, Perk p, Member m) =>
         m is not null && (!p.IsBlackCard || store.Get<Membership>("memberships").Any(s => s.MemberId == m.Id && s.Plan == "Black Card"));
 
-    static object View(Store store, Perk p, Member m, int order)
+    static object View(Store store, Perk p, Member m)
     {
         var active = Active(store, p, m);
         return new
         {
             p.Id, p.Title, p.Description, p.Image, p.BusinessImage, p.Categories, p.IsBlackCard, p.IsFeatured, p.Type, p.AddedAt,
-            p.ExpiresAt, p.Amount, p.StrikethroughAmount, p.DiscountPercent, p.LegalDisclaimer, Order = order,
+            p.ExpiresAt, p.Amount, p.StrikethroughAmount, p.DiscountPercent, p.LegalDisclaimer, Order = store.Get<Perk>("perks").Count(q => q.AddedAt < p.AddedAt),
             p.Popularity, p.LifeStage, p.Size, p.IsPartnerPerk, p.IsCurrentDog,
             IsNew = DateTime.UtcNow - p.AddedAt < TimeSpan.FromDays(14),
             Inactive = !active,
@@ -74,7 +74,7 @@ public class Perks : IEndpoints
             var m = Auth.Member(context);
             lock (store)
                 return Results.Ok(store.Get<Perk>("perks").Where(p => p.ExpiresAt is null || p.ExpiresAt > DateTime.UtcNow)
-                    .Select((p, i) => View(store, p, m, i)).ToList());
+                    .Select(p => View(store, p, m)).ToList());
         });
 
         app.MapGet("/perks/{id}", (string id, HttpContext context, Store store) =>
@@ -84,7 +84,7 @@ public class Perks : IEndpoints
             {
                 var perks = store.Get<Perk>("perks");
                 var index = perks.FindIndex(p => p.Id == id && (p.ExpiresAt is null || p.ExpiresAt > DateTime.UtcNow));
-                return index < 0 ? Error(404, "This perk is no longer available.") : Results.Ok(View(store, perks[index], m, index));
+                return index < 0 ? Error(404, "This perk is no longer available.") : Results.Ok(View(store, perks[index], m));
             }
         });
     }
