@@ -51,7 +51,7 @@ namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels
             _billingServiceManager = billingServiceManager;
             HeroViewModel = new DXHeroViewModel(userManager, featureAvailability, deeplinkService, counterService, appInboxService);
             CheckInSectionViewModel = new DXClubCapacitySectionViewModel(pfxService, userManager, dialogService, featureAvailability, appConfiguration);
-            CrossPlatformEventNotificationService.Subscribe<HomeScreenRefreshMessage>(OnHomeScreenRefreshMessage);
+            Subscribe();
             _ = RunSafeAsyncTask(LoadHomeScreenAsync);
         }
 
