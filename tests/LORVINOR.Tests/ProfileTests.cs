@@ -86,13 +86,18 @@ public class FitnessProfileTests
     }
 
     [Fact]
-    public void The_target_row_of_about_me_opens_the_fitness_target_edit()
+    public void The_target_row_of_about_me_opens_the_fitness_target_edit_whose_target_picked_is_kept_by_the_backend()
     {
         using var run = new AppRun();
 
         var page = AppRun.LastPage(run.Run([.. SignInTests.SignIn, "tap My journey", "tap About target", "show"]));
+        run.Run("tap My journey", "tap About target", "tap Power", "tap Complete profile");
+        var edit = AppRun.LastPage(run.Run("tap My journey", "tap About target", "show"));
 
         Assert.StartsWith("\n== DXFitnessProfileEdit", page);
+        // The member's target is cardio, whose row shows the fitness target text.
+        Assert.Contains("( ) Strength\n( ) Power\n( ) HIIT\n(o) Fitness target\n", page);
+        Assert.Contains("( ) Strength\n(o) Power\n", edit);
     }
 
     [Fact]

@@ -37,6 +37,13 @@ namespace LORVINOR.Core
     {
         public Realm Realm { get; } = Realm.GetInstance();
 
+        public RealmService()
+        {
+            using var reader = new StreamReader(typeof(RealmService).Assembly.GetManifestResourceStream("LORVINOR.ExerciseCategories.json"));
+            var categories = Newtonsoft.Json.JsonConvert.DeserializeObject<List<ExerciseCategoryData>>(reader.ReadToEnd());
+            Write(realm => categories.ForEach(category => realm.Add(category)));
+        }
+
         public void Write(Action<Realm> write) => Realm.Write(() => write(Realm));
 
         public event EventHandler ShowScreenOverlayRequested;
