@@ -28,8 +28,8 @@ public class JourneyTests
         var journey = AppRun.LastPage(run.Run([.. SignInTests.SignIn, "show",
             "tap My journey", "show"]));
 
-        // Two check-ins, both last month: past the first milestone, none of them this month.
-        Assert.Contains("Motivation card 1 message", journey);
+        // Two check-ins, both last month: the next milestone, five, is celebrated; none of them this month.
+        Assert.Contains("Celebration card 5 title\nCelebration card 5 message", journey);
         Assert.Contains("0 check-ins this month", journey);
         Assert.Contains("0:00\nTotal workout time", journey);
     }
@@ -57,18 +57,18 @@ public class JourneyTests
     }
 
     [Fact]
-    public async Task The_card_follows_the_highest_check_in_milestone_the_member_reached()
+    public async Task The_card_follows_the_check_in_milestones_the_member_reached()
     {
         using var run = new AppRun();
-        for (var i = 0; i < 3; i++)
+        for (var i = 0; i < 8; i++)
             (await run.Http.PostAsJsonAsync("checkins", new { keytag = "1000001", clubId = "c1" })).EnsureSuccessStatusCode();
 
         var journey = AppRun.LastPage(run.Run([.. SignInTests.SignIn, "show",
             "tap My journey", "show"]));
 
-        // Five check-ins in all: the fifth is a milestone, so the card is the one for five to nine.
-        Assert.Contains("Motivation card 5 message", journey);
-        Assert.Contains("3 check-ins this month", journey);
+        // Ten check-ins in all: past the milestone of ten, the next one, twenty-five, is celebrated.
+        Assert.Contains("Celebration card 25 title\nCelebration card 25 message", journey);
+        Assert.Contains("8 check-ins this month", journey);
     }
 
     [Fact]
@@ -93,11 +93,12 @@ public class JourneyTests
         using var run = new AppRun();
 
         var activity = AppRun.LastPage(run.Run([.. SignInTests.SignIn,
-            "tap My journey", "tap All activities", "tap Track activity", "type ActivityName Rowing", "type Duration 45", "type Calories 300", "tap Save", "show"]));
+            "tap My journey", "tap All activities", "tap Track activity", "type ActivityName Running", "type Duration 45", "type Calories 300", "tap Save", "show"]));
 
         Assert.Contains("My activities", activity);
         Assert.Contains("1 activities\n45 min on average\n300 kcal", activity);
-        Assert.Contains($"Rowing\nRecovery · {DateTime.Now:d MMM} · 300 kcal", activity);
+        // The activity takes the category of its sport.
+        Assert.Contains($"Running\nCardio · {DateTime.Now:d MMM} · 300 kcal", activity);
     }
 
     [Fact]

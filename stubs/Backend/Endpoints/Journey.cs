@@ -1,5 +1,5 @@
 // Part of the backend stand-in: the member's journey. Their check-in milestones (the counts that
-// have a celebration, each with the day it was reached) with their check-ins and activities in all,
+// have a celebration, each with the day it was reached, and the next one to reach) with their check-ins and activities in all,
 // and their activity today and this month from the workouts they completed.
 namespace Backend.Endpoints;
 
@@ -17,9 +17,9 @@ public class Journey : IEndpoints
             {
                 var checkIns = store.Get<CheckIn>("checkIns").Where(c => c.MemberId == m.Id).OrderBy(c => c.At).ToList();
                 var activities = store.Get<WorkoutActivity>("workoutActivities").Count(a => a.MemberId == m.Id);
-                var reached = Milestones.Where(n => n <= checkIns.Count)
-                    .Select(n => new { CheckIn = n, EventDate = checkIns[n - 1].At.ToString("O"), FirstDisplayedAt = (DateTime?)null });
-                return Results.Ok(new { TotalCount = checkIns.Count, NumberOfActivities = activities, CheckIns = reached });
+                var listed = Milestones.Take(Milestones.Count(n => n <= checkIns.Count) + 1)
+                    .Select(n => new { CheckIn = n, EventDate = checkIns.ElementAtOrDefault(n - 1)?.At.ToString("O"), FirstDisplayedAt = (DateTime?)null });
+                return Results.Ok(new { TotalCount = checkIns.Count, NumberOfActivities = activities, CheckIns = listed });
             }
         });
 

@@ -157,6 +157,7 @@ namespace BradeNor.DX.Activity.ViewModels
 			Activity.Notes = Notes;
 			if (!string.IsNullOrWhiteSpace(ActivityName))
 				Activity.Description = ActivityName.Trim();
+			Activity.CategoryId = (await Task.Run(_pfxServices.GetSports)).Data?.FirstOrDefault(s => s.Name == Activity.Description)?.CategoryId;
 			State = ActivityDataState.UploadingState;
 
 			var response = await _pfxServices.SaveActivityAsync(Activity);
