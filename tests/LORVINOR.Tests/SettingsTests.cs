@@ -37,6 +37,8 @@ public class SettingsTests
 
         var output = run.Run([.. SignInTests.SignIn, "tap Menu", "tap App settings", "tap HealthKit", "back", "show", "tap HealthKit", "tap ShowPermissions", "show"]);
         var nextStart = AppRun.LastPage(run.Run("tap Menu", "tap App settings", "show"));
+        var turnedOff = AppRun.LastPage(run.Run("tap Menu", "tap App settings", "tap HealthKit", "back", "back", "tap My journey", "show"));
+        var startAfterOff = AppRun.LastPage(run.Run("tap Menu", "tap App settings", "show"));
 
         Assert.Contains("== DXAppleHealthAccessPage: Connect apple health\nConnect apple health description\n[Connect apple health]", output);
         var notConnected = output[output.IndexOf("== DXSettingsPage", output.IndexOf("== DXAppleHealthAccessPage", StringComparison.Ordinal), StringComparison.Ordinal)..];
@@ -44,5 +46,7 @@ public class SettingsTests
         Assert.Contains("== DXSettingsPage: App settings", AppRun.LastPage(output));
         Assert.Contains("HealthKit\n(HealthKit: on)", AppRun.LastPage(output));
         Assert.Contains("HealthKit\n(HealthKit: on)", nextStart);
+        Assert.Contains("Fitness profile\n[Connect apple health]", turnedOff);
+        Assert.Contains("HealthKit\n(HealthKit: off)", startAfterOff);
     }
 }

@@ -23,7 +23,7 @@ public abstract partial class DXSwitchViewModelBase
     /// The switch: it shows whether it is checked, and the member's tap, turning it from that, sets whether
     /// it is available (the binding hands back what it shows, which is no tap).
     /// </summary>
-    public bool IsToggled
+    public virtual bool IsToggled
     {
         get => IsChecked;
         set

@@ -29,6 +29,20 @@ public partial class WearableViewModel
     /// </summary>
     public string CurrentSyncMethod { get; set; }
 
+    /// <summary>
+    /// The member turning the switch off disconnects the source.
+    /// </summary>
+    public override bool IsToggled
+    {
+        get => base.IsToggled;
+        set
+        {
+            if (!value && IsChecked)
+                _ = _source.DisconnectWearableSource(DisableWearableSource.None);
+            base.IsToggled = value;
+        }
+    }
+
     public new Task Initialize()
     {
         IsChecked = _source.IsEnabled;
