@@ -23,9 +23,11 @@ public class SupportTests
     {
         using var run = new AppRun();
 
-        var page = AppRun.LastPage(run.Run([.. SignInTests.SignIn, "tap Menu", "tap Support request", "tap Send request", "show"]));
+        var output = run.Run([.. SignInTests.SignIn, "tap Menu", "tap Support request", "tap Send request", "show", "type Issue The keytag does not show", "show"]);
 
-        Assert.Contains("<Request type: >\nRequired field request type\n<Describe the issue: >\nRequired field issue description\n[Send request]", page);
+        Assert.Contains("<Request type: >\nRequired field request type\n<Describe the issue: >\nRequired field issue description\n[Send request]", output);
+        // The issue filled in loses its error; the type left empty keeps it.
+        Assert.Contains("<Request type: >\nRequired field request type\n<Describe the issue: The keytag does not show>\n[Send request]", AppRun.LastPage(output));
     }
 
     [Fact]
