@@ -47,5 +47,11 @@ public class HeadServicesTests
         var keychain = JsonSerializer.Deserialize<Dictionary<string, string>>(File.ReadAllText(Path.Combine(run.DataFolder, "Keychain.json")))!;
         Assert.NotEqual("CA", keychain["app_country_code"]);
         Assert.Equal("CA", SupportedCountry.GetDecryptedCountryCode(keychain["app_country_code"]));
+
+        // Without the location, the carrier's country (or the default one) is kept.
+        using var denied = new AppRun();
+        denied.Environment["IOS_HOST_LOCATION_AUTH"] = "denied";
+        denied.Run("show");
+        Assert.Contains("app_country_code", File.ReadAllText(Path.Combine(denied.DataFolder, "Keychain.json")));
     }
 }

@@ -21,7 +21,7 @@ namespace LORVINOR.Core
 
         public UserData CurrentUserDetails { get; private set; }
 
-        public User CurrentUser => new() { UserData = CurrentUserDetails };
+        public User CurrentUser => CurrentUserDetails is null ? null : new() { UserData = CurrentUserDetails };
 
         public async Task<PFXResponse<UserData>> LogIn(string email, string password)
         {
