@@ -20,7 +20,8 @@ public class BookASessionTests
         Assert.Matches($"{Tomorrow:D}\\s+Spin Express\\s+Core Strength\\s+{Tomorrow.AddDays(1):D}\\s+Sunrise Yoga", list);
         Assert.Contains("[Cancel booking]", AppRun.LastPage(output));
 
-        output = run.Run("tap Menu", "tap Schedule class", $"type SessionDate {Tomorrow:yyyy-MM-dd}", "show", "tap Core Strength", "tap Cancel booking", "show");
+        // The class opened again from the list after going back.
+        output = run.Run("tap Menu", "tap Schedule class", $"type SessionDate {Tomorrow:yyyy-MM-dd}", "show", "tap Core Strength", "back", "tap Core Strength", "tap Cancel booking", "show");
 
         Assert.Matches("Core Strength\\s+✓", output.Split("\n== ").Last(p => p.StartsWith("BookASessionPage")));
         Assert.Contains("[Book session]", AppRun.LastPage(output));

@@ -34,6 +34,7 @@ namespace LORVINOR.Core
             var response = await api.GetAsync<UnreadCount>("inbox/unread-count");
             if (!response.HasValue)
                 return null;
+            LORVINOR.Forms.DX.LeftSideMenu.ViewModels.NotificationHubManager.Instance.UnreadMessages = response.Response.Count;
             var args = new AppInboxStateChangedEventArgs(response.Response.Count > 0);
             MessagingCenter.Send<IAppInboxService, AppInboxStateChangedEventArgs>(this, Name, args);
             InboxStateChanged?.Invoke(this, args);

@@ -23,7 +23,7 @@ namespace BradeNor.Debug.DeepLinks
 		public DeepLinksTestViewModel(string path)
 		{
 			DeepLinkSelectedCommand = new Command<DeepLinkItem>(item =>
-				MauiUIApplicationDelegate.Current.OpenUrl(UIKit.UIApplication.SharedApplication, new Foundation.NSUrl(path + item.Link), new Foundation.NSDictionary()));
+				MauiUIApplicationDelegate.Current.OpenUrl(UIKit.UIApplication.SharedApplication, new Foundation.NSUrl(path + item.Link), new Foundation.NSDictionary()), item => item is not null);
 			FilterDeepLinks(null);
 		}
 

@@ -26,7 +26,7 @@ public partial class InboxMessagesViewModel
                 InboxPageState = Messages.Count == 0 ? InboxPageState.Empty : InboxPageState.Messages;
         };
         MessageSelectedCommand = new CommunityToolkit.Mvvm.Input.AsyncRelayCommand<InboxMessage>(message =>
-            Navigation.PushAsync(new InboxMessageWebPage { BindingContext = new InboxMessageWebPageViewModel(message) }));
+            Navigation.PushAsync(new InboxMessageWebPage { BindingContext = new InboxMessageWebPageViewModel(message) }), message => message is not null);
         DeleteMessageCommand = new CommunityToolkit.Mvvm.Input.AsyncRelayCommand<InboxMessage>(message => _inboxService.DeleteMessageAsync(message.Id));
         NotNowCommand = new Command(NotNowHandler);
         OnAppInboxStateChanged(this, null);

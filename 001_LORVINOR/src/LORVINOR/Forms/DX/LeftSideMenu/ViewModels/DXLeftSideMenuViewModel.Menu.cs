@@ -38,6 +38,7 @@ namespace LORVINOR.Forms.DX.LeftSideMenu.ViewModels
             NotificationCounterService = appInboxService as INotificationCounterService;
             ShareAppCommand = new AsyncCommand(() => Share.Default.RequestAsync(new ShareTextRequest { Title = AppStrings.MenuShareApp, Uri = appConfiguration.ShareAppUrl }));
             InitCommands();
+            UnreadMessages = NotificationHubManager.Instance.UnreadMessages;
             MyInformationMenuGroup = GroupedMenuItemViewModel.From(CreateInfoGroup());
             MyClubMenuGroup = GroupedMenuItemViewModel.From(CreateClubGroup());
             HelpMenuGroup = GroupedMenuItemViewModel.From(CreateHelpGroup());
@@ -65,7 +66,7 @@ namespace LORVINOR.Forms.DX.LeftSideMenu.ViewModels
             new MenuItem(Strings.MyPersonalDetails, MenuItemViewModel.LinkAction.DXPersonalDetails),
             new MenuItem(Strings.MyBillingInfoAndBalance, MenuItemViewModel.LinkAction.BillingInfoAndBalance),
             new MenuItem(Strings.CheckInHistoryText, MenuItemViewModel.LinkAction.CheckInHistory),
-            new MenuItem(Strings.InboxText, MenuItemViewModel.LinkAction.OpenMessagesCenter, notificationsAmount: () => IsInboxEnabled ? 1 : 0),
+            new MenuItem(Strings.InboxText, MenuItemViewModel.LinkAction.OpenMessagesCenter, notificationsAmount: () => UnreadMessages),
             new MenuItem(Strings.DeleteAppAccount, MenuItemViewModel.LinkAction.OpenAccountDetails),
         };
 

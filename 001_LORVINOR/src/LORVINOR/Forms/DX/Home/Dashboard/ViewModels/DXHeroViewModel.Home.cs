@@ -35,10 +35,11 @@ namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels
         private void SelectEquipment() => WorkoutsBottomSheetVisible = MemberClubHelper.CheckIfClubSupportWorkoutsSelecting();
 
         /// <summary>
-        /// The hero shows the member's hero card of the first position.
+        /// The hero shows the member's hero card of the first position; the inbox count is read again for the menu's badge.
         /// </summary>
         private async Task FetchAsync()
         {
+            _notificationCounterService.RefreshCounter();
             if (_userManager.CurrentUserInfo is null)
                 await _userManager.RefreshUserInfo();
             if (_userManager.CurrentUserInfo?.NewHeroCTA(0) is { } template)
