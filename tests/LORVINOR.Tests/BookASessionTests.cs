@@ -28,6 +28,19 @@ public class BookASessionTests
     }
 
     [Fact]
+    public void A_class_whose_booking_is_not_open_is_not_booked_and_the_toast_saying_so_goes_after_a_while()
+    {
+        using var run = new AppRun();
+        run.Run(LogIn);
+        run.Environment["IOS_HOST_QUIET_MS"] = "1500";
+
+        var output = run.Run("tap Menu", "tap Schedule class", $"type SessionDate {Tomorrow.AddDays(4):yyyy-MM-dd}", "tap Boxing Basics", "tap Book session", "show", "show");
+
+        Assert.Contains("[Book session]\nBooking for this class is not open.", output);
+        Assert.DoesNotContain("Booking for this class is not open.", AppRun.LastPage(output));
+    }
+
+    [Fact]
     public void A_reminder_is_scheduled_the_chosen_time_before_the_class_and_no_earlier_than_now()
     {
         using var run = new AppRun();

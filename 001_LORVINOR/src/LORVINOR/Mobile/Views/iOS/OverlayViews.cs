@@ -22,14 +22,18 @@ namespace LORVINOR.Mobile.Views.iOS
     }
 
     /// <summary>
-    /// A short message at the bottom of the app's window.
+    /// A short message at the bottom of the app's window, for a few seconds.
     /// </summary>
     public static class ApptentiveSnackbar
     {
+        static readonly TimeSpan Duration = TimeSpan.FromSeconds(8);
+
         public static void ShowText(string text, bool withUndoButton)
         {
             var window = UIApplication.SharedApplication.KeyWindow;
-            window?.RootViewController?.View.AddSubview(new UILabel { Text = text, AccessibilityIdentifier = withUndoButton ? "SnackbarWithUndo" : "Snackbar" });
+            var label = new UILabel { Text = text, AccessibilityIdentifier = withUndoButton ? "SnackbarWithUndo" : "Snackbar" };
+            window?.RootViewController?.View.AddSubview(label);
+            Application.Current.Dispatcher.DispatchDelayed(Duration, label.RemoveFromSuperview);
         }
     }
 }
