@@ -20,10 +20,24 @@ public class BookASessionTests
         Assert.Matches($"{Tomorrow:D}\\s+Spin Express\\s+Core Strength\\s+{Tomorrow.AddDays(1):D}\\s+Sunrise Yoga", list);
         Assert.Contains("[Cancel booking]", AppRun.LastPage(output));
 
-        output = run.Run("tap Menu", "tap Schedule class", $"type SessionDate {Tomorrow:yyyy-MM-dd}", "show", "tap Core Strength", "tap Cancel booking", "show");
+        // The class opened again from the list after going back.
+        output = run.Run("tap Menu", "tap Schedule class", $"type SessionDate {Tomorrow:yyyy-MM-dd}", "show", "tap Core Strength", "back", "tap Core Strength", "tap Cancel booking", "show");
 
         Assert.Matches("Core Strength\\s+✓", output.Split("\n== ").Last(p => p.StartsWith("BookASessionPage")));
         Assert.Contains("[Book session]", AppRun.LastPage(output));
+    }
+
+    [Fact]
+    public void A_class_whose_booking_is_not_open_is_not_booked_and_the_toast_saying_so_goes_after_a_while()
+    {
+        using var run = new AppRun();
+        run.Run(LogIn);
+        run.Environment["IOS_HOST_QUIET_MS"] = "1500";
+
+        var output = run.Run("tap Menu", "tap Schedule class", $"type SessionDate {Tomorrow.AddDays(4):yyyy-MM-dd}", "tap Boxing Basics", "tap Book session", "show", "show");
+
+        Assert.Contains("[Book session]\nBooking for this class is not open.", output);
+        Assert.DoesNotContain("Booking for this class is not open.", AppRun.LastPage(output));
     }
 
     [Fact]
