@@ -320,12 +320,19 @@ public class DeeplinkTests
         run.Environment["IOS_HOST_QUIET_MS"] = "2000";
         const string tour = "(system) open https://www.example.com/club-tour?deeplink=https%3A%2F%2Fapp.example.com%2Fclub-tour";
 
-        var visitor = run.Run(["tap Explore the app", "open https://app.example.com/club-tour", "show", .. SignInTests.SignIn[1..], "show"]);
+        run.Environment.Remove("IOS_HOST_NOTIFICATIONS");
+        var visitor = run.Run(["tap Explore the app", "open https://app.example.com/club-tour", "show", .. SignInTests.SignIn[1..], "tap No thanks", "show",
+            "open https://app.example.com/digital-membership", "open https://app.example.com/club-tour?club=c1", "show"]);
+        var home = visitor[..visitor.IndexOf("\n== DXPopupPage: Upgrade to BC")];
         run.Environment["LORVINOR_ScheduleTour"] = "false";
         var off = run.Run("open https://app.example.com/club-tour", "show");
 
         Assert.True(visitor.IndexOf("== SignInPage: Log in") < visitor.IndexOf(tour));
-        Assert.StartsWith("\n== HomePage: Home", AppRun.LastPage(visitor));
+        Assert.Single(home.Split('\n'), line => line == tour);
+        Assert.DoesNotContain("? nothing to tap", home);
+        Assert.StartsWith("\n== HomePage: Home", AppRun.LastPage(home));
+        Assert.Contains(tour + "%3Fclub%3Dc1\n", visitor);
+        Assert.StartsWith("\n== DXPopupPage: Upgrade to BC", AppRun.LastPage(visitor));
         Assert.StartsWith("\n== DXPopupPage: Club tours\nClub tours\nTours can't be scheduled right now.", AppRun.LastPage(off));
     }
 

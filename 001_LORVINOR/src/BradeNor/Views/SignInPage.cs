@@ -11,13 +11,12 @@ namespace BradeNor.Views;
 /// </summary>
 public class SignInPage : LORVINOR.Forms.DX.FormsLogin
 {
-    readonly string _url;
-
     public SignInPage(string url)
     {
-        _url = url;
         if (!IsLoggedIn)
             xUrl.SendToDeferredLinkPipleline(new LinkIntent(url, DeeplinkService.TypeOf(new Uri(url).AbsolutePath), false));
+        else
+            new ScheduleATourViewModel().GetScheduleClubTourAction()?.Invoke(url);
     }
 
     static bool IsLoggedIn => MauiProgram.Services.GetRequiredService<IUserManager>().IsLoggedIn;
@@ -25,9 +24,7 @@ public class SignInPage : LORVINOR.Forms.DX.FormsLogin
     protected override void OnAppearing()
     {
         base.OnAppearing();
-        if (!IsLoggedIn)
-            return;
-        new ScheduleATourViewModel().GetScheduleClubTourAction()?.Invoke(_url);
-        Dispatcher.Dispatch(() => Navigation.PopAsync());
+        if (IsLoggedIn)
+            Shell.Current.Navigation.PopAsync();
     }
 }
