@@ -14,9 +14,12 @@ public class DeeplinkTests
     {
         using var run = new AppRun();
 
-        var output = run.Run([.. SignInTests.SignIn, "open https://app.example.com/inbox-messages", "show"]);
+        var waited = run.Run(["open https://app.example.com/inbox-messages", "open https://app.example.com/refer-a-friend", .. SignInTests.SignIn, "show", "back", "show"]);
+        var output = run.Run("open https://app.example.com/inbox-messages", "show");
 
         Assert.Contains("== InboxMessagesPage: Inbox\nYour free month is waiting", AppRun.LastPage(output));
+        Assert.Contains("== DXReferFriendPage: Refer a friend", waited);
+        Assert.StartsWith("\n== InboxMessagesPage: Inbox", AppRun.LastPage(waited));
     }
 
     [Fact]

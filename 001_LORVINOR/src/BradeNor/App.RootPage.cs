@@ -73,6 +73,8 @@ namespace BradeNor
             // (DeeplinkService.HandlePendingDeeplink schedules its link there).
             if (rootPage == RootPages.Home)
                 BaseLinkHandler.HandleDeferredLinkCommand();
+            if (rootPage != RootPages.Login)
+                CoreServices.IntentManager.HandOverPending();
             return Task.CompletedTask;
         }
 

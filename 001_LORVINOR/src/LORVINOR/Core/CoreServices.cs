@@ -72,12 +72,13 @@ namespace LORVINOR.Core
     }
 
     /// <summary>
-    /// Takes the app to what a link asks for. A link that arrives before the app's handler is set waits for it.
+    /// Takes the app to what a link asks for. Links that arrive before the app's handler is set wait, in order, until
+    /// the window shows the home.
     /// </summary>
     public class IntentManager
     {
         Func<IReadOnlyDictionary<string, string>, Task> _handler;
-        IReadOnlyDictionary<string, string> _pending;
+        readonly List<IReadOnlyDictionary<string, string>> _pending = [];
 
         /// <summary>
         /// Takes the app to the path of one of its links.
@@ -87,22 +88,24 @@ namespace LORVINOR.Core
         public void NavigateTo(Dictionary<string, string> parameters)
         {
             if (_handler is null)
-                _pending = parameters;
+                _pending.Add(parameters);
             else
                 _ = _handler(parameters);
         }
 
         /// <summary>
-        /// Sets what handles links, and hands it the link that waited for it.
+        /// Sets what handles links.
         /// </summary>
-        public void SetHandler(Func<IReadOnlyDictionary<string, string>, Task> handler)
+        public void SetHandler(Func<IReadOnlyDictionary<string, string>, Task> handler) => _handler = handler;
+
+        /// <summary>
+        /// Hands the handler the links that waited for it, in the order they came.
+        /// </summary>
+        public void HandOverPending()
         {
-            _handler = handler;
-            if (_pending is { } pending)
-            {
-                _pending = null;
-                _ = handler(pending);
-            }
+            foreach (var pending in _pending)
+                _ = _handler(pending);
+            _pending.Clear();
         }
     }
 
