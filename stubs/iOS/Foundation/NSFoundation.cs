@@ -42,9 +42,11 @@ public partial class NSBundle : NSObject
 public partial class NSNumber : NSObject
 {
     readonly double _value;
-    public NSNumber(int value) => _value = value;
+    public NSNumber(int value) => (_value, ObjCType) = (value, "i");
     public NSNumber(double value) => _value = value;
-    public NSNumber(bool value) => _value = value ? 1 : 0;
+    public NSNumber(bool value) => (_value, ObjCType) = (value ? 1 : 0, "c");
+    /// <summary>The Objective-C type of its value: "c" for a BOOL (as JSON's true and false give), "i" an int, "d" a double.</summary>
+    public string ObjCType { get; } = "d";
     public static NSNumber FromBoolean(bool value) => new(value);
     public int Int32Value => (int)_value;
     public double DoubleValue => _value;

@@ -47,9 +47,16 @@ namespace LORVINOR.iOS.Services.Notifications
         }
 
         /// <summary>
-        /// The payload's values as text; a nested dictionary (a marketing push's "urls", its "aps") stays one.
+        /// The payload's values as their JSON types: text, numbers and flags; a nested dictionary (a marketing push's
+        /// "urls", its "aps") stays one.
         /// </summary>
         static Dictionary<string, object> ToData(NSDictionary dictionary) =>
-            dictionary.Keys.ToDictionary(key => key.ToString(), key => dictionary[key] is NSDictionary nested ? ToData(nested) : (object)dictionary[key]?.ToString());
+            dictionary.Keys.ToDictionary(key => key.ToString(), key => dictionary[key] switch
+            {
+                NSDictionary nested => ToData(nested),
+                NSNumber { ObjCType: "c" } flag => flag.BoolValue,
+                NSNumber number => number.DoubleValue,
+                var value => (object)value?.ToString(),
+            });
     }
 }
