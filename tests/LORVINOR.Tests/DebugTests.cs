@@ -1,3 +1,5 @@
+using System.Text.Json;
+
 namespace LORVINOR.Tests;
 
 /// <summary>
@@ -160,12 +162,18 @@ public class DebugTests
     public void The_bss_popup_settings_page_overrides_the_remote_settings_and_the_error_codes_page_makes_up_a_payments_refusal()
     {
         using var run = InternalBuild();
-        var output = run.Run([.. Menu, "tap Debug", "type screen BSS popup settings", "tap Override remote settings", "tap Override", "show", "back",
-            "type screen BSS error codes mapping", "tap MakeAPayment", "type ErrorCodeOverride Card declined", "tap Go to billing", "type Amount 10",
+        var output = run.Run([.. Menu, "tap Debug", "type screen BSS popup settings", "tap Override remote settings", "tap Override", "show",
+            "type Alert DraftPending", "type limit 3", "tap Save", "tap Yes",
+            "type screen BSS error codes mapping", "type Search DECLINE_2", "tap MakeAPayment", "tap BadRequest", "tap Go to billing", "back",
+            "tap Error code: CREDIT_CARD_DECLINE_2", "tap Go to billing", "type Amount 10",
             "type FirstName Alex", "type LastName Morgan", "type ExpireDate 11/30", "type SecurityCode 123", "type PostalCode 02139",
             "type CardNumber 4242424242424242", "tap I agree to the payment terms", "tap Submit payment", "show"]);
+        var stored = JsonSerializer.Deserialize<Dictionary<string, string>>(File.ReadAllText(Path.Combine(run.DataFolder, "NSUserDefaults.json")))!;
 
         Assert.Contains("== BssPopupDebugSettingsPage: BSS popup settings\nBSS remote settings [Overriden]:", output);
-        Assert.StartsWith("\n== MakeAPaymentPage: Make a payment\nCard declined", AppRun.LastPage(output));
+        Assert.Contains("== DXPopupPage: Success", output);
+        Assert.Contains("\"AlertName\":\"DraftPending\"", stored["kvp:AlertDisplaySettings"]);
+        Assert.Contains("Value set: MakeAPayment\n[BadRequest]\nValue set: BadRequest\n[Go to billing]\nMakeAPayment\nError code: CREDIT_CARD_DECLINE_2\n--", output);
+        Assert.StartsWith("\n== MakeAPaymentPage: Make a payment\nError code: CREDIT_CARD_DECLINE_2", AppRun.LastPage(output));
     }
 }

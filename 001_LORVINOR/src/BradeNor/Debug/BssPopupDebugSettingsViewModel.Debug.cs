@@ -16,7 +16,11 @@ public partial class BssPopupDebugSettingsViewModel
         _selectedSettings = new();
         _selectedHistory = new();
         _billingAlerts = [];
-        SelectRemoteSettingCommand = new Command<string>(name => SelectedAlertName = name);
+        SelectRemoteSettingCommand = new Command<string>(name =>
+        {
+            BillingAlerts.Add(name);
+            SelectedAlertName = name;
+        });
         AddRemoteSettingsCommand = new Command(AddRemoteSettings);
         AddHistoryCommand = new Command(AddHistoryItem);
         RemoveSettingsCommand = new Command(RemoveSettings);
@@ -25,4 +29,9 @@ public partial class BssPopupDebugSettingsViewModel
         ClearSettingsCommand = new Command(ClearSettings);
         ClearHistoryCommand = new Command(ClearHistory);
     }
+
+    /// <summary>
+    /// The billing alerts the page offers, by name; a picked one joins the page's alerts.
+    /// </summary>
+    public List<string> AlertNames => _displayOrder.Select(alert => alert.AlertName).ToList();
 }

@@ -24,9 +24,9 @@ public partial class ErrorCodeMappingDebugViewModel : ViewModelBase
     string _errorCodeOverride;
     public string ErrorCodeOverride { set => SetValue(ref _errorCodeOverride, value); }
     string _placeToOverrideValue;
-    public string PlaceToOverrideValue { set => SetValue(ref _placeToOverrideValue, value); }
+    public string PlaceToOverrideValue { get => _placeToOverrideValue; set => SetValue(ref _placeToOverrideValue, value); }
     string _serverResponseValue;
-    public string ServerResponseValue { set => SetValue(ref _serverResponseValue, value); }
+    public string ServerResponseValue { get => _serverResponseValue; set => SetValue(ref _serverResponseValue, value); }
     /// <summary>
     /// True only while ErrorCode holds a non-empty value; SetErrorCodeFilter clears it, so an
     /// override applies once.
@@ -37,7 +37,7 @@ public partial class ErrorCodeMappingDebugViewModel : ViewModelBase
     public ICommand GoToBillingCommand { get; }
     public ICommand ItemTappedCommand { get; }
     List<ErrorCodeGroup> _groupedItems;
-    public List<ErrorCodeGroup> GroupedItems { set => SetValue(ref _groupedItems, value); }
+    public List<ErrorCodeGroup> GroupedItems { get => _groupedItems; set => SetValue(ref _groupedItems, value); }
     /// <summary>
     /// Data is rebuilt on every appearance so the list reflects the current error service contents.
     /// </summary>
