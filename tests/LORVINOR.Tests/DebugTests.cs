@@ -37,6 +37,7 @@ public class DebugTests
         Assert.Contains("httpv: 1.1", http);
         Assert.Contains(pages, p => p.StartsWith("CacheDetailsDebugPage: REALM_CLUBS_LIST") && p.Contains("\"Name\":\"Chelsea\""));
         Assert.EndsWith("<Search links: day>\nDay Pass\n--", pages.Last(p => p.StartsWith("DeepLinksTestPage")));
+        Assert.Contains("\nBc Guest Selfservice\n", pages.First(p => p.StartsWith("DeepLinksTestPage")));
         Assert.StartsWith("DXDayPassInfoPage", pages[^1]);
     }
 

@@ -25,7 +25,10 @@ public class DeepLinkItem : BindableObject
     public DeepLinkItem(IntentTypes intentType)
     {
         IntentType = intentType;
-        Title = System.Text.RegularExpressions.Regex.Replace(intentType.ToString(), "(?<!^)([A-Z])", " $1");
+        var name = intentType.ToString();
+        Title = name.Contains('_')
+            ? System.Globalization.CultureInfo.InvariantCulture.TextInfo.ToTitleCase(name.Replace('_', ' ').ToLowerInvariant())
+            : System.Text.RegularExpressions.Regex.Replace(name, "(?<!^)([A-Z])", " $1");
         SetLink(intentType);
     }
 
