@@ -30,10 +30,12 @@ public class DayPassTests
         using var run = new AppRun();
         var eighteenTomorrow = DateTime.Today.AddYears(-18).AddDays(1).ToString("yyyy-MM-dd");
 
-        var page = AppRun.LastPage(run.Run([.. ToConfirmAge, $"type Birthday {eighteenTomorrow}", "tap Next", "show"]));
+        var output = run.Run([.. ToConfirmAge, "type Birthday 14/02/1990", $"type Birthday {eighteenTomorrow}", "tap Next", "show"]);
+        var page = AppRun.LastPage(output);
 
         Assert.Contains("== DXDayPassConfirmAgePage", page);
         Assert.Contains("17 years old", page);
         Assert.Contains("Too young to claim day pass message", page);
+        Assert.Contains("? not a date: 14/02/1990", output);
     }
 }

@@ -87,11 +87,12 @@ public class PushNotificationTests
             """notify {"dm":"https://app.example.com/refer-a-friend","urls":{"web":"https://example.org/spring"}}""", "show", "back",
             """notify {"dm":"https://app.example.com/purchase?plan=black-card"}""",
             """notify {"urls":{"web":"https://example.org/spring"}}""",
-            """notify {"urls":{"webFallback":true,"alt":"https://example.org/alt","web":"https://example.org/spring"}}""", "show"]);
+            """notify {"urls":{"webFallback":true,"alt":"https://example.org/alt","web":"https://example.org/spring"}}""", "notify spring", "show"]);
 
         Assert.Contains("== DXReferFriendPage: Refer a friend", output);
         Assert.Single(output.Split('\n'), line => line == "(system) open https://example.org/spring");
         Assert.Contains("(system) open https://example.org/alt\n", output);
+        Assert.Contains("? not a JSON object: spring", output);
         Assert.Contains("Deeplink deferred: https://app.example.com/purchase?plan=black-card", run.Log);
         Assert.StartsWith("\n== HomePage", AppRun.LastPage(output));
     }

@@ -7,6 +7,7 @@ using System.Collections;
 using System.Globalization;
 using System.Reflection;
 using System.Runtime.CompilerServices;
+using System.Text.Json;
 
 namespace iOS.Host;
 
@@ -52,6 +53,9 @@ sealed class Screen(HostLoop loop, TextReader input, TextWriter output)
                 case "open":
                     loop.Run(() => AppHost.OpenUrl(rest));
                     break;
+                case "notify" when !IsJsonObject(rest):
+                    output.WriteLine($"? not a JSON object: {rest}");
+                    continue;
                 case "notify":
                     loop.Run(() => AppHost.Notify(rest));
                     break;
@@ -62,6 +66,18 @@ sealed class Screen(HostLoop loop, TextReader input, TextWriter output)
             PrintIfChanged(force: false);
             if (AppHost.HasQuit)
                 return;
+        }
+    }
+
+    static bool IsJsonObject(string text)
+    {
+        try
+        {
+            return JsonDocument.Parse(text).RootElement.ValueKind == JsonValueKind.Object;
+        }
+        catch (JsonException)
+        {
+            return false;
         }
     }
 
@@ -158,6 +174,8 @@ sealed class Screen(HostLoop loop, TextReader input, TextWriter output)
         var item = named ?? Find(items, name, _ => true);
         if (item is null)
             output.WriteLine($"? nothing to type into: {name}");
+        else if (item.Element is DatePicker && !DateTime.TryParse(text, CultureInfo.InvariantCulture, out _))
+            output.WriteLine($"? not a date: {text}");
         else
             item.Type(text);
     }
