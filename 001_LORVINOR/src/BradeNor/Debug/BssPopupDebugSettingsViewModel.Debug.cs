@@ -18,7 +18,8 @@ public partial class BssPopupDebugSettingsViewModel
         _billingAlerts = [];
         SelectRemoteSettingCommand = new Command<string>(name =>
         {
-            BillingAlerts.Add(name);
+            if (!BillingAlerts.Contains(name))
+                BillingAlerts.Add(name);
             SelectedAlertName = name;
         });
         AddRemoteSettingsCommand = new Command(AddRemoteSettings);
