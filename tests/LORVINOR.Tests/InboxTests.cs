@@ -12,7 +12,7 @@ public class InboxTests
         using var run = new AppRun();
 
         var output = run.Run([.. SignInTests.SignIn, "tap Menu", "tap Inbox", "tap Your free month is waiting", "back",
-            "tap Your free month is waiting", "back", "tap Welcome to the app", "back", "back", "back", "tap Menu"]);
+            "tap Your free month is waiting", "back", "tap Welcome to the app", "back", "back"]);
         var nextStart = run.Run("tap Menu");
 
         Assert.Contains("Inbox\n1\n", output);

@@ -30,6 +30,7 @@ public class MembershipTests
         using var run = new AppRun();
 
         var output = run.Run([.. Alex, "tap Menu", "tap My membership", "show", "tap Upgrade", "show", "tap Continue", "show", "tap Upgrade now", "show", "tap Menu", "tap My membership", "show"]);
+        var billing = AppRun.LastPage(run.Run("tap Menu", "tap My billing info and balance", "show"));
 
         Assert.Contains("== SubscriptionInfoPage", output);
         Assert.Contains("$24.99 / month", output);
@@ -38,6 +39,7 @@ public class MembershipTests
         Assert.Contains("Black Card", membership);
         Assert.Contains("Agreement number: 4410027-02", membership);
         Assert.DoesNotContain("[Upgrade]", membership);
+        Assert.Contains("Next bill\n$24.99", billing);
     }
 
     [Fact]

@@ -162,7 +162,7 @@ public class Billing : IEndpoints
         return (method, null);
     }
 
-    static BillingAccount Account(Store store, Member member) =>
+    internal static BillingAccount Account(Store store, Member member) =>
         store.Get<BillingAccount>("billingAccounts").FirstOrDefault(a => a.Id == member.Id) ?? new BillingAccount { Id = member.Id, MemberSince = DateTime.Today };
 
     public void Map(WebApplication app)

@@ -1,7 +1,7 @@
 // Part of the backend stand-in: the member's gym membership. Their plan, agreement and status, the
-// plans they may upgrade to and the upgrade itself (which writes a new agreement and its contract),
-// and the member's documents: each listed, contracts as PDFs made from the agreement, other files as
-// web pages.
+// plans they may upgrade to and the upgrade itself (which writes a new agreement and its contract and
+// sets the billing fee), and the member's documents: each listed, contracts as PDFs made from the
+// agreement, other files as web pages.
 using System.Globalization;
 using System.Text;
 
@@ -150,6 +150,7 @@ public class MembershipEndpoints : IEndpoints
                 if (s.PastDueBalance > 0)
                     return Error(409, "Pay your past-due balance before you upgrade.");
                 s.Plan = plan.Name;
+                Billing.Account(store, m).MonthlyFee = plan.MonthlyFee;
                 s.AgreementSuffix = (int.Parse(s.AgreementSuffix) + 1).ToString("00");
                 var documents = store.Get<Document>("documents");
                 documents.Add(new Document

@@ -176,6 +176,8 @@ sealed class Screen(HostLoop loop, TextReader input, TextWriter output)
             output.WriteLine($"? nothing to type into: {name}");
         else if (item.Element is DatePicker && !DateTime.TryParse(text, CultureInfo.InvariantCulture, out _))
             output.WriteLine($"? not a date: {text}");
+        else if (item.Element is TimePicker && !TimeSpan.TryParse(text, CultureInfo.InvariantCulture, out _))
+            output.WriteLine($"? not a time: {text}");
         else
             item.Type(text);
     }

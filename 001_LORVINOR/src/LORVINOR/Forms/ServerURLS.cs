@@ -13,8 +13,6 @@ namespace LORVINOR.Forms
 
         public static string JoinUrl => Base + "join";
 
-        public static string LinkMembershipUrl => Base + "join/link-membership";
-
         public static string ReferFriendsWebviewUrl => Base + "refer-a-friend";
 
         public static class DayPass

@@ -150,7 +150,13 @@ namespace LORVINOR.Forms.DX.LeftSideMenu.ViewModels
             ReloadProfileName();
         }
 
-        private void NotificationHubManager_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e) =>
+        /// <summary>
+        /// The inbox entry's badge follows the count; it changes before UnreadMessages, which the page redraws on.
+        /// </summary>
+        private void NotificationHubManager_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+        {
+            MyInformationMenuGroup.Update(MenuItemViewModel.LinkAction.OpenMessagesCenter, NotificationHubManager.Instance.UnreadMessages);
             UnreadMessages = NotificationHubManager.Instance.UnreadMessages;
+        }
     }
 }

@@ -15,12 +15,22 @@ public partial class DXLeftSideMenuPage : ContentPage
         InitializeComponent();
         BindingContext = _viewModel = viewModel;
         LogoutButton.IsVisible = viewModel is DXLeftSideMenuViewModel;
+        viewModel.PropertyChanged += (_, e) =>
+        {
+            if (e.PropertyName == nameof(LeftSideMenuBase.UnreadMessages))
+                MainThread.BeginInvokeOnMainThread(ShowSections);
+        };
     }
 
     protected override void OnAppearing()
     {
         base.OnAppearing();
         _viewModel.PageAppearing();
+        ShowSections();
+    }
+
+    void ShowSections()
+    {
         Groups.Clear();
         var sections = new[] { _viewModel.MyInformationMenuGroup, _viewModel.MyClubMenuGroup, _viewModel.HelpMenuGroup, _viewModel.LegalMenuGroup }
             .Concat(_viewModel.MenuGroups);
