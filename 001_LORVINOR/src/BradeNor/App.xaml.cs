@@ -169,6 +169,7 @@ namespace BradeNor
             // The flag is set before the root page is re-evaluated, so that evaluation sees the
             // app as backgrounded.
             IsAppBackgrounded = true;
+            AppBackgrounded?.Invoke(this, EventArgs.Empty);
             MoveToRootPage();
         }
 
