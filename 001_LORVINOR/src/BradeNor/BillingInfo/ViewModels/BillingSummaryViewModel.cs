@@ -20,7 +20,7 @@ namespace BradeNor.BillingInfo.ViewModels
         private readonly IPFX _pfxService;
         private readonly string _membershipId;
         private bool _isPrepay;
-        private bool _isFirstAppearing;
+        private bool _isFirstAppearing = true;
         private string _paymentMethod;
         private string _paymentMethodSecondLine;
         private string _annualFee;
@@ -50,7 +50,7 @@ namespace BradeNor.BillingInfo.ViewModels
 
         public override void PageAppearing()
         {
-            if (_isFirstAppearing) return;
+            if (!_isFirstAppearing) return;
 
             _isFirstAppearing = false;
 
