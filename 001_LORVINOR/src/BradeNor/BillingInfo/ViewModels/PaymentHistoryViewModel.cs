@@ -78,7 +78,7 @@ public partial class PaymentHistoryViewModel : ViewModelBase
 				var memberSinceDate = paymentMembershipResponse.Data.Info.MemberSince;
 				// The year picker is filled before the empty check, so years show even when there
 				// is no billing history.
-				UpdateListYear(memberSinceDate);
+				MainThread.BeginInvokeOnMainThread(() => UpdateListYear(memberSinceDate));
 
 				if (billingInfo.Count == 0)
 				{
