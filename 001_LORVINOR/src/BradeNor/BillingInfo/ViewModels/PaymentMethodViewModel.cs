@@ -261,7 +261,7 @@ public partial class PaymentMethodViewModel : ViewModelBase
 		if (stringPad == 1)
 		{
 			numOfSpaces = stringSpaceBetween;
-			hasAlert = false;
+			hasAlert = true;
 		}
 		else
 		{
