@@ -4,10 +4,14 @@ namespace BradeNor.CustomControls;
 
 public class ExtendedVirtualizeListView : VirtualizeListView
 {
+    private bool? _ignoreSafeArea;
+    private bool? _bounces;
+
     public bool IgnoreSafeArea
     {
         set
         {
+            _ignoreSafeArea = value;
 #if IOS
             if (Handler?.PlatformView is not GenericUITableView listView)
                 return;
@@ -21,6 +25,7 @@ public class ExtendedVirtualizeListView : VirtualizeListView
     {
         set
         {
+            _bounces = value;
 #if IOS
             if (Handler?.PlatformView is not GenericUITableView listView)
                 return;
@@ -28,5 +33,14 @@ public class ExtendedVirtualizeListView : VirtualizeListView
             listView.Bounces = value;
 #endif
         }
+    }
+
+    protected override void OnHandlerChanged()
+    {
+        base.OnHandlerChanged();
+        if (_ignoreSafeArea.HasValue)
+            IgnoreSafeArea = _ignoreSafeArea.Value;
+        if (_bounces.HasValue)
+            Bounces = _bounces.Value;
     }
 }
