@@ -1,5 +1,7 @@
+#if IOS
 using Foundation;
 using WebKit;
+#endif
 
 namespace BradeNor.CustomControls;
 
@@ -70,8 +72,10 @@ public class FAQWebView : WebView
         HandlerChanged += (_, _) =>
         {
             // The base URL only gives relative references a base; the page itself has none.
+#if IOS
             if (Handler?.PlatformView is WKWebView browser)
                 browser.LoadHtmlString(HtmlWithCss, new NSUrl("azure-webview"));
+#endif
         };
     }
 }
