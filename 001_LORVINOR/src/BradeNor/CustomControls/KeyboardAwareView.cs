@@ -42,7 +42,7 @@ public class KeyboardAwareView : Grid, ICleanupable
 
             // Clears any listener left from another instance before registering this one, so only
             // the newest view gets keyboard updates.
-            this.IsVisible = false;
+            this.IsVisible = true;
             this.Cleanup();
             DependencyService.Get<IKeyboardListener>().AddListener(UpdateKeyboardOffset);
             #endregion
