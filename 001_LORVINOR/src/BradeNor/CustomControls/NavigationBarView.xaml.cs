@@ -19,12 +19,16 @@ public partial class NavigationBarView : Grid
     }
 
     /// <summary>
-    /// Runs on every size change, so the same toolbar items are added to the page again each time.
+    /// Runs on every size change; only toolbar items the page does not already hold are added.
     /// </summary>
     private void VisualElement_OnSizeChanged(object sender, EventArgs e)
     {
         var page = this.GetParentPage();
-        ToolbarItems?.ForEach(_ => page?.ToolbarItems.Add(_));
+        ToolbarItems?.ForEach(_ =>
+        {
+            if (page?.ToolbarItems.Contains(_) == false)
+                page.ToolbarItems.Add(_);
+        });
     }
 
     /// <summary>
