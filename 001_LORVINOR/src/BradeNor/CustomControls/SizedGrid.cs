@@ -19,7 +19,7 @@ public class SizedGrid : Grid
         }
 
         // Applies only when no maximum width is set, which keeps growth unbounded.
-        if (double.IsNaN(MaximumWidthRequest) && width > WidthRequest)
+        if (double.IsPositiveInfinity(MaximumWidthRequest) && width > WidthRequest)
             WidthRequest = width;
     }
 }
