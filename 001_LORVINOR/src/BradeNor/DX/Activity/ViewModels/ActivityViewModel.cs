@@ -206,7 +206,7 @@ namespace BradeNor.DX.Activity.ViewModels
 		/// <summary>
 		/// SuspendEdits keeps the form editable whatever the state, as QuickAddActivity relies on.
 		/// </summary>
-		public bool EditEnabled => State == ActivityDataState.Normal || SuspendEdits;
+		public bool EditEnabled => State != ActivityDataState.Normal || SuspendEdits;
 		public bool IsCreateState => State == ActivityDataState.EditStateCreate;
 		public bool IsUploading => State == ActivityDataState.UploadingState;
 		public bool IsReadOnly => !EditEnabled;
