@@ -64,20 +64,17 @@ namespace BradeNor.DX.Activity.ViewModels
                 // getting month group with statistic
                 foreach (var historyGroup in orderedGroups)
                 {
-                    // Groups that already carry a summary are skipped entirely, so neither their
-                    // header nor their activities are added.
-                    if (historyGroup.BffHistorySummary != null)
+                    // Groups that already carry a summary keep it; the report is not requested again.
+                    if (historyGroup.BffHistorySummary == null)
                     {
-                        continue;
-                    }
+                        // An empty summary stands in when the monthly report request fails.
+                        historyGroup.BffHistorySummary = new BffHistorySummary();
+                        var summary = _pfxService.GetMonthJourneyReport(_userManager.AccountSecret, historyGroup.Month, historyGroup.Year);
+                        if (summary.Success)
+                        {
 
-                    // An empty summary stands in when the monthly report request fails.
-                    historyGroup.BffHistorySummary = new BffHistorySummary();
-                    var summary = _pfxService.GetMonthJourneyReport(_userManager.AccountSecret, historyGroup.Month, historyGroup.Year);
-                    if (summary.Success)
-                    {
-
-                        historyGroup.BffHistorySummary = summary.Data;
+                            historyGroup.BffHistorySummary = summary.Data;
+                        }
                     }
 
                     // Each month header is followed by that month's activity rows in the flat
@@ -94,7 +91,11 @@ namespace BradeNor.DX.Activity.ViewModels
                             {
                                 //Connected Journey
                                 var activityDetails = _pfxService.GetBffActivityHistory(_userManager.AccountSecret, activity.Id);
-                                // Data is used without checking Success.
+                                // A failed details request adds no row.
+                                if (!activityDetails.Success)
+                                {
+                                    continue;
+                                }
                                 var bffHistoryDetails = activityDetails.Data;
                                 itemModels.Add(new DXRecentActivityItemNew(bffHistoryDetails));
                                 continue;
