@@ -295,6 +295,7 @@ public partial class ChooseAClubViewModel : ChooseAClubViewModelBase
 		{
 			Device.BeginInvokeOnMainThread(delegate
 			{
+				IsBusy = false;
 				// A loader error skips result handling; only 429, 500 or 503 responses lead to the
 				// maintenance page.
 				if (clubsLoader.FindClubsError == null)
@@ -423,6 +424,7 @@ public partial class ChooseAClubViewModel : ChooseAClubViewModelBase
 		{
 			Device.BeginInvokeOnMainThread(delegate
 			{
+				IsBusy = false;
 				GlobalErrorPageHandler errorPageHandler = globalRequestDelay.ErrorPageHandler;
 				if (errorPageHandler != null)
 				{
@@ -447,7 +449,7 @@ public partial class ChooseAClubViewModel : ChooseAClubViewModelBase
 							}
 							for (int i = 0; i < retryAttempt; i++)
 							{
-								errorPageHandler.IncrementState(i);
+								(errorPageHandler ?? globalRequestDelay.ErrorPageHandler).IncrementState(i);
 							}
 						});
 					}
