@@ -50,7 +50,11 @@ public partial class ListStateViewModel : ViewModelBase
     private string _clubsCity;
     public string ClubsCity
     {
-        set => SetProperty(ref _clubsCity, value);
+        set
+        {
+            SetProperty(ref _clubsCity, value);
+            OnPropertyChanged(nameof(ClubsNearString));
+        }
     }
     private bool _isShowMoreClubsVisible;
     public bool IsShowMoreClubsVisible
