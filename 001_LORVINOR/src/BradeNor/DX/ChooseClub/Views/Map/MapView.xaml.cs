@@ -41,10 +41,15 @@ public partial class MapView : ContentView
     }
 
     /// <summary>
-    /// The cast relies on this handler only being attached while BindingContext is a ListViewModel.
+    /// Resets arriving while BindingContext is not a ListViewModel are ignored.
     /// </summary>
-    private void ClubsOnReset() =>
-        MapViewControl.SetClubs(((ListViewModel)BindingContext).Clubs);
+    private void ClubsOnReset()
+    {
+        if (BindingContext is ListViewModel viewModel)
+        {
+            MapViewControl.SetClubs(viewModel.Clubs);
+        }
+    }
 
     private void ViewModelOnClubSelected(object? sender, ClubSelectedEventArgs e) =>
         MapViewControl.SetSelectedClub(e.ClubCard);
