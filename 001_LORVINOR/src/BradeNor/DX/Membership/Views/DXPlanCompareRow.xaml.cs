@@ -26,6 +26,10 @@ public partial class DXPlanCompareRow : HorizontalStackLayout
 		Right
 	}
 
+	private View _leftTooltipFrame;
+
+	private View _rightTooltipFrame;
+
 	/// <summary>
 	/// Commands are created before InitializeComponent so XAML bindings to them find non-null
 	/// instances.
@@ -64,8 +68,8 @@ public partial class DXPlanCompareRow : HorizontalStackLayout
 	public ICommand RightIconClickedCommand { get; }
 
 	/// <summary>
-	/// A new frame is built on every tap, so removal relies on Children.Remove matching it against
-	/// the frame already shown.
+	/// A new frame is built on every tap, so the frame that is shown is kept per icon and that one
+	/// is removed.
 	/// </summary>
 	private async Task ToggleTooltip(DXPlanCompareItem item, IconPosition iconPosition)
 	{
@@ -84,11 +88,14 @@ public partial class DXPlanCompareRow : HorizontalStackLayout
 		{
 			// Add tooltip
 			Root.Children.Add(frame);
+			if (iconPosition == IconPosition.Left) _leftTooltipFrame = frame; else _rightTooltipFrame = frame;
 		}
 		else
 		{
 			// Remove tooltip
-			Root.Children.Remove(frame);
+			var shownFrame = iconPosition == IconPosition.Left ? _leftTooltipFrame : _rightTooltipFrame;
+			if (shownFrame != null) Root.Children.Remove(shownFrame);
+			if (iconPosition == IconPosition.Left) _leftTooltipFrame = null; else _rightTooltipFrame = null;
 		}
 	}
 }
