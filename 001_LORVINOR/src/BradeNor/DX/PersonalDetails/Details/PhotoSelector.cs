@@ -20,8 +20,7 @@ namespace BradeNor.DX.PersonalDetails.Details
 		public async Task<byte[]> GetImageByCameraCommandHandler()
 		{
 			var result = new TaskCompletionSource<byte[]>();
-			// Any exception thrown here never sets the result, so the returned task would never
-			// complete.
+			// Any exception thrown here is passed to the result, so the returned task faults with it.
 			async Task formOperation()
 			{
 				var hasPermissions = await _permissionService.CheckPermissionAsync<PermissionService.CameraPermission>();
@@ -36,7 +35,7 @@ namespace BradeNor.DX.PersonalDetails.Details
 					result.SetResult(capturePhotoBytes);
 				}
 			}
-			formOperation();
+			formOperation().ContinueWith(t => result.TrySetException(t.Exception.InnerExceptions), TaskContinuationOptions.OnlyOnFaulted);
 			return await result.Task;
 		}
 
