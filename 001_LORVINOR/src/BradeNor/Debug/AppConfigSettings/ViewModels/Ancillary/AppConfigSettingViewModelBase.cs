@@ -43,7 +43,7 @@ namespace BradeNor.Debug.AppConfigSettings.ViewModels.Ancillary
 		/// The first part compares references, so a boxed value or a new string counts as changed.
 		/// </summary>
 		public bool IsValueChanged =>
-			InitialValue != Value || InitialValue == null && InitialValue?.ToString() != NullValue;
+			InitialValue != Value && (InitialValue != null || Value?.ToString() != NullValue);
 
 		#endregion
 	}
