@@ -40,9 +40,9 @@ public partial class WebJoinFlowDebugViewModel : ViewModelBase
         if (_userManager.HasUser<User>())
         {
             var authTokenResponse = await _authService.AuthTokenWithMP(_userManager.CurrentUser.emsMemberId);
-            // First() throws when the response holds no tokens; async void means the exception is
-            // not caught by any caller.
-            var authToken = authTokenResponse.AuthTokens.First();
+            // FirstOrDefault() yields null when the response holds no tokens, so the token stays
+            // empty rather than throwing out of async void.
+            var authToken = authTokenResponse.AuthTokens.FirstOrDefault();
             return new AuthToken { JWTToken = authToken };
         }
 
