@@ -13,11 +13,12 @@ public class BookASessionTests
     public void Picked_days_list_their_classes_under_each_day_and_a_booking_lasts_until_cancelled()
     {
         using var run = new AppRun();
-        var output = run.Run([.. LogIn, "tap Menu", "tap Schedule class", $"type SessionDate {Tomorrow:yyyy-MM-dd}", $"type SessionDate {Tomorrow.AddDays(1):yyyy-MM-dd}", "show",
+        var output = run.Run([.. LogIn, "tap Menu", "tap Schedule class", $"type SessionDate {Tomorrow.AddDays(1):yyyy-MM-dd}", $"type SessionDate {Tomorrow:yyyy-MM-dd}", "show",
             "tap Core Strength", "tap Book session", "show"]);
 
         var list = output.Split("\n== ").Last(p => p.StartsWith("BookASessionPage"));
-        Assert.Matches($"{Tomorrow:D}\\s+Spin Express\\s+Core Strength\\s+{Tomorrow.AddDays(1):D}\\s+Sunrise Yoga", list);
+        Assert.Matches($"{Tomorrow:D}\\s+Spin Express\\s+Core Strength", list);
+        Assert.DoesNotContain("Sunrise Yoga", list);
         Assert.Contains("[Cancel booking]", AppRun.LastPage(output));
 
         // The class opened again from the list after going back.

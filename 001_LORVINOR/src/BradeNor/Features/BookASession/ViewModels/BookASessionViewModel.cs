@@ -227,8 +227,11 @@ public partial class BookASessionViewModel : LORVINOR.Forms.ViewModelBase
                     ReloadSessionsBooked();
                     // resetStartDate makes the filter start at midnight of the selected date, so
                     // classes earlier today are included on this first load.
-                    InsertSessionsToList(allClassesAtCurrentClub?.ToList(), classesImAttending?.ToList(), resetStartDate: true);
-                    SetListStatus();
+                    _ = App.Current.Dispatcher.Dispatch(() =>
+                    {
+                        InsertSessionsToList(allClassesAtCurrentClub?.ToList(), classesImAttending?.ToList(), resetStartDate: true);
+                        SetListStatus();
+                    });
                     _initialFetchesCompleted = true;
                 });
             } else {
@@ -331,8 +334,11 @@ public partial class BookASessionViewModel : LORVINOR.Forms.ViewModelBase
                         _userManager.User.MemberImAttending = classesImAttending;
                         var allSessionsAtCurrentClub = _userManager.GetCurrentClub().SessionsAtClub;
 
-                        InsertSessionsToList(allSessionsAtCurrentClub?.ToList(), classesImAttending?.ToList());
-                        SetListStatus();
+                        _ = App.Current.Dispatcher.Dispatch(() =>
+                        {
+                            InsertSessionsToList(allSessionsAtCurrentClub?.ToList(), classesImAttending?.ToList());
+                            SetListStatus();
+                        });
                     }
                     catch (Exception ex)
                     {
@@ -342,7 +348,7 @@ public partial class BookASessionViewModel : LORVINOR.Forms.ViewModelBase
 
                     // Any old favourites group is removed first so that re-adding it below never
                     // leaves two of them.
-                    GroupedSessions.RemoveAll(x => x.Header == Text.FavoritesTitle);
+                    _ = App.Current.Dispatcher.Dispatch(() => GroupedSessions.RemoveAll(x => x.Header == Text.FavoritesTitle));
 
                     if (_userManager.CountFavorites() > 0)
                     {
@@ -398,7 +404,11 @@ public partial class BookASessionViewModel : LORVINOR.Forms.ViewModelBase
             var allClassesAtClub = classesAtClub.ToList();
 
             // Insert Fetched Classes on same List
-            _ = App.Current.Dispatcher.Dispatch(() => InsertSessionsToList(allClassesAtClub, classesImAttending.ToList()));
+            _ = App.Current.Dispatcher.Dispatch(() =>
+            {
+                GroupedSessions.Clear();
+                InsertSessionsToList(allClassesAtClub, classesImAttending.ToList());
+            });
 
             // The favourites group is added only when today is selected, unlike on the first load.
             if (DateTime.Today == _selectedDate.Date && _userManager.CountFavorites() > 0)
@@ -416,9 +426,8 @@ public partial class BookASessionViewModel : LORVINOR.Forms.ViewModelBase
             }
         }
 
-        // Runs before the dispatched inserts, so the status may reflect the list as it was before
-        // this load.
-        SetListStatus();
+        // Queued after the dispatched inserts, so the status reflects the list after this load.
+        _ = App.Current.Dispatcher.Dispatch(() => SetListStatus());
     }
 
     void InsertSessionsToList(List<BffClassesResponse> allClassesAtClub, List<BffClassesResponse> classesImAttending, bool resetStartDate = false)
@@ -485,7 +494,7 @@ public partial class BookASessionViewModel : LORVINOR.Forms.ViewModelBase
                     x =>
                     {
                         var list = (List<SessionCellViewModel>)x.List;
-                        return list.Count > 0 && list[0].StartTime.Date == scheduledClass.Class.StartTime.Date;
+                        return x.DateGroup != DateTime.MinValue && list.Count > 0 && list[0].StartTime.Date == scheduledClass.Class.StartTime.Date;
                     },
                     out GroupedSessionViewModel group)
                     ? group
