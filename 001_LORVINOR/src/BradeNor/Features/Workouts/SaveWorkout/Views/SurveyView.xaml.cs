@@ -6,6 +6,8 @@ namespace BradeNor.Features.Workouts.SaveWorkout.Views;
 
 public partial class SurveyView : Grid
 {
+    private SurveyContainerViewModel? _populatedViewModel;
+
     /// <summary>
     /// Indicator items are built once the handler exists and a SurveyContainerViewModel is bound.
     /// </summary>
@@ -13,14 +15,21 @@ public partial class SurveyView : Grid
     {
         InitializeComponent();
 
-        // Each handler change adds another subscription, and each context change adds the items
-        // again.
-        HandlerChanged += (_, _) => IndicatorView.BindingContextChanged += (_, _) =>
+        // A handler change keeps a single subscription, and the items of a view model are added
+        // only once.
+        EventHandler onContextChanged = (_, _) =>
         {
             if (IndicatorView.BindingContext is not SurveyContainerViewModel viewModel)
             {
                 return;
             }
+
+            if (ReferenceEquals(viewModel, _populatedViewModel))
+            {
+                return;
+            }
+
+            _populatedViewModel = viewModel;
 
             foreach (ICarouselViewItem item in viewModel.Actions)
             {
@@ -38,6 +47,12 @@ public partial class SurveyView : Grid
                 // discarded.
                 _ = IndicatorView.Add(item, data, item.Visible);
             }
+        };
+
+        HandlerChanged += (_, _) =>
+        {
+            IndicatorView.BindingContextChanged -= onContextChanged;
+            IndicatorView.BindingContextChanged += onContextChanged;
         };
     }
 
