@@ -20,7 +20,7 @@ public class ExtendedPickerHandler : PickerHandler
 					_ = baseView.SubscribeToNotification(
 						UIControlEvent.ValueChanged,
 						(_, _) => baseView.Layer.BorderColor = Colors.Black.ToPlatform().CGColor,
-						disposeWhenViewsAreGarbageCollected: false);
+						disposeWhenViewsAreGarbageCollected: true);
 				}
 			});
 	}
