@@ -12,6 +12,8 @@ public enum AVPlayerStatus : long { Unknown, ReadyToPlay, Failed }
 
 public enum AVPlayerTimeControlStatus : long { Paused, WaitingToPlayAtSpecifiedRate, Playing }
 
+public enum AVLayerVideoGravity { ResizeAspect, ResizeAspectFill, Resize }
+
 public partial class AVAsset : NSObject
 {
     public CMTime Duration { get; init; } = CMTime.Zero;

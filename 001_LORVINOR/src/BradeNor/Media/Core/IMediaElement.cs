@@ -3,7 +3,7 @@ using BradeNor.Media.Views;
 namespace BradeNor.Media.Core;
 
 /// <summary>
-/// A video player as the device's player drives it: what it plays, how (speed, volume, mute, loop,
+/// A video player as the device's player drives it: what it plays, how (aspect, speed, volume, mute, loop,
 /// controls, screen kept on), where it is, and what it is told of (a failure, the end).
 /// </summary>
 public interface IMediaElement
@@ -11,6 +11,8 @@ public interface IMediaElement
     MediaSource Source { get; }
 
     TimeSpan Position { get; }
+
+    Aspect Aspect { get; }
 
     double Speed { get; }
 

@@ -141,9 +141,14 @@ public partial class MediaManager : IDisposable
 	protected virtual void PlatformStop() => player?.Pause();
 	protected virtual void PlatformUpdateAspect()
 	{
-		if (player is not null)
+		if (playerViewController is not null)
 		{
-			player.Muted = MediaElement.ShouldMute;
+			playerViewController.VideoGravity = MediaElement.Aspect switch
+			{
+				Aspect.Fill => AVLayerVideoGravity.Resize,
+				Aspect.AspectFill => AVLayerVideoGravity.ResizeAspectFill,
+				_ => AVLayerVideoGravity.ResizeAspect,
+			};
 		}
 	}
 
@@ -378,6 +383,8 @@ public partial class MediaManager : IDisposable
 			RateObserver = null;
 			StatusObserver = null;
 			TimeControlStatusObserver = null;
+			VolumeObserver = null;
+			MutedObserver = null;
 			// Restores the app-wide idle timer that PlatformUpdateShouldKeepScreenOn may have
 			// disabled.
 			UIApplication.SharedApplication.IdleTimerDisabled = false;
@@ -465,7 +472,15 @@ public partial class MediaManager : IDisposable
 
 	void PlayedToEnd(object? sender, NSNotificationEventArgs args)
 	{
-		MediaElement.MediaEnded();
+		if (MediaElement.ShouldLoopPlayback)
+		{
+			player?.Seek(CMTime.Zero);
+			player?.Play();
+		}
+		else
+		{
+			MediaElement.MediaEnded();
+		}
 	}
 
 	/// <summary>
