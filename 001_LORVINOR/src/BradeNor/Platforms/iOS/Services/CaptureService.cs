@@ -26,7 +26,7 @@ namespace BradeNor.Platforms.iOS.Services
             var picker = new UIImagePickerController();
             // Camera media types plus one extra type identifier; only results whose media type
             // equals UTType.Image produce bytes.
-            picker.MediaTypes = UIImagePickerController.AvailableMediaTypes(UIImagePickerControllerSourceType.Camera).ToList().Append(UTType.UTF32PlainText.ToString()).ToArray();
+            picker.MediaTypes = (UIImagePickerController.AvailableMediaTypes(UIImagePickerControllerSourceType.Camera) ?? Array.Empty<string>()).ToList().Append(UTType.UTF32PlainText.ToString()).ToArray();
             
             // Without a camera the picker keeps its default source type instead of failing.
             if (UIImagePickerController.IsSourceTypeAvailable(UIImagePickerControllerSourceType.Camera))
