@@ -356,8 +356,8 @@ public class Icons
     public static readonly string AllPerksCategory = "\xECA6";
     public static readonly string AllPerksCategorySelected = "\xEC68";
 
-    public static readonly string CircleArrowRight = "\xefb48";
-    public static readonly string CircleArrowLeft = "\xefb47";
+    public static readonly string CircleArrowRight = "\U000efb48";
+    public static readonly string CircleArrowLeft = "\U000efb47";
 
     public static readonly string CheckmarkLarge = "\xF8E9";
 
