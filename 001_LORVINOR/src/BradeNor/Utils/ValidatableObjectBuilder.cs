@@ -13,8 +13,8 @@ namespace BradeNor.Utils
         /// </summary>
         private static readonly Regex FirstLastNameRegex = new(@"^(?![6405])([a-zA-ZñÑ0-9.,()'-]+(( [a-zA-ZñÑ0-9.,()'-]+)?)*)$");
         private static readonly Regex INECURPRegex = new(@"^([a-zA-ZñÑ0-9])+$", RegexOptions.Compiled);
-        private static readonly Regex Address1Regex = new(@"^([a-zA-ZñÑ0-9]+( (?!POBOX\b#)[a-zA-Z0-9]+)*)+$");
-        private static readonly Regex Address2Regex = new(@"^([a-zA-Z0-9]+( (?!POBOX\b#)[a-zA-Z0-9]+)*)+$");
+        private static readonly Regex Address1Regex = new(@"^([a-zA-ZñÑ0-9]+( (?!POBOX\b#)[a-zA-Z0-9][a-zA-ZñÑ0-9]*)*)$");
+        private static readonly Regex Address2Regex = new(@"^([a-zA-Z0-9]+( (?!POBOX\b#)[a-zA-Z0-9]+)*)$");
         private static readonly Regex CityRegex = new(@"^([a-zA-ZñÑ0-9])+( ([a-zA-ZñÑ0-9])+)*$");
         /// <summary>
         /// Accepts a 5-digit ZIP or ZIP+4, for example "12345" or "12345-6789". PostalCodeBssRegex
