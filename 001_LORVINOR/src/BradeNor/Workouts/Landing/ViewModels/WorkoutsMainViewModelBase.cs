@@ -22,6 +22,7 @@ public abstract partial class WorkoutsMainViewModelBase : LORVINOR.Forms.ViewMod
     private WorkoutsMoreSectionViewModelBase _moreSection;
     private bool _isRefreshing;
     private bool _isLoadingMore;
+    private Task _appearingLoad;
 
     /// <summary>
     /// Subclasses supply the data source; isNeedForceUpdate tells them whether cached workouts may
@@ -83,9 +84,23 @@ public abstract partial class WorkoutsMainViewModelBase : LORVINOR.Forms.ViewMod
 
     public override void PageAppearing()
     {
-        // Fire-and-forget: an exception thrown by GetData is not observed here, and a second
-        // appearance can start a load that overlaps the first.
-        _ = GetData(false);
+        // An exception thrown by GetData is caught and written out, and an appearance while a
+        // load is still running does not start a second one.
+        if (_appearingLoad != null && !_appearingLoad.IsCompleted)
+            return;
+        _appearingLoad = LoadOnAppearing();
+    }
+
+    private async Task LoadOnAppearing()
+    {
+        try
+        {
+            await GetData(false);
+        }
+        catch (System.Exception e)
+        {
+            System.Diagnostics.Debug.WriteLine(e);
+        }
     }
 
     public virtual bool IsGetStartedVisible => false;
