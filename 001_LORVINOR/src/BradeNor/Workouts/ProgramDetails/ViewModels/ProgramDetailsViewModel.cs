@@ -130,7 +130,12 @@ public partial class ProgramDetailsViewModel : TrainingDetailsBaseViewModel
 		var programResponse = await
 			AppServices.PfxServices!
 				.GetProgramByPFXClassTypeIdAsync(this._program.PFXClassTypeExternalId.ToString("N")!);
-		this._program = programResponse.Result!;
+		if (!programResponse.Success || programResponse.Result == null)
+		{
+			Log.Error("ProgramByPFXClassTypeId call failed");
+			return;
+		}
+		this._program = programResponse.Result;
 
 		//Fix for the Training tab issue where you would turn back around and random trainers would be added again.
 		this.TrainerList = null;
