@@ -525,7 +525,7 @@ public partial class WorkoutDetailsViewModel(
         // A paused session is used only when exactly one matches the id and, among those, exactly
         // one has no StartTime.
         var pausedSessionSameWorkout = (await sessionsInProgressRepository.GetPausedSessionAsync())
-            .FirstIfOnly(x => x.ParentPfxWorkout.Id.EqualsNoCase(tutorial.Id))
+            .FirstIfOnly(x => x.ParentPfxWorkout.Id.EqualsNoCase(_workout.Id))
             ?.FirstIfOnly(x => x.StartTime == null);
         
         if (pausedSessionSameWorkout == null)
