@@ -15,8 +15,8 @@ public class ZipCodeEntry : DXEntry
     }
 
     /// <summary>
-    /// Each change adds a new mask behavior without removing earlier ones, so toggling the flag
-    /// stacks masks. With false the behavior keeps its default mask.
+    /// Each change replaces any earlier mask behavior with a new one, so toggling the flag
+    /// does not stack masks. With false the behavior keeps its default mask.
     /// </summary>
     private static void IsCanadianFormatPropertyChanged(BindableObject bindable, object oldValue, object newValue)
     {
@@ -26,6 +26,15 @@ public class ZipCodeEntry : DXEntry
             maskBehavior.Mask = Constants.GeneralConstants.CanadianPostalCodeMaskPattern;
         }
 
-        ((ZipCodeEntry)bindable).Behaviors.Add(maskBehavior);
+        ZipCodeEntry entry = (ZipCodeEntry)bindable;
+        for (int i = entry.Behaviors.Count - 1; i >= 0; i--)
+        {
+            if (entry.Behaviors[i] is NumberMask10DigitBehavior)
+            {
+                entry.Behaviors.RemoveAt(i);
+            }
+        }
+
+        entry.Behaviors.Add(maskBehavior);
     }
 }
