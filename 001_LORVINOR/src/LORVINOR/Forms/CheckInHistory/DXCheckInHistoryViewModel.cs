@@ -94,9 +94,15 @@ namespace LORVINOR.Forms.CheckInHistory
 
             if (checkInHistoryResponse.Response.IsMonthDiverse)
             {
-                // Salary rows are added only once; if any already exist this response is skipped
-                // completely.
-                if (CheckInsHistory.Any(_ => _.IsSalaryChange)) return;
+                // Salary rows are added only once; if any already exist the rows of this response
+                // are skipped and loading ends.
+                if (CheckInsHistory.Any(_ => _.IsSalaryChange))
+                {
+                    IsLoading = false;
+                    IsDataLoading = false;
+                    ListState = ListViewState.ListView;
+                    return;
+                }
 
                 // The year comes from the first check-in; with no check-ins it falls back to 0,
                 // which DateTime rejects.
