@@ -175,10 +175,14 @@ public partial class CrowdMeterIndicator : ContentView
 
     void ApplyNewItemCount(int newItemCount)
     {
-        // Every bar is rebuilt, so opacity from Value and clipping from ItemCornerRadius are not
-        // carried over to the new bars.
+        // Every bar is rebuilt, so opacity from Value and clipping from ItemCornerRadius are
+        // applied again to the new bars.
         ItemsLayout.Clear();
         AddChildBoxViews();
+        if (IsSet(ValueProperty))
+            Value = (int?)GetValue(ValueProperty);
+        if (IsSet(ItemCornerRadiusProperty))
+            ItemCornerRadius = (int)GetValue(ItemCornerRadiusProperty);
     }
 
     static void OnItemCornerRadiusPropertyChanged(BindableObject bindable, object oldvalue, object newvalue)
