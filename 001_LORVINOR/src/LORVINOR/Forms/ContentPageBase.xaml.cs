@@ -28,7 +28,7 @@ public partial class ContentPageBase : ContentPage, ICleanupable, IFlowControlle
 
         // Subscribes to the global cleanup message so every live page runs the same cleanup as
         // Cleanup().
-        MessagingCenter.Subscribe<TiendasEventManager>(TiendasEventManager.Instance,
+        MessagingCenter.Subscribe<TiendasEventManager>(this,
             TiendasEventManager.CleanupPage, _ => CleanupHandler());
     }
 
@@ -262,6 +262,7 @@ public partial class ContentPageBase : ContentPage, ICleanupable, IFlowControlle
     public void Cleanup()
     {
         Debugger.WriteLine($"PageName: {GetType().Name} in cleanup");
+        MessagingCenter.Unsubscribe<TiendasEventManager>(this, TiendasEventManager.CleanupPage);
         messageBox?.Dismiss(true);
         OnPageCleanup();
     }
