@@ -74,7 +74,7 @@ public partial class PFCheckbox : PFIcon
     {
         // Checked is not listed here because its own propertyChanged callback already redraws.
         if (args.PropertyName is nameof(CheckedSource) or nameof(CheckedColor) or nameof(UncheckedSource) or nameof(UncheckedColor)
-            or nameof(DisabledSource) or nameof(DisabledColor))
+            or nameof(DisabledSource) or nameof(DisabledColor) or nameof(IsEnabled))
             UpdateImage();
     }
 
