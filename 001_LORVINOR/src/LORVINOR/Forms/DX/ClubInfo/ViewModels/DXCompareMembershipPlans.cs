@@ -65,9 +65,8 @@ public partial class DXCompareMembershipPlans : DXMembershipPlanViewModel
         if (additionalCode != null)
         {
             leftCode = additionalCode;
-            // Maps "BAS-CO-PS-FF" to "BAS-CO-PS" and any other value to "BAS-CO-PS-FF", so only
-            // those two codes pair up correctly here.
-            rightCode = additionalCode == "BAS-CO-PS-FF" ? "BAS-CO-PS" : "BAS-CO-PS-FF";
+            // The right side keeps the primary code, so any pair of codes lines up here.
+            rightCode = code;
         }
         var left = leftSource.FirstOrDefault(x => x.Code == leftCode);
         var right = rightSource.FirstOrDefault(x => x.Code == rightCode);
