@@ -158,10 +158,9 @@ public partial class DXMembershipsViewModel() :
     {
         if (expandedItem is not null)
         {
-            var faqAllItems = _FAQItemsDefault;
+            var faqAllItems = _FAQItemsDefault.ToList();
 
-            // This removes the item from _FAQItemsDefault itself, because faqAllItems is the same
-            // list, not a copy; the default list shrinks on each call.
+            // This removes the item from a copy only, so _FAQItemsDefault keeps every entry.
             faqAllItems.RemoveAll(item => item == expandedItem);
             var expandedFAQItems = faqAllItems.ToList().Select(item =>
             {
