@@ -17,9 +17,10 @@ public partial class DXFitnessProfileSelectionItemViewModel : ViewModelBase
     private bool _selected;
     private int _mappingValue;
 
-    public string Title { set => SetProperty(ref _title, value); }
+    public string Title { get => _title; set => SetProperty(ref _title, value); }
     public string Descr
     {
+        get => _descr;
         set
         {
             SetProperty(ref _descr, value);
@@ -34,11 +35,11 @@ public partial class DXFitnessProfileSelectionItemViewModel : ViewModelBase
     /// </summary>
     public bool DescrNotEmpty => !string.IsNullOrEmpty(_descr);
 
-    public ImageSource Icon { set => SetProperty(ref _icon, value); }
+    public ImageSource Icon { get => _icon; set => SetProperty(ref _icon, value); }
 
-    public int MappingValue { set => SetProperty(ref _mappingValue, value); }
+    public int MappingValue { get => _mappingValue; set => SetProperty(ref _mappingValue, value); }
 
-    public bool Selected { set => SetProperty(ref _selected, value); }
+    public bool Selected { get => _selected; set => SetProperty(ref _selected, value); }
 
     public ICommand SelectionCommand { set; get; }
 }
