@@ -34,6 +34,7 @@ public partial class DXFavoriteClubItemViewCell : ExtendedViewCell
     {
         // Deferred so the rebinding finishes before the cell reads BindingContext; recycled cells
         // get a new context here.
+        base.OnBindingContextChanged();
         MainThread.BeginInvokeOnMainThread(InitializeViewInternal);
     }
 
@@ -49,13 +50,14 @@ public partial class DXFavoriteClubItemViewCell : ExtendedViewCell
         else
         {
             cellLayout.IsVisible = true;
+            var viewModel = _viewModel;
             // Brief pause before the tag updates run.
             await Task.Delay(AnimationProgressDelay);
-            UpdateStatus(_viewModel, _viewModel.Status?.ToString());
-            UpdateDefaultClub(_viewModel, _viewModel.Default);
-            UpdateHomeClub(_viewModel, _viewModel.IsHomeClub);
-            UpdateOccupancy(_viewModel, _viewModel.Occupancy);
-            UpdateDigital(_viewModel, _viewModel.Digital == true);
+            UpdateStatus(viewModel, viewModel.Status?.ToString());
+            UpdateDefaultClub(viewModel, viewModel.Default);
+            UpdateHomeClub(viewModel, viewModel.IsHomeClub);
+            UpdateOccupancy(viewModel, viewModel.Occupancy);
+            UpdateDigital(viewModel, viewModel.Digital == true);
         }
     }
     static void UpdateDigital(DXFavoriteClubItemViewModel a, bool b) => MainThread.BeginInvokeOnMainThread(() =>
