@@ -197,11 +197,17 @@ namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels
                 cachedResponse = DashboardSectionsViewModels.FirstOrDefault()?.Screen;
             }
 
-            // This waits by spinning on Loading rather than awaiting, so the calling thread stays
-            // blocked until Loading turns false.
+            // The layout is built once Loading turns false. The wait is awaited, so the calling
+            // thread is not blocked in the meantime.
+            _ = BuildScreenLayoutWhenLoadedAsync(cachedResponse);
+        }
+
+        private async Task BuildScreenLayoutWhenLoadedAsync(PFXServicesResponse<BffHomeScreen>? cachedResponse)
+        {
             while (Loading)
             {
                 //need to wait for proper time to build and apply layout otherwise the layout will skewed
+                await Task.Delay(TimeSpan.FromMilliseconds(100));
             }
             
             BuildScreenLayout(cachedResponse);
