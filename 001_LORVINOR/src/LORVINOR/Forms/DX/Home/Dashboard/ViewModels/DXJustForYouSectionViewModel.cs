@@ -54,14 +54,14 @@ namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels
         private void InsertSection(JustForYouSectionItemViewModel item)
         {
             var index = _items.IndexOf(item);
+            var shown = 0;
             for (int i = index-1; i >= 0; i--)
             {
                 if (!_items[i].ShowTile)
                     continue;
-                this.NotificationContainer.AddSection(item, ++i);
-                return;
+                shown++;
             }
-            this.NotificationContainer.AddSection(item, 0);
+            this.NotificationContainer.AddSection(item, shown);
         }
 
         private void Init()
