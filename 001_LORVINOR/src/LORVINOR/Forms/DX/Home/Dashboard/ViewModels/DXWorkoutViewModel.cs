@@ -23,8 +23,8 @@ namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels
         public PredefinedRoutine Source => _source;
 
         /// <summary>
-        /// Nutrition tiles show no duration label; every other type shows total seconds with a MIN
-        /// suffix, so a 30-second duration reads "30MIN".
+        /// Nutrition tiles show no duration label; every other type shows total minutes with a MIN
+        /// suffix, so a 30-minute duration reads "30MIN".
         /// </summary>
         public string DifficultyLevel
         {
@@ -32,9 +32,9 @@ namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels
             {
                 if (TrainingType == TrainingType.WalkLooseWeight)
                 {
-                    return $"{_source.Duration.TotalSeconds}MIN";
+                    return $"{_source.Duration.TotalMinutes}MIN";
                 }
-                return TrainingType != TrainingType.Nutrition ? $"{_source.Duration.TotalSeconds}MIN".ToUpper() : "";
+                return TrainingType != TrainingType.Nutrition ? $"{_source.Duration.TotalMinutes}MIN".ToUpper() : "";
             }
         }
 
