@@ -97,10 +97,13 @@ namespace LORVINOR.Forms.DX.LeftSideMenu.ViewModels
             BackgroundThreadExecutor.Instance.Execute(() =>
             {
                 byte[] image = null;
-                // The continuation assigns the image asynchronously, so the next line may build
-                // the circle before image is set and pass null.
-                _ = Service.Get<ISignUpDataAccessLayer>().GetProfileImageAsync().SafeContinueWithMvvmHandler<ApiResponseBase<byte[]>>((response) => image = response.Model);
-                AccountCircleVM = new AccountCircleViewModel(image: image, initials: _view.AppSession.UserInfo.FirstLastInitials);
+                // The continuation assigns the image asynchronously, so the circle is built there
+                // once the image is set.
+                _ = Service.Get<ISignUpDataAccessLayer>().GetProfileImageAsync().SafeContinueWithMvvmHandler<ApiResponseBase<byte[]>>((response) =>
+                {
+                    image = response.Model;
+                    AccountCircleVM = new AccountCircleViewModel(image: image, initials: _view.AppSession.UserInfo.FirstLastInitials);
+                });
             });
         }
 
