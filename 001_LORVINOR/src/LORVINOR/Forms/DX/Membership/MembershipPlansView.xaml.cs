@@ -43,11 +43,14 @@ public partial class MembershipPlansView
         {
             // Falls back to the first offer, or keeps the previous item when the list is empty or
             // unset.
-            _firstItem = (_offers?.FirstOrDefault() ?? _firstItem)!;
-
-            if (!silent)
-                FirstItemChangedCommand?.Execute(item);
+            item = (_offers?.FirstOrDefault() ?? _firstItem)!;
         }
+
+        if (item is IDXMembershipPlanViewModel plan)
+            _firstItem = plan;
+
+        if (!silent)
+            FirstItemChangedCommand?.Execute(item);
 
         OffersList.HighlightCurrentItem(item.ToSafe());
         TabsView.CurrentIndex = GetSelectedIndex(item);
