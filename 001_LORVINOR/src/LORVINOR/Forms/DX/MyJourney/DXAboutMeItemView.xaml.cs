@@ -7,13 +7,13 @@ namespace LORVINOR.Forms.DX.MyJourney;
 public partial class DXAboutMeItemView : ExtendedBorder
 {
     public static readonly BindableProperty EmptyTitleProperty =
-        BindableProperty.Create(nameof(EmptyTitle), typeof(string), typeof(DXAboutMeItemView));
+        BindableProperty.Create(nameof(EmptyTitle), typeof(string), typeof(DXAboutMeItemView), propertyChanged: OnValuePropertyChanged);
 
     public static readonly BindableProperty TitleProperty =
-        BindableProperty.Create(nameof(Title), typeof(string), typeof(DXAboutMeItemView));
+        BindableProperty.Create(nameof(Title), typeof(string), typeof(DXAboutMeItemView), propertyChanged: OnValuePropertyChanged);
 
     /// <summary>
-    /// Only Value has a change handler, so changing Title or EmptyTitle alone does not refresh
+    /// Value, Title and EmptyTitle share this change handler, so changing any of them refreshes
     /// MainLabel.
     /// </summary>
     public static readonly BindableProperty ValueProperty =
