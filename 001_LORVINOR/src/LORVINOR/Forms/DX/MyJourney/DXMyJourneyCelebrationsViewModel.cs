@@ -109,10 +109,10 @@ public partial class DXMyJourneyCelebrationsViewModel : DXMyJourneyCelebrationsV
                         return;
                     }
 
-                    // Milestones below the next one, highest first. Only the first one is used,
-                    // because of the outer break.
+                    // Milestones below the next one, or up to the last one once it has been
+                    // reached, highest first. Only the first one is used, because of the outer break.
                     var matchingDisplayedCheckIns = response.Response.CheckIns
-                        .Where(x => x.CheckIn < nextCheckIn && x.CheckIn > 0).
+                        .Where(x => (x.CheckIn < nextCheckIn || (x.CheckIn == nextCheckIn && nextCheckIn <= response.Response.TotalCount)) && x.CheckIn > 0).
                         OrderByDescending(x => x.CheckIn)
                         .ToArray();
 
