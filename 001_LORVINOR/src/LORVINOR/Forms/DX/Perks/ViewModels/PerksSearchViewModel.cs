@@ -97,6 +97,7 @@ public partial class PerksSearchViewModel : ViewModelBase
     private void Search(string query, CancellationToken cancellationToken)
     {
         var perksSuggestions = new List<PerkTileViewModel>();
+        var perksSearchModels = new List<PerkSearchModel>();
         // Set when any perk name contains the query; results but no name match means
         // NoResultFilter.
         var isSearchTextMatch =
@@ -132,7 +133,7 @@ public partial class PerksSearchViewModel : ViewModelBase
                             searchMatchingSubstring);
                     }
 
-                    _perksSearchModels.Add(new PerkSearchModel(perk.Perk.DisplayName, perk)
+                    perksSearchModels.Add(new PerkSearchModel(perk.Perk.DisplayName, perk)
                     {
                         PerkId = perk.Perk.Id,
                         PerkName = perk.Perk.DisplayName!,
@@ -146,9 +147,10 @@ public partial class PerksSearchViewModel : ViewModelBase
 
             if (!cancellationToken.IsCancellationRequested)
             {
+                _perksSearchModels = perksSearchModels;
                 // Suggestion tiles take their index as collection position and 0 as perk position.
                 perksSuggestions.AddRange(
-                    _perksSearchModels.Select((x, i) => new PerkTileViewModel(new OrderedPerk { Perk = new Perk(x.Item) }, i, 0) { SearchHighlightText = x.Highlight}));
+                    perksSearchModels.Select((x, i) => new PerkTileViewModel(new OrderedPerk { Perk = new Perk(x.Item) }, i, 0) { SearchHighlightText = x.Highlight}));
             }
         }
 
@@ -159,12 +161,12 @@ public partial class PerksSearchViewModel : ViewModelBase
             SearchSuggestions = perksSuggestions;
         }
 
-        if (query.Length > MinCharsToSearch && _perksSearchModels.Count == 0 && !cancellationToken.IsCancellationRequested)
+        if (query.Length > MinCharsToSearch && perksSearchModels.Count == 0 && !cancellationToken.IsCancellationRequested)
         {
             State = PerksSearchStates.NoResults;
         }
 
-        if (query.Length > MinCharsToSearch && _perksSearchModels.Count > 0 && !cancellationToken.IsCancellationRequested)
+        if (query.Length > MinCharsToSearch && perksSearchModels.Count > 0 && !cancellationToken.IsCancellationRequested)
         {
             State = !isSearchTextMatch ? PerksSearchStates.NoResults : PerksSearchStates.Suggestions;
         }
