@@ -32,15 +32,17 @@ public partial class PerksSearchPage
 
 		if ( e.PropertyName == nameof(PerksSearchViewModel.State) )
 		{
-			// The first two cases only show their own view and hide nothing; only an unlisted
+			// Each of the first two cases shows its own view and hides the other; an unlisted
 			// state hides both views.
 			switch ( vm.State )
 			{
 				case PerksSearchStates.Default:
 					DefaultView.IsVisible = true;
+					SearchResultsView.IsVisible = false;
 					break;
 				case PerksSearchStates.Suggestions:
 					SearchResultsView.IsVisible = true;
+					DefaultView.IsVisible = false;
 					// Dismisses the keyboard once results arrive.
 					SearchField.Unfocus();
 					break;
