@@ -137,18 +137,22 @@ public abstract class DXFitnessProfileBuilderViewModelBase : ViewModelBase
             ServiceLocator.GetService<IBusyService>().SetState(isBusyState);
         }
         IsLoading = true;
-        // If func throws, IsLoading and the busy state are never reset.
-        var result = await func();
-        IsLoading = false;
-        
-        // The busy state is cleared only if this method set it, so other owners of the busy
-        // service are left alone.
-        if (isBusyState != IsBusyStates.None)
+        // IsLoading and the busy state are reset even if func throws.
+        try
         {
-            ServiceLocator.GetService<IBusyService>().SetState(IsBusyStates.None);
+            return await func();
         }
+        finally
+        {
+            IsLoading = false;
 
-        return result;
+            // The busy state is cleared only if this method set it, so other owners of the busy
+            // service are left alone.
+            if (isBusyState != IsBusyStates.None)
+            {
+                ServiceLocator.GetService<IBusyService>().SetState(IsBusyStates.None);
+            }
+        }
     }
     #endregion
 }
