@@ -33,11 +33,13 @@ public abstract partial class DXHeightWeightBasePage
     protected override void OnAppearing()
     {
         base.OnAppearing();
+        AttachHandlers();
         DependencyService.Get<IKeyboardListener>()?.AddListener(KeyboardChanged);
     }
 
     protected override void OnDisappearing()
     {
+        DetachHandlers();
         DependencyService.Get<IKeyboardListener>()?.RemoveListener();
         base.OnDisappearing();
     }

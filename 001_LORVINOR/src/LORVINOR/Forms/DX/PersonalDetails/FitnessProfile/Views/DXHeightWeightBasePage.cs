@@ -18,11 +18,27 @@ public abstract partial class DXHeightWeightBasePage : FitnessProfileBuilderPage
     protected override void OnChildAdded(Element child)
     {
         base.OnChildAdded(child);
-        // Runs on each child added, so these handlers can be attached more than once.
+        // Runs on each child added, so handlers are detached first to stay attached only once.
+        DetachHandlers();
         RootLayout.SizeChanged += RootLayoutOnSizeChanged;
         PreferenceKey.ImportFromAppleHealthExperience.PropertyChanged += ImportFromAppleHealthExperienceOnPropertyChanged;
         PreferenceKey.AppResumed.PropertyChanged += OnAppResumedHandler;
         _ = Task.Run(AnimateTopAndNextButton);
+    }
+
+    private void AttachHandlers()
+    {
+        DetachHandlers();
+        RootLayout.SizeChanged += RootLayoutOnSizeChanged;
+        PreferenceKey.ImportFromAppleHealthExperience.PropertyChanged += ImportFromAppleHealthExperienceOnPropertyChanged;
+        PreferenceKey.AppResumed.PropertyChanged += OnAppResumedHandler;
+    }
+
+    private void DetachHandlers()
+    {
+        RootLayout.SizeChanged -= RootLayoutOnSizeChanged;
+        PreferenceKey.ImportFromAppleHealthExperience.PropertyChanged -= ImportFromAppleHealthExperienceOnPropertyChanged;
+        PreferenceKey.AppResumed.PropertyChanged -= OnAppResumedHandler;
     }
 
     private void RootLayoutOnSizeChanged(object sender, EventArgs e)
