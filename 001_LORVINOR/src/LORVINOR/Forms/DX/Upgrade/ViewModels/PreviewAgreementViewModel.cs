@@ -51,7 +51,8 @@ public abstract partial class PreviewAgreementViewModel : ViewModelBase
                         "Gallop_This", "agreement");
                 }
 
-                // Returns without resetting IsLoading on success.
+                // Resets IsLoading before returning on success.
+                IsLoading = false;
                 return;
             }
 
