@@ -87,7 +87,7 @@ public partial class DXFavoriteClubsViewModel : ViewModelBase
         {
             // Any other response falls back to the cached home club, so an offline home club still
             // appears.
-            if (homeClubResponse.Result is PFXServicesResponse<BffExtendedClub> resp)
+            if (homeClubResponse.Result is PFXServicesResponse<BffExtendedClub> resp && resp.IsSuccess)
             {
                 _homeClub = resp.ResponseContent;
                 await _favoriteClubsCacheService.UpdateBffHomeClubCache(resp.ResponseContent);
