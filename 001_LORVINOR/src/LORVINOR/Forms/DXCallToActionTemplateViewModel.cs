@@ -102,6 +102,11 @@ namespace LORVINOR.Forms
                             // The raw style is read as prefix:name, or else prefix_name; e.g.
                             // "x:WhiteButton" resolves to the WhiteButton style. Any other shape
                             // gives no style.
+                            if(ButtonStyleRaw == null)
+                            {
+                                return default;
+                            }
+
                             var style = ButtonStyleRaw.Split(':');
                             if(style.Length != 2)
                             {
