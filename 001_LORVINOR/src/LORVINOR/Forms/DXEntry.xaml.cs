@@ -405,9 +405,12 @@ public partial class DXEntry : DXBaseEntryControl
 
     void OnFocusChangeRequested(object sender, VisualElement.FocusRequestArgs e)
     {
-        // Accepts the request, then tears down the handlers through Unfocus.
+        // Accepts the request and passes it on to the inner field.
         e.Result = true;
-        Unfocus();
+        if (e.Focus)
+            TextField.Focus();
+        else
+            TextField.Unfocus();
         System.Diagnostics.Debug.WriteLine("OnFocusChangeRequested");
     }
 
