@@ -30,7 +30,11 @@ public partial class DXEtiquetteTipsDialog
         Opacity = 0;
         mainContentView.Scale = .9;
 
-        this.Animate("TrackCommand", percent => TrackCommand(), 16, 200, Easing.CubicOut);
+        this.Animate("TrackCommand", percent =>
+        {
+            Opacity = percent;
+            mainContentView.Scale = .9 + (.1 * percent);
+        }, 16, 200, Easing.CubicOut);
     }
 
     private void TrackCommand()
