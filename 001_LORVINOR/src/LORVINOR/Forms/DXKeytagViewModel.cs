@@ -260,7 +260,6 @@ public partial class DXKeytagViewModel : ViewModelBase
     /// </summary>
     void RefreshData()
     {
-        _showKeytagSource = false;
 
         if (_userManager.TryGetCompetitorMemberUser(out var generalMemberUser))
         {
