@@ -59,13 +59,20 @@ namespace LORVINOR.Forms
         }
 
         /// <summary>
-        /// Rewrites only the first span of an existing WelcomeText. First() throws when there are
+        /// Rewrites only the first span of an existing WelcomeText, except for day pass, whose
+        /// welcome text is rebuilt. First() throws when there are
         /// no spans, and unmatched types set the text to null.
         /// </summary>
         static void MembershipChangedHandler(BindableObject bindable, object oldValue, object newValue)
         {
             if (bindable is not DXKeytagWelcomeView keytag || keytag.WelcomeText is null)
                 return;
+
+            if (keytag.MembershipType == KeytagMembershipType.FreeDayPass)
+            {
+                keytag.SetDayPassWelcomeText();
+                return;
+            }
 
             var text = keytag.WelcomeText.Spans.First().Text = keytag.MembershipType switch
             {
