@@ -9,6 +9,7 @@ namespace LORVINOR.Forms
     {
         protected override void OnParentSet()
         {
+            base.OnParentSet();
         }
 
         public DXLifecycleContentViewBase()
