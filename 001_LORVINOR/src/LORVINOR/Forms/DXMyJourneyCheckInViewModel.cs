@@ -100,6 +100,7 @@ public partial class DXMyJourneyCheckInViewModel : DXMyJourneyCheckInViewModelBa
                             {
                                 totalDistanceStr.Add(FormatDistance(new Distance(runWalkTotalDistance, "km"))
                                     .ToString());
+                                totalTimeSpentStr.Add(string.Empty);
                                 runWalkTotalDistance = 0; //Reset total
                             }
 
@@ -115,6 +116,7 @@ public partial class DXMyJourneyCheckInViewModel : DXMyJourneyCheckInViewModelBa
                             {
                                 totalDistanceStr.Add(FormatDistance(new Distance(runWalkTotalDistance, "km"))
                                     .ToString());
+                                totalTimeSpentStr.Add(string.Empty);
                                 runWalkTotalDistance = 0; //Reset total
                             }
 
