@@ -31,7 +31,7 @@ public partial class DXTimePicker : DXBaseEntryControl
         SelectedLabelTitle(true);
 
         if (ValidationType is not ValidationType.None)
-            IsValid = !ValidationType.IsOneOf(ValidationType.None, ValidationType.Focus, ValidationType.OnChange);
+            IsValid = !ValidationType.IsOneOf(ValidationType.None, ValidationType.Focus, ValidationType.OnChange) || ValidateInput();
     }
 
     protected override void SetFocus()
