@@ -28,19 +28,13 @@ public partial class DXTitledStackView : VerticalStackLayout
     /// </summary>
     private void ItemsChangedHandler(object sender, NotifyCollectionChangedEventArgs e)
     {
-        if (e.NewItems is not null)
+        if (e.Action == NotifyCollectionChangedAction.Reset)
         {
-            foreach (var item in e.NewItems)
-            {
-                if (item is View control && !SubStack.Children.Contains(control))
-                {
-                    SubStack.Children.Add(control);
-                }
-            }
+            SubStack.Children.Clear();
         }
 
-        // A Replace carries both new and old items, so the additions are handled first and the
-        // removals after.
+        // A Replace or Move carries both new and old items, so the removals are handled first and
+        // the additions after.
         if (e.OldItems is not null)
         {
             foreach (var item in e.OldItems)
@@ -49,6 +43,19 @@ public partial class DXTitledStackView : VerticalStackLayout
                 {
                     SubStack.Children.Remove(control);
                 }
+            }
+        }
+
+        if (e.NewItems is not null)
+        {
+            int index = e.NewStartingIndex;
+            foreach (var item in e.NewItems)
+            {
+                if (item is View control && !SubStack.Children.Contains(control))
+                {
+                    SubStack.Children.Insert(index, control);
+                }
+                index++;
             }
         }
     }
