@@ -137,7 +137,20 @@ public class HttpConnectionInfoViewModel : ViewModelBase
         // probe.
         var httpClient = new HttpClient();
 
-        var response = await httpClient.GetAsync(url);
+        HttpResponseMessage response;
+        try
+        {
+            response = await httpClient.GetAsync(url);
+        }
+        catch (Exception ex)
+        {
+            sb.AppendLine("url: " + url);
+            sb.AppendLine($"error: {ex.Message}");
+            ConnectionInfo = sb.ToString();
+            IsLoading = false;
+            ProgressValue = 0;
+            return;
+        }
 
         var headers = response.Headers;
 
