@@ -38,6 +38,8 @@ public partial class CheckInsDebugSettingsViewModel : ViewModelBase
 
                 // Realm objects may only be changed inside a write transaction, so the flag is
                 // copied into the record there rather than set directly.
+                if (_checkInsHistory == null)
+                    return;
                 TileHelpers.Realm.Write(() =>
                 {
                     _checkInsHistory.UseDebugService = _isMockCheckInsServiceEnabled;
@@ -64,6 +66,8 @@ public partial class CheckInsDebugSettingsViewModel : ViewModelBase
                 // The record is looked up again here so the write goes to the current club's
                 // object even if the page-appearing lookup is stale.
                 _checkInsHistory = RealmDataService.Realm.Find<CheckInsHistory>(Config.Settings.User?.ClubId.ToLower());
+                if (_checkInsHistory == null)
+                    return;
 
                 TileHelpers.Realm.Write(() =>
                 {
@@ -184,6 +188,10 @@ public partial class CheckInsDebugSettingsViewModel : ViewModelBase
                 }
             });
         }
+        catch (Exception ex)
+        {
+            System.Diagnostics.Debug.WriteLine(ex);
+        }
         finally
         {
             ViewService.HideConnectivityStatus();
@@ -248,6 +256,10 @@ public partial class CheckInsDebugSettingsViewModel : ViewModelBase
                     });
                 }
             });
+        }
+        catch (Exception ex)
+        {
+            System.Diagnostics.Debug.WriteLine(ex);
         }
         finally
         {
