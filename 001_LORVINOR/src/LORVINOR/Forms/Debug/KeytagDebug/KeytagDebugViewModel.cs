@@ -97,11 +97,24 @@ public class KeytagDebugViewModel : DebugViewModelBase
         if (result == null)
             return;
 
-        using var stream = new StreamReader(await result.OpenReadAsync());
-        var str = await stream.ReadToEndAsync();
-        // Picked users are appended to the list, not replacing it; a file whose JSON is "null"
-        // passes null to AddRange.
-        _ctaUsers.AddRange(JsonConvert.DeserializeObject<ObservableCollection<CtaDebugUserModel>>(str));
+        try
+        {
+            using var stream = new StreamReader(await result.OpenReadAsync());
+            var str = await stream.ReadToEndAsync();
+            // Picked users are appended to the list, not replacing it; a file whose JSON is "null"
+            // is reported like a malformed one.
+            var users = JsonConvert.DeserializeObject<ObservableCollection<CtaDebugUserModel>>(str);
+            if (users == null)
+            {
+                _dialogService.ShowToast("Error");
+                return;
+            }
+            _ctaUsers.AddRange(users);
+        }
+        catch (JsonException)
+        {
+            _dialogService.ShowToast("Error");
+        }
     }
 
     private async void ShowKeytagPageCommandHandler(object notUsed)
