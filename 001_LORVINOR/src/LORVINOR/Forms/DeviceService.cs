@@ -6,6 +6,7 @@ using LORVINOR.Forms;
 using LORVINOR.Models;
 using System;
 using System.Diagnostics;
+using System.Globalization;
 using System.Threading.Tasks;
 
 namespace LORVINOR.Forms {
@@ -52,7 +53,7 @@ namespace LORVINOR.Forms {
 				await services.Navigation.HideProgress();
 			});
 
-			_ = Launcher.OpenAsync(new Uri(string.Format("geo:{0},{1}", latitude, longitude)));
+			_ = Launcher.OpenAsync(new Uri(string.Format(CultureInfo.InvariantCulture, "geo:{0},{1}", latitude, longitude)));
 		}
 
 		async Task<bool> IDeviceService.LaunchUri(string url) {
@@ -111,7 +112,7 @@ namespace LORVINOR.Forms {
 			
 			url = url.StartsWith("pf:") ? url[3..] : url;
 			Uri uri;
-			if (!url.StartsWith("http")) {
+			if (!url.StartsWith("http") && !url.Contains("://")) {
 				uri = new Uri($"https://{url}");
 			}
 			else {
