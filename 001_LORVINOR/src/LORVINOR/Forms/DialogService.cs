@@ -194,10 +194,10 @@ public partial class DialogService : IDialogService, ICoreDialogService
     {
         _nativeUiService.RunOnMainPage(async mainPage =>
         {
-            // With no cancel callback this call hides the loader rather than showing it.
+            // With no cancel callback the loader is shown without one.
             if (onCancel == null)
             {
-                await mainPage.Loader.HideAsync();
+                await mainPage.Loader.ShowCancelAsync(null, loadingText, showBluetoothKeysHint);
             }
             else
             {
