@@ -327,7 +327,7 @@ namespace LORVINOR.Forms
                     Email = _pfxService.CurrentBffBilling.BillingData.Email,
                     PhoneNumber = _pfxService.CurrentBffBilling.BillingData.PhoneNumber
                 },
-                PaymentData = _isVisibleCardPayment ? new Payment()
+                PaymentData = _isVisibleCardPayment && _currentPaymentMethod == LORVINOR.Models.DTO.PFX.CdeService.PaymentMethod.Card ? new Payment()
                 {
                     CardExpiryDate = _expires,
                     CardNumber = _numberCard.SpacesRemoved(),
@@ -347,9 +347,8 @@ namespace LORVINOR.Forms
             // The payment object built here replaces the billing info's own PaymentData, and it is
             // the one sent to the backend.
             var payment = new Payment();
-            // The card or bank choice follows whether the card option is visible, not which tab is
-            // selected.
-            if (_isVisibleCardPayment)
+            // The card is sent only while its option is visible and its tab is selected.
+            if (_isVisibleCardPayment && _currentPaymentMethod == LORVINOR.Models.DTO.PFX.CdeService.PaymentMethod.Card)
             {
                 payment.PaymentMethod = LORVINOR.Models.DTO.PFX.CdeService.PaymentMethod.Card;
                 payment.CardExpiryDate = _expires;
