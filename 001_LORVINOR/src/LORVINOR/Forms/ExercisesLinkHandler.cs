@@ -41,9 +41,9 @@ namespace LORVINOR.Forms
 					}
 					else{
 						xUrl.SendToDeferredLinkPipleline(data);
-						// Runs off the main thread after a delay so that the home screen is
+						// Runs on the main thread after a delay so that the home screen is
 						// presented first, then replays deferred links.
-						_ = Task.Run(async () =>
+						MainThread.BeginInvokeOnMainThread(async () =>
 						{
 							await Task.Delay(1000); //give some time for home to present
 
