@@ -38,10 +38,10 @@ public partial class ExtendedViewCell : ViewCell
         // Only has an effect inside a TableView; any other parent leaves the height as it is.
         if (this.Parent is not TableView parent) return;
 
-        this.View.Measure(parent.Width, parent.Height, MeasureFlags.IncludeMargins);
+        var measured = this.View.Measure(parent.Width, parent.Height, MeasureFlags.IncludeMargins);
         // Grows the cell only if it falls short of the table height by more than half a row. With
         // a table 600 high and rows of 40, a view under 580 gets a height request of 599.
-        if (this.View.Height < parent.Height - (parent.RowHeight / 2))
+        if (measured.Request.Height < parent.Height - (parent.RowHeight / 2))
             this.View.HeightRequest = parent.Height - 1;
     }
 }
