@@ -271,7 +271,7 @@ public partial class FullscreenVideoPlayer : ContentView, IDisposable
     }
 
     /// <summary>
-    /// Null args are ignored. The value reported is the media duration in milliseconds, truncated
+    /// Null args are ignored. The value reported is the current position in milliseconds, truncated
     /// to int, so 90.5 seconds becomes 90500.
     /// </summary>
     private void OnPositionChanged(object sender, MediaPositionChangedEventArgs e)
@@ -280,7 +280,7 @@ public partial class FullscreenVideoPlayer : ContentView, IDisposable
         {
             OnVideoPositionChangedCommand?.Execute(e);
 
-            VideoPlayerPositionChanged?.Invoke(this, (int)e.Duration.TotalMilliseconds);
+            VideoPlayerPositionChanged?.Invoke(this, (int)e.Position.TotalMilliseconds);
         }
     }
     #endregion
