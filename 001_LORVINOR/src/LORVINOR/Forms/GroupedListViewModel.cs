@@ -9,5 +9,5 @@ public class GroupedListViewModel<T> : SmartObservableCollection<T>
 {
     private string displayName = null!;
 
-    public string DisplayName { set => displayName = value; }
+    public string DisplayName { get => displayName; set => displayName = value; }
 }
