@@ -76,7 +76,11 @@ public partial class HugeWorkoutFilterViewModel : ViewModelBase
                 foreach (var item in FilterGroupItems)
                 {
                     foreach (var child in item.FilterItems)
+                    {
                         child.IsChecked = chipViewModel.FilterValue == child.FilterValue;
+                        if (!child.IsChecked && _selectedFilters.TryGetValue(child.GroupType, out var childTags))
+                            childTags.Remove(child.KeyTagValue);
+                    }
                 }
             }
 			else
