@@ -185,7 +185,11 @@ public abstract class LeftSideMenuBase : ViewModelBase
 
     public bool IsReferAFriendVisible
     {
-        set => isReferAFriendVisible = value;
+        set
+        {
+            if (SetPropertyChanged(ref isReferAFriendVisible, value))
+                OnPropertyChanged(nameof(IsPerksEnabled));
+        }
     }
 
     public bool IsPFStoreVisible => _isPFStoreVisible;
