@@ -65,7 +65,7 @@ public partial class MapBoxService : IMapboxService
 
         // The coordinate form is used by default; a non-empty address replaces it with the
         // URL-encoded text query.
-        var route = $"{GeocodeBaseURL}{lon},{lat}.json?country={SupportedCountries}&access_token={Token}";
+        var route = FormattableString.Invariant($"{GeocodeBaseURL}{lon},{lat}.json?country={SupportedCountries}&access_token={Token}");
         if (!string.IsNullOrEmpty(queryAddress))
             route = $"{GeocodeBaseURL}{WebUtility.UrlEncode(queryAddress)}.json?country={SupportedCountries}&access_token={Token}";
 
@@ -131,7 +131,7 @@ public partial class MapBoxService : IMapboxService
 
         // A null partial address is sent as empty text; proximity uses the given coordinates and
         // may be blank when they are null.
-        var route = $"{AutofillBaseURL}{WebUtility.UrlEncode(partialAddress ?? string.Empty)}?types=address&proximity={lon},{lat}&country={country}&language={AppConstants.DefaultLanguage}&session_token={MapboxSessionToken}&access_token={Token}";
+        var route = FormattableString.Invariant($"{AutofillBaseURL}{WebUtility.UrlEncode(partialAddress ?? string.Empty)}?types=address&proximity={lon},{lat}&country={country}&language={AppConstants.DefaultLanguage}&session_token={MapboxSessionToken}&access_token={Token}");
 
         // The cache key ignores country, so the same text asked for different countries shares one
         // entry.
@@ -146,7 +146,7 @@ public partial class MapBoxService : IMapboxService
                      try
                      {
                          using var client = new HttpClient();
-                         var serializer = new HttpXmlSerializer();
+                         var serializer = new HttpJsonSerializer();
 
                          var responseMessage = await client.GetAsync(route);
                          var responseContent = await responseMessage.Content.ReadAsStringAsync();
