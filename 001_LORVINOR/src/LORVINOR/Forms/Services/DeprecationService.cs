@@ -78,7 +78,7 @@ namespace LORVINOR.Forms.Services
                     Application.Current?.Quit();
                 }
             }
-            else if (deprecation.HasNewVersionAvailable(OsType.iOS))
+            else if (deprecationChanged && deprecation.HasNewVersionAvailable(OsType.iOS))
             {
                 var response = await _dialogService.ShowAlertAsync(new AlertData
                 {
