@@ -45,15 +45,16 @@ namespace LORVINOR.Forms.Services
         public async Task<bool> IsUserGuestKeytagFirst(bool guestKeytagFirst, bool dayPassFirst)
         {
             // Copies the list so that removing items below leaves the user manager's list
-            // untouched. A null source throws here.
-            var pfs = new List<MarketingProgramSettingObject>(_userManager.MarketingProgramSettingObjects);
+            // untouched. A null source gives an empty list.
+            var pfs = new List<MarketingProgramSettingObject>(_userManager.MarketingProgramSettingObjects ?? Enumerable.Empty<MarketingProgramSettingObject>());
 
             var excludedPfx = new List<BffExtendedClub>();
             foreach (var mp in (pfs ?? new List<MarketingProgramSettingObject>()).ToList())
             {
-                // Throws if a program's club ID is not an integer. Clubs that come back null are
+                // Programs whose club ID is not an integer are kept. Clubs that come back null are
                 // kept.
-                var club = await _pfxService.GetClubById(int.Parse(mp.PfxClubId))
+                if (!int.TryParse(mp?.PfxClubId, out var clubId)) continue;
+                var club = await _pfxService.GetClubById(clubId)
                     .ConfigureAwait(true);
                 // Only clubs that explicitly have keytags disabled are excluded.
                 if (club is not {IsKeytagEnabled: false}) continue;
