@@ -93,7 +93,7 @@ namespace LORVINOR.Forms.Services
 
             // Uses the stored country only when no refresh is needed.
             if (localStorageCountry is {IsUserLocationAndCountryRefreshRequired: false}
-                && string.IsNullOrEmpty(userLocationAndCountryFromLocalStorage.supportedCountry.CountryCode))
+                && !string.IsNullOrEmpty(localStorageCountry.CountryCode))
             {
                 await SetCountryCodeFromUserStoredLocationAsync(localStorageCountry.CountryCode);
                 return;
@@ -104,7 +104,7 @@ namespace LORVINOR.Forms.Services
 
             // Location is requested only when no user is cached or a refresh is required.
             // Otherwise a null location is passed on to the country lookup.
-            if (userInCacheIsNull || userLocationAndCountryFromLocalStorage.supportedCountry.IsUserLocationAndCountryRefreshRequired)
+            if (userInCacheIsNull || userLocationAndCountryFromLocalStorage.supportedCountry is not {IsUserLocationAndCountryRefreshRequired: false})
             {
                 userLocation = await _userManager.GetForeGroundLocationIfPermissionIsGranted(CancellationToken.None);
                 if (userLocation is null)
@@ -264,9 +264,8 @@ namespace LORVINOR.Forms.Services
             
             var upperCountryCode = countryCode.ToUpperInvariant();
             
-            // The match is case-sensitive against the uppercased code, so supported codes must
-            // already be upper case.
-            if (supportedCountries.Any(country => country.CountryCode.Equals(upperCountryCode)))
+            // The match ignores case, so supported codes may be in any case.
+            if (supportedCountries.Any(country => country.CountryCode.EqualsCaseInsensitive(upperCountryCode)))
             {
                 StoredCountryCode =
                     (SupportedCountry.CreateFromCode(upperCountryCode, isEncrypted: false), CountryCodeSource.ValidSource);
