@@ -208,7 +208,7 @@ public class DeeplinkTests
     }
 
     [Fact]
-    public void The_web_join_flow_keeps_the_applied_referral_code_matched_by_its_links_last_segment_until_another_code_follows()
+    public void The_web_join_flow_keeps_the_applied_referral_code_matched_by_its_links_last_segment_wherever_the_link_stands()
     {
         const string link = "https://refer.example.com/r/ALEX%2010";
 
@@ -219,8 +219,8 @@ public class DeeplinkTests
         var otherFirst = WebJoinFlowUtils.RedeemReferralCodeRequest(["SPRING", link]);
 
         Assert.Equal(link, matchFirst);
-        Assert.Null(keptAfter);
-        Assert.Equal("SPRING", otherFirst);
+        Assert.Equal("ALEX 10", keptAfter);
+        Assert.Equal(link, otherFirst);
         Assert.Null(WebJoinFlowUtils.RedeemReferralCodeRequest([]));
     }
 

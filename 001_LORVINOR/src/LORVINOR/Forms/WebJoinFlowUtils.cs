@@ -194,13 +194,12 @@ namespace LORVINOR.Forms
                 {
                     appliedCode = code;
                 }
-                else
-                {
-                    // Any non-matching code clears the stored referral code, so the result depends
-                    // on list order. A match followed by a non-match still records the earlier
-                    // match in appliedCode but leaves the stored code null.
-                    StaticRepository.AppliedReferralCode = null;
-                }
+            }
+
+            // When candidates exist but none matches, the stored referral code is cleared.
+            if (promoCodes.Any() && string.IsNullOrEmpty(appliedCode))
+            {
+                StaticRepository.AppliedReferralCode = null;
             }
 
             // An empty list returns null, which lets the caller fall back to the promoCode
