@@ -19,7 +19,7 @@ namespace LORVINOR.Forms
         private string _description;
         private string _thumbnailURL;
         private string _videoURL;
-        private List<WorkoutVideoTagViewModel> _tags;
+        private List<WorkoutVideoTagViewModel> _tags = new List<WorkoutVideoTagViewModel>();
         private List<string> _tips;
         private ICommand _preparePlayerCommand;
         private string _trackingId;
@@ -89,12 +89,19 @@ namespace LORVINOR.Forms
 
         #region Public Methods
         /// <summary>
-        /// async void: a failed fetch is not caught here, and a null response throws.
+        /// async void: a failed fetch is caught here and clears loading; a null response is treated as no video.
         /// </summary>
         public override async void PageAppearing()
         {
-            var data = await _pfxService.GetExerciseVideoByIdAsync(_id);
-            InitData(data.Data);
+            try
+            {
+                var data = await _pfxService.GetExerciseVideoByIdAsync(_id);
+                InitData(data?.Data);
+            }
+            catch (Exception)
+            {
+                IsLoading = false;
+            }
         }
         #endregion
 
