@@ -16,11 +16,13 @@ namespace LORVINOR.iOS.Exceptions
         public MarshalException(Foundation.NSException exception,
             MarshalObjectiveCExceptionMode mode) : base(mode.ToString())
         {
+            _stackTrace = string.Join(NewLine, exception.CallStackSymbols);
         }
 
         public MarshalException(Exception exception,
-            MarshalManagedExceptionMode mode) : base(mode.ToString())
+            MarshalManagedExceptionMode mode) : base(mode.ToString(), exception)
         {
+            _stackTrace = exception.StackTrace;
         }
 
         /// <summary>
