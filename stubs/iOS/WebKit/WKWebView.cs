@@ -48,6 +48,8 @@ public interface IWKScriptMessageHandler
     void DidReceiveScriptMessage(WKUserContentController userContentController, WKScriptMessage message);
 }
 
+public delegate void WKJavascriptEvaluationResult(NSObject result, NSError error);
+
 public interface IWKUIDelegate { }
 
 public interface IWKUrlSchemeHandler { }
@@ -153,5 +155,12 @@ public partial class WKWebView : UIView
     {
         EvaluatedScripts.Add(javascript);
         return Task.FromResult<NSObject>(null);
+    }
+
+    /// <summary>No script engine here: the script is kept, and the handler gets an empty result.</summary>
+    public void EvaluateJavaScript(string javascript, WKJavascriptEvaluationResult completionHandler)
+    {
+        EvaluatedScripts.Add(javascript);
+        completionHandler?.Invoke(null, null);
     }
 }

@@ -24,10 +24,12 @@ public partial class FormsWebViewHandler : ViewHandler<FormsWebView, WKWebView>
 		[Export("webView:runJavaScriptAlertPanelWithMessage:initiatedByFrame:completionHandler:")]
 		public void RunJavaScriptAlertPanel(WKWebView webView, string message, WKFrameInfo frame, Action completionHandler)
 		{
+			Action? dismissed = null;
 			UIAlertController alertController = UIAlertController.Create("", message, UIAlertControllerStyle.Alert);
 			alertController.AddAction(UIAlertAction.Create("OK", UIAlertActionStyle.Default, delegate
 			{
 				completionHandler();
+				dismissed?.Invoke();
 			}));
 			GetController(alertController);
 			// The popover controller exists only in some presentation contexts, for example on
@@ -37,8 +39,7 @@ public partial class FormsWebViewHandler : ViewHandler<FormsWebView, WKWebView>
 				alertController.PopoverPresentationController.SourceView = this;
 				alertController.PopoverPresentationController.PermittedArrowDirections = UIPopoverArrowDirection.Unknown;
 			}
-			// Wait blocks the current thread until Exit runs in the dismissal callback of the
-			// posted presentation.
+			// Wait blocks the current thread until Exit runs after the user answers the alert.
 			ControlledSynchronization controlledSynchronization = new ControlledSynchronization();
 			SendOrPostCallback callback = delegate
 			{
@@ -46,14 +47,15 @@ public partial class FormsWebViewHandler : ViewHandler<FormsWebView, WKWebView>
 				// which page is on screen.
 				UTStatusBarViewController statusBarViewController = new UTStatusBarViewController();
 				statusBarViewController.ShowInWindow();
-				statusBarViewController.PresentViewController(alertController, animated: true, delegate
+				dismissed = delegate
 				{
 					// Removing the temporary window before releasing the wait keeps the stale
 					// window from catching touches.
 					statusBarViewController.DismissViewController(animated: false, null);
 					statusBarViewController.HideFromWindow();
 					controlledSynchronization.Exit();
-				});
+				};
+				statusBarViewController.PresentViewController(alertController, animated: true, null);
 			};
 			// Without a current context, a plain SynchronizationContext is used, and its Post
 			// queues the callback to the thread pool.
@@ -69,14 +71,17 @@ public partial class FormsWebViewHandler : ViewHandler<FormsWebView, WKWebView>
 		[Export("webView:runJavaScriptConfirmPanelWithMessage:initiatedByFrame:completionHandler:")]
 		public void RunJavaScriptConfirmPanel(WKWebView webView, string message, WKFrameInfo frame, Action<bool> completionHandler)
 		{
+			Action? dismissed = null;
 			UIAlertController alertController = UIAlertController.Create("", message, UIAlertControllerStyle.Alert);
 			alertController.AddAction(UIAlertAction.Create("OK", UIAlertActionStyle.Default, delegate
 			{
 				completionHandler(obj: true);
+				dismissed?.Invoke();
 			}));
 			alertController.AddAction(UIAlertAction.Create("Cancel", UIAlertActionStyle.Default, delegate
 			{
 				completionHandler(obj: false);
+				dismissed?.Invoke();
 			}));
 			GetController(alertController);
 			if (alertController.PopoverPresentationController != null)
@@ -89,12 +94,13 @@ public partial class FormsWebViewHandler : ViewHandler<FormsWebView, WKWebView>
 			{
 				UTStatusBarViewController statusBarViewController = new UTStatusBarViewController();
 				statusBarViewController.ShowInWindow();
-				statusBarViewController.PresentViewController(alertController, animated: true, delegate
+				dismissed = delegate
 				{
 					statusBarViewController.DismissViewController(animated: false, null);
 					statusBarViewController.HideFromWindow();
 					controlledSynchronization.Exit();
-				});
+				};
+				statusBarViewController.PresentViewController(alertController, animated: true, null);
 			};
 			SynchronizationContext synchronizationContext = SynchronizationContext.Current ?? new SynchronizationContext();
 			synchronizationContext.Post(callback, null);
@@ -108,6 +114,7 @@ public partial class FormsWebViewHandler : ViewHandler<FormsWebView, WKWebView>
 		[Export("webView:runJavaScriptTextInputPanelWithPrompt:defaultText:initiatedByFrame:completionHandler:")]
 		public void RunJavaScriptTextInputPanel(WKWebView webView, string prompt, string defaultText, WKFrameInfo frame, Action<string?> completionHandler)
 		{
+			Action? dismissed = null;
 			UIAlertController alertController = UIAlertController.Create("", prompt, UIAlertControllerStyle.Alert);
 			alertController.AddTextField(delegate (UITextField textField)
 			{
@@ -117,10 +124,12 @@ public partial class FormsWebViewHandler : ViewHandler<FormsWebView, WKWebView>
 			alertController.AddAction(UIAlertAction.Create("OK", UIAlertActionStyle.Default, delegate
 			{
 				completionHandler(alertController.TextFields![0].Text ?? "");
+				dismissed?.Invoke();
 			}));
 			alertController.AddAction(UIAlertAction.Create("Cancel", UIAlertActionStyle.Default, delegate
 			{
 				completionHandler(null);
+				dismissed?.Invoke();
 			}));
 			GetController(alertController);
 			if (alertController.PopoverPresentationController != null)
@@ -133,12 +142,13 @@ public partial class FormsWebViewHandler : ViewHandler<FormsWebView, WKWebView>
 			{
 				UTStatusBarViewController statusBarViewController = new UTStatusBarViewController();
 				statusBarViewController.ShowInWindow();
-				statusBarViewController.PresentViewController(alertController, animated: true, delegate
+				dismissed = delegate
 				{
 					statusBarViewController.DismissViewController(animated: false, null);
 					statusBarViewController.HideFromWindow();
 					controlledSynchronization.Exit();
-				});
+				};
+				statusBarViewController.PresentViewController(alertController, animated: true, null);
 			};
 			SynchronizationContext synchronizationContext = SynchronizationContext.Current ?? new SynchronizationContext();
 			synchronizationContext.Post(callback, null);
@@ -175,10 +185,9 @@ public partial class FormsWebViewHandler : ViewHandler<FormsWebView, WKWebView>
 		controller.AddScriptMessageHandler(customWebView, "invokeAction");
 		foreach (string callback in base.VirtualView.Callbacks)
 		{
-			await customWebView.EvaluateJavaScriptAsync(Extensions.AddListenerJavascript + "('" + callback + "', function(data) { window.webkit.messageHandlers.invokeAction.postMessage('" + callback + ":' + data); });");
+			controller.AddUserScript(new WKUserScript(new NSString(Extensions.AddListenerJavascript + "('" + callback + "', function(data) { window.webkit.messageHandlers.invokeAction.postMessage('" + callback + ":' + data); });"), WKUserScriptInjectionTime.AtDocumentEnd, true));
 		}
-		// Subscribed after the existing callbacks are wired, so a callback added while the loop
-		// awaits is missed by both paths.
+		// Subscribed after the existing callbacks are wired.
 		base.VirtualView.CallbackAdded += OnCallbackAdded;
 	}
 
@@ -196,9 +205,12 @@ public partial class FormsWebViewHandler : ViewHandler<FormsWebView, WKWebView>
 
 	private void OnCallbackAdded(object sender, string e)
 	{
-		// Registers a handler named after the new callback; it does not inject the listener script
-		// that the connect step adds.
+		// Registers a handler named after the new callback and injects the same listener script
+		// that the connect step adds, for later loads and the current document.
 		base.PlatformView.Configuration.UserContentController.AddScriptMessageHandler((CustomWKWebView)base.PlatformView, e);
+		string script = Extensions.AddListenerJavascript + "('" + e + "', function(data) { window.webkit.messageHandlers.invokeAction.postMessage('" + e + ":' + data); });";
+		base.PlatformView.Configuration.UserContentController.AddUserScript(new WKUserScript(new NSString(script), WKUserScriptInjectionTime.AtDocumentEnd, true));
+		base.PlatformView.EvaluateJavaScript(script, null);
 	}
 
 	private static void MapSource(FormsWebViewHandler handler, FormsWebView virtualView)
