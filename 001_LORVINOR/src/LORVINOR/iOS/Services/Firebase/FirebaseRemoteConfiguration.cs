@@ -23,7 +23,7 @@ namespace LORVINOR.iOS.Services.Firebase
                 await remoteConfig.FetchAsync(TimeSpan.FromSeconds(cacheExpiration));
                 return await remoteConfig.ActivateAsync();
             }
-            catch (Exception ex) when (ex.Message.EndsWith(FirebaseError.NO_EXISTING_DEFAULTS_AVAILABLE) is false)
+            catch (Exception ex) when (ex.Message.EndsWith(FirebaseError.NO_EXISTING_DEFAULTS_AVAILABLE))
             {
                 return true;
             }
