@@ -252,12 +252,13 @@ namespace LORVINOR.iOS.Services
 
 	public class ScreenshotServiceiOS : ScreenshotService
 	{
+		private NSObject screenshotObserver;
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void Subscribe()
 		{
 			var center = NSNotificationCenter.DefaultCenter;
 
-			center.AddObserver(UIApplication.UserDidTakeScreenshotNotification, UserDidTakeScreenshot);
+			screenshotObserver = center.AddObserver(UIApplication.UserDidTakeScreenshotNotification, UserDidTakeScreenshot);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -265,8 +266,12 @@ namespace LORVINOR.iOS.Services
 		{
 			var center = NSNotificationCenter.DefaultCenter;
 
-			// All observers for the screenshot notification are removed by name.
-			center.RemoveObserver(UIApplication.UserDidTakeScreenshotNotification);
+			// The observer added in Subscribe is removed by its token.
+			if (screenshotObserver != null)
+			{
+				center.RemoveObserver(screenshotObserver);
+				screenshotObserver = null;
+			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
