@@ -54,7 +54,7 @@ namespace LORVINOR.iOS
 		{
 			if (e.PropertyName == nameof(NavigationPage.CurrentPage))
 			{
-				HideNavigationBarShadow();
+				UpdateCurrentPage((sender as NavigationPage)?.CurrentPage);
 			}
 		}
 
