@@ -146,7 +146,7 @@ namespace ObjCRuntime {
 			[BindingImpl (BindingImplOptions.GeneratedCode | BindingImplOptions.Optimizable)]
 			unsafe void Invoke (bool arg1, Foundation.NSError arg2)
 			{
-				((delegate* unmanaged<nint, byte, void*, void>) invoke) (BlockPointer, (byte) (arg1 ? 1 : 0), (void*) (((arg2) as NativeObject)?.Handle ?? global::System.IntPtr.Zero));
+				((delegate* unmanaged<nint, byte, void*, void>) invoke) (BlockPointer, (byte) (arg1 ? 1 : 0), (void*) (((arg2) as NSObject)?.Handle ?? global::System.IntPtr.Zero));
 			}
 		}
 
