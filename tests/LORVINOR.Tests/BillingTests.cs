@@ -45,6 +45,16 @@ public class BillingTests
     }
 
     [Fact]
+    public void The_expired_recurring_method_shows_its_alert_on_its_page()
+    {
+        using var run = NewRun();
+
+        var page = AppRun.LastPage(run.Run([.. Jamie, "tap Recurring payment method", "show"]));
+
+        Assert.Contains("Recurring payment method:", page);
+    }
+
+    [Fact]
     public void A_past_due_balance_shows_with_its_payment_and_the_method_on_file()
     {
         using var run = NewRun();
