@@ -13,9 +13,13 @@ namespace BradeNor.BillingInfo.Views
         {
             InitializeComponent();
 
-            // HistoryView is only subscribed once the handler is attached, and each handler change
-            // adds another subscription.
-            HandlerChanged += (_, _) => HistoryView.BindingContextChanged += HistoryViewBindingContextChanged;
+            // HistoryView is only subscribed once the handler is attached, and a handler change keeps
+            // a single subscription.
+            HandlerChanged += (_, _) =>
+            {
+                HistoryView.BindingContextChanged -= HistoryViewBindingContextChanged;
+                HistoryView.BindingContextChanged += HistoryViewBindingContextChanged;
+            };
         }
 
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Maui.Controls.SourceGen", "1.0.0.0")]
@@ -34,6 +38,7 @@ namespace BradeNor.BillingInfo.Views
                 return;
             }
 
+            storageViewModel.PropertyChanged -= StorageViewModelOnPropertyChanged;
             storageViewModel.PropertyChanged += StorageViewModelOnPropertyChanged;
         }
 
