@@ -25,6 +25,18 @@ public class DayPassTests
     }
 
     [Fact]
+    public void The_day_pass_keytag_greets_with_the_day_pass_text()
+    {
+        using var run = new AppRun();
+        var adult = DateTime.Today.AddYears(-30).ToString("yyyy-MM-dd");
+
+        var keytag = AppRun.LastPage(run.Run([.. ToConfirmAge, $"type Birthday {adult}", "tap Next", "tap Accept", "tap Continue", "show"]));
+
+        Assert.Contains("Day Pass is for limited-time access.", keytag);
+        Assert.DoesNotContain("Welcome back", keytag);
+    }
+
+    [Fact]
     public void Someone_a_day_short_of_eighteen_is_refused_and_stays_on_the_age_page()
     {
         using var run = new AppRun();
