@@ -101,6 +101,20 @@ public class PerksTests
     }
 
     [Fact]
+    public void Search_suggestions_replace_the_search_hint_and_a_cleared_query_shows_the_hint_alone()
+    {
+        using var run = new AppRun();
+
+        var pages = run.Run([.. Alex, "tap My perks", "tap Perks search placeholder", "type Search BOWL", "show", "type Search B", "show"]).Split("\n== ");
+
+        var results = pages.Last(p => p.Contains("<Perks search placeholder: BOWL>"));
+        Assert.Contains("Green Bowl Salads", results);
+        Assert.DoesNotContain("Search the perks by partner name.", results);
+        Assert.Contains("<Perks search placeholder: B>\nSearch the perks by partner name.", pages[^1]);
+        Assert.DoesNotContain("Green Bowl Salads", pages[^1]);
+    }
+
+    [Fact]
     public void All_perks_list_newest_first_and_sort_by_the_date_they_were_added_and_filter_in_that_order()
     {
         using var run = new AppRun();
