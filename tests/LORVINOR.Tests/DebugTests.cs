@@ -146,6 +146,16 @@ public class DebugTests
     }
 
     [Fact]
+    public void The_check_ins_debug_page_takes_the_mock_switch_and_a_count_before_any_visits_are_stored()
+    {
+        using var run = InternalBuild();
+        var output = run.Run([.. Menu, "tap Debug", "type screen Check-ins debug", "tap Mock check-ins service", "type Check-ins 3", "show"]);
+
+        Assert.Contains("(Mock check-ins service: on)\n<Check-ins count: 3>", AppRun.LastPage(output));
+        Assert.DoesNotContain("[host] unhandled", output);
+    }
+
+    [Fact]
     public void The_image_resizing_page_resets_its_sizes_and_the_hub_opens_the_in_club_join_personal_details_program_page_result_and_logs_pages()
     {
         using var run = InternalBuild();
