@@ -41,6 +41,17 @@ public class SharedTests
     }
 
     [Fact]
+    public void An_update_offer_declined_is_not_offered_again_on_signing_out()
+    {
+        using var run = new AppRun();
+        run.Environment["IOS_HOST_APP_VERSION"] = "0.9.0";
+
+        var output = run.Run([.. SignInTests.SignIn, "tap Cancel", .. SignInTests.LogOut, "show"]);
+
+        Assert.StartsWith("\n== DXAppWalkthroughPage", AppRun.LastPage(output));
+    }
+
+    [Fact]
     public void After_sign_in_the_app_asks_the_store_for_a_purchase_to_complete_which_it_has_not_paid()
     {
         using var run = new AppRun();
