@@ -38,7 +38,7 @@ public partial class DXPicker : DXBaseEntryControl
         if (values is null || values is "") return;
         SelectedLabelTitle(true);
         if (ValidationType is not ValidationType.None)
-            IsValid = !ValidationType.IsOneOf(ValidationType.None, ValidationType.OnChange);
+            IsValid = !ValidationType.IsOneOf(ValidationType.None, ValidationType.OnChange) || ValidateInput();
     }
     public object? SelectedItem
     {
