@@ -44,7 +44,7 @@ public sealed class PortraitAVPlayerController : AVPlayerViewController
 		PlayerPickerHelper.UpdateSource($"{_mediaElement.Source}");
 		PlayerPickerHelper.UpdateShouldShowPlaybackControls(ShowsPlaybackControls);
 		if (MPNowPlayingInfoCenter.DefaultCenter.NowPlaying is not null)
-			MPNowPlayingInfoCenter.DefaultCenter.NowPlaying.PlaybackDuration = _player.CurrentTime.Seconds;
+			MPNowPlayingInfoCenter.DefaultCenter.NowPlaying.PlaybackDuration = _player.CurrentItem.Duration.Seconds;
 		Player = _player;
 	}
 
