@@ -1,172 +1,249 @@
-using LORVINOR.Forms.DX.Workouts;
 using LORVINOR.Models;
-using Realms;
-using System.Reflection;
-using System.Text.Json.Serialization;
-using LORVINOR.Core;
 
-namespace LORVINOR.Forms;
-
-/// <summary>
-/// Represents a single filter item.
-/// </summary>
-public class FilterItemModel : BaseFilterItemModel
-{
-	/// <summary>
-	/// Initializes a new instance of the <see cref="FilterItemModel"/> class.
-	/// </summary>
-	/// <param name="groupType">The group type that the filter item is shown in the modal.</param>
-	public FilterItemModel(GroupType groupType) : base(groupType)
-	{
-	}
-
-	/// <summary>
-	/// Evaluates whether a workout matches the specified filter criteria.
-	/// </summary>
-	protected override void EvaluateMatchCriteria()
-	{
-		// Get the property info from PredefinedRoutine
-		var propertyInfo = typeof(PredefinedRoutine).GetProperty(GroupType.ToString());
-		// The group type name must match a PredefinedRoutine property name; if it does not, no
-		// matcher is set.
-		if (propertyInfo is null)
-			return;
-
-		_objToMatch = n =>
-		{
-			// Get the value of the property for 'n'
-			var property = propertyInfo.GetValue(n);
-			if (property is null)
-				return false;
-
-			// Convert non-string collections (e.g., RealmInteger, List) to List<string>
-			if (property is not string && property is System.Collections.IEnumerable enumerable)
-			{
-				// Collection elements are compared by their ToString form, with null elements
-				// dropped first.
-				var list = enumerable.Cast<object>().Select(x => x?.ToString()).Where(x => x != null).ToList();
-				return FilterValues.Any(filterValue => list.Contains(filterValue));
-			}
-
-			// Handle special cases
-			if (GroupType == GroupType.Training)
-				return FilterValues.Any(x => x != "None" && !LocalManager.PreferredWorkoutLocation.ToString().StartsWith(x) && x != "Yoga");
-
-			// Convert property to string for comparison
-			var propertyToString = property.ToString() ?? string.Empty;
-
-			// Coach and category values use substring matching, so a value also matches longer
-			// names containing it; other groups need an exact string match.
-			return (GroupType == GroupType.Exercise_Coach || GroupType == GroupType.Category) ? FilterValues.Any(x => propertyToString.Contains(x)) : FilterValues.Any(x => propertyToString == x);
-		};
-    }
-
-}
-
-/// <summary>
-/// Represents a filter item that does nothing when the Apply button is clicked.
-/// </summary>
-public class NoneFilterItemModel : BaseFilterItemModel
-{
-	/// <summary>
-	/// Initializes a new instance of the <see cref="NoneFilterItemModel"/> class.
-	/// </summary>
-	/// <param name="groupType">The group type that the filter item is shown in the modal.</param>
-	public NoneFilterItemModel(GroupType groupType) : base(groupType)
-	{
-	}
-
-	/// <summary>
-	/// Evaluates the match criteria for the filter item.
-	/// </summary>
-	protected override void EvaluateMatchCriteria()
-    {
-        // Get the property info from PredefinedRoutine
-        var propertyInfo = typeof(PredefinedRoutine).GetProperty(GroupType.ToString());
-        if (propertyInfo is null)
-            return;
-
-        // Equals compares the raw property value against the string filter values, so only
-        // string-typed properties can ever match.
-        _objToMatch = n =>
-        {
-            // Get the value of the property for 'n'
-            var property = propertyInfo.GetValue(n); 
-            // The return value will be if it's value is in the 'FilterValue' list
-            return FilterValues.Any(x => property?.Equals(x) is true);
-        };
-    }
-}
-
-/// <summary>
-/// Represents a filter item for time-based filtering.
-/// </summary>
-public class TimeFilterItemModel : BaseFilterItemModel
+namespace LORVINOR.Forms
 {
     /// <summary>
-    /// Initializes a new instance of the <see cref="TimeFilterItemModel"/> class.
+    /// Handles the workout filter behaviour.
     /// </summary>
-    /// <param name="groupType">The group type that the filter item is shown in the modal.</param>
-    public TimeFilterItemModel(GroupType groupType) : base(groupType)
+    public partial class WorkoutFilterBehaviour
     {
-    }
+        /// <summary>
+        /// These names are not used anywhere in this class.
+        /// </summary>
+        private const string TEXT_ONLY_NAME = "WRITTEN_GUIDE";
+        private const string TEXT_ONLY_TAG = "TEXT";
+		private readonly List<WorkoutFilterGroupModel> _filters = [];
+		private readonly List<WorkoutFilterGroupModel> _standardFilters = [];
+		private readonly List<WorkoutFilterGroupModel> _mexicanFilters = [];
 
-    public TimeSpan? EndTime
-    {
-        get;
-        set;
-    }
+        public WorkoutFilterBehaviour( List<TrainerModel> trainers = null )
+        {
+			_filters = new List<WorkoutFilterGroupModel>();
+            // The list order sets the left-column order in the modal; the Spanish list below must
+            // keep the same order.
+            _standardFilters = new List<WorkoutFilterGroupModel>() {BuyTab.GetBuyTrainersFilter( trainers ), BuyTab.GetBuyDurationsFilter(), BuyTab.GetBuyEquipmentsFilter(),
+            BuyTab.GetBuyWorkoutFocusFilter(), BuyTab.GetBuyWorkoutTypeFilter(), BuyTab.GetBuyTrainingsFilter() }; // Order from the left column
+            _filters.AddRange(_standardFilters);
+            // Groups added after the standard list fill the right column.
+            _filters.Add(BuyTab.GetBuyExerciseTypeFilter()); // Right column  
+            _filters.Add(BuyTab.GetBuyExerciseCoachesFilter());
+            _filters.Add(BuyTab.GetBuyYogaPosesFilter());
+            // The Spanish set repeats every group with isSpanishTranslation, so both sets have the
+            // same groups in the same order.
+            _mexicanFilters = new List<WorkoutFilterGroupModel>() { BuyTab.GetBuyTrainersFilter( trainers, isSpanishTranslation: true), BuyTab.GetBuyDurationsFilter(isSpanishTranslation: true), BuyTab.GetBuyEquipmentsFilter(isSpanishTranslation: true),
+            BuyTab.GetBuyWorkoutFocusFilter(isSpanishTranslation: true), BuyTab.GetBuyWorkoutTypeFilter(isSpanishTranslation: true), BuyTab.GetBuyTrainingsFilter(isSpanishTranslation: true) }; // Order from the left column
+            _mexicanFilters.Add(BuyTab.GetBuyExerciseTypeFilter(isSpanishTranslation: true)); // Right column  
+            _mexicanFilters.Add(BuyTab.GetBuyExerciseCoachesFilter(isSpanishTranslation: true));
+            _mexicanFilters.Add(BuyTab.GetBuyYogaPosesFilter(isSpanishTranslation: true));
+        }
 
-    public TimeSpan? StartTime
-    {
-        get;
-        set;
+        /// <summary>
+        /// Gets the filters
+        /// </summary>
+        public List<WorkoutFilterGroupModel> Filters => LocalManager.IsMexicanCountry && LocalManager.IsMobileUpdateUSOnly == false ? _mexicanFilters : _filters;
     }
 
     /// <summary>
-    /// Evaluates the match criteria for the filter item.
+    /// Represents a group of filter items.
     /// </summary>
-    protected override void EvaluateMatchCriteria()
+    public class WorkoutFilterGroupModel
     {
-        // Get the property info from PredefinedRoutine
-        var propertyInfo = typeof(PredefinedRoutine).GetProperty(GroupType.ToString());
-        if (propertyInfo is null)
-            return;
-
-        _objToMatch = n =>
+		/// <summary>
+		/// Items starts as an empty list, but the setter accepts null.
+		/// </summary>
+		private List<BaseFilterItemModel> _items = [];
+        /// <summary>
+        /// Initializes a new instance of the <see cref="WorkoutFilterGroupModel"/> class.
+        /// </summary>
+        /// <param name="groupType">The group type of the filter.</param>
+        public WorkoutFilterGroupModel(GroupType groupType)
         {
-            var workoutLocation = n.Location;
-            // Mixed workouts are treated as the member's preferred location, so they pass the
-            // location check below.
-            if (workoutLocation is WorkoutLocation.Mixed)
-                workoutLocation = LocalManager.PreferredWorkoutLocation; // Treat mixed as preferred location
+            GroupType = groupType;
+        }
 
-            // Get the value of the property for 'n'
-            var property = propertyInfo.GetValue(n); 
-            // Workouts in any location other than the preferred one never match a time filter.
-            if (property is null || workoutLocation.ToString() != LocalManager.PreferredWorkoutLocation.ToString())
-                return false;
+        /// <summary>
+        /// Gets the group type of the filter.
+        /// </summary>
+        public GroupType GroupType { get; }
 
-            // Convert non-string collections (e.g., RealmInteger, List) to List<string>
-            if (property is not string && property is System.Collections.IEnumerable enumerable)
-                return enumerable.Cast<object>().Any(valueInList => long.TryParse(valueInList?.ToString(), out _));
-            
-            var workoutTime = LocalManager.WorkoutMinutesPreferenceFor(n.DefaultId);
-            var userLocation = LocalManager.PreferredWorkoutLocation.GetDescription() ?? string.Empty;
+        /// <summary>
+        /// Gets or sets the list of items associated with the filter.
+        /// </summary>
+        public List<BaseFilterItemModel> Items
+        {
+            get => _items;
+            set => _items = value;
+        }
 
-            // StartTime is inclusive: with StartTime at 20 minutes, a 20-minute workout passes.
-            var resStart = StartTime is null || workoutTime >= StartTime?.TotalMinutes; // >=
+        /// <summary>
+        /// Gets or sets the maximum chips to display for each column.
+        /// </summary>
+        public int MaxColumn
+        {
+            get;
+            set;
+        }
+    }
 
-            // EndTime is exclusive, so with 20 to 30 minutes a 30-minute workout fails; yoga
-            // workouts and yoga members skip the upper bound.
-            var resEnd =
-                workoutLocation == WorkoutLocation.Yoga ||
-                userLocation == WorkoutLocation.Yoga.ToString() ||
-                (userLocation == WorkoutLocation.Mixed.ToString() && workoutLocation == WorkoutLocation.Yoga) ||
-                EndTime is null ||
-                workoutTime < EndTime?.TotalMinutes; // < end is less than not equal to
+	/// <summary>
+    /// Represents the base class for filter items.
+    /// </summary>
+    public abstract partial class BaseFilterItemModel
+	{
+        /// <summary>
+        /// A lambda the compares the routine and the predefined routine,
+        /// The return will tell if the predefined routine is matched or not.
+        /// For each workout, the delegate function will be invoked to determine whether the workout matches the filter criteria.
+        /// </summary>
+        protected Func<PredefinedRoutine, bool>? _objToMatch;
+		
+		private string _displayName = ""; 
 
-            return resStart && resEnd;
-        };
+		private List<string> _filterValues = [];
+
+		private string _icon = "";
+
+        private string? _imageName;
+
+        private string _name = "";
+
+        /// <summary>
+        /// The order and weight fields default to -1 until the language-specific values are set.
+        /// </summary>
+        private int _orderEn = -1;
+
+        private int _orderEs = -1;
+
+		private string? _selectedImageName;
+
+		private List<string>? _tagNames;
+
+		private int _weightEn = -1;
+
+		private int _weightEs = -1;
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="BaseFilterItemModel"/> class.
+        /// </summary>
+        /// <param name="groupType">The group type that the filter item is shown in the modal.</param>
+        public BaseFilterItemModel(GroupType groupType)
+        {
+            GroupType = groupType;
+        }
+
+        /// <summary>
+        /// Gets the group type that the filter item is shown in the modal.
+        /// </summary>
+        public GroupType GroupType { get; }
+
+        /// <summary>
+        /// Gets or sets the name of the filter item.
+        /// </summary>
+        public string Name
+        {
+            get => _name;
+            set => _name = value;
+        }
+
+        /// <summary>
+        /// Gets or sets the tag names of the filter item.
+        /// Tag name is the corresponding name of a filter item in Azure CMS,
+        /// which is used as the tag key when writing the data into the app db.
+        /// </summary>
+        public List<string>? TagNames
+        {
+            set => _tagNames = value;
+        }
+
+        /// <summary>
+        /// Gets or sets the values to filter for the filter item.
+        /// </summary>
+        public List<string> FilterValues
+        {
+            get => _filterValues;
+            set => _filterValues = value;
+        }
+
+        /// <summary>
+        /// Gets or sets the display name for the filter item to be displayed in the UI.
+        /// This can be used in place of Name property when the filter is a place holder for a different filter.
+        /// </summary>
+        public string DisplayName
+        {
+            get => _displayName;
+            set => _displayName = value;
+        }
+
+        /// <summary>
+        /// Gets or sets the icon for the filter item.
+        /// </summary>
+        public string Icon
+        {
+            get => _icon;
+            set => _icon = value;
+        }
+
+        /// <summary>
+		/// Gets the order in which the filter item will be displayed within its group.
+		/// </summary>
+		public int Order => LocalManager.IsSpanish ? _orderEs : _orderEn;
+
+        /// <summary>
+        /// Gets or sets the order for the English.
+        /// </summary>
+        public int OrderEn
+        {
+            set => _orderEn = value;
+        }
+
+        /// <summary>
+        /// Gets or sets the order for the Spanish.
+        /// </summary>
+        public int OrderEs
+        {
+            set => _orderEs = value;
+        }
+
+        /// <summary>
+        /// Gets or sets the image name for the filter item when not selected.
+        /// </summary>
+        public string ImageName
+        {
+            set => _imageName = value;
+        }
+
+        /// <summary>
+        /// Gets or sets the selected image name for the filter item.
+        /// </summary>
+        public string SelectedImageName
+        {
+            set => _selectedImageName = value;
+        }
+
+        /// <summary>
+        /// Gets the weight for the filter item.
+        /// </summary>
+        public int Weight => LocalManager.IsSpanish ? _weightEs : _weightEn;
+
+        /// <summary>
+        /// Gets or sets the weight for the English.
+        /// </summary>
+        public int WeightEn
+        {
+            set => _weightEn = value;
+        }
+
+        /// <summary>
+        /// Gets or sets the weight for the Spanish.
+        /// </summary>
+        public int WeightEs
+        {
+            set => _weightEs = value;
+        }
+
+        /// <summary>
+        /// Sets up the delegate that decides whether a workout matches the filter criteria.
+        /// </summary>
+        protected abstract void EvaluateMatchCriteria();
 	}
 }
