@@ -3,16 +3,16 @@ namespace BradeNor.CustomControls;
 public class LazyView :
     CommunityToolkit.Maui.Views.LazyView
 {
-    DataTemplate? __ItemTemplate;
+    DataTemplate? _itemTemplate;
     public DataTemplate? ItemTemplate
     {
         set
         {
             // Assigning the same instance again raises no property change.
-            if (ReferenceEquals(__ItemTemplate, value))
+            if (ReferenceEquals(_itemTemplate, value))
                 return;
             
-            __ItemTemplate = value;
+            _itemTemplate = value;
             OnPropertyChanged();
         }
     }

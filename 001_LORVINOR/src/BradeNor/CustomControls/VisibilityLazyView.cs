@@ -3,16 +3,16 @@ namespace BradeNor.CustomControls;
 public class VisibilityLazyView :
     BaseVisibilityLazyView
 {
-    DataTemplate? __ItemTemplate;
+    DataTemplate? _itemTemplate;
     public DataTemplate? ItemTemplate
     {
         set
         {
             // Reassigning the same template raises no change, so nothing is re-notified.
-            if (ReferenceEquals(__ItemTemplate, value))
+            if (ReferenceEquals(_itemTemplate, value))
                 return;
 
-            __ItemTemplate = value;
+            _itemTemplate = value;
             OnPropertyChanged();
         }
     }

@@ -79,12 +79,12 @@ public partial class DXBlackCardGuestPassUnlockViewModel : ViewModelBase
 
             // IsLoading is cleared right after the call, before the result is handled, so the
             // error toasts show with the spinner off.
-            var result1 = await _pfxService.DeleteBlackCardGuestAsync(_guestModel);
+            var deleteResult = await _pfxService.DeleteBlackCardGuestAsync(_guestModel);
 
             IsLoading = false;
 
             // Handle Result
-            switch (result1.ResultType)
+            switch (deleteResult.ResultType)
             {
                 case ResultType.ValidationError:
                 case ResultType.BadRequest:

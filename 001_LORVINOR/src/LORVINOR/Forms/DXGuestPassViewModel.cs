@@ -64,9 +64,9 @@ public partial class DXGuestPassViewModel : ViewModelBase
                 PFAnalytics.TrackEvent(ApptentiveEvent.member_guest_pass_add_annual_membership_tapped.ToString());
 
                 var addAnnualMembershipUpgradeController = new AddAnnualMembershipUpgradeController();
-                var result1 = await addAnnualMembershipUpgradeController.InitAsync(userMembership, skipProratedOffers:false);
+                var upgradeInitResult = await addAnnualMembershipUpgradeController.InitAsync(userMembership, skipProratedOffers:false);
 
-                switch (result1)
+                switch (upgradeInitResult)
                 {
                     case ResultType.Success:
                         var path = new ShellNavigationPath($"//{PagePaths.BlackCardHome}",
@@ -93,8 +93,8 @@ public partial class DXGuestPassViewModel : ViewModelBase
             if (blackCardFXPage is not null)
             {
                 // Only a true result goes on to the guest pass page.
-                var result2 = await PushAsync(blackCardFXPage);
-                if (result2.Result is true)
+                var pageResult = await PushAsync(blackCardFXPage);
+                if (pageResult.Result is true)
                 {
                     var path = new ShellNavigationPath($"//{PagePaths.BlackCardHome}",
                         PagePaths.GuestPassPage);
@@ -108,9 +108,9 @@ public partial class DXGuestPassViewModel : ViewModelBase
             if (userMembership?.IsAddAnnualActive ?? false)
             {
                 var addAnnualMembershipUpgradeController = new AddAnnualMembershipUpgradeController();
-                var result3 = await addAnnualMembershipUpgradeController.InitAsync(userMembership, skipProratedOffers:false);
+                var upgradeInitResult = await addAnnualMembershipUpgradeController.InitAsync(userMembership, skipProratedOffers:false);
 
-                switch (result3)
+                switch (upgradeInitResult)
                 {
                     case ResultType.Success:
                         // Unlike the other branches, this route gives the guest pass page as an

@@ -66,9 +66,9 @@ async Task<bool> InvokeActionWithPermissionValidation<TPermission>(Func<Task> ac
             // a controller that already has a modal over it would not show.
             Page page = XELaunchpad.CurrentRootPage as Page;
             if (Application.Current.MainPage.TopMostModal() is Page
-                currentPage2)
+                topModal)
             {
-                page = currentPage2;
+                page = topModal;
             }
 
             var vc = page.ToViewController();

@@ -46,12 +46,12 @@ public class WorkoutsLinkHandler : BaseLinkHandler {
 			}
 			else
 			{
-				int? attempt1 = response.Payload.RemainingAttemptsDay;
-				int? attempt2 = response.Payload.RemainingAttemptsWeek;
+				int? remainingAttemptsDay = response.Payload.RemainingAttemptsDay;
+				int? remainingAttemptsWeek = response.Payload.RemainingAttemptsWeek;
 
 				// A null count means no limit. A zero daily or weekly count blocks the workout,
 				// yet the link still counts as handled.
-				if (attempt1 is 0 || attempt2 is 0) {
+				if (remainingAttemptsDay is 0 || remainingAttemptsWeek is 0) {
 					await BaseLinkHandler.ShowError(navigationService, "You have reached the limit of workout attempts for this week or day."); 
 					return true;
 				}
