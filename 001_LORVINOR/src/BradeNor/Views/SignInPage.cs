@@ -14,7 +14,7 @@ public class SignInPage : LORVINOR.Forms.DX.FormsLogin
     public SignInPage(string url)
     {
         if (!IsLoggedIn)
-            xUrl.SendToDeferredLinkPipleline(new LinkIntent(url, DeeplinkService.TypeOf(new Uri(url).AbsolutePath), false));
+            DeferredLinkPipeline.SendToDeferredLinkPipleline(new LinkIntent(url, DeeplinkService.TypeOf(new Uri(url).AbsolutePath), false));
         else
             new ScheduleATourViewModel().GetScheduleClubTourAction()?.Invoke(url);
     }

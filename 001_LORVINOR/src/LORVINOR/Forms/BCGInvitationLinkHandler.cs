@@ -53,7 +53,7 @@ namespace LORVINOR.Forms
 			}
 			else if (data.IsBlackCardGuestInvitation)
 			{
-				xUrl.SendToDeferredLinkPipleline(data);
+				DeferredLinkPipeline.SendToDeferredLinkPipleline(data);
 				return Task.FromResult(true);
 			}
 			else

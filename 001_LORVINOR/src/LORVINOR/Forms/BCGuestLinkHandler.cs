@@ -20,7 +20,7 @@ public class BCGuestLinkHandler(IAuthService authService, PurchaseFlow purchaseF
         if (!userManager.IsLoggedIn)
         {
             purchaseFlow.StartBCPurchase(Type);
-            xUrl.SendToDeferredLinkPipleline(data);
+            DeferredLinkPipeline.SendToDeferredLinkPipleline(data);
             await onboardRouter.Join(AnalyticsSource.Deeplink);
             return true;
         }

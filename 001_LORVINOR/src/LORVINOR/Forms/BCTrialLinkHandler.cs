@@ -18,7 +18,7 @@ public class BCTrialLinkHandler(IPFX pfxService, IAuthService authService, IDevi
     {
         if (!userManager.IsLoggedIn)
         {
-            xUrl.SendToDeferredLinkPipleline(data);
+            DeferredLinkPipeline.SendToDeferredLinkPipleline(data);
             return true;
         }
         if (userManager.CurrentUser.IsBlackCardMember(false))

@@ -83,7 +83,7 @@ namespace LORVINOR.Forms
 		protected internal static void HandleDeferredLinkCommand()
 		{
 			if (MauiProgram.Services.GetService<IDeeplinkService>() is DeeplinkService deeplinkService)
-				foreach (var link in xUrl.TakeDeferredLinks())
+				foreach (var link in DeferredLinkPipeline.TakeDeferredLinks())
 				{
 					deeplinkService.PendingLinkIntent = link;
 					deeplinkService.HandlePendingDeeplink();

@@ -55,7 +55,7 @@ namespace LORVINOR.Forms
 				else if (!Current.UserManager.IsLoggedIn)
 				{
 					//sign in now
-					xUrl.SendToDeferredLinkPipleline(data);
+					DeferredLinkPipeline.SendToDeferredLinkPipleline(data);
 					// The link is deferred before sign-in is shown so that it can run after
 					// sign-in completes.
 					_ = PFRouter.ShowSignInController(true);

@@ -35,7 +35,7 @@ namespace LORVINOR.Forms
 				|| linkIntent.IsRedirectEDXIntent)
 			{
 				//app either processing this url or not, so ignore
-				xUrl.SendToDeferredLinkPipleline(linkIntent.Url);
+				DeferredLinkPipeline.SendToDeferredLinkPipleline(linkIntent.Url);
 				return;
 			}
 
@@ -106,7 +106,7 @@ namespace LORVINOR.Forms
 							PFLog.Debug($"[DeepLinkUtilities] web: {url}");
 
 							if (!string.IsNullOrWhiteSpace(url))
-								xUrl.OpenUrlInBrowser(url);
+								DeferredLinkPipeline.OpenUrlInBrowser(url);
 						}
 						else
 						{
@@ -135,7 +135,7 @@ namespace LORVINOR.Forms
 								// title "Hi" gives "x?a=1&signpost=Hi".
 								if (!string.IsNullOrWhiteSpace(title))
 									alt += $"&signpost={title}";
-								xUrl.OpenUrlInBrowser(alt);
+								DeferredLinkPipeline.OpenUrlInBrowser(alt);
 							}
 						}
 

@@ -130,7 +130,7 @@ namespace LORVINOR.Forms
     /// <summary>
     /// Links kept for the app to open once it can.
     /// </summary>
-    public static class xUrl
+    public static class DeferredLinkPipeline
     {
         public static List<LinkIntent> DeferredLinks { get; } = [];
 

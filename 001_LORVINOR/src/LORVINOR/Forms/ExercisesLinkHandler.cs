@@ -40,7 +40,7 @@ namespace LORVINOR.Forms
 						await AppState.Router.PresentPopupAsync(new ExerciseVideoPopup(exerciseVideo.Data));
 					}
 					else{
-						xUrl.SendToDeferredLinkPipleline(data);
+						DeferredLinkPipeline.SendToDeferredLinkPipleline(data);
 						// Runs on the main thread after a delay so that the home screen is
 						// presented first, then replays deferred links.
 						MainThread.BeginInvokeOnMainThread(async () =>

@@ -56,7 +56,7 @@ namespace LORVINOR.Forms
 					else if (!Current.UserManager.IsLoggedIn)
 					{
 						//sign in now
-						xUrl.SendToDeferredLinkPipleline(data);
+						DeferredLinkPipeline.SendToDeferredLinkPipleline(data);
 
 						// Deferred first, so the join resumes after sign-in.
 						_ = PFRouter.ShowSignInController(true);
@@ -65,7 +65,7 @@ namespace LORVINOR.Forms
 				}
 				else
 				{
-					xUrl.SendToDeferredLinkPipleline(data);
+					DeferredLinkPipeline.SendToDeferredLinkPipleline(data);
 					return Task.FromResult(true);
 				}
 			}

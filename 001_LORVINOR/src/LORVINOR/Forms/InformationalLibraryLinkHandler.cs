@@ -29,7 +29,7 @@ namespace LORVINOR.Forms
 						return;
 					}
 
-					xUrl.SendToDeferredLinkPipleline(data);
+					DeferredLinkPipeline.SendToDeferredLinkPipleline(data);
 					_ = Task.Run(async () =>
 					{
 						await Task.Delay(1000); //give some time for home to present
