@@ -44,8 +44,8 @@ public partial class BankAccountEditViewModel : LORVINOR.Forms.DX.NotifyProperty
         // CADPAD format rule applies.
         AccountNumber = new LORVINOR.Forms.DXEntryWithErrorViewModel<string>(accNum => isCountrySpecific ? new BankAccountNumberValidator().Validate(accNum).IsValid : new CADPADFormatValidator().Validate(accNum).IsValid);
         // Exactly five digits; a null value would throw here.
-        TransitNumber = new LORVINOR.Forms.DXEntryWithErrorViewModel<string>(transitNum => transitNum.Length == 5 && transitNum.All(char.IsDigit));
-        BankNumber = new LORVINOR.Forms.DXEntryWithErrorViewModel<string>(bankNum => bankNum.Length == 3 && bankNum.All(char.IsDigit));
+        TransitNumber = new LORVINOR.Forms.DXEntryWithErrorViewModel<string>(transitNum => transitNum.Length == Resources.FieldLimit.TRANSIT_NUMBER && transitNum.All(char.IsDigit));
+        BankNumber = new LORVINOR.Forms.DXEntryWithErrorViewModel<string>(bankNum => bankNum.Length == Resources.FieldLimit.BANK_NUMBER && bankNum.All(char.IsDigit));
 
         // Only fields in this list are switched off below, so TransitNumber and BankNumber stay
         // untouched when isCountrySpecific is true.

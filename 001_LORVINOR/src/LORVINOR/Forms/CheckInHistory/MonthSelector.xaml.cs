@@ -83,7 +83,7 @@ public partial class MonthSelector : Grid
             // MonthToShow is kept in the range 1 to 6: going backward stops at 1 and going forward
             // stops at 6.
             BackwardButton.IsEnabled = vm.MonthToShow > 1;
-            ForwardButton.IsEnabled = vm.MonthToShow < 6;
+            ForwardButton.IsEnabled = vm.MonthToShow < MonthSelectorViewModel.Months;
         }
     }
 
