@@ -8,7 +8,7 @@ public static partial class ContentPageExtensions
     /// </summary>
     public static async Task DisplayAlert<T>(this T page, string title, string message, string cancel = null) where T : Page
     {
-        string result = await page.DisplayActionSheet(
+        await page.DisplayActionSheet(
             title,
             message,
             null,

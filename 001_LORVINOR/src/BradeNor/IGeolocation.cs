@@ -28,8 +28,7 @@ namespace BradeNor
 
             // Medium accuracy despite the method name; this requests a location fix rather than
             // reading a cached one.
-            var location = await GetLocationInternalAsync(GeolocationAccuracy.Medium);
-            return location;
+            return await GetLocationInternalAsync(GeolocationAccuracy.Medium);
         }
 
         /// <summary>

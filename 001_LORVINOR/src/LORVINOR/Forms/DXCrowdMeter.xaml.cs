@@ -74,7 +74,7 @@ public partial class DXCrowdMeter
 
             // The first and last days fade white to color to white. Inner days get an extra white
             // stop just below h, which makes a hard edge at h.
-            var gl = j==0 || j==(sortedDays.Count - 1)? new GradientStopCollection() { new GradientStop(Colors.White, (float)0), new GradientStop(ViewModel.Color, (float)h), new GradientStop(Colors.White, (float)1) }: new GradientStopCollection() { new GradientStop(Colors.White, (float)0), new GradientStop(ViewModel.Color, (float)h), new GradientStop(Colors.White, (float)h-0.001f), new GradientStop(Colors.White, (float)1) };
+            var gl = j==0 || j==(sortedDays.Count - 1)? new GradientStopCollection() { new GradientStop(Colors.White, 0), new GradientStop(ViewModel.Color, (float)h), new GradientStop(Colors.White, 1) }: new GradientStopCollection() { new GradientStop(Colors.White, 0), new GradientStop(ViewModel.Color, (float)h), new GradientStop(Colors.White, (float)h-0.001f), new GradientStop(Colors.White, 1) };
 
             // The first day uses a vertical gradient, and the others use a diagonal from -0.5 to
             // 1.5 that stretches the fade over the column.
@@ -184,10 +184,10 @@ public partial class DXCrowdMeter
             // Black up to intensity, then a hard switch to transparent, so later hours show a
             // smaller filled part.
             var vs = new GradientStopCollection() {
-                new GradientStop(Colors.Black, (float)0),
+                new GradientStop(Colors.Black, 0),
                 new GradientStop(Colors.Black, (float)intensity),
                 new GradientStop(Colors.Transparent, (float)intensity),
-                new GradientStop(Colors.Transparent, (float)1),
+                new GradientStop(Colors.Transparent, 1),
             };
             var lg = isFirst ? new LinearGradientBrush(
                 vs

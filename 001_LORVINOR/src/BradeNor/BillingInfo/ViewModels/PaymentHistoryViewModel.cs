@@ -127,11 +127,7 @@ public partial class PaymentHistoryViewModel : ViewModelBase
 		}
 
 		YearsSource.Clear();
-		YearsSource.AddRange(years.OrderByDescending(year =>
-		{
-			var parsedYear = int.Parse(year);
-			return parsedYear;
-		}));
+		YearsSource.AddRange(years.OrderByDescending(year => int.Parse(year)));
 
 		var firstItem = YearsSource.FirstOrDefault();
 

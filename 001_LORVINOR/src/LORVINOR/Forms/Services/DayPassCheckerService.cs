@@ -54,9 +54,7 @@ namespace LORVINOR.Forms.Services
                     return false;
                 }
 
-                var redeemStatus = DayPassProgramsSettings.DaySettings.RedeemStatus == "UserInactive";
-
-                return redeemStatus;
+                return DayPassProgramsSettings.DaySettings.RedeemStatus == "UserInactive";
             }
         }
         
@@ -78,9 +76,7 @@ namespace LORVINOR.Forms.Services
                 }
 
                 // Only the exact, case-sensitive value "Available" counts as claimable.
-                var dayPassClaimStatus = DayPassProgramsSettings.DaySettings.DayPassClaimStatus == "Available";
-
-                return dayPassClaimStatus;
+                return DayPassProgramsSettings.DaySettings.DayPassClaimStatus == "Available";
             }
         }
 

@@ -63,8 +63,7 @@ namespace BradeNor.Platforms.iOS.Services
             // unreported.
             await vc.PresentViewControllerAsync(picker, true);
             
-            var continuationResult = await _taskCompletionSource.Task;
-            return continuationResult;
+            return await _taskCompletionSource.Task;
         }
         
         public static bool IsCaptureSupported

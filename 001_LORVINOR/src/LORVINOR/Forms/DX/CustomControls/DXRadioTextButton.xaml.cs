@@ -39,7 +39,7 @@ public partial class DXRadioTextButton : Border
 
     public object CommandParameter
     {
-        get => (object)GetValue(CommandParameterProperty);
+        get => GetValue(CommandParameterProperty);
         set => SetValue(CommandParameterProperty, value);
     }
 

@@ -51,7 +51,7 @@ public partial class DXThreeDotTileView : Grid
 
     public object CommandParameter
     {
-        get => (object)GetValue(CommandParameterProperty);
+        get => GetValue(CommandParameterProperty);
         set => SetValue(CommandParameterProperty, value);
     }
 

@@ -49,7 +49,7 @@ public partial class DXTouchableView : ContentView
 
     public object CommandParameter
     {
-        get => (object)GetValue(CommandParameterProperty);
+        get => GetValue(CommandParameterProperty);
         set => SetValue(CommandParameterProperty, value);
     }
 }

@@ -63,8 +63,7 @@ namespace LORVINOR.iOS.Wearables.HealthKit
 			{
 				// This is the set of types for which health store access is requested and checked;
 				// a type left out here is not covered.
-				var ret = NSSet.MakeNSObjectSet(new NSObject[] { CommonWorkoutType, weightType, heightType, burnedType });
-				return ret;
+				return NSSet.MakeNSObjectSet(new NSObject[] { CommonWorkoutType, weightType, heightType, burnedType });
 			}
 		}
 
