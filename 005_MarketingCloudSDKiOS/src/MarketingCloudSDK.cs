@@ -45,7 +45,7 @@ namespace MarketingCloudSDK.iOS {
 
 	/// <summary>
 	/// This empty interface stands in for the protocol interface that the binding generator creates
-	/// from the [Protocol] MobilePushSDK declaration (Identity2.cs). It lets MobilePushSDK_Intelligence and
+	/// from the [Protocol] MobilePushSDK declaration (ApiDefinition.cs). It lets MobilePushSDK_Intelligence and
 	/// MobilePushSDK_Location list IMobilePushSDK as a parent before that generated type exists, so
 	/// they inherit the required sfmc_ selectors. Its name must stay "I" plus the exact protocol
 	/// name. If either name changes alone, the sub-protocols lose that link. Add members to
