@@ -140,6 +140,8 @@ public class DebugTests
 
         Assert.Contains("(system) share Share It  https://www.example.com/join/", output);
         Assert.Contains("?render=inapp", output);
+        var shared = output[(output.IndexOf("/join/", StringComparison.Ordinal) + 6)..output.IndexOf("?render=inapp", StringComparison.Ordinal)];
+        Assert.Equal("alex.morgan%40example.com", JsonDocument.Parse(Convert.FromBase64String(shared)).RootElement.GetProperty("Email").GetString());
         Assert.Contains("Inbox synced through SalesforceServiceMock", run.Log);
         Assert.Contains("Tiles data uploaded: 0 visits", run.Log);
         Assert.Contains("Tiles data uploaded: 5 visits", run.Log);

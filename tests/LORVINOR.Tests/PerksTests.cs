@@ -121,12 +121,16 @@ public class PerksTests
 
         var output = run.Run([.. Alex, "tap My perks", "tap All perks", "tap Sort", "tap Perks sort type oldest", "tap Apply",
             "tap Filter", "tap Food & drink", "tap View Results"]);
+        // Clear all clears the filter and the sort, and with nothing left to clear it hides.
+        var cleared = AppRun.LastPage(run.Run("tap My perks", "tap All perks", "tap Filter", "tap Food & drink", "tap View Results", "tap Clear all", "show"));
 
         var pages = output.Split("\n== ").Where(p => p.StartsWith("PerksFilterAndSortPage")).ToList();
         Assert.Contains("[Sort]\nPerks sort type newest \nGreen Bowl Salads\nSummit Running Shoes\n25% off\nPerks black card exclusive\nFresh Press Juices\n25% off\nHarbor Hotels", pages[0]);
         Assert.Contains("[Clear all]\nPerks sort type oldest \nHarbor Hotels\n15% off\nFresh Press Juices\n25% off\nSummit Running Shoes\n25% off\nPerks black card exclusive\nGreen Bowl Salads", pages[^2]);
         // Filtering lists the perks of the chosen category; Clear all shows for the filter too.
         Assert.Contains("[Clear all]\nPerks sort type oldest \nFresh Press Juices\n25% off\nGreen Bowl Salads\n--", pages[^1]);
+        Assert.Contains("[Sort]\nPerks sort type newest \nGreen Bowl Salads", cleared);
+        Assert.DoesNotContain("[Clear all]", cleared);
     }
 
     [Fact]

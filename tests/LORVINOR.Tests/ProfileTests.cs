@@ -93,11 +93,14 @@ public class FitnessProfileTests
         var page = AppRun.LastPage(run.Run([.. SignInTests.SignIn, "tap My journey", "tap About target", "show"]));
         run.Run("tap My journey", "tap About target", "tap Power", "tap Complete profile");
         var edit = AppRun.LastPage(run.Run("tap My journey", "tap About target", "show"));
+        // A member without a target yet picks one from the same rows.
+        var noTarget = AppRun.LastPage(run.Run([.. SignInTests.LogOut, .. SignInTests.SignInAs("jamie.chen@example.com", "Lift4Life"), "tap My journey", "tap Target empty", "show"]));
 
         Assert.StartsWith("\n== DXFitnessProfileEdit", page);
         // The member's target is cardio, whose row shows the fitness target text.
         Assert.Contains("( ) Strength\n( ) Power\n( ) HIIT\n(o) Fitness target\n", page);
         Assert.Contains("( ) Strength\n(o) Power\n", edit);
+        Assert.Contains("( ) Strength\n( ) Power\n( ) HIIT\n( ) Fitness target\n", noTarget);
     }
 
     [Fact]

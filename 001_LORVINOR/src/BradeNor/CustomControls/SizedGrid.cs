@@ -9,8 +9,8 @@ public class SizedGrid : Grid
     {
         base.OnSizeAllocated(width, height);
 
-        // A request of -1 means automatic sizing, so the width is left alone.
-        if (WidthRequest is -1)
+        // A width of -1 means the grid is not laid out yet, so the width is left alone.
+        if (width is -1)
             return;
 
         if (double.IsNaN(WidthRequest) && this.GetGreaterWidth() is { } greaterWidth)

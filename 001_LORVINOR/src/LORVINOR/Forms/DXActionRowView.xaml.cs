@@ -12,11 +12,9 @@ public partial class DXActionRowView : DX.CustomControls.DXTouchableView
 
 	void OnPropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs args)
 	{
-		// The first Title or IsVisible change unsubscribes this handler, so IsSelected changes
-		// after that no longer recolour the row.
+		// Title and IsVisible changes leave the colours as they are.
 		if (args.PropertyName == "Title" || args.PropertyName == "IsVisible")
 		{
-			PropertyChanged -= OnPropertyChanged;
 			return;
 		}
 

@@ -248,7 +248,7 @@ namespace LORVINOR.Forms
                 // "connectbase/x?y=1" matches any address beginning "connectbase/x". All other
                 // entries match as substrings.
                 var isMatchCase = UrlsToSuppress.Where(u =>
-                        !string.IsNullOrEmpty(u) && u.StartsWith(_stripeOAuthConfig?.StripeConnectUrl, StringComparison.OrdinalIgnoreCase))
+                        !string.IsNullOrEmpty(u) && _stripeOAuthConfig?.StripeConnectUrl is { } connectUrl && u.StartsWith(connectUrl, StringComparison.OrdinalIgnoreCase))
                     .Any(u => uri.StartsWith(u.Split('?')[0], StringComparison.OrdinalIgnoreCase));
                 var shouldContinue = isMatchCase || UrlsToSuppress.Any(uri.Contains);
 

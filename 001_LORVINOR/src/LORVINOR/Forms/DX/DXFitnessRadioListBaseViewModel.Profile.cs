@@ -52,12 +52,13 @@ public partial class DXFitnessRadioListBaseViewModel
     }
 
     /// <summary>
-    /// The category of the member's current fitness target among these; null when their target is none of them.
+    /// The category of the member's current fitness target among these, the first while they have none yet; null
+    /// when their target is none of them.
     /// </summary>
     protected IExerciseCategory GetCurrentWorkoutGoalViaCategories(List<IExerciseCategory> categories)
     {
         var target = _fitnessModel?.FitnessTarget;
-        var index = target is null ? -1 : (int)target.Value;
+        var index = target is null ? 0 : (int)target.Value;
         return index >= 0 && index < categories.Count ? categories[index] : null;
     }
 

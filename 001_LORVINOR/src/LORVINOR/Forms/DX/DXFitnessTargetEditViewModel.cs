@@ -24,8 +24,8 @@ public class DXFitnessTargetEditViewModel : DXFitnessRadioListBaseViewModel
             this.Realm.GetExerciseCategory(LORVINOR.Core.Constants.ExerciseCategory.CardioConstants.Id),
             this.Realm.GetExerciseCategory(LORVINOR.Core.Constants.ExerciseCategory.MetconConstants.Id),
         };
-        // With no current goal among these categories, no rows are added and the list stays as the
-        // base left it.
+        // With a current goal that is none of these categories, no rows are added and the list stays
+        // as the base left it.
         var activeCategory = GetCurrentWorkoutGoalViaCategories(categories);
         if (activeCategory is null)
         {

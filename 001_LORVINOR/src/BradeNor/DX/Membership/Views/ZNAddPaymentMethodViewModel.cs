@@ -90,6 +90,7 @@ public partial class ZNAddPaymentMethodViewModel : ViewModelBase
 					{ "Error Code", "F00064" } 
 				});
 			}
+			return;
 		}
 
 		// The callback URL is never loaded; the view handles it and cancels navigation.
@@ -98,6 +99,7 @@ public partial class ZNAddPaymentMethodViewModel : ViewModelBase
 			if (_setAsPrimaryBilling)
 			{
 				await Microsoft.Maui.Controls.Application.Current.MainPage.DisplayAlert(Language.Menu.WarningTitle, Language.MenuPaymentMethods.ChangePrimaryPaymentMessage, Language.Menu.ButtonOKText, Language.Menu.ButtonCancelText);
+				await CloseAddPaymentView();
 			}
 			else
 			{

@@ -43,7 +43,7 @@ public partial class WebJoinFlowDebugViewModel : ViewModelBase
             // FirstOrDefault() yields null when the response holds no tokens, so the token stays
             // empty rather than throwing out of async void.
             var authToken = authTokenResponse.AuthTokens.FirstOrDefault();
-            return new AuthToken { JWTToken = authToken };
+            return new AuthToken { JWTToken = authToken, User = new AuthTokenUser { EmailAddress = _userManager.CurrentUserDetails.Email } };
         }
 
         return new AuthToken();

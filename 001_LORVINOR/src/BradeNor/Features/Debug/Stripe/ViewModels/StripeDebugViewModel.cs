@@ -49,7 +49,11 @@ public class StripeDebugViewModel : ViewModelBase
 				return;
 			}
 
-			if (value.Contains(value))
+			if (_items.Find(item => item.Url == value) is { } match)
+			{
+				match.IsSelected = true;
+			}
+			else
 			{
 				var first = _items.First();
 

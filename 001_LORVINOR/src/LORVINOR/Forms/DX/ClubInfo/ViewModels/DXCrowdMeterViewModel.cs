@@ -44,11 +44,11 @@ public partial class DXCrowdMeterViewModel : ViewModelBase
                 var d = _data.CrowdHistory.Where(x => x.Data.Club.First().StudyDayOfWeek == day.ToString()).ToList();
                 // A day with no history gets 24 circles all set to true; a day with history gets
                 // one circle per entry, true where the result for the current clock hour has no
-                // code.
+                // code or is missing.
                 return new DXDayViewModel(
                     day, 
                     d.Count > 0 
-                        ? d.Select(x => x.Data.Club.First().HourlyResults.First(h => DateTime.Parse(h.HourBegin).Hour == DateTime.Now.Hour).Code == null)
+                        ? d.Select(x => x.Data.Club.First().HourlyResults.FirstOrDefault(h => DateTime.Parse(h.HourBegin).Hour == DateTime.Now.Hour)?.Code == null)
                         : Enumerable.Repeat(true, 24)
                     )
                     {

@@ -74,15 +74,15 @@ public partial class PerksFilterAndSortViewModel : ViewModelBase
     public ICommand ClearAllCommand => new RelayCommand(ClearAll);
 
     /// <summary>
-    /// The sort is reset before the filter count is zeroed, so the Clear All check inside it still
-    /// sees the old count.
+    /// The filter count is zeroed before the sort is reset, so the Clear All check inside it sees
+    /// nothing left to clear.
     /// </summary>
     private void ClearAll()
     {
+        FiltersCount = 0;
         ApplySortOption(DefaultSortOption);
         Messenger.Send(new PerksFilterAndSortViewModelMessages.PerksClearAllFiltersMessage());
         _filtersOptions.ClearFiltersValues();
-        FiltersCount = 0;
     }
 
     public ICommand PerkSelectedCommand => new RelayCommand<PerkTileViewModel>(async perk =>

@@ -103,7 +103,7 @@ namespace LORVINOR.Forms.DX.SecurityCheck.ViewModels
 		private async Task ApplyPersonalInfo()
 		{
 			var response = await PfxService.LinkMembership(GetBarcode(), 
-				ZipCodeViewModel.Value.ToUpper().Trim(),
+				ZipCodeViewModel?.Value.ToUpper().Trim(),
 				_featureAvailability.EnableBirthYearCheck,
 				BirthYearViewModel.Value);
 			if (response.HasValue is false)
@@ -133,11 +133,11 @@ namespace LORVINOR.Forms.DX.SecurityCheck.ViewModels
 
 		private void OnApplyTapped()
 		{
-			string content = ZipCodeViewModel.Value.ToUpper().Trim();
+			string content = ZipCodeViewModel?.Value?.ToUpper().Trim() ?? string.Empty;
 			var supportedZipCodePattern = _featureAvailability.AddressSettings.ZipCodePattern;
 			if (string.IsNullOrEmpty(supportedZipCodePattern) || Regex.IsMatch(content, supportedZipCodePattern))
 			{
-				ZipCodeViewModel.Value = content;
+				ZipCodeViewModel?.Value = content;
 				OnApplyCommand();
 			}
 			else

@@ -103,7 +103,7 @@ namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels
                     return;
                 }
                 _workoutsForYouCollection = workoutsCollection;
-                // The continuation runs on a thread-pool thread; it reads task.Result, so a failed
+                // The continuation runs on the UI thread; it reads task.Result, so a failed
                 // feature check throws inside the continuation and the section is not updated.
                 _featureAvailability.IsFeatureAvailableAsync(PFFeatures.AdaptiveWorkoutsV2).ContinueWith(task =>
                 {
@@ -136,7 +136,7 @@ namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels
                     }
 
                     OnPropertyChanged(nameof(LastPickedTrainingTypeTitle));
-                });
+                }, TaskScheduler.FromCurrentSynchronizationContext());
             });
         }
 
@@ -182,7 +182,7 @@ namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels
                     IsShowAllButtonEnabled = TopWorkouts.Any(_ => _.RealmRecord != null);
                     OnPropertyChanged(nameof(IsShowAllButtonEnabled));
                 }
-            });
+            }, TaskScheduler.FromCurrentSynchronizationContext());
         }
 
         private void OnRecommendedWorkoutsChanged(object recipient, RecommendedWorkoutsChangedMessage message)
@@ -193,8 +193,7 @@ namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels
         #region Private Methods
 
         /// <summary>
-        /// A null list is ignored. Items are appended, not replaced, so earlier tiles stay in the
-        /// collection.
+        /// A null list is ignored. Items replace the earlier tiles in the collection.
         /// </summary>
         private void UpdateWorkouts(List<PredefinedRoutine> routines)
         {
@@ -204,7 +203,7 @@ namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels
             }
 
             var viewModels = routines.Select(r => new DXWorkoutViewModel(r));
-            Workouts.AddRange(viewModels);
+            Workouts.Replace(viewModels);
         }
 
         #endregion

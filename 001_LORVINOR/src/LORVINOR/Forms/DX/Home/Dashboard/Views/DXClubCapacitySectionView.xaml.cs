@@ -98,15 +98,10 @@ public partial class DXClubCapacitySectionView : ContentView
                 crowdMeterSection.SetPlatformAccentColor(color);
                 dotsIcon.Color = color;
 
-                // With the updated text visible, the accent set above is replaced by the
-                // gradient's first stop.
+                // With the updated text visible, the meter keeps the accent of its level set above;
+                // hidden, it takes the gradient's first stop.
                 void UpdateVisibility() {
                     if (!vm.IsUpdatedTextVisible) {
-                        chooseWhichColor(color);
-                        crowdMeterSection.IsVisible = false;
-
-                    } else {
-                        crowdMeterSection.IsVisible = vm.IsUpdatedTextVisible;
                         chooseWhichColor(
                             new LinearGradientBrush(
                                 gradientStops: new GradientStopCollection
@@ -115,6 +110,11 @@ public partial class DXClubCapacitySectionView : ContentView
                                     new GradientStop {Color = Color.FromArgb("#fac002"), Offset = 0.5f},
                                     new GradientStop { Color = Color.FromArgb("#f2110e"), Offset = 1.0f }
                                 }).GradientStops[0].Color);
+                        crowdMeterSection.IsVisible = false;
+
+                    } else {
+                        crowdMeterSection.IsVisible = vm.IsUpdatedTextVisible;
+                        chooseWhichColor(color);
                     }
                     vm.IsLoadingCapacityVisible = false;
 

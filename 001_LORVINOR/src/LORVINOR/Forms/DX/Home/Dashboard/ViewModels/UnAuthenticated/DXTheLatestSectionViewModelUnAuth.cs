@@ -10,6 +10,8 @@ namespace LORVINOR.Forms.DX.Home.Dashboard.ViewModels.UnAuthenticated;
 /// </summary>
 public partial class DXTheLatestSectionViewModelUnAuth : DXTheLatestSectionViewModelBase
 {
+    private Action<object> _loginSignInButtonTappedHandler;
+
     /// <summary>
     /// Items without page trigger data are skipped both for impressions and for tiles, so tiles and
     /// impressions cover the same subset; positionInCarousel is the index in the full list, not
@@ -160,7 +162,9 @@ public partial class DXTheLatestSectionViewModelUnAuth : DXTheLatestSectionViewM
                     if (openDXLogin)
                     {
                         // The handler removes itself on the first tap so the deep link opens once
-                        // per subscription.
+                        // per subscription; a new tile tap replaces the handler of an earlier one.
+                        LoginEventHandler.OnLoginSignInButtonTapped -= _loginSignInButtonTappedHandler;
+                        _loginSignInButtonTappedHandler = OnLoginSignInButtonTapped;
                         LoginEventHandler.OnLoginSignInButtonTapped += OnLoginSignInButtonTapped;
                         void OnLoginSignInButtonTapped(object? ob)
                         {
@@ -185,7 +189,7 @@ public partial class DXTheLatestSectionViewModelUnAuth : DXTheLatestSectionViewM
                 // An empty or non-string url falls back to opening an empty string.
                 MainThread.BeginInvokeOnMainThread(() =>
                 {
-                    _deepLinkService.OpenFromString(values?[0] as string ?? "", true);
+                    _deepLinkService.OpenFromString(values?.FirstOrDefault() as string ?? "", true);
                 });
             }
         });
