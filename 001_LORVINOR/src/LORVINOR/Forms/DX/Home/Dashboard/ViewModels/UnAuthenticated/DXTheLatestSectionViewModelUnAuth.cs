@@ -165,7 +165,7 @@ public partial class DXTheLatestSectionViewModelUnAuth : DXTheLatestSectionViewM
                         // per subscription; a new tile tap replaces the handler of an earlier one.
                         LoginEventHandler.OnLoginSignInButtonTapped -= _loginSignInButtonTappedHandler;
                         _loginSignInButtonTappedHandler = OnLoginSignInButtonTapped;
-                        LoginEventHandler.OnLoginSignInButtonTapped += OnLoginSignInButtonTapped;
+                        LoginEventHandler.OnLoginSignInButtonTapped += _loginSignInButtonTappedHandler;
                         void OnLoginSignInButtonTapped(object? ob)
                         {
                             LoginEventHandler.OnLoginSignInButtonTapped -= OnLoginSignInButtonTapped;
