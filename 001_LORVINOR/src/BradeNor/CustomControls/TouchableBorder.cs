@@ -83,13 +83,12 @@ public partial class TouchableBorder : Border
     }
 
     /// <summary>
-    /// When disabled, change notifications are suppressed, so bindings and visual states do not see
-    /// changes made in that state.
+    /// Change notifications go on while disabled too, so bindings and the handler see the disabling
+    /// and what changes in that state.
     /// </summary>
     protected override void OnPropertyChanged(string propertyName = null)
     {
-        if (IsEnabled)
-            base.OnPropertyChanged(propertyName);
+        base.OnPropertyChanged(propertyName);
     }
 
     protected override void OnHandlerChanged()

@@ -20,10 +20,8 @@ public static class TaskLimiter
     public static void SetExecutedToCurrentTime(string key)
     {
         var limiters = Settings.Current.Limiters;
-        // Stopwatch timestamps are in Stopwatch.Frequency units, not ticks, so this value is only
-        // comparable with other values made the same way. It is also not wall-clock time and does
-        // not carry over a device restart.
-        limiters[key] = TimeSpan.FromTicks(Stopwatch.GetTimestamp()).TotalSeconds;
+        // Wall-clock time (UTC), so the stored value still compares after a device restart.
+        limiters[key] = TimeSpan.FromTicks(DateTime.UtcNow.Ticks).TotalSeconds;
         Settings.Current.Limiters = limiters;
     }
 }

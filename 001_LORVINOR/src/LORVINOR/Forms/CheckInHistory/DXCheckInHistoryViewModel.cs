@@ -104,9 +104,8 @@ namespace LORVINOR.Forms.CheckInHistory
                     return;
                 }
 
-                // The year comes from the first check-in; with no check-ins it falls back to 0,
-                // which DateTime rejects.
-                checkInHistoryResponse.Response.CheckIns.Add(new CheckInModel() { Date = new DateTime(checkInHistoryResponse.Response.CheckIns?.FirstOrDefault()?.Date.Value.Year ?? 0, responseMonth, 01), LogEvent = "BASE SALARY" });
+                // The year comes from the first check-in; with no check-ins it is the response's year.
+                checkInHistoryResponse.Response.CheckIns.Add(new CheckInModel() { Date = new DateTime(checkInHistoryResponse.Response.CheckIns?.FirstOrDefault()?.Date.Value.Year ?? checkInHistoryResponse.Response.Year, responseMonth, 01), LogEvent = "BASE SALARY" });
                 // MonthBonus is stored in tenths, so 125 becomes "12.50".
                 var monthBonus = (checkInHistoryResponse.Response.MonthBonus / 10.0M).ToString("0.00");
 

@@ -53,7 +53,7 @@ public partial class ZNAddPaymentMethodViewModel : ViewModelBase
 		// failures and blocked.
 		if (containsZeroNetUrl && !isSuccessUrl && !handler.Uri.Contains("/JanusOSR/public-html-files/unsecure/Aav/index.v2.html"))
 		{
-			var decodedUrl = System.Web.HttpUtility.ParseQueryString(handler.Uri);
+			var decodedUrl = System.Web.HttpUtility.ParseQueryString(new Uri(handler.Uri).Query);
 			var messageToEncode = decodedUrl.Get("messageToEncode");
 			// The literal "None" means no message; any other value, including null, passes
 			// through.

@@ -178,9 +178,8 @@ namespace BradeNor.Workouts.WorkoutsList.ViewModels
         {
             if (_screenType == L3ScreenType.Programs)
             {
-                // Dereferences _workoutCollection, so this branch needs the collection to be
-                // loaded.
-                WorkoutsAnalyticsUtility.WorkoutsNav(this, AppLanguage.Instance.GetValue("nav_progfilter"), _workoutCollection.RoutineGroupName);
+                // With no collection loaded the category is null.
+                WorkoutsAnalyticsUtility.WorkoutsNav(this, AppLanguage.Instance.GetValue("nav_progfilter"), _workoutCollection?.RoutineGroupName);
             }
             else
             {
@@ -293,8 +292,9 @@ namespace BradeNor.Workouts.WorkoutsList.ViewModels
                 .Where(x => x.Key == GroupType.ClassType || x.Key == GroupType.Format)
                 .SelectMany(x => x.Value).ToList();
 
-            // _items always receives every routine; only Items is narrowed by filter.Apply.
-            foreach (PredefinedRoutine routine in _workoutCollection.Routines)
+            // _items always receives every routine (none while no collection is loaded); only Items
+            // is narrowed by filter.Apply.
+            foreach (PredefinedRoutine routine in _workoutCollection?.Routines ?? [])
             {
                 _items?.Add(new PredefinedRoutineViewModel(routine));
             }

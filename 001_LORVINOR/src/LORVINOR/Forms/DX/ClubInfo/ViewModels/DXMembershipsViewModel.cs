@@ -211,7 +211,7 @@ public partial class DXMembershipsViewModel() :
         // so the list view rebinds.
         Items = new SmartObservableCollection<DXMembershipPlanViewModel>();
 
-        int classicColumnCount = 0, blackCardColumnCount = 0;
+        int classicColumnCount = fetchedOffers.Count(x => x.DIGITALEXPERIENCE == DigitalExperience.CLASSIC), blackCardColumnCount = fetchedOffers.Count(x => x.DIGITALEXPERIENCE == DigitalExperience.BLACK);
 
         _items.Add(new DXMembershipsHeaderViewModel(_amenitiesService, _joinHelper, ForceRefresh, TrackHeaderChange, ChangeClub, ScrollTo, Navigation, _offersOrder.Any(o => o == OfferHeaderLabel.BESTVALUE), _offersOrder.Any(o => o == OfferHeaderLabel.NOCOMMIT), _offersOrder.Any(o => o == OfferHeaderLabel.PROMOTIONAL)));
         // ENDPOINTCLASSNAME wins over CLASS for the displayed class name; CLASS is kept as the

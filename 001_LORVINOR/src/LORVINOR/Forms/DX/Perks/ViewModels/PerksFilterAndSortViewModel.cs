@@ -48,7 +48,7 @@ public partial class PerksFilterAndSortViewModel : ViewModelBase
         await NavigationService.ShowPopupAsync<PerksFiltersViewModel>(new Dictionary<string, object>
         {
             { nameof(PerksFiltersViewModel.FiltersOptions), _filtersOptions }
-        }).ConfigureAwait(false);
+        }).ConfigureAwait(true);
         
         // The filter popup returns nothing directly; the chosen filters are fetched afterwards by
         // messenger request.
@@ -115,7 +115,7 @@ public partial class PerksFilterAndSortViewModel : ViewModelBase
         var perks = result.IsEmptyFilterRequest
             ? _source
             : _source.Where(x =>
-                    (result.IsCurrentDog || x.IsCurrentDog) &&
+                    (!result.IsCurrentDog || x.IsCurrentDog) &&
                     (result.IsPartnerPerk || !x.IsPartnerPerk) &&
                     x.Categories.Any(result.SelectedCategories.Contains) &&
                     x.LifeStage.Any(result.LifeStages.Contains) &&

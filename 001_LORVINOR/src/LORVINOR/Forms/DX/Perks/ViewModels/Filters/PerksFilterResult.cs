@@ -66,7 +66,7 @@ public partial class PerksFilterResult
 
     public IEnumerable<string> SelectedSizes => (Perks ?? []).SelectMany(p => p.Perk.Item.Size);
 
-    public bool IsCurrentDog => true;
+    public bool IsCurrentDog => false;
 
     public bool IsPartnerPerk => true;
 }
