@@ -1,6 +1,5 @@
 using LORVINOR.Core;
 using System;
-using System.Diagnostics;
 using System.Threading;
 
 namespace BradeNor.Utils;
